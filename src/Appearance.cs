@@ -1,0 +1,1791 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+
+/// <summary>
+/// Complete design state for one button. Each property is a getter/setter method pair over a
+/// private field. Only the ImageFile and ImagePath setters change what they are given; every other
+/// setter stores its value with no range check, so negative sizes or alpha values outside 0 to 255
+/// are kept as they are. WriteTo declares the stored layout, Serialize writes it and Deserialize
+/// reads it back.
+/// </summary>
+public sealed class Appearance
+{
+    //=======================
+    // PRIVATE MEMBERS
+    //=======================
+
+    private bool isDirty;
+    /// <summary>
+    /// Fields without an initializer start as false, zero, null or the enum's zero member. The
+    /// constructor's ResetToDefaults assigns every one of them before a caller can see the object.
+    /// </summary>
+    private bool isEnabled;
+    private bool hasShadow;
+    private Button_Shop.Globals.ShapeType shapeKind;
+    private Button_Shop.Globals.BackgroundKind primaryMode;
+    private Button_Shop.Globals.GRADIENT_DIRECTION gradientDirection;
+    private WrapMode gradientWrapMode;
+    private Bitmap backgroundImage;
+    private Bitmap hoverImage;
+    private Bitmap pressedImage;
+    private bool useCustomImage;
+    private int shadowOffset;
+    private bool hasIcon;
+    private bool isFocused;
+    private bool isChecked;
+    private Bitmap iconImage;
+    private Bitmap iconHoverImage;
+    private Button_Shop.Globals.ICON_ALIGN iconAlignment;
+    private int contentPaddingX;
+    private int contentPaddingY;
+    private Bitmap imageOverlay;
+    private Button_Shop.Globals.ICON_ALIGN secondaryIconAlignment;
+    private int iconOffsetX;
+    private int iconOffsetY;
+    private bool showFocusRing;
+    private bool useGradient;
+    private bool isAnimated;
+    private bool isRounded;
+    private int roundingRadius;
+    private bool showShadow;
+    private bool isToggle;
+    private bool isPressed;
+    private bool isSelected;
+    private Bitmap thumbnailImage;
+    private Bitmap shadowImage;
+    private int glowRadius;
+    private Button_Shop.Globals.GRADIENT_DIRECTION secondaryGradientDirection;
+    private WrapMode secondaryWrapMode;
+    private Bitmap highlightImage;
+    private Bitmap disabledImage;
+    private int overlayAlpha;
+
+    /// <summary>
+    /// These initializers are overwritten by ResetToDefaults in the constructor. Where the two
+    /// differ, the reset value is what a new instance holds: name is empty here but gets a resource
+    /// string there. Change a default in both places, or only the reset value counts.
+    /// </summary>
+    private string name = "";
+    private string filePath = "";
+    private bool isVisible = true;
+    /// <summary>
+    /// fontName and Name both take resource id -1027693738 in ResetToDefaults, while the Font
+    /// object is built from a different id, -1027674275.
+    /// </summary>
+    private string fontName = ResourceStrings.pk(-1027693738);
+    private Font font = new Font(ResourceStrings.pk(-1027674275), 18, FontStyle.Bold);
+    private Color foreColor = Color.White;
+    private Button_Shop.Globals.TEXT_ALIGN textAlignment = Button_Shop.Globals.TEXT_ALIGN.CENTER;
+    private Button_Shop.Globals.TEXT_VALIGN textVerticalAlignment = Button_Shop.Globals.TEXT_VALIGN.CENTER;
+    private int borderWidth = 1;
+    private int cornerRadius = 1;
+    private int shadowSpread = 1;
+    private bool showText = true;
+    private int textOffsetX = 1;
+    private int textOffsetY = 1;
+    private Color borderColor = Color.Black;
+    private int fillAlpha = 100;
+    private bool hasFill = true;
+    private int defaultWidth = Button_Shop.Globals.byt;
+    private int defaultHeight = Button_Shop.Globals.bys;
+    private int cornerSize = 20;
+    private Color textShadowColor = Color.Black;
+    private Color outlineColor = Color.Black;
+    private string imageFile = "";
+    private int minWidth = 100;
+    private int minHeight = 100;
+    private Button_Shop.Globals.FillEffect buttonShape = Button_Shop.Globals.FillEffect.SOLID;
+    private Color hoverColor = Color.White;
+    private int elevation = 67;
+    private bool showBorder = true;
+    private int borderRadius = 2;
+    private int borderStrokeWidth = 2;
+    private Color borderShadowColor = Color.Black;
+    private int shadowBlur = 50;
+    private Color selectedColor = Color.Yellow;
+    private int shadowDepth = 10;
+    private bool isHovered = true;
+    private Color pressedColor = Color.FromArgb(77, 79, 81);
+    private int gradientAngle = 1;
+    private string descriptionText = "";
+    private int paddingLeft = 100;
+    private int paddingRight = 100;
+    private int iconSpacing = 1;
+    private int iconSize = 1;
+    private Color iconColor = Color.Black;
+    private int imageOpacity = 50;
+    private Color focusColor = Color.Gold;
+    private int focusWidth = 2;
+    private bool showFocus = true;
+    private Color activeColor = Color.Blue;
+    private int animationDuration = 100;
+    private int animationSteps = 50;
+    private int animationDelay = 100;
+    private int gradientStart = 45;
+    private int gradientEnd = 40;
+    private int imageWidth = 32;
+    private int imageHeight = 32;
+    private int textBorderWidth = 2;
+    private int textBorderAlpha = 50;
+    private string imagePath = "";
+    private string secondaryText = "";
+    private string tooltipText = "";
+    private string accessibleName = "";
+    private Button_Shop.Globals.BackgroundKind secondaryMode = Button_Shop.Globals.BackgroundKind.SOLID;
+    private Color glowColor = Color.White;
+    private Color shadowColor = Color.White;
+    private string footerText = "";
+    private int width = 100;
+    private int height = 100;
+
+    //=======================
+    // PUBLIC METHODS
+    //=======================
+
+    // Constructor
+    public Appearance()
+    {
+        // Resetting here gives a new instance the same state Deserialize starts from before it
+        // reads a file.
+        ResetToDefaults();
+    }
+
+    // Restores all default values
+    public void ResetToDefaults()
+    {
+        // Only used as the style of the default Font below.
+        FontStyle style = FontStyle.Bold;
+
+        Name(ResourceStrings.pk(-1027693738));
+        IsDirty(false);
+        IsEnabled(false);
+        // FilePath is cleared here. ImageFile and ImagePath are reset to empty further down, and
+        // an empty value skips the path lookup, so their order in this method has no effect. Order
+        // does matter in Deserialize.
+        FilePath("");
+        IsVisible(true);
+        FontName(ResourceStrings.pk(-1027693738));
+        // The Font constructor with a float size uses points, so this is 18 pt bold.
+        Font(new Font(ResourceStrings.pk(-1027674275), 18, style));
+        ForeColor(Color.White);
+        TextAlignment(Button_Shop.Globals.TEXT_ALIGN.CENTER);
+        TextVerticalAlignment(Button_Shop.Globals.TEXT_VALIGN.CENTER);
+        BorderWidth(1);
+        CornerRadius(1);
+        HasShadow(false);
+        ShadowSpread(1);
+        ShowText(true);
+        TextOffsetX(1);
+        TextOffsetY(1);
+        BorderColor(Color.Black);
+        FillAlpha(100);
+        HasFill(true);
+        DefaultWidth(Button_Shop.Globals.byt);
+        DefaultHeight(Button_Shop.Globals.bys);
+        CornerSize(20);
+        // Enum properties are reset by member name here, while Deserialize falls back to boxed int
+        // values. Keep both in mind when renumbering an enum.
+        ShapeKind(Button_Shop.Globals.ShapeType.NONE);
+        PrimaryMode(Button_Shop.Globals.BackgroundKind.NONE);
+        TextShadowColor(Color.Black);
+        OutlineColor(Color.Black);
+        GradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
+        GradientWrapMode(WrapMode.Tile);
+        ImageFile("");
+        // Every Bitmap slot is cleared to null, including those that Serialize never writes.
+        BackgroundImage(null);
+        HoverImage(null);
+        PressedImage(null);
+        UseCustomImage(false);
+        MinWidth(100);
+        MinHeight(100);
+        ShadowOffset(0);
+        ButtonShape(Button_Shop.Globals.FillEffect.SOLID);
+        HoverColor(Color.White);
+        Elevation(67);
+        ShowBorder(true);
+        BorderRadius(2);
+        BorderStrokeWidth(2);
+        BorderShadowColor(Color.Black);
+        ShadowBlur(50);
+        HasIcon(false);
+        SelectedColor(Color.Yellow);
+        ShadowDepth(10);
+        IsHovered(true);
+        // FromArgb with three arguments is fully opaque: alpha 255, red 77, green 79, blue 81.
+        PressedColor(Color.FromArgb(77, 79, 81));
+        GradientAngle(1);
+        IsFocused(false);
+        IsChecked(false);
+        DescriptionText("");
+        IconImage(null);
+        IconHoverImage(null);
+        IconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
+        PaddingLeft(100);
+        ContentPaddingX(0);
+        ContentPaddingY(0);
+        ImageOverlay(null);
+        SecondaryIconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
+        PaddingRight(100);
+        IconOffsetX(0);
+        IconOffsetY(0);
+        ShowFocusRing(false);
+        IconSpacing(1);
+        IconSize(1);
+        IconColor(Color.Black);
+        ImageOpacity(50);
+        UseGradient(false);
+        FocusColor(Color.Gold);
+        FocusWidth(2);
+        ShowFocus(true);
+        ActiveColor(Color.Blue);
+        AnimationDuration(100);
+        AnimationSteps(50);
+        AnimationDelay(100);
+        IsAnimated(false);
+        GradientStart(45);
+        IsRounded(false);
+        GradientEnd(40);
+        RoundingRadius(0);
+        ShowShadow(false);
+        ImageWidth(32);
+        ImageHeight(32);
+        IsToggle(false);
+        TextBorderWidth(2);
+        TextBorderAlpha(50);
+        IsPressed(false);
+        IsSelected(false);
+        ImagePath("");
+        ThumbnailImage(null);
+        ShadowImage(null);
+        GlowRadius(0);
+        SecondaryText("");
+        TooltipText("");
+        AccessibleName("");
+        SecondaryMode(Button_Shop.Globals.BackgroundKind.SOLID);
+        GlowColor(Color.White);
+        ShadowColor(Color.White);
+        SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
+        SecondaryWrapMode(WrapMode.Tile);
+        FooterText("");
+        HighlightImage(null);
+        DisabledImage(null);
+        Width(100);
+        Height(100);
+        OverlayAlpha(0);
+    }
+
+    // Declares the layout of the settings store
+    public void WriteTo(XmlSettingsStore store)
+    {
+        // Declares the store's layout and reads no property. It must run on a store before
+        // LoadFromPendingXml or TryLoad, which is how Serialize and Deserialize use it. The list
+        // opens with BeginSection on key -1027720556, and StartElement on the same key closes it.
+        store.BeginSection(ResourceStrings.pk(-1027720556));
+        store.EndSection(ResourceStrings.pk(-1027720543));
+        store.EndSection(ResourceStrings.pk(-1027720500));
+        store.EndSection(ResourceStrings.pk(-1027720491));
+        store.EndSection(ResourceStrings.pk(-1027720478));
+        store.EndSection(ResourceStrings.pk(-1027684523));
+        store.EndSection(ResourceStrings.pk(-1027685955));
+        store.EndSection(ResourceStrings.pk(-1027720945));
+        store.EndSection(ResourceStrings.pk(-1027720929));
+        store.EndSection(ResourceStrings.pk(-1027720921));
+        store.EndSection(ResourceStrings.pk(-1027720884));
+        store.EndSection(ResourceStrings.pk(-1027720870));
+        store.EndSection(ResourceStrings.pk(-1027720856));
+        store.EndSection(ResourceStrings.pk(-1027720842));
+        store.EndSection(ResourceStrings.pk(-1027720832));
+        store.EndSection(ResourceStrings.pk(-1027720788));
+        store.EndSection(ResourceStrings.pk(-1027720775));
+        store.EndSection(ResourceStrings.pk(-1027720766));
+        store.EndSection(ResourceStrings.pk(-1027720724));
+        store.EndSection(ResourceStrings.pk(-1027721202));
+        store.EndSection(ResourceStrings.pk(-1027721189));
+        store.EndSection(ResourceStrings.pk(-1027721178));
+        store.EndSection(ResourceStrings.pk(-1027721164));
+        store.EndSection(ResourceStrings.pk(-1027721126));
+        store.EndSection(ResourceStrings.pk(-1027721109));
+        store.EndSection(ResourceStrings.pk(-1027721093));
+        store.EndSection(ResourceStrings.pk(-1027721086));
+        store.EndSection(ResourceStrings.pk(-1027721041));
+        store.EndSection(ResourceStrings.pk(-1027721039));
+        store.EndSection(ResourceStrings.pk(-1027720997));
+        store.EndSection(ResourceStrings.pk(-1027720986));
+        store.EndSection(ResourceStrings.pk(-1027719413));
+        store.EndSection(ResourceStrings.pk(-1027719382));
+        store.EndSection(ResourceStrings.pk(-1027719371));
+        store.EndSection(ResourceStrings.pk(-1027719360));
+        store.EndSection(ResourceStrings.pk(-1027719316));
+        store.EndSection(ResourceStrings.pk(-1027719299));
+        store.EndSection(ResourceStrings.pk(-1027719286));
+        store.EndSection(ResourceStrings.pk(-1027719278));
+        store.EndSection(ResourceStrings.pk(-1027719246));
+        store.EndSection(ResourceStrings.pk(-1027719204));
+        store.EndSection(ResourceStrings.pk(-1027719193));
+        store.EndSection(ResourceStrings.pk(-1027719666));
+        store.EndSection(ResourceStrings.pk(-1027719658));
+        store.EndSection(ResourceStrings.pk(-1027719626));
+        store.EndSection(ResourceStrings.pk(-1027719614));
+        store.EndSection(ResourceStrings.pk(-1027719572));
+        store.EndSection(ResourceStrings.pk(-1027719559));
+        store.EndSection(ResourceStrings.pk(-1027719549));
+        store.EndSection(ResourceStrings.pk(-1027719509));
+        store.EndSection(ResourceStrings.pk(-1027719502));
+        store.EndSection(ResourceStrings.pk(-1027719485));
+        store.EndSection(ResourceStrings.pk(-1027719442));
+        store.EndSection(ResourceStrings.pk(-1027719427));
+        store.EndSection(ResourceStrings.pk(-1027719933));
+        store.EndSection(ResourceStrings.pk(-1027719893));
+        store.EndSection(ResourceStrings.pk(-1027719885));
+        store.EndSection(ResourceStrings.pk(-1027719871));
+        store.EndSection(ResourceStrings.pk(-1027719825));
+        store.EndSection(ResourceStrings.pk(-1027719813));
+        store.EndSection(ResourceStrings.pk(-1027719804));
+        store.EndSection(ResourceStrings.pk(-1027719791));
+        store.EndSection(ResourceStrings.pk(-1027719749));
+        store.EndSection(ResourceStrings.pk(-1027719715));
+        store.EndSection(ResourceStrings.pk(-1027719712));
+        store.EndSection(ResourceStrings.pk(-1027720187));
+        store.EndSection(ResourceStrings.pk(-1027720151));
+        store.EndSection(ResourceStrings.pk(-1027720116));
+        store.EndSection(ResourceStrings.pk(-1027720111));
+        store.EndSection(ResourceStrings.pk(-1027720054));
+        store.EndSection(ResourceStrings.pk(-1027720044));
+        store.EndSection(ResourceStrings.pk(-1027720003));
+        store.EndSection(ResourceStrings.pk(-1027719973));
+        store.EndSection(ResourceStrings.pk(-1027719941));
+        store.EndSection(ResourceStrings.pk(-1027722491));
+        store.EndSection(ResourceStrings.pk(-1027722454));
+        store.EndSection(ResourceStrings.pk(-1027722447));
+        store.EndSection(ResourceStrings.pk(-1027722402));
+        store.EndSection(ResourceStrings.pk(-1027722392));
+        store.EndSection(ResourceStrings.pk(-1027722381));
+        store.EndSection(ResourceStrings.pk(-1027722367));
+        store.EndSection(ResourceStrings.pk(-1027722324));
+        store.EndSection(ResourceStrings.pk(-1027722310));
+        store.EndSection(ResourceStrings.pk(-1027722296));
+        store.EndSection(ResourceStrings.pk(-1027722283));
+        store.EndSection(ResourceStrings.pk(-1027722245));
+        store.EndSection(ResourceStrings.pk(-1027722728));
+        store.EndSection(ResourceStrings.pk(-1027722715));
+        store.EndSection(ResourceStrings.pk(-1027722700));
+        store.EndSection(ResourceStrings.pk(-1027722687));
+        store.EndSection(ResourceStrings.pk(-1027722672));
+        store.EndSection(ResourceStrings.pk(-1027722627));
+        store.EndSection(ResourceStrings.pk(-1027722624));
+        store.EndSection(ResourceStrings.pk(-1027722583));
+        store.EndSection(ResourceStrings.pk(-1027722553));
+        store.EndSection(ResourceStrings.pk(-1027722521));
+        store.EndSection(ResourceStrings.pk(-1027723000));
+        store.EndSection(ResourceStrings.pk(-1027722973));
+        store.EndSection(ResourceStrings.pk(-1027722940));
+        store.EndSection(ResourceStrings.pk(-1027722906));
+        // Same key as the BeginSection that opened the list.
+        store.StartElement(ResourceStrings.pk(-1027720556));
+    }
+
+    /// <summary>
+    /// Serializes this object, then hands the XML text and the target path codestring to a second
+    /// store, which writes it. The visible argument is saved in place of IsVisible().
+    /// </summary>
+    public bool SaveToFile(string codestring, bool visible)
+    {
+        bool returnvalue = false;
+
+        // Serialize runs on its own store before this one is built, so this store starts from the
+        // finished XML body.
+        XmlSettingsStore objMySaveFile = new XmlSettingsStore(codestring, Serialize(codestring, visible));
+        // TryLoad takes in the supplied text before TrySave runs, the same load-before-use order
+        // Deserialize follows.
+        objMySaveFile.TryLoad();
+        objMySaveFile.TrySave();
+
+        return returnvalue;
+    }
+
+    /// <summary>
+    /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
+    /// HoverImage, IconHoverImage, ImageOverlay, ShadowImage, DisabledImage,
+    /// SecondaryIconAlignment, IconOffsetX and IconOffsetY are never written, so after Deserialize
+    /// they hold their ResetToDefaults values.
+    /// </summary>
+    public string Serialize(string codestring, bool visible)
+    {
+        XmlSettingsStore store = new XmlSettingsStore(codestring);
+
+        // Setting properties
+        WriteTo(store);
+        // WriteTo must come first so the declared layout exists when the pending XML is loaded and
+        // the values below are added.
+        store.LoadFromPendingXml();
+        // Every key here must match the key Deserialize reads for the same property. For example,
+        // TextOffsetX uses -1027722867 in both methods. Name, FontName and TooltipText pass
+        // through bze here and through bzd when read back, so change either side only together
+        // with the other.
+        store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.bze(Name()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720500), IsDirty(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720491), IsEnabled(), string.Empty);
+        // The caller's value is written, not the isVisible field, and the field itself is left
+        // unchanged.
+        store.WriteValue(ResourceStrings.pk(-1027720478), visible, string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.bze(FontName()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027685955), Font(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720945), ForeColor(), string.Empty);
+        // Enums are stored as their int value. Renumbering an enum member changes what existing
+        // files load as.
+        store.WriteValue(ResourceStrings.pk(-1027720929), (int)TextAlignment(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720921), (int)TextVerticalAlignment(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720884), BorderWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720870), CornerRadius(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720856), HasShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720842), ShadowSpread(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720832), ShowText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722867), TextOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722858), TextOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720766), BorderColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720724), FillAlpha(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722845), HasFill(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721189), DefaultWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721178), DefaultHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721164), CornerSize(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721126), (int)ShapeKind(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721109), (int)PrimaryMode(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721093), TextShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721086), OutlineColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721041), (int)GradientDirection(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
+        // Bitmaps go through bzd when saved and crz when loaded, and the two calls must stay a
+        // matched pair. Only BackgroundImage, PressedImage, IconImage, ThumbnailImage and
+        // HighlightImage are written.
+        store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.bzd(BackgroundImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.bzd(PressedImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719382), UseCustomImage(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719371), MinWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719360), MinHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719316), ShadowOffset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719299), (int)ButtonShape(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719286), HoverColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719278), Elevation(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719246), ShowBorder(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719204), BorderRadius(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719193), BorderStrokeWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719666), BorderShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719658), ShadowBlur(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719626), HasIcon(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719614), SelectedColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719572), ShadowDepth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719559), IsHovered(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719549), PressedColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719509), GradientAngle(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719442), DescriptionText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.bzd(IconImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719893), PaddingLeft(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719885), ContentPaddingX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719871), ContentPaddingY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719825), ShowFocusRing(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719813), IconSpacing(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719804), IconSize(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719791), IconColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719749), ImageOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719715), UseGradient(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719712), FocusColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722804), FocusWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720151), ShowFocus(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720116), ActiveColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720111), AnimationDuration(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720003), AnimationSteps(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719973), AnimationDelay(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720054), IsAnimated(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720044), GradientStart(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719941), IsRounded(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722491), GradientEnd(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722454), RoundingRadius(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722447), ShowShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722381), IsToggle(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722367), TextBorderWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722324), TextBorderAlpha(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722310), IsPressed(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722296), IsSelected(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.bzd(ThumbnailImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722728), GlowRadius(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722715), SecondaryText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.bze(TooltipText()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722672), (int)SecondaryMode(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722627), GlowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722624), ShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722521), FooterText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.bzd(HighlightImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722973), Width(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722940), Height(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722906), OverlayAlpha(), string.Empty);
+
+        // Only the body XML is returned. Callers that need a file pass this text to a store, as
+        // SaveToFile does.
+        return store.GetBodyXml();
+    }
+
+    // Read file and apply data to object
+    public bool LoadFile(string file)
+    {
+        // The file path is passed on to Deserialize, where it becomes FilePath and anchors
+        // relative image names.
+        string fileText = "";
+
+        // StreamReader detects a byte-order mark and otherwise reads UTF-8. A missing or locked
+        // file throws here, and nothing catches it, so the exception reaches the caller before any
+        // property changes.
+        using (StreamReader streamReader = new StreamReader(file))
+        {
+            fileText = streamReader.ReadToEnd();
+        }
+
+        // Gets fileText to object
+        return Deserialize(fileText, file);
+    }
+
+    // Read string and apply data to object
+    public bool Deserialize(string fileText, string file)
+    {
+        // Used only in the fallback Font for a missing font key.
+        FontStyle style = FontStyle.Bold;
+
+        // Return value
+        bool returnval = false;
+
+        // The store receives both the path and the text. The text comes from the caller and is not
+        // read from disk here.
+        XmlSettingsStore thingy = new XmlSettingsStore(file, fileText);
+
+        // Init Values
+        ResetToDefaults();
+
+        // Set file location and data
+        FilePath(file);
+        // ResetToDefaults above clears FilePath, so FilePath(file) must follow it. Both must come
+        // before ImageFile and ImagePath further down, which resolve relative names against
+        // FilePath's directory. WriteTo must run before TryLoad so the layout exists when the text
+        // is parsed.
+        WriteTo(thingy);
+
+        // Read data
+        thingy.TryLoad();
+
+        // Read settings
+        Name(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
+        // The second argument of each ReadValue is its fallback. Each result is cast straight to
+        // the property type. A stored value of another type throws InvalidCastException midway and
+        // leaves the object partly loaded: earlier properties hold file values, and later ones
+        // hold reset values.
+        IsDirty((bool)thingy.ReadValue(ResourceStrings.pk(-1027720500), false));
+        IsEnabled((bool)thingy.ReadValue(ResourceStrings.pk(-1027720491), false));
+        IsVisible((bool)thingy.ReadValue(ResourceStrings.pk(-1027720478), true));
+        FontName(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
+        Font((Font)thingy.ReadValue(ResourceStrings.pk(-1027685955), new Font(ResourceStrings.pk(-1027674275), 18, style)));
+        ForeColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720945), Color.White));
+        // Enum fallbacks are boxed ints. Unboxing a boxed int to an enum whose underlying type is
+        // int is allowed, so these casts hold only while ReadValue returns int for enum keys.
+        TextAlignment((Button_Shop.Globals.TEXT_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027720929), 1));
+        TextVerticalAlignment((Button_Shop.Globals.TEXT_VALIGN)thingy.ReadValue(ResourceStrings.pk(-1027720921), 1));
+        BorderWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027720884), 1));
+        CornerRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027720870), 1));
+        HasShadow((bool)thingy.ReadValue(ResourceStrings.pk(-1027720856), false));
+        ShadowSpread((int)thingy.ReadValue(ResourceStrings.pk(-1027720842), 1));
+        ShowText((bool)thingy.ReadValue(ResourceStrings.pk(-1027720832), true));
+        TextOffsetX((int)thingy.ReadValue(ResourceStrings.pk(-1027722867), 1));
+        TextOffsetY((int)thingy.ReadValue(ResourceStrings.pk(-1027722858), 1));
+        BorderColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
+        FillAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027720724), 100));
+        HasFill((bool)thingy.ReadValue(ResourceStrings.pk(-1027722845), true));
+        DefaultWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.byt));
+        DefaultHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.bys));
+        CornerSize((int)thingy.ReadValue(ResourceStrings.pk(-1027721164), 20));
+        // A missing key yields the int fallback shown, which becomes whatever enum member has that
+        // number.
+        ShapeKind((Button_Shop.Globals.ShapeType)thingy.ReadValue(ResourceStrings.pk(-1027721126), 0));
+        PrimaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027721109), 0));
+        TextShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
+        OutlineColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
+        GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027721041), 0));
+        GradientWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027721039), 0));
+        // Resolved against the FilePath set above. With FilePath "C:\designs\a.xml" and a stored
+        // "b.png", the result is "C:\designs", the separator string from ResourceStrings, then
+        // "b.png" if that file exists, or empty if it does not. A stored absolute path is kept
+        // only if the file exists.
+        ImageFile((string)thingy.ReadValue(ResourceStrings.pk(-1027720997), ""));
+        BackgroundImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027720986), "")));
+        PressedImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027719413), "")));
+        UseCustomImage((bool)thingy.ReadValue(ResourceStrings.pk(-1027719382), false));
+        MinWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719371), 100));
+        MinHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027719360), 100));
+        ShadowOffset((int)thingy.ReadValue(ResourceStrings.pk(-1027719316), 0));
+        // ButtonShape and, further down, SecondaryMode fall back to the int 2 here, while
+        // ResetToDefaults assigns SOLID. A file missing either key gets the fallback value.
+        ButtonShape((Button_Shop.Globals.FillEffect)thingy.ReadValue(ResourceStrings.pk(-1027719299), 2));
+        HoverColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
+        Elevation((int)thingy.ReadValue(ResourceStrings.pk(-1027719278), 67));
+        ShowBorder((bool)thingy.ReadValue(ResourceStrings.pk(-1027719246), true));
+        BorderRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027719204), 2));
+        BorderStrokeWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719193), 2));
+        BorderShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
+        ShadowBlur((int)thingy.ReadValue(ResourceStrings.pk(-1027719658), 50));
+        HasIcon((bool)thingy.ReadValue(ResourceStrings.pk(-1027719626), false));
+        SelectedColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
+        ShadowDepth((int)thingy.ReadValue(ResourceStrings.pk(-1027719572), 10));
+        IsHovered((bool)thingy.ReadValue(ResourceStrings.pk(-1027719559), true));
+        PressedColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
+        GradientAngle((int)thingy.ReadValue(ResourceStrings.pk(-1027719509), 1));
+        IsFocused((bool)thingy.ReadValue(ResourceStrings.pk(-1027719502), false));
+        IsChecked((bool)thingy.ReadValue(ResourceStrings.pk(-1027719485), false));
+        DescriptionText((string)thingy.ReadValue(ResourceStrings.pk(-1027719442), ""));
+        IconImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027719427), "")));
+        IconAlignment((Button_Shop.Globals.ICON_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027719933), 0));
+        PaddingLeft((int)thingy.ReadValue(ResourceStrings.pk(-1027719893), 100));
+        ContentPaddingX((int)thingy.ReadValue(ResourceStrings.pk(-1027719885), 0));
+        ContentPaddingY((int)thingy.ReadValue(ResourceStrings.pk(-1027719871), 0));
+        ShowFocusRing((bool)thingy.ReadValue(ResourceStrings.pk(-1027719825), false));
+        IconSpacing((int)thingy.ReadValue(ResourceStrings.pk(-1027719813), 1));
+        IconSize((int)thingy.ReadValue(ResourceStrings.pk(-1027719804), 1));
+        IconColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
+        ImageOpacity((int)thingy.ReadValue(ResourceStrings.pk(-1027719749), 50));
+        UseGradient((bool)thingy.ReadValue(ResourceStrings.pk(-1027719715), false));
+        FocusColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
+        FocusWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722804), 2));
+        ShowFocus((bool)thingy.ReadValue(ResourceStrings.pk(-1027720151), true));
+        ActiveColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
+        AnimationDuration((int)thingy.ReadValue(ResourceStrings.pk(-1027720111), 100));
+        AnimationSteps((int)thingy.ReadValue(ResourceStrings.pk(-1027720003), 50));
+        AnimationDelay((int)thingy.ReadValue(ResourceStrings.pk(-1027719973), 100));
+        IsAnimated((bool)thingy.ReadValue(ResourceStrings.pk(-1027720054), false));
+        GradientStart((int)thingy.ReadValue(ResourceStrings.pk(-1027720044), 45));
+        IsRounded((bool)thingy.ReadValue(ResourceStrings.pk(-1027719941), false));
+        GradientEnd((int)thingy.ReadValue(ResourceStrings.pk(-1027722491), 40));
+        RoundingRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722454), 0));
+        ShowShadow((bool)thingy.ReadValue(ResourceStrings.pk(-1027722447), false));
+        ImageWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722402), 32));
+        ImageHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027722392), 32));
+        IsToggle((bool)thingy.ReadValue(ResourceStrings.pk(-1027722381), false));
+        TextBorderWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722367), 2));
+        TextBorderAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722324), 50));
+        IsPressed((bool)thingy.ReadValue(ResourceStrings.pk(-1027722310), false));
+        IsSelected((bool)thingy.ReadValue(ResourceStrings.pk(-1027722296), false));
+        // Same resolution rules as ImageFile above, using the same FilePath.
+        ImagePath((string)thingy.ReadValue(ResourceStrings.pk(-1027722283), ""));
+        ThumbnailImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027722245), "")));
+        GlowRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722728), 0));
+        SecondaryText((string)thingy.ReadValue(ResourceStrings.pk(-1027722715), ""));
+        TooltipText(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027722700), "")));
+        AccessibleName((string)thingy.ReadValue(ResourceStrings.pk(-1027722687), ""));
+        SecondaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027722672), 2));
+        GlowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
+        ShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
+        SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027722583), 0));
+        SecondaryWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027722553), 0));
+        FooterText((string)thingy.ReadValue(ResourceStrings.pk(-1027722521), ""));
+        HighlightImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027723000), "")));
+        Width((int)thingy.ReadValue(ResourceStrings.pk(-1027722973), 100));
+        Height((int)thingy.ReadValue(ResourceStrings.pk(-1027722940), 100));
+        OverlayAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722906), 0));
+        // End Settings
+        returnval = true;
+        return returnval;
+    }
+
+    // Returns a copy that is not marked as changed
+    public Appearance Clone()
+    {
+        // MemberwiseClone is shallow. The Font and every Bitmap are the same objects in the copy
+        // and the original, so disposing or drawing on one affects both. Strings and Colors do not
+        // have this issue.
+        Appearance copy = (Appearance)MemberwiseClone();
+        // Only the copy's dirty flag is cleared; the original keeps its own.
+        copy.IsDirty(false);
+        return copy;
+    }
+
+    //==========================
+    // PROPERTY IMPLEMENTATIONS
+    //==========================
+
+    public string Name()
+    {
+        return name;
+    }
+    public void Name(string value)
+    {
+        name = value;
+    }
+
+    public bool IsDirty()
+    {
+        return isDirty;
+    }
+    public void IsDirty(bool value)
+    {
+        isDirty = value;
+    }
+
+    public bool IsEnabled()
+    {
+        return isEnabled;
+    }
+    public void IsEnabled(bool value)
+    {
+        isEnabled = value;
+    }
+
+    public string FilePath()
+    {
+        return filePath;
+    }
+    public void FilePath(string value)
+    {
+        filePath = value;
+    }
+
+    public bool IsVisible()
+    {
+        return isVisible;
+    }
+    public void IsVisible(bool value)
+    {
+        isVisible = value;
+    }
+
+    public string FontName()
+    {
+        return fontName;
+    }
+    public void FontName(string value)
+    {
+        fontName = value;
+    }
+
+    public Font Font()
+    {
+        return font;
+    }
+    public void Font(Font value)
+    {
+        // Stores the reference as given. The caller and this object share the same Font
+        // afterwards.
+        font = value;
+    }
+
+    public Color ForeColor()
+    {
+        return foreColor;
+    }
+    public void ForeColor(Color value)
+    {
+        foreColor = value;
+    }
+
+    public Button_Shop.Globals.TEXT_ALIGN TextAlignment()
+    {
+        return textAlignment;
+    }
+    public void TextAlignment(Button_Shop.Globals.TEXT_ALIGN value)
+    {
+        textAlignment = value;
+    }
+
+    public Button_Shop.Globals.TEXT_VALIGN TextVerticalAlignment()
+    {
+        return textVerticalAlignment;
+    }
+    public void TextVerticalAlignment(Button_Shop.Globals.TEXT_VALIGN value)
+    {
+        textVerticalAlignment = value;
+    }
+
+    public int BorderWidth()
+    {
+        return borderWidth;
+    }
+    public void BorderWidth(int value)
+    {
+        borderWidth = value;
+    }
+
+    public int CornerRadius()
+    {
+        return cornerRadius;
+    }
+    public void CornerRadius(int value)
+    {
+        cornerRadius = value;
+    }
+
+    public bool HasShadow()
+    {
+        return hasShadow;
+    }
+    public void HasShadow(bool value)
+    {
+        hasShadow = value;
+    }
+
+    public int ShadowSpread()
+    {
+        return shadowSpread;
+    }
+    public void ShadowSpread(int value)
+    {
+        shadowSpread = value;
+    }
+
+    public bool ShowText()
+    {
+        return showText;
+    }
+    public void ShowText(bool value)
+    {
+        showText = value;
+    }
+
+    public int TextOffsetX()
+    {
+        return textOffsetX;
+    }
+    public void TextOffsetX(int value)
+    {
+        textOffsetX = value;
+    }
+
+    public int TextOffsetY()
+    {
+        return textOffsetY;
+    }
+    public void TextOffsetY(int value)
+    {
+        textOffsetY = value;
+    }
+
+    public Color BorderColor()
+    {
+        return borderColor;
+    }
+    public void BorderColor(Color value)
+    {
+        borderColor = value;
+    }
+
+    public int FillAlpha()
+    {
+        return fillAlpha;
+    }
+    public void FillAlpha(int value)
+    {
+        fillAlpha = value;
+    }
+
+    public bool HasFill()
+    {
+        return hasFill;
+    }
+    public void HasFill(bool value)
+    {
+        hasFill = value;
+    }
+
+    public int DefaultWidth()
+    {
+        return defaultWidth;
+    }
+    public void DefaultWidth(int value)
+    {
+        defaultWidth = value;
+    }
+
+    public int DefaultHeight()
+    {
+        return defaultHeight;
+    }
+    public void DefaultHeight(int value)
+    {
+        defaultHeight = value;
+    }
+
+    public Button_Shop.Globals.ShapeType ShapeKind()
+    {
+        return shapeKind;
+    }
+    public void ShapeKind(Button_Shop.Globals.ShapeType value)
+    {
+        shapeKind = value;
+    }
+
+    public Button_Shop.Globals.BackgroundKind PrimaryMode()
+    {
+        return primaryMode;
+    }
+    public void PrimaryMode(Button_Shop.Globals.BackgroundKind value)
+    {
+        primaryMode = value;
+    }
+
+    public Color TextShadowColor()
+    {
+        return textShadowColor;
+    }
+    public void TextShadowColor(Color value)
+    {
+        textShadowColor = value;
+    }
+
+    public Color OutlineColor()
+    {
+        return outlineColor;
+    }
+    public void OutlineColor(Color value)
+    {
+        outlineColor = value;
+    }
+
+    public Button_Shop.Globals.GRADIENT_DIRECTION GradientDirection()
+    {
+        return gradientDirection;
+    }
+    public void GradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION value)
+    {
+        gradientDirection = value;
+    }
+
+    public WrapMode GradientWrapMode()
+    {
+        return gradientWrapMode;
+    }
+    public void GradientWrapMode(WrapMode value)
+    {
+        gradientWrapMode = value;
+    }
+
+    public string ImageFile()
+    {
+        return imageFile;
+    }
+    public void ImageFile(string value)
+    {
+        // The raw value is assigned first and then replaced. The field ends up empty, an absolute
+        // path that existed at call time, or the directory of FilePath() joined to the value. The
+        // result depends on the disk at the moment of the call, so a file created later is not
+        // picked up until the setter runs again.
+        imageFile = value;
+
+        // Sets imageFile to proper full filename.
+        // If it's an absolute path and it exists it's untouched.
+        // If is a relative path, but file exists it's set to full path.
+        // If it doesn't exist at all it's set to empty.
+
+        if (imageFile != string.Empty)
+        {
+            // Absolute path.
+            if (Path.IsPathRooted(imageFile) == true)
+            {
+                // A rooted path that does not exist is dropped instead of kept.
+                if (File.Exists(imageFile) == false)
+                {
+                    imageFile = string.Empty;
+                }
+            }
+            // Relative path.
+            else
+            {
+                if (imageFile.Length > 0)
+                {
+                    // A relative name needs FilePath() to hold a path with a directory part, so
+                    // set FilePath before this. Example: FilePath "D:\work\x.xml" and value
+                    // "icons\p.png" check "D:\work", the separator string, then "icons\p.png".
+                    if (File.Exists(Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imageFile) == false)
+                    {
+                        imageFile = string.Empty;
+                    }
+                    else
+                    {
+                        // Stores the combined path, so later reads return the full path, not the
+                        // name that was passed in.
+                        imageFile = Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imageFile;
+                    }
+                }
+                else
+                {
+                    imageFile = string.Empty;
+                }
+            }
+        }
+    }
+
+    public Bitmap BackgroundImage()
+    {
+        return backgroundImage;
+    }
+    public void BackgroundImage(Bitmap value)
+    {
+        // Stores the Bitmap reference as given; this object neither copies nor disposes it.
+        backgroundImage = value;
+    }
+
+    public Bitmap HoverImage()
+    {
+        return hoverImage;
+    }
+    public void HoverImage(Bitmap value)
+    {
+        hoverImage = value;
+    }
+
+    public Bitmap PressedImage()
+    {
+        return pressedImage;
+    }
+    public void PressedImage(Bitmap value)
+    {
+        pressedImage = value;
+    }
+
+    public bool UseCustomImage()
+    {
+        return useCustomImage;
+    }
+    public void UseCustomImage(bool value)
+    {
+        useCustomImage = value;
+    }
+
+    public int MinWidth()
+    {
+        return minWidth;
+    }
+    public void MinWidth(int value)
+    {
+        minWidth = value;
+    }
+
+    public int MinHeight()
+    {
+        return minHeight;
+    }
+    public void MinHeight(int value)
+    {
+        minHeight = value;
+    }
+
+    public int ShadowOffset()
+    {
+        return shadowOffset;
+    }
+    public void ShadowOffset(int value)
+    {
+        shadowOffset = value;
+    }
+
+    public bool ShowBorder()
+    {
+        return showBorder;
+    }
+    public void ShowBorder(bool value)
+    {
+        showBorder = value;
+    }
+
+    public int BorderRadius()
+    {
+        return borderRadius;
+    }
+    public void BorderRadius(int value)
+    {
+        borderRadius = value;
+    }
+
+    public int BorderStrokeWidth()
+    {
+        return borderStrokeWidth;
+    }
+    public void BorderStrokeWidth(int value)
+    {
+        borderStrokeWidth = value;
+    }
+
+    public Color BorderShadowColor()
+    {
+        return borderShadowColor;
+    }
+    public void BorderShadowColor(Color value)
+    {
+        borderShadowColor = value;
+    }
+
+    public int ShadowBlur()
+    {
+        return shadowBlur;
+    }
+    public void ShadowBlur(int value)
+    {
+        shadowBlur = value;
+    }
+
+    public bool HasIcon()
+    {
+        return hasIcon;
+    }
+    public void HasIcon(bool value)
+    {
+        hasIcon = value;
+    }
+
+    public Color SelectedColor()
+    {
+        return selectedColor;
+    }
+    public void SelectedColor(Color value)
+    {
+        selectedColor = value;
+    }
+
+    public int ShadowDepth()
+    {
+        return shadowDepth;
+    }
+    public void ShadowDepth(int value)
+    {
+        shadowDepth = value;
+    }
+
+    public bool IsHovered()
+    {
+        return isHovered;
+    }
+    public void IsHovered(bool value)
+    {
+        isHovered = value;
+    }
+
+    public Color PressedColor()
+    {
+        return pressedColor;
+    }
+    public void PressedColor(Color value)
+    {
+        pressedColor = value;
+    }
+
+    public int GradientAngle()
+    {
+        return gradientAngle;
+    }
+    public void GradientAngle(int value)
+    {
+        gradientAngle = value;
+    }
+
+    public bool IsFocused()
+    {
+        return isFocused;
+    }
+    public void IsFocused(bool value)
+    {
+        isFocused = value;
+    }
+
+    public bool IsChecked()
+    {
+        return isChecked;
+    }
+    public void IsChecked(bool value)
+    {
+        isChecked = value;
+    }
+
+    public int CornerSize()
+    {
+        return cornerSize;
+    }
+    public void CornerSize(int value)
+    {
+        cornerSize = value;
+    }
+
+    public string DescriptionText()
+    {
+        return descriptionText;
+    }
+    public void DescriptionText(string value)
+    {
+        descriptionText = value;
+    }
+
+    public Bitmap IconImage()
+    {
+        return iconImage;
+    }
+    public void IconImage(Bitmap value)
+    {
+        iconImage = value;
+    }
+
+    public Bitmap IconHoverImage()
+    {
+        return iconHoverImage;
+    }
+    public void IconHoverImage(Bitmap value)
+    {
+        iconHoverImage = value;
+    }
+
+    public Button_Shop.Globals.ICON_ALIGN IconAlignment()
+    {
+        return iconAlignment;
+    }
+    public void IconAlignment(Button_Shop.Globals.ICON_ALIGN value)
+    {
+        iconAlignment = value;
+    }
+
+    public int PaddingLeft()
+    {
+        return paddingLeft;
+    }
+    public void PaddingLeft(int value)
+    {
+        paddingLeft = value;
+    }
+
+    public int ContentPaddingX()
+    {
+        return contentPaddingX;
+    }
+    public void ContentPaddingX(int value)
+    {
+        contentPaddingX = value;
+    }
+
+    public int ContentPaddingY()
+    {
+        return contentPaddingY;
+    }
+    public void ContentPaddingY(int value)
+    {
+        contentPaddingY = value;
+    }
+
+    public Bitmap ImageOverlay()
+    {
+        return imageOverlay;
+    }
+    public void ImageOverlay(Bitmap value)
+    {
+        imageOverlay = value;
+    }
+
+    public Button_Shop.Globals.ICON_ALIGN SecondaryIconAlignment()
+    {
+        return secondaryIconAlignment;
+    }
+    public void SecondaryIconAlignment(Button_Shop.Globals.ICON_ALIGN value)
+    {
+        secondaryIconAlignment = value;
+    }
+
+    public int PaddingRight()
+    {
+        return paddingRight;
+    }
+    public void PaddingRight(int value)
+    {
+        paddingRight = value;
+    }
+
+    public int IconOffsetX()
+    {
+        return iconOffsetX;
+    }
+    public void IconOffsetX(int value)
+    {
+        iconOffsetX = value;
+    }
+
+    public int IconOffsetY()
+    {
+        return iconOffsetY;
+    }
+    public void IconOffsetY(int value)
+    {
+        iconOffsetY = value;
+    }
+
+    public bool ShowFocusRing()
+    {
+        return showFocusRing;
+    }
+    public void ShowFocusRing(bool value)
+    {
+        showFocusRing = value;
+    }
+
+    public int IconSpacing()
+    {
+        return iconSpacing;
+    }
+    public void IconSpacing(int value)
+    {
+        iconSpacing = value;
+    }
+
+    public int IconSize()
+    {
+        return iconSize;
+    }
+    public void IconSize(int value)
+    {
+        iconSize = value;
+    }
+
+    public Color IconColor()
+    {
+        return iconColor;
+    }
+    public void IconColor(Color value)
+    {
+        iconColor = value;
+    }
+
+    public int ImageOpacity()
+    {
+        return imageOpacity;
+    }
+    public void ImageOpacity(int value)
+    {
+        imageOpacity = value;
+    }
+
+    public Button_Shop.Globals.FillEffect ButtonShape()
+    {
+        return buttonShape;
+    }
+    public void ButtonShape(Button_Shop.Globals.FillEffect value)
+    {
+        buttonShape = value;
+    }
+
+    public Color HoverColor()
+    {
+        return hoverColor;
+    }
+    public void HoverColor(Color value)
+    {
+        hoverColor = value;
+    }
+
+    public int Elevation()
+    {
+        return elevation;
+    }
+    public void Elevation(int value)
+    {
+        elevation = value;
+    }
+
+    public bool UseGradient()
+    {
+        return useGradient;
+    }
+    public void UseGradient(bool value)
+    {
+        useGradient = value;
+    }
+
+    public Color FocusColor()
+    {
+        return focusColor;
+    }
+    public void FocusColor(Color value)
+    {
+        focusColor = value;
+    }
+
+    public int FocusWidth()
+    {
+        return focusWidth;
+    }
+    public void FocusWidth(int value)
+    {
+        focusWidth = value;
+    }
+
+    public bool ShowFocus()
+    {
+        return showFocus;
+    }
+    public void ShowFocus(bool value)
+    {
+        showFocus = value;
+    }
+
+    public Color ActiveColor()
+    {
+        return activeColor;
+    }
+    public void ActiveColor(Color value)
+    {
+        activeColor = value;
+    }
+
+    public int AnimationDuration()
+    {
+        return animationDuration;
+    }
+    public void AnimationDuration(int value)
+    {
+        animationDuration = value;
+    }
+
+    public int AnimationSteps()
+    {
+        return animationSteps;
+    }
+    public void AnimationSteps(int value)
+    {
+        animationSteps = value;
+    }
+
+    public int AnimationDelay()
+    {
+        return animationDelay;
+    }
+    public void AnimationDelay(int value)
+    {
+        animationDelay = value;
+    }
+
+    public bool IsAnimated()
+    {
+        return isAnimated;
+    }
+    public void IsAnimated(bool value)
+    {
+        isAnimated = value;
+    }
+
+    public int GradientStart()
+    {
+        return gradientStart;
+    }
+    public void GradientStart(int value)
+    {
+        gradientStart = value;
+    }
+
+    public bool IsRounded()
+    {
+        return isRounded;
+    }
+    public void IsRounded(bool value)
+    {
+        isRounded = value;
+    }
+
+    public int GradientEnd()
+    {
+        return gradientEnd;
+    }
+    public void GradientEnd(int value)
+    {
+        gradientEnd = value;
+    }
+
+    public int RoundingRadius()
+    {
+        return roundingRadius;
+    }
+    public void RoundingRadius(int value)
+    {
+        roundingRadius = value;
+    }
+
+    public bool ShowShadow()
+    {
+        return showShadow;
+    }
+    public void ShowShadow(bool value)
+    {
+        showShadow = value;
+    }
+
+    public int ImageWidth()
+    {
+        return imageWidth;
+    }
+    public void ImageWidth(int value)
+    {
+        imageWidth = value;
+    }
+
+    public int ImageHeight()
+    {
+        return imageHeight;
+    }
+    public void ImageHeight(int value)
+    {
+        imageHeight = value;
+    }
+
+    public bool IsToggle()
+    {
+        return isToggle;
+    }
+    public void IsToggle(bool value)
+    {
+        isToggle = value;
+    }
+
+    public int TextBorderWidth()
+    {
+        return textBorderWidth;
+    }
+    public void TextBorderWidth(int value)
+    {
+        textBorderWidth = value;
+    }
+
+    public int TextBorderAlpha()
+    {
+        return textBorderAlpha;
+    }
+    public void TextBorderAlpha(int value)
+    {
+        textBorderAlpha = value;
+    }
+
+    public bool IsPressed()
+    {
+        return isPressed;
+    }
+    public void IsPressed(bool value)
+    {
+        isPressed = value;
+    }
+
+    public bool IsSelected()
+    {
+        return isSelected;
+    }
+    public void IsSelected(bool value)
+    {
+        isSelected = value;
+    }
+
+    public string ImagePath()
+    {
+        return imagePath;
+    }
+    public void ImagePath(string value)
+    {
+        // Same rules as ImageFile: the result is empty, an existing absolute path, or FilePath()'s
+        // directory joined to the value. FilePath must already be set for a relative name.
+        imagePath = value;
+
+        // Sets imagePath to proper full filename.
+        // If it's an absolute path and it exists it's untouched.
+        // If is a relative path, but file exists it's set to full path.
+        // If it doesn't exist at all it's set to empty.
+
+        if (imagePath != string.Empty)
+        {
+            // Absolute path.
+            if (Path.IsPathRooted(imagePath) == true)
+            {
+                if (File.Exists(imagePath) == false)
+                {
+                    imagePath = string.Empty;
+                }
+            }
+            // Relative path.
+            else
+            {
+                if (imagePath.Length > 0)
+                {
+                    // Checked against the disk at call time. Example: FilePath "D:\work\x.xml" and
+                    // value "p.png" look for "D:\work", the separator string, then "p.png".
+                    if (File.Exists(Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imagePath) == false)
+                    {
+                        imagePath = string.Empty;
+                    }
+                    else
+                    {
+                        // The full path replaces the relative name that was passed in.
+                        imagePath = Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imagePath;
+                    }
+                }
+                else
+                {
+                    imagePath = string.Empty;
+                }
+            }
+        }
+    }
+
+    public Bitmap ThumbnailImage()
+    {
+        return thumbnailImage;
+    }
+    public void ThumbnailImage(Bitmap value)
+    {
+        thumbnailImage = value;
+    }
+
+    public Bitmap ShadowImage()
+    {
+        return shadowImage;
+    }
+    public void ShadowImage(Bitmap value)
+    {
+        shadowImage = value;
+    }
+
+    public int GlowRadius()
+    {
+        return glowRadius;
+    }
+    public void GlowRadius(int value)
+    {
+        glowRadius = value;
+    }
+
+    public string SecondaryText()
+    {
+        return secondaryText;
+    }
+    public void SecondaryText(string value)
+    {
+        secondaryText = value;
+    }
+
+    public string TooltipText()
+    {
+        return tooltipText;
+    }
+    public void TooltipText(string value)
+    {
+        tooltipText = value;
+    }
+
+    public string AccessibleName()
+    {
+        return accessibleName;
+    }
+    public void AccessibleName(string value)
+    {
+        accessibleName = value;
+    }
+
+    public Button_Shop.Globals.BackgroundKind SecondaryMode()
+    {
+        return secondaryMode;
+    }
+    public void SecondaryMode(Button_Shop.Globals.BackgroundKind value)
+    {
+        secondaryMode = value;
+    }
+
+    public Button_Shop.Globals.GRADIENT_DIRECTION SecondaryGradientDirection()
+    {
+        return secondaryGradientDirection;
+    }
+    public void SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION value)
+    {
+        secondaryGradientDirection = value;
+    }
+
+    public Color GlowColor()
+    {
+        return glowColor;
+    }
+    public void GlowColor(Color value)
+    {
+        glowColor = value;
+    }
+
+    public Color ShadowColor()
+    {
+        return shadowColor;
+    }
+    public void ShadowColor(Color value)
+    {
+        shadowColor = value;
+    }
+
+    public string FooterText()
+    {
+        return footerText;
+    }
+    public void FooterText(string value)
+    {
+        footerText = value;
+    }
+
+    public WrapMode SecondaryWrapMode()
+    {
+        return secondaryWrapMode;
+    }
+    public void SecondaryWrapMode(WrapMode value)
+    {
+        secondaryWrapMode = value;
+    }
+
+    public Bitmap HighlightImage()
+    {
+        return highlightImage;
+    }
+    public void HighlightImage(Bitmap value)
+    {
+        highlightImage = value;
+    }
+
+    public Bitmap DisabledImage()
+    {
+        return disabledImage;
+    }
+    public void DisabledImage(Bitmap value)
+    {
+        disabledImage = value;
+    }
+
+    public int Width()
+    {
+        return width;
+    }
+    public void Width(int value)
+    {
+        width = value;
+    }
+
+    public int Height()
+    {
+        return height;
+    }
+    public void Height(int value)
+    {
+        height = value;
+    }
+
+    public int OverlayAlpha()
+    {
+        return overlayAlpha;
+    }
+    public void OverlayAlpha(int value)
+    {
+        overlayAlpha = value;
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections;
+using Button_Shop.Globals;
+
+namespace Button_Shop
+{
+	/// <summary>
+	/// Simple comparison that allows us to sort the buttons.
+	/// </summary>
+	public sealed class ItemComparer : IComparer
+	{
+		/// <summary>
+		/// Initialises a new instance of the ItemComparer class.
+		/// </summary>
+		public ItemComparer(bool @ascending, SortOrder @field)
+		{
+			if(@ascending == true)
+			{
+				direction = -1;
+			}
+			else
+			{
+				direction = 1;
+			}
+			sortField = @field;	// Save current field to compare.
+		}
+				
+		private static int direction = 1;
+		private static SortOrder sortField = SortOrder.File;
+		
+		public int Compare(object x, object y) 
+		{ 
+			int value = 0;
+			
+			switch(sortField)
+			{
+				case SortOrder.Name: value = ((StyledItem)x).title.CompareTo(((StyledItem)y).title); break;
+				case SortOrder.Index: value = ((StyledItem)x).priority.CompareTo(((StyledItem)y).priority); break;
+				case SortOrder.BasicType: value = ((StyledItem)x).level.CompareTo(((StyledItem)y).level); break;
+				case SortOrder.TypeDisplayName: value = ((StyledItem)x).label.CompareTo(((StyledItem)y).label); break;
+				default:
+				case SortOrder.File: value = ((StyledItem)x).code.CompareTo(((StyledItem)y).code); break;
+			}
+
+			return value * direction;
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+/// <summary>
+/// Dialog for picking icons to duplicate. The 21 option flags are fixed at construction and passed
+/// unchanged to the session when Duplicate is pressed.
+/// </summary>
+public sealed class ImagePickerForm : System.Windows.Forms.Form{private DocumentModel model;private bool option1;
+private bool option2;private bool option3;private bool option4;private bool option5;private bool option6;private bool option7;
+private bool option8;private bool option9;private bool option10;private bool option11;private bool option12;private bool option13;
+private bool option14;private bool option15;private bool option16;private bool option17;private bool option18;private bool option19;
+private bool option20;private bool option21;private System.ComponentModel.IContainer components;
+private DevExpress.XtraEditors.SimpleButton btnDuplicate;private DevExpress.XtraEditors.SimpleButton btnCancel;
+private System.Windows.Forms.PictureBox pnlIcon;
+private System.Windows.Forms.Label lblDetailHeadText1;
+private System.Windows.Forms.Label lblDetailHeadText2;
+private System.Windows.Forms.Label pnlDetailsHead;
+private DevExpress.XtraEditors.GroupControl groupControl1;
+private DevExpress.XtraEditors.ImageListBoxControl lstImages;
+public ImagePickerForm(DocumentModel documentModel,bool value1,bool value2,bool value3,bool value4,bool value5,bool value6,bool value7,bool value8,bool value9,bool value10,
+bool value11,bool value12,bool value13,bool value14,bool value15,bool value16,bool value17,bool value18,bool value19,bool value20,bool value21)
+{InitializeComponent();model=documentModel;option1=value1;option2=value2;option3=value3;option4=value4;option5=value5;option6=value6;option7=value7;option8=value8;option9=value9;option10=value10;option11=value11;
+option12=value12;option13=value13;option14=value14;option15=value15;option16=value16;option17=value17;option18=value18;option19=value19;option20=value20;option21=value21;}
+private void Form_Load(object sender,EventArgs args){LoadImages();((DevExpress.XtraEditors.BaseControl)this.lstImages).LookAndFeel.SetSkinStyle(string.Empty);((DevExpress.XtraEditors.BaseControl)this.lstImages).LookAndFeel.SetSkinStyle(model.GetConfig().byb());}
+/// <summary>
+/// A null selection means a warning was already shown, so the dialog stays open. OK is set and the
+/// form closed only after bss returns.
+/// </summary>
+private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=null;selection=GetSelectedIndices();if(selection!=null){model.GetSession().cnd().bss(selection,model.GetSession().cnc(),option1,option2,option3,option4,option5,option6,option7,option8,option9,option10,option11,option12,option13,option14,option15,option16,option17,option18,option19,option20,option21);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
+private void btnCancel_Click(object sender,EventArgs args){DialogResult=System.Windows.Forms.DialogResult.Cancel;Close();}
+/// <summary>
+/// Item i pairs label GetItemLabels()[i] with image i. The label list therefore needs at least as
+/// many entries as there are images, or indexing throws; extra labels are ignored.
+/// </summary>
+private void LoadImages(){this.lstImages.Items.Clear();((DevExpress.XtraEditors.BaseImageListBoxControl)lstImages).ImageList=model.GetItemImages();
+for(int i=0;i<model.GetItemImages().Images.Count;i++){((DevExpress.XtraEditors.BaseImageListBoxControl)lstImages).Items.Add(model.GetItemLabels()[i],i);}}
+/// <summary>
+/// Returns null, not an empty list, when nothing is selected, and callers must check for it.
+/// </summary>
+private ArrayList GetSelectedIndices(){ArrayList result=new ArrayList();if(((DevExpress.XtraEditors.BaseListBoxControl)this.lstImages).SelectedItem==null)
+{DevExpress.XtraEditors.XtraMessageBox.Show("Bitte wählen Sie ein Icon aus!ванное iconsselectione!",Button_Shop.Globals.byj,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);return null;}
+foreach(int i in ((DevExpress.XtraEditors.BaseListBoxControl)lstImages).SelectedIndices){result.Add(i);}return result;}
+/// <summary>
+/// Ctrl+A without Shift or Alt selects every icon, which relies on the list's MultiExtended
+/// selection mode.
+/// </summary>
+private void lstImages_KeyUp(object sender,System.Windows.Forms.KeyEventArgs args){if(args.KeyCode==System.Windows.Forms.Keys.A&&args.Control&&!args.Shift&&!args.Alt){((DevExpress.XtraEditors.BaseListBoxControl)lstImages).SelectAll();}}
+protected override void Dispose(bool disposing){if(disposing&&components!=null){components.Dispose();}base.Dispose(disposing);}
+/// <summary>
+/// Enter triggers Duplicate through AcceptButton, and Escape triggers Cancel through CancelButton.
+/// </summary>
+private void InitializeComponent(){System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(ImagePickerForm));
+this.btnDuplicate=new DevExpress.XtraEditors.SimpleButton();this.btnCancel=new DevExpress.XtraEditors.SimpleButton();this.pnlIcon=new System.Windows.Forms.PictureBox();this.lblDetailHeadText1=new System.Windows.Forms.Label();
+this.lblDetailHeadText2=new System.Windows.Forms.Label();this.pnlDetailsHead=new System.Windows.Forms.Label();this.groupControl1=new DevExpress.XtraEditors.GroupControl();this.lstImages=new DevExpress.XtraEditors.ImageListBoxControl();
+((ISupportInitialize)this.pnlIcon).BeginInit();((ISupportInitialize)groupControl1).BeginInit();this.groupControl1.SuspendLayout();((ISupportInitialize)lstImages).BeginInit();SuspendLayout();
+btnDuplicate.Anchor=(AnchorStyles.Bottom|AnchorStyles.Right);btnDuplicate.Location=new System.Drawing.Point(243,418);btnDuplicate.Name="btnDuplicate";btnDuplicate.Size=new System.Drawing.Size(78,23);
+btnDuplicate.TabIndex=75;btnDuplicate.Text="Duplizieren";btnDuplicate.Click+=new EventHandler(btnDuplicate_Click);
+btnCancel.Anchor=(AnchorStyles.Bottom|AnchorStyles.Right);btnCancel.DialogResult=System.Windows.Forms.DialogResult.Cancel;btnCancel.Location=new System.Drawing.Point(327,418);
+btnCancel.Name="btnCancel";btnCancel.Size=new System.Drawing.Size(78,23);btnCancel.TabIndex=76;btnCancel.Text="Abbrechen";btnCancel.Click+=new EventHandler(btnCancel_Click);
+pnlIcon.BackColor=System.Drawing.Color.White;pnlIcon.Image=(System.Drawing.Image)ImageResources.GetBitmap81();pnlIcon.Location=new System.Drawing.Point(16,15);pnlIcon.Name="pnlIcon";pnlIcon.Size=new System.Drawing.Size(48,48);
+pnlIcon.TabIndex=74;pnlIcon.TabStop=false;
+lblDetailHeadText1.Anchor=(((System.Windows.Forms.AnchorStyles.Top|System.Windows.Forms.AnchorStyles.Left)|System.Windows.Forms.AnchorStyles.Right));lblDetailHeadText1.BackColor=System.Drawing.Color.White;lblDetailHeadText1.Font
+=new System.Drawing.Font("Verdana",8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));lblDetailHeadText1.ForeColor=Color.Blue;lblDetailHeadText1.Location
+=new System.Drawing.Point(72,15);lblDetailHeadText1.Name="lblDetailHeadText1";lblDetailHeadText1.Size=new System.Drawing.Size(333,23);lblDetailHeadText1.TabIndex=73;lblDetailHeadText1.Text="Icons wählen";
+lblDetailHeadText2.Anchor=(((System.Windows.Forms.AnchorStyles.Top|System.Windows.Forms.AnchorStyles.Left)|System.Windows.Forms.AnchorStyles.Right));lblDetailHeadText2.BackColor=Color.White;
+lblDetailHeadText2.Location=new System.Drawing.Point(72,38);lblDetailHeadText2.Name="lblDetailHeadText2";lblDetailHeadText2.Size=new System.Drawing.Size(333,28);lblDetailHeadText2.TabIndex=72;lblDetailHeadText2.Text="Optimieren Sie Ihre Produktpakete durch eigene Icons";
+pnlDetailsHead.Anchor=(((System.Windows.Forms.AnchorStyles.Top|System.Windows.Forms.AnchorStyles.Left)|System.Windows.Forms.AnchorStyles.Right));pnlDetailsHead.BackColor=System.Drawing.Color.White;
+pnlDetailsHead.BorderStyle=System.Windows.Forms.BorderStyle.FixedSingle;pnlDetailsHead.FlatStyle=System.Windows.Forms.FlatStyle.Flat;pnlDetailsHead.Location=new System.Drawing.Point(-8,-1);pnlDetailsHead.Name="pnlDetailsHead";pnlDetailsHead.Size=new System.Drawing.Size(433,72);
+pnlDetailsHead.TabIndex=71;groupControl1.Anchor=((((System.Windows.Forms.AnchorStyles.Top|AnchorStyles.Bottom)|System.Windows.Forms.AnchorStyles.Left)|System.Windows.Forms.AnchorStyles.Right));
+groupControl1.Controls.Add(this.lstImages);groupControl1.Location=new System.Drawing.Point(16,83);groupControl1.Name="groupControl1";groupControl1.Size=new System.Drawing.Size(389,329);
+groupControl1.TabIndex=78;groupControl1.Text="Icons wählen";
+lstImages.Anchor=((((System.Windows.Forms.AnchorStyles.Top|System.Windows.Forms.AnchorStyles.Bottom)|System.Windows.Forms.AnchorStyles.Left)|System.Windows.Forms.AnchorStyles.Right));lstImages.Location
+=new System.Drawing.Point(5,23);lstImages.MultiColumn=true;lstImages.Name="lstBildernnn";lstImages.SelectionMode=System.Windows.Forms.SelectionMode.MultiExtended;lstImages.Size=new System.Drawing.Size(379,301);lstImages.TabIndex=0;
+lstImages.KeyUp+=new System.Windows.Forms.KeyEventHandler(lstImages_KeyUp);
+AcceptButton=btnDuplicate;AutoScaleDimensions=new System.Drawing.SizeF(6F,13F);AutoScaleMode=System.Windows.Forms.AutoScaleMode.Font;CancelButton=btnCancel;
+ClientSize=new System.Drawing.Size(417,453);Controls.Add(this.groupControl1);Controls.Add(this.btnDuplicate);Controls.Add(this.btnCancel);Controls.Add(this.pnlIcon);Controls.Add(this.lblDetailHeadText1);Controls.Add(this.lblDetailHeadText2);Controls.Add(this.pnlDetailsHead);
+Icon=((System.Drawing.Icon)(resources.GetObject("$this.Icon")));Name="frmManageIcons";StartPosition=System.Windows.Forms.FormStartPosition.CenterScreen;Text="Icons wählen";
+Load+=new EventHandler(Form_Load);((ISupportInitialize)this.pnlIcon).EndInit();((ISupportInitialize)groupControl1).EndInit();
+this.groupControl1.ResumeLayout(false);((ISupportInitialize)lstImages).EndInit();ResumeLayout(false);}}

@@ -1,0 +1,510 @@
+using System;
+using System.Xml;
+using System.IO;
+using System.Drawing;
+using System.Collections;
+
+/// <summary>
+/// Clase que permite manejar archivos XML
+/// </summary>
+public sealed class XmlSettingsStore
+{
+    // Nombre del fichero y XML inicial
+    private string _fileName = string.Empty;
+    private string _documentXML = string.Empty;
+    // Texto a agregar
+    private string _newText = string.Empty;
+    // Instancia de documento XML
+    private XmlDocument _XmlDoc = new XmlDocument();
+
+
+    public XmlSettingsStore(string fileName)
+    {
+        _fileName = fileName;
+        _documentXML = string.Empty;
+        _newText = string.Empty;
+    }
+
+    public XmlSettingsStore(string fileName, string xml)
+    {
+        _fileName = fileName;
+        _documentXML = xml;
+        _newText = string.Empty;
+    }
+    /// <summary>
+    /// Configuración como esta en el fichero
+    /// </summary>
+    public string GetBodyXml()
+    {
+        // Returns empty unless the document has at least two top-level nodes. The body is the
+        // second node's inner XML, with &amp;, &lt; and &gt; turned back into characters.
+        if (this._XmlDoc != null && this._XmlDoc.ChildNodes != null && this._XmlDoc.ChildNodes.Count >= 2)
+        {
+            return _XmlDoc.ChildNodes[1].InnerXml.Replace("&amp;", "&").Replace("&lt;", "<").Replace("&gt;", ">");
+        }
+        return string.Empty;
+
+    }
+    /// <summary>
+    /// XML obtenido despues de inicializar
+    /// </summary>
+    public string GetOuterXml()
+    {
+        if (this._XmlDoc != null)
+        {
+            return this._XmlDoc.OuterXml;
+        }
+        return string.Empty;
+    }
+    /// <summary>
+    /// Retorna el valor de un elemento XML
+    /// </summary>
+    /// <param name="Element">nombre del elemento</param>
+    /// <param name="def">valor por defecto</param>
+    public object ReadValue(string Element, object def)
+    {
+        // Every path that finds no usable value returns def, so the result always has def's
+        // runtime type. def must not be null, because its type selects the branch.
+        object result = def;
+
+        XmlNode root = this._XmlDoc.DocumentElement;
+        if (root != null)
+        {
+            // A root with no children gives def without any lookup.
+            if (root.FirstChild != null && root.ChildNodes.Count > 0)
+            {
+                XmlNode elementData;
+                if (def.GetType() == typeof(int))
+                {
+                    // Names are lower-cased and looked up under cat/, so stored tags must be lower
+                    // case to be found.
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        try
+                        {
+                            result = int.Parse(elementData.InnerText.Trim());
+                        }
+                        catch (Exception ex)
+                        {
+                            result = def;
+                        }
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+                // This is a separate if, not an else-if. An int default also passes the bool test
+                // into the chain below, but nothing there matches, so the int result stands.
+                if (def.GetType() == typeof(string))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        result = elementData.InnerText;
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+                if (def.GetType() == typeof(bool))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        try
+                        {
+                            result = bool.Parse(elementData.InnerText.Trim());
+                        }
+                        catch (Exception ex)
+                        {
+                            result = def;
+                        }
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+                else if (def.GetType() == typeof(System.Drawing.Color))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        try
+                        {
+                            // ParseColor swallows its own parse errors. This catch only sees the
+                            // ArgumentException that Color.FromArgb throws for a component outside
+                            // 0–255.
+                            result = ParseColor(elementData.InnerText);
+                        }
+                        catch (Exception ex)
+                        {
+                            result = def;
+                        }
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+                else if (def.GetType() == typeof(System.Drawing.Font))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        try
+                        {
+                            // Malformed text does not reach the catch: ParseFont returns bold
+                            // 36-point Arial, so def is not used for it.
+                            result = ParseFont(elementData.InnerText);
+                        }
+                        catch (Exception ex)
+                        {
+                            result = def;
+                        }
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+                else if (def.GetType() == typeof(ArrayList))
+                {
+                    // A new list is built so def is never modified. def itself is returned only
+                    // when the element is missing.
+                    result = new ArrayList();
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        foreach (XmlNode item in elementData.ChildNodes)
+                        {
+                            ((ArrayList)result).Add(item.InnerText);
+                        }
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+                else if (def.GetType() == typeof(bool[]) )
+                {
+                    // The length comes from def, not from the file. Extra stored items are
+                    // ignored.
+                    int cnt = ((bool[])def).GetUpperBound(0) + 1;
+                    result = new bool[cnt];
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        try
+                        {
+                            // A failure at item i keeps the items already parsed and leaves the
+                            // rest false. def is not used as a fallback here.
+                            for (int i = 0; i < cnt; i++)
+                            {
+                                ((bool[])result)[i] = bool.Parse(elementData.ChildNodes[i].InnerText.Trim());
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                        }
+                    }
+                    else
+                    {
+                        result = def;
+                    }
+                }
+            }
+            else
+            {
+                result = def;
+            }
+        }
+        return result;
+    }
+    /// <summary>
+    /// Asigna el valor de un elemento XML
+    /// </summary>
+    /// <param name="Element">Nombre del elemento</param>
+    /// <param name="value">Valor del elemento</param>
+    public void WriteValue(string Element, object value, string atrib)
+    {
+        // Only elements that already exist are rewritten. A missing element, an empty document or
+        // an unlisted value type is silently ignored. value must not be null.
+        XmlNode root = this._XmlDoc.DocumentElement;
+        if (root != null)
+        {
+            if (root.FirstChild != null && root.ChildNodes.Count > 0)
+            {
+                XmlNode elementData;
+                if (value.GetType() == typeof(int))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        elementData.InnerText = ((int)value).ToString();
+                    }
+                }
+                if (value.GetType() == typeof(string))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        elementData.InnerText = (string)value;
+                    }
+                }
+                if (value.GetType() == typeof(bool))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        // bool.ToString gives "True" or "False", which bool.Parse in ReadValue
+                        // reads back.
+                        elementData.InnerText = ((bool)value).ToString();
+                    }
+                }
+                else if (value.GetType() == typeof(System.Drawing.Color))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        elementData.InnerText = FormatColor((System.Drawing.Color)value);
+                    }
+                }
+                else if (value.GetType() == typeof(System.Drawing.Font))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        elementData.InnerText = FormatFont((System.Drawing.Font)value);
+                    }
+                }
+                else if (value.GetType() == typeof(ArrayList))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        // Item text is put into InnerXml unescaped. An item containing < or & must
+                        // already be valid markup, or the setter throws XmlException to the
+                        // caller.
+                        string str = string.Empty;
+                        // An empty list writes an empty string, which removes all children of the
+                        // element.
+                        if (((ArrayList)value).Count > 0)
+                            str += "<els>";
+                        // foreach casts each entry to string, so a non-string item throws
+                        // InvalidCastException.
+                        foreach (string item in ((ArrayList)value))
+                        {
+                            str += "<" + atrib.ToLower() + ">" + item + "</" + atrib.ToLower() + ">";
+                        }
+                        if (((ArrayList)value).Count > 0)
+                            str += "</els>";
+
+                        elementData.InnerXml = str;
+                    }
+                }
+                else if (value.GetType() == typeof(bool[]))
+                {
+                    elementData = root.SelectSingleNode("cat/" + Element.ToLower());
+                    if (elementData != null)
+                    {
+                        int cnt = ((bool[])value).GetUpperBound(0) + 1;
+                        string str = string.Empty;
+                        if (cnt > 0)
+                            str += "<els>";
+                        foreach (bool item in (bool[])value)
+                        {
+                            str += "<" + atrib.ToLower() + ">" + item.ToString() + "</" + atrib.ToLower() + ">";
+                        }
+                        if (cnt > 0)
+                            str += "</els>";
+
+                        elementData.InnerXml = str;
+                    }
+
+                }
+
+            }
+        }
+    }
+    /// <summary>
+    /// Carga el xml de los parametros del codigo
+    /// </summary>
+    public void LoadFromPendingXml()
+    {
+        // Parse errors are swallowed, so malformed pending text gives no signal here or in
+        // TryLoad.
+        try
+        {
+            _XmlDoc.LoadXml(this._newText);
+        }
+        catch (Exception ex)
+        {
+        }
+    }
+    /// <summary>
+    /// Inicializa la sección
+    /// </summary>
+    public void BeginSection(string cat)
+    {
+        // This discards any pending text, so it must be the first call when building a document.
+        this._newText = string.Empty;
+        this._newText += "<cat name=\"" + cat.ToLower() + "\">";
+    }
+    /// <summary>
+    /// Cierra la fila actual y abre una nueva
+    /// </summary>
+    public void EndSection(string cat)
+    {
+        // Closes the current row and opens the next, so StartElement must already have opened a
+        // row.
+        this._newText += "</row><row cat=\"" + cat.ToLower() + "\" id=\"" + cat.ToLower() + "\">";
+    }
+    /// <summary>
+    /// Agrega un elemento al xml
+    /// </summary>
+    public void StartElement(string cat)
+    {
+        this._newText += "<row cat=\"" + cat.ToLower() + "\">";
+    }
+    /// <summary>
+    /// Carga los datos del XML
+    /// </summary>
+    public bool TryLoad()
+    {
+        bool blnResult = false;
+        try
+        {
+            // With no resolver, external DTDs and entities are not fetched while loading.
+            this._XmlDoc.XmlResolver = null;
+            // Precedence: a non-empty XML string from the constructor, then the file, then, if the
+            // file does not exist, the text built by BeginSection, StartElement and EndSection.
+            if (_documentXML.Length > 0)
+            {
+                this._XmlDoc.LoadXml(this._documentXML);
+            }
+            else
+            {
+                if (!File.Exists(this._fileName))
+                {
+                    // TryLoad still returns true if this text fails to parse.
+                    LoadFromPendingXml();
+
+                }
+                else
+                {
+                    this._XmlDoc.Load(this._fileName);
+                }
+            }
+            blnResult = true;
+        }
+        catch (Exception ex)
+        {
+            blnResult = false;
+        }
+        return blnResult;
+    }
+    /// <summary>
+    /// Guarda el contenido del XML
+    /// </summary>
+    public bool TrySave()
+    {
+        bool blnResult = false;
+        try
+        {
+            // Always writes to the constructor's file name, even when the document came from an
+            // XML string. Any error is reported only as false.
+            this._XmlDoc.Save(this._fileName);
+            blnResult = true;
+        }
+        catch (Exception ex)
+        {
+            blnResult = false;
+        }
+        return blnResult;
+
+    }
+
+    public static string FormatFont(Font font)
+    {
+        string strResult = string.Empty;
+        try
+        {
+            // Size is truncated to whole points and style is written as its flag value. For
+            // example, 9.75pt Bold Italic Arial gives "Arial,9,3". No decimal separator is
+            // written, so float.Parse in ParseFont reads the size back under any culture.
+            strResult = string.Format("{0},{1},{2}", font.Name, (int)font.Size, ((int)font.Style).ToString());
+        }
+        catch (Exception ex)
+        {
+        }
+        return strResult;
+    }
+    public static string FormatColor(Color color)
+    {
+        string strResult = string.Empty;
+        try
+        {
+            // Alpha comes first, the order ParseColor expects. For example, opaque red gives
+            // "255,255,0,0".
+            strResult = string.Format("{0},{1},{2},{3}", (int)color.A, (int)color.R, (int)color.G, (int)color.B);
+        }
+        catch (Exception ex)
+        {
+        }
+        return strResult;
+    }
+    /// <summary>
+    /// Retorna un font a partir de la cadena
+    /// </summary>
+    public static Font ParseFont(string value)
+    {
+        Font font = null;
+        // Empty fields are dropped, so "Arial,,9,1" still yields three fields.
+        string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+        string name = string.Empty;
+        float sz = 0;
+        FontStyle fn;
+        try
+        {
+            name = arrValue[0].Trim();
+            sz = float.Parse(arrValue[1].Trim());
+            fn = ((FontStyle)int.Parse(arrValue[2].Trim()));
+            font = new Font(name, sz, fn);
+        }
+        catch (Exception ex)
+        {
+            // Any failure, including fewer than three fields, gives bold 36-point Arial instead of
+            // null.
+            fn = FontStyle.Bold;
+            font = new Font("Arial", 36, fn);
+        }
+        return font;
+    }
+    /// <summary>
+    /// Retorna el color a partir de la variable del fichero
+    /// </summary>
+    public static Color ParseColor(string value)
+    {
+        string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+        // A missing or unparsable field leaves itself and every later component at 0. For example,
+        // "255,10" gives A=255, R=10, G=0, B=0.
+        int a = 0, r = 0, g = 0, b = 0;
+        try
+        {
+            a = int.Parse(arrValue[0].Trim());
+            r = int.Parse(arrValue[1].Trim());
+            g = int.Parse(arrValue[2].Trim());
+            b = int.Parse(arrValue[3].Trim());
+        }
+        catch (Exception ex)
+        {
+        }
+        // FromArgb throws ArgumentException for a component outside 0–255, and that is not caught
+        // here.
+        return Color.FromArgb(a, r, g, b);
+    }
+}
