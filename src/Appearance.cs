@@ -297,11 +297,11 @@ public sealed class Appearance
         store.EndSection(ResourceStrings.pk(-1027720856));
         store.EndSection(ResourceStrings.pk(-1027720842));
         store.EndSection(ResourceStrings.pk(-1027720832));
-        store.EndSection(ResourceStrings.pk(-1027720788));
-        store.EndSection(ResourceStrings.pk(-1027720775));
+        store.EndSection(ResourceStrings.pk(-1027722867));
+        store.EndSection(ResourceStrings.pk(-1027722858));
         store.EndSection(ResourceStrings.pk(-1027720766));
         store.EndSection(ResourceStrings.pk(-1027720724));
-        store.EndSection(ResourceStrings.pk(-1027721202));
+        store.EndSection(ResourceStrings.pk(-1027722845));
         store.EndSection(ResourceStrings.pk(-1027721189));
         store.EndSection(ResourceStrings.pk(-1027721178));
         store.EndSection(ResourceStrings.pk(-1027721164));
@@ -347,7 +347,7 @@ public sealed class Appearance
         store.EndSection(ResourceStrings.pk(-1027719749));
         store.EndSection(ResourceStrings.pk(-1027719715));
         store.EndSection(ResourceStrings.pk(-1027719712));
-        store.EndSection(ResourceStrings.pk(-1027720187));
+        store.EndSection(ResourceStrings.pk(-1027722804));
         store.EndSection(ResourceStrings.pk(-1027720151));
         store.EndSection(ResourceStrings.pk(-1027720116));
         store.EndSection(ResourceStrings.pk(-1027720111));
@@ -394,13 +394,13 @@ public sealed class Appearance
     {
         bool returnvalue = false;
 
-        // Serialize runs on its own store before this one is built, so this store starts from the
-        // finished XML body.
-        XmlSettingsStore objMySaveFile = new XmlSettingsStore(codestring, Serialize(codestring, visible));
+        // Serialize runs on its own store before this one is built and returns only the body, so the
+        // body goes back under the root element WriteTo opens, the layout LoadFile reads.
+        XmlSettingsStore objMySaveFile = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
         // TryLoad takes in the supplied text before TrySave runs, the same load-before-use order
         // Deserialize follows.
         objMySaveFile.TryLoad();
-        objMySaveFile.TrySave();
+        returnvalue = objMySaveFile.TrySave();
 
         return returnvalue;
     }

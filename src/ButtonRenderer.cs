@@ -69,8 +69,8 @@ public sealed class ButtonRenderer
 		GraphicsPath graphicsPath = null;
 		// CornerSize is read as a percent of half the shorter side. The Rectangle kind ignores it
 		// and always gets square corners.
-		float percent = (float)this.GetSettings().CornerSize;
-		switch (this.GetSettings().ShapeKind)
+		float percent = (float)this.GetSettings().CornerSize();
+		switch (this.GetSettings().ShapeKind())
 		{
 		case Globals.ShapeType.RoundedTop:
 			graphicsPath = this.CreateTopRoundedPath(area, percent);
@@ -228,15 +228,15 @@ public sealed class ButtonRenderer
 		int level;
 		// level is the percent of the area height where the effect's lower edge sits. Toggles take
 		// it from TextBorderAlpha and all others use 50.
-		if (this.GetSettings().IsToggle)
+		if (this.GetSettings().IsToggle())
 		{
-			level = this.GetSettings().TextBorderAlpha;
+			level = this.GetSettings().TextBorderAlpha();
 		}
 		else
 		{
 			level = 50;
 		}
-		Globals.FillEffect effect = this.GetSettings().ButtonShape;
+		Globals.FillEffect effect = this.GetSettings().ButtonShape();
 		double heightPercent;
 		// heightPercent reaches the lowest point each shape can cover, so the gradient spans the
 		// whole drawn shape. The downward arc and the wave dip 25 percent below level, the ripple
@@ -278,7 +278,7 @@ public sealed class ButtonRenderer
 		// A 0 to 100 percent setting is scaled to alpha 0 to 255. Elevation 40 gives a strong
 		// alpha of 102 and a weak one of 32 (40 * 82 / 100). Fade drops the weak end to fully
 		// transparent.
-		int strongAlpha = this.GetSettings().Elevation * 255 / 100;
+		int strongAlpha = this.GetSettings().Elevation() * 255 / 100;
 		int weakAlpha;
 		if (effect == Globals.FillEffect.Fade)
 		{
@@ -286,13 +286,13 @@ public sealed class ButtonRenderer
 		}
 		else
 		{
-			weakAlpha = this.GetSettings().Elevation * 82 / 100;
+			weakAlpha = this.GetSettings().Elevation() * 82 / 100;
 		}
 		int startAlpha;
 		int endAlpha;
 		// Pressed swaps the ends, so the gradient runs from weak at the top to strong at the
 		// bottom.
-		if (this.GetSettings().IsPressed)
+		if (this.GetSettings().IsPressed())
 		{
 			startAlpha = weakAlpha;
 			endAlpha = strongAlpha;
@@ -302,7 +302,7 @@ public sealed class ButtonRenderer
 			startAlpha = strongAlpha;
 			endAlpha = weakAlpha;
 		}
-		LinearGradientBrush gradientBrush = new LinearGradientBrush(new Rectangle(area.X, area.Y, gradientBounds.Width - area.X, gradientBounds.Height - area.Y), Color.FromArgb(startAlpha, this.GetSettings().HoverColor), Color.FromArgb(endAlpha, this.GetSettings().HoverColor), LinearGradientMode.Vertical);
+		LinearGradientBrush gradientBrush = new LinearGradientBrush(new Rectangle(area.X, area.Y, gradientBounds.Width - area.X, gradientBounds.Height - area.Y), Color.FromArgb(startAlpha, this.GetSettings().HoverColor()), Color.FromArgb(endAlpha, this.GetSettings().HoverColor()), LinearGradientMode.Vertical);
 		gradientBounds.Height--;
 		GraphicsPath effectPath = new GraphicsPath();
 		switch (effect)
@@ -442,64 +442,64 @@ public sealed class ButtonRenderer
 	{
 		Rectangle iconBounds = default(Rectangle);
 		Rectangle overlayBounds = default(Rectangle);
-		SolidBrush textBrush = new SolidBrush(this.GetSettings().ForeColor);
+		SolidBrush textBrush = new SolidBrush(this.GetSettings().ForeColor());
 		StringFormat stringFormat = new StringFormat();
 		bool hasText = false;
 		graphics.Clear(backColor);
 		graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
 		graphics.SmoothingMode = SmoothingMode.AntiAlias;
-		if (this.GetSettings().HasFill)
+		if (this.GetSettings().HasFill())
 		{
 			// Spaces are swapped for dots only for measuring. This way trailing spaces, which
 			// MeasureString leaves out by default, still count toward the button size.
-			SizeF textSize = graphics.MeasureString(this.GetSettings().FontName.Replace(' ', '.'), this.GetSettings().Font);
-			if (this.GetSettings().IsAnimated)
+			SizeF textSize = graphics.MeasureString(this.GetSettings().FontName().Replace(' ', '.'), this.GetSettings().Font());
+			if (this.GetSettings().IsAnimated())
 			{
 				stringFormat.Alignment = StringAlignment.Center;
 				stringFormat.LineAlignment = StringAlignment.Center;
 				GraphicsPath rotatedText = new GraphicsPath();
-				rotatedText.AddString(this.GetSettings().FontName, this.GetSettings().Font.FontFamily, (int)this.GetSettings().Font.Style, this.GetSettings().Font.Size, new PointF(0f, 0f), stringFormat);
+				rotatedText.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF(0f, 0f), stringFormat);
 				Matrix rotation = new Matrix();
 				// For rotated text the size comes from the bounds of the text rotated by
 				// GradientStart degrees. A margin of text length times TextSizeFactor times font
 				// size is then added to both width and height.
-				rotation.RotateAt((float)this.GetSettings().GradientStart, new PointF(0f, 0f));
+				rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF(0f, 0f));
 				rotatedText.Transform(rotation);
 				textSize.Height = rotatedText.GetBounds().Height;
-				textSize.Height += this.GetSettings().FontName.Length * Globals.TextSizeFactor * this.GetSettings().Font.Size;
+				textSize.Height += this.GetSettings().FontName().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
 				textSize.Width = rotatedText.GetBounds().Width;
-				textSize.Width += this.GetSettings().FontName.Length * Globals.TextSizeFactor * this.GetSettings().Font.Size;
+				textSize.Width += this.GetSettings().FontName().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
 				rotation.Dispose();
 				rotatedText.Dispose();
 			}
 			// DefaultWidth receives the measured height and DefaultHeight the measured width. The
 			// bounds below read them the same crossed way, so both places must change together.
-			this.GetSettings().DefaultWidth = (int)textSize.Height;
-			this.GetSettings().DefaultHeight = (int)textSize.Width;
+			this.GetSettings().DefaultWidth((int)textSize.Height);
+			this.GetSettings().DefaultHeight((int)textSize.Width);
 			// An empty measurement falls back to Globals.MinimumSize, so blank text does not give
 			// a zero size shape.
-			if (this.GetSettings().DefaultWidth == 0)
+			if (this.GetSettings().DefaultWidth() == 0)
 			{
-				this.GetSettings().DefaultWidth = Globals.MinimumSize;
+				this.GetSettings().DefaultWidth(Globals.MinimumSize);
 			}
-			if (this.GetSettings().DefaultHeight == 0)
+			if (this.GetSettings().DefaultHeight() == 0)
 			{
-				this.GetSettings().DefaultHeight = Globals.MinimumSize;
+				this.GetSettings().DefaultHeight(Globals.MinimumSize);
 			}
 		}
 		// The shape is centered in the surface and odd leftovers round down. For example, width
 		// 201 and a size of 120 put X at 40.
-		Rectangle bounds = new Rectangle((width - this.GetSettings().DefaultHeight) / 2, (height - this.GetSettings().DefaultWidth) / 2, this.GetSettings().DefaultHeight, this.GetSettings().DefaultWidth);
+		Rectangle bounds = new Rectangle((width - this.GetSettings().DefaultHeight()) / 2, (height - this.GetSettings().DefaultWidth()) / 2, this.GetSettings().DefaultHeight(), this.GetSettings().DefaultWidth());
 		Rectangle gradientBounds = default(Rectangle);
 		GraphicsPath shapePath = this.CreateShapePath((RectangleF)bounds);
 		LinearGradientBrush backgroundBrush = null;
 		TextureBrush imageBrush = null;
 		Blend blend = null;
-		if (!this.GetSettings().IsSelected)
+		if (!this.GetSettings().IsSelected())
 		{
-			if (this.GetSettings().PrimaryMode == Globals.BackgroundKind.Color)
+			if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Color)
 			{
-				switch (this.GetSettings().GradientDirection)
+				switch (this.GetSettings().GradientDirection())
 				{
 				case Globals.GRADIENT_DIRECTION.HORIZONTAL:
 					gradientBounds = bounds;
@@ -508,13 +508,13 @@ public sealed class ButtonRenderer
 					// the start of the next repeat.
 					gradientBounds.X--;
 					gradientBounds.Width += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor, this.GetSettings().OutlineColor, LinearGradientMode.Horizontal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Horizontal);
 					break;
 				case Globals.GRADIENT_DIRECTION.VERTICALCENTER:
 					gradientBounds = bounds;
 					gradientBounds.Y--;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor, this.GetSettings().OutlineColor, LinearGradientMode.Vertical);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Vertical);
 					blend = new Blend(9);
 					blend.Positions[0] = 0f;
 					blend.Positions[1] = 0.125f;
@@ -542,7 +542,7 @@ public sealed class ButtonRenderer
 					gradientBounds = bounds;
 					gradientBounds.X--;
 					gradientBounds.Width += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor, this.GetSettings().OutlineColor, LinearGradientMode.Horizontal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Horizontal);
 					blend = new Blend(9);
 					blend.Positions[0] = 0f;
 					blend.Positions[1] = 0.125f;
@@ -570,7 +570,7 @@ public sealed class ButtonRenderer
 					gradientBounds.Y--;
 					gradientBounds.Width += 2;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor, this.GetSettings().OutlineColor, LinearGradientMode.BackwardDiagonal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.BackwardDiagonal);
 					break;
 				case Globals.GRADIENT_DIRECTION.DIAGONALRIGHT:
 					gradientBounds = bounds;
@@ -578,20 +578,20 @@ public sealed class ButtonRenderer
 					gradientBounds.Y--;
 					gradientBounds.Width += 2;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor, this.GetSettings().OutlineColor, LinearGradientMode.ForwardDiagonal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.ForwardDiagonal);
 					break;
 				case Globals.GRADIENT_DIRECTION.VERTICAL:
 				default:
 					gradientBounds = bounds;
 					gradientBounds.Y--;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor, this.GetSettings().OutlineColor, LinearGradientMode.Vertical);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Vertical);
 					break;
 				}
 			}
-			else if (this.GetSettings().PrimaryMode == Globals.BackgroundKind.Image && this.document.GetSession().GetSettings().HoverImage != null)
+			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.document.GetSession().GetSettings().HoverImage() != null)
 			{
-				imageBrush = new TextureBrush(this.GetSettings().HoverImage, this.GetSettings().GradientWrapMode);
+				imageBrush = new TextureBrush(this.GetSettings().HoverImage(), this.GetSettings().GradientWrapMode());
 			}
 		}
 		// DirtyBounds restarts at the shape on each call. It then grows to take in every layer
@@ -600,28 +600,28 @@ public sealed class ButtonRenderer
 		Rectangle shadowBounds = default(Rectangle);
 		GraphicsPath shadowPath = null;
 		PathGradientBrush shadowBrush = null;
-		if (this.GetSettings().ShowBorder && !this.GetSettings().HasIcon && !this.GetSettings().IsSelected)
+		if (this.GetSettings().ShowBorder() && !this.GetSettings().HasIcon() && !this.GetSettings().IsSelected())
 		{
 			shadowBounds = bounds;
 			// The drop shadow is the shape moved BorderRadius across and BorderStrokeWidth down.
 			// It is built only when there is no glow and no selection, the same test used when
 			// painting.
-			shadowBounds.Offset(this.GetSettings().BorderRadius, this.GetSettings().BorderStrokeWidth);
+			shadowBounds.Offset(this.GetSettings().BorderRadius(), this.GetSettings().BorderStrokeWidth());
 			shadowPath = this.CreateShapePath((RectangleF)shadowBounds);
 			shadowBrush = new PathGradientBrush(shadowPath);
 			shadowBrush.WrapMode = WrapMode.Clamp;
 			ColorBlend colorBlend = new ColorBlend(3);
 			// ShadowBlur 60 gives alpha 153. Checked buttons use the gray average of the color,
 			// e.g. (200, 100, 30) becomes 110.
-			int shadowAlpha = this.GetSettings().ShadowBlur * 255 / 100;
+			int shadowAlpha = this.GetSettings().ShadowBlur() * 255 / 100;
 			Color shadowColor;
-			if (!this.GetSettings().IsChecked)
+			if (!this.GetSettings().IsChecked())
 			{
-				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().BorderShadowColor);
+				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().BorderShadowColor());
 			}
 			else
 			{
-				Color borderShadow = this.GetSettings().BorderShadowColor;
+				Color borderShadow = this.GetSettings().BorderShadowColor();
 				int gray = (borderShadow.R + borderShadow.G + borderShadow.B) / 3;
 				shadowColor = Color.FromArgb(shadowAlpha, Color.FromArgb(gray, gray, gray));
 			}
@@ -649,21 +649,21 @@ public sealed class ButtonRenderer
 		Rectangle glowBounds = default(Rectangle);
 		GraphicsPath glowPath = null;
 		PathGradientBrush glowBrush = null;
-		if (this.GetSettings().HasIcon)
+		if (this.GetSettings().HasIcon())
 		{
 			glowBounds = bounds;
 			// The glow is the shape inflated by ShadowDepth, colored at the center and transparent
 			// at the outline. Checked buttons use the gray average of SelectedColor.
-			glowBounds.Inflate(this.GetSettings().ShadowDepth, this.GetSettings().ShadowDepth);
+			glowBounds.Inflate(this.GetSettings().ShadowDepth(), this.GetSettings().ShadowDepth());
 			glowPath = this.CreateShapePath((RectangleF)glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
-			if (!this.GetSettings().IsChecked)
+			if (!this.GetSettings().IsChecked())
 			{
-				glowBrush.CenterColor = this.GetSettings().SelectedColor;
+				glowBrush.CenterColor = this.GetSettings().SelectedColor();
 			}
 			else
 			{
-				Color selected = this.GetSettings().SelectedColor;
+				Color selected = this.GetSettings().SelectedColor();
 				int gray = (selected.R + selected.G + selected.B) / 3;
 				glowBrush.CenterColor = Color.FromArgb(gray, gray, gray);
 			}
@@ -675,47 +675,47 @@ public sealed class ButtonRenderer
 		}
 		Rectangle focusBounds = default(Rectangle);
 		GraphicsPath focusPath = null;
-		if (this.GetSettings().UseGradient)
+		if (this.GetSettings().UseGradient())
 		{
 			focusBounds = bounds;
 			// The path is inset by half the pen width, so the stroke's outer edge lands on the
 			// shape's edge. FocusWidth 6 insets by 3, while odd widths leave half a pixel outside.
-			focusBounds.Inflate(-(this.GetSettings().FocusWidth / 2), -(this.GetSettings().FocusWidth / 2));
+			focusBounds.Inflate(-(this.GetSettings().FocusWidth() / 2), -(this.GetSettings().FocusWidth() / 2));
 			focusPath = this.CreateShapePath((RectangleF)focusBounds);
 			this.ExpandBounds(focusBounds);
 		}
 		Rectangle outlineBounds = default(Rectangle);
 		GraphicsPath outlinePath = null;
-		if (this.GetSettings().IsHovered)
+		if (this.GetSettings().IsHovered())
 		{
 			outlineBounds = bounds;
 			// The hover path lies half the pen width outside the shape, and the pen spreads
 			// another half outward. DirtyBounds therefore takes one more half width plus a pixel:
 			// GradientAngle 8 puts the path 4 out and adds 5 more.
-			outlineBounds.Inflate(this.GetSettings().GradientAngle / 2, this.GetSettings().GradientAngle / 2);
+			outlineBounds.Inflate(this.GetSettings().GradientAngle() / 2, this.GetSettings().GradientAngle() / 2);
 			outlinePath = this.CreateShapePath((RectangleF)outlineBounds);
 			this.ExpandBounds(outlineBounds);
-			this.DirtyBounds.Inflate(this.GetSettings().GradientAngle / 2 + 1, this.GetSettings().GradientAngle / 2 + 1);
+			this.DirtyBounds.Inflate(this.GetSettings().GradientAngle() / 2 + 1, this.GetSettings().GradientAngle() / 2 + 1);
 		}
 		Rectangle effectBounds = bounds;
 		GraphicsPath effectPath = null;
 		TextureBrush effectBrush = null;
 		PathGradientBrush radialBrush = null;
-		if (this.GetSettings().ButtonShape != Globals.FillEffect.None)
+		if (this.GetSettings().ButtonShape() != Globals.FillEffect.None)
 		{
-			if (this.GetSettings().IsToggle)
+			if (this.GetSettings().IsToggle())
 			{
 				// Toggles shrink the effect inside the shape by TextBorderWidth on each side.
-				effectBounds.Inflate(-this.GetSettings().TextBorderWidth, -this.GetSettings().TextBorderWidth);
+				effectBounds.Inflate(-this.GetSettings().TextBorderWidth(), -this.GetSettings().TextBorderWidth());
 			}
 			effectPath = this.CreateShapePath((RectangleF)effectBounds);
-			if (this.GetSettings().ButtonShape == Globals.FillEffect.Radial)
+			if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
 			{
 				radialBrush = new PathGradientBrush(effectPath);
-				int effectAlpha = this.GetSettings().Elevation * 255 / 100;
+				int effectAlpha = this.GetSettings().Elevation() * 255 / 100;
 				// Pressed inverts the radial, giving a clear center with a colored outline instead
 				// of a colored center that fades out.
-				if (this.GetSettings().IsPressed)
+				if (this.GetSettings().IsPressed())
 				{
 					radialBrush.CenterColor = Color.Transparent;
 					// The center is half the effect width across and three quarters of its height
@@ -724,12 +724,12 @@ public sealed class ButtonRenderer
 					radialBrush.CenterPoint = new PointF((float)bounds.X + (float)effectBounds.Width * 50f / 100f, (float)bounds.Y + (float)effectBounds.Height * 75f / 100f);
 					radialBrush.SurroundColors = new Color[]
 					{
-						Color.FromArgb(effectAlpha, this.GetSettings().HoverColor)
+						Color.FromArgb(effectAlpha, this.GetSettings().HoverColor())
 					};
 				}
 				else
 				{
-					radialBrush.CenterColor = Color.FromArgb(effectAlpha, this.GetSettings().HoverColor);
+					radialBrush.CenterColor = Color.FromArgb(effectAlpha, this.GetSettings().HoverColor());
 					radialBrush.CenterPoint = new PointF((float)bounds.X + (float)effectBounds.Width * 50f / 100f, (float)bounds.Y + (float)effectBounds.Height * 75f / 100f);
 					radialBrush.SurroundColors = new Color[]
 					{
@@ -779,29 +779,29 @@ public sealed class ButtonRenderer
 		GraphicsPath glossPath = null;
 		PathGradientBrush glossBrush = null;
 		Rectangle glossBounds = bounds;
-		if (this.GetSettings().ShowFocus)
+		if (this.GetSettings().ShowFocus())
 		{
 			glossPath = this.CreateShapePath((RectangleF)glossBounds);
-			int glossAlpha = this.GetSettings().AnimationDuration * 255 / 100;
+			int glossAlpha = this.GetSettings().AnimationDuration() * 255 / 100;
 			// The gloss centers at AnimationSteps percent across and AnimationDelay percent down,
 			// fading to transparent at the outline. For example, bounds (40, 30, 120, 40) with 30
 			// and 20 gives (76, 38).
-			int glossCenterX = bounds.X + this.GetSettings().AnimationSteps * bounds.Width / 100;
-			int glossCenterY = bounds.Y + this.GetSettings().AnimationDelay * bounds.Height / 100;
+			int glossCenterX = bounds.X + this.GetSettings().AnimationSteps() * bounds.Width / 100;
+			int glossCenterY = bounds.Y + this.GetSettings().AnimationDelay() * bounds.Height / 100;
 			glossBrush = new PathGradientBrush(glossPath);
 			glossBrush.SurroundColors = new Color[]
 			{
 				Color.Transparent
 			};
 			glossBrush.CenterPoint = new PointF((float)glossCenterX, (float)glossCenterY);
-			glossBrush.CenterColor = Color.FromArgb(glossAlpha, this.GetSettings().ActiveColor);
+			glossBrush.CenterColor = Color.FromArgb(glossAlpha, this.GetSettings().ActiveColor());
 			this.ExpandBounds(glossBounds);
 		}
 		Rectangle iconRect = default(Rectangle);
 		ImageAttributes iconAttributes = new ImageAttributes();
 		bool iconScaledX = true;
 		bool iconScaledY = true;
-		if (this.GetSettings().IconHoverImage != null)
+		if (this.GetSettings().IconHoverImage() != null)
 		{
 			iconBounds = bounds;
 			iconBounds.Inflate(-Globals.IconPadding, -Globals.IconPadding);
@@ -809,61 +809,61 @@ public sealed class ButtonRenderer
 			// Each axis is aligned within the padded box and then set to the image's own size, so
 			// the icon is drawn unscaled. Horizontally, TOP, BOTTOM and CENTER center it, and
 			// RIGHT, NORTHEAST and SOUTHEAST right-align it. Any other value keeps it at the left.
-			switch (this.GetSettings().IconAlignment)
+			switch (this.GetSettings().IconAlignment())
 			{
 			case Globals.ICON_ALIGN.TOP:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage.Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.BOTTOM:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage.Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.RIGHT:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage.Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
 				break;
 			case Globals.ICON_ALIGN.CENTER:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage.Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.NORTHEAST:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage.Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
 				break;
 			case Globals.ICON_ALIGN.SOUTHEAST:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage.Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
 				break;
 			}
-			iconBounds.Width = this.GetSettings().IconHoverImage.Width;
+			iconBounds.Width = this.GetSettings().IconHoverImage().Width;
 			iconScaledY = false;
 			// Vertically, BOTTOM, SOUTHWEST and SOUTHEAST bottom-align it, and LEFT, RIGHT and
 			// CENTER center it. Any other value keeps it at the top.
-			switch (this.GetSettings().IconAlignment)
+			switch (this.GetSettings().IconAlignment())
 			{
 			case Globals.ICON_ALIGN.BOTTOM:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage.Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
 				break;
 			case Globals.ICON_ALIGN.LEFT:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage.Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.RIGHT:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage.Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.CENTER:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage.Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.SOUTHWEST:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage.Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
 				break;
 			case Globals.ICON_ALIGN.SOUTHEAST:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage.Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
 				break;
 			}
-			iconBounds.Height = this.GetSettings().IconHoverImage.Height;
+			iconBounds.Height = this.GetSettings().IconHoverImage().Height;
 			iconRect = iconBounds;
 			// The padding offsets apply after alignment, so they move the icon from its aligned
 			// spot.
-			iconRect.X += this.GetSettings().ContentPaddingX;
-			iconRect.Y += this.GetSettings().ContentPaddingY;
+			iconRect.X += this.GetSettings().ContentPaddingX();
+			iconRect.Y += this.GetSettings().ContentPaddingY();
 			// PaddingLeft is an opacity percent. The color matrix scales only alpha, so 75 keeps
 			// three quarters of each pixel's alpha.
-			float iconOpacity = (float)this.GetSettings().PaddingLeft / 100f;
+			float iconOpacity = (float)this.GetSettings().PaddingLeft() / 100f;
 			iconAttributes.SetColorMatrix(new ColorMatrix(new float[][]
 			{
 				new float[] { 1f, 0f, 0f, 0f, 0f },
@@ -876,66 +876,66 @@ public sealed class ButtonRenderer
 		}
 		Rectangle overlayRect = default(Rectangle);
 		ImageAttributes overlayAttributes = new ImageAttributes();
-		if (this.GetSettings().ImageOverlay != null)
+		if (this.GetSettings().ImageOverlay() != null)
 		{
 			overlayBounds = bounds;
 			overlayBounds.Inflate(-Globals.IconPadding, -Globals.IconPadding);
 			// The overlay is aligned on an axis only when the padded box is larger than the image.
 			// Otherwise that axis keeps the padded box and the image is scaled down to fit it.
-			if (overlayBounds.Width > this.GetSettings().ImageOverlay.Width)
+			if (overlayBounds.Width > this.GetSettings().ImageOverlay().Width)
 			{
-				switch (this.GetSettings().SecondaryIconAlignment)
+				switch (this.GetSettings().SecondaryIconAlignment())
 				{
 				case Globals.ICON_ALIGN.TOP:
-					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay.Width) / 2;
+					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay().Width) / 2;
 					break;
 				case Globals.ICON_ALIGN.BOTTOM:
-					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay.Width) / 2;
+					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay().Width) / 2;
 					break;
 				case Globals.ICON_ALIGN.RIGHT:
-					overlayBounds.X = overlayBounds.Right - this.GetSettings().ImageOverlay.Width;
+					overlayBounds.X = overlayBounds.Right - this.GetSettings().ImageOverlay().Width;
 					break;
 				case Globals.ICON_ALIGN.CENTER:
-					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay.Width) / 2;
+					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay().Width) / 2;
 					break;
 				case Globals.ICON_ALIGN.NORTHEAST:
-					overlayBounds.X = overlayBounds.Right - this.GetSettings().ImageOverlay.Width;
+					overlayBounds.X = overlayBounds.Right - this.GetSettings().ImageOverlay().Width;
 					break;
 				case Globals.ICON_ALIGN.SOUTHEAST:
-					overlayBounds.X = overlayBounds.Right - this.GetSettings().ImageOverlay.Width;
+					overlayBounds.X = overlayBounds.Right - this.GetSettings().ImageOverlay().Width;
 					break;
 				}
-				overlayBounds.Width = this.GetSettings().ImageOverlay.Width;
+				overlayBounds.Width = this.GetSettings().ImageOverlay().Width;
 			}
-			if (overlayBounds.Height > this.GetSettings().ImageOverlay.Height)
+			if (overlayBounds.Height > this.GetSettings().ImageOverlay().Height)
 			{
-				switch (this.GetSettings().SecondaryIconAlignment)
+				switch (this.GetSettings().SecondaryIconAlignment())
 				{
 				case Globals.ICON_ALIGN.BOTTOM:
-					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay.Height;
+					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay().Height;
 					break;
 				case Globals.ICON_ALIGN.LEFT:
-					overlayBounds.Y += (overlayBounds.Height - this.GetSettings().ImageOverlay.Height) / 2;
+					overlayBounds.Y += (overlayBounds.Height - this.GetSettings().ImageOverlay().Height) / 2;
 					break;
 				case Globals.ICON_ALIGN.RIGHT:
-					overlayBounds.Y += (overlayBounds.Height - this.GetSettings().ImageOverlay.Height) / 2;
+					overlayBounds.Y += (overlayBounds.Height - this.GetSettings().ImageOverlay().Height) / 2;
 					break;
 				case Globals.ICON_ALIGN.CENTER:
-					overlayBounds.Y += (overlayBounds.Height - this.GetSettings().ImageOverlay.Height) / 2;
+					overlayBounds.Y += (overlayBounds.Height - this.GetSettings().ImageOverlay().Height) / 2;
 					break;
 				case Globals.ICON_ALIGN.SOUTHWEST:
-					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay.Height;
+					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay().Height;
 					break;
 				case Globals.ICON_ALIGN.SOUTHEAST:
-					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay.Height;
+					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay().Height;
 					break;
 				}
-				overlayBounds.Height = this.GetSettings().ImageOverlay.Height;
+				overlayBounds.Height = this.GetSettings().ImageOverlay().Height;
 			}
 			overlayRect = overlayBounds;
-			overlayRect.X += this.GetSettings().IconOffsetX;
-			overlayRect.Y += this.GetSettings().IconOffsetY;
-			float overlayOpacity = (float)this.GetSettings().PaddingRight / 100f;
+			overlayRect.X += this.GetSettings().IconOffsetX();
+			overlayRect.Y += this.GetSettings().IconOffsetY();
+			float overlayOpacity = (float)this.GetSettings().PaddingRight() / 100f;
 			overlayAttributes.SetColorMatrix(new ColorMatrix(new float[][]
 			{
 				new float[] { 1f, 0f, 0f, 0f, 0f },
@@ -949,11 +949,11 @@ public sealed class ButtonRenderer
 		Region iconRegion = null;
 		Rectangle iconShadowBounds = iconRect;
 		System.Drawing.Bitmap iconBitmap = null;
-		if (this.GetSettings().ShowFocusRing && this.GetSettings().IconHoverImage != null)
+		if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null)
 		{
 			// The shadow sits at the placed icon rectangle moved IconSpacing across and IconSize
 			// down.
-			iconShadowBounds.Offset(this.GetSettings().IconSpacing, this.GetSettings().IconSize);
+			iconShadowBounds.Offset(this.GetSettings().IconSpacing(), this.GetSettings().IconSize());
 			if (iconShadowBounds.Width >= 1 && iconShadowBounds.Height >= 1)
 			{
 				// The blurred icon shadow is built once and reused on every later call, whatever
@@ -968,12 +968,12 @@ public sealed class ButtonRenderer
 						iconGraphics = System.Drawing.Graphics.FromImage(iconBitmap);
 						iconGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 						iconGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-						iconGraphics.DrawImage(this.GetSettings().IconHoverImage, new Rectangle(0, 0, iconRect.Width, iconRect.Height), 0, 0, this.GetSettings().IconHoverImage.Width, this.GetSettings().IconHoverImage.Height, GraphicsUnit.Pixel, iconAttributes);
+						iconGraphics.DrawImage(this.GetSettings().IconHoverImage(), new Rectangle(0, 0, iconRect.Width, iconRect.Height), 0, 0, this.GetSettings().IconHoverImage().Width, this.GetSettings().IconHoverImage().Height, GraphicsUnit.Pixel, iconAttributes);
 						iconGraphics.Dispose();
 					}
 					else
 					{
-						iconBitmap = this.GetSettings().IconHoverImage;
+						iconBitmap = this.GetSettings().IconHoverImage();
 					}
 					iconRegion = Globals.RegionFromBitmap(iconBitmap, Color.Empty, 4, 4);
 					// The eight extra pixels leave a four pixel margin on each side for the radius
@@ -984,8 +984,8 @@ public sealed class ButtonRenderer
 					iconGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 					iconGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
 					// ImageOpacity is a percent mapped to 0 to 255 for the shadow fill.
-					int shadowOpacity = this.GetSettings().ImageOpacity * 255 / 100;
-					iconGraphics.FillRegion(new SolidBrush(Color.FromArgb(shadowOpacity, this.GetSettings().IconColor)), iconRegion);
+					int shadowOpacity = this.GetSettings().ImageOpacity() * 255 / 100;
+					iconGraphics.FillRegion(new SolidBrush(Color.FromArgb(shadowOpacity, this.GetSettings().IconColor())), iconRegion);
 					iconGraphics.Dispose();
 					this.CachedShadow = this.ApplyBlur(this.CachedShadow, 4);
 				}
@@ -999,10 +999,10 @@ public sealed class ButtonRenderer
 		RectangleF shapeBounds = shapePath.GetBounds();
 		// Text is laid out in the shape path's bounds, truncated to whole pixels.
 		Rectangle textBounds = new Rectangle((int)shapeBounds.X, (int)shapeBounds.Y, (int)shapeBounds.Width, (int)shapeBounds.Height);
-		if (this.GetSettings().FontName.Length != 0)
+		if (this.GetSettings().FontName().Length != 0)
 		{
 			hasText = true;
-			switch (this.GetSettings().TextAlignment)
+			switch (this.GetSettings().TextAlignment())
 			{
 			case Globals.TEXT_ALIGN.LEFT:
 				stringFormat.Alignment = StringAlignment.Near;
@@ -1014,7 +1014,7 @@ public sealed class ButtonRenderer
 				stringFormat.Alignment = StringAlignment.Center;
 				break;
 			}
-			switch (this.GetSettings().TextVerticalAlignment)
+			switch (this.GetSettings().TextVerticalAlignment())
 			{
 			case Globals.TEXT_VALIGN.TOP:
 				stringFormat.LineAlignment = StringAlignment.Near;
@@ -1028,7 +1028,7 @@ public sealed class ButtonRenderer
 			}
 			// Rotated text is always centered both ways, so rotating about the middle of the text
 			// rectangle keeps it in place.
-			if (this.GetSettings().IsAnimated)
+			if (this.GetSettings().IsAnimated())
 			{
 				stringFormat.Alignment = StringAlignment.Center;
 				stringFormat.LineAlignment = StringAlignment.Center;
@@ -1036,20 +1036,20 @@ public sealed class ButtonRenderer
 			Rectangle textRect = textBounds;
 			// BorderWidth and CornerRadius shift the text box right and down. The text shadow adds
 			// the same shift on top of its own offset.
-			textRect.X += this.GetSettings().BorderWidth;
-			textRect.Y += this.GetSettings().CornerRadius;
-			if (this.GetSettings().IsAnimated)
+			textRect.X += this.GetSettings().BorderWidth();
+			textRect.Y += this.GetSettings().CornerRadius();
+			if (this.GetSettings().IsAnimated())
 			{
-				textPath.AddString(this.GetSettings().FontName, this.GetSettings().Font.FontFamily, (int)this.GetSettings().Font.Style, this.GetSettings().Font.Size, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)), stringFormat);
+				textPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)), stringFormat);
 			}
 			else
 			{
-				textPath.AddString(this.GetSettings().FontName, this.GetSettings().Font.FontFamily, (int)this.GetSettings().Font.Style, this.GetSettings().Font.Size, textRect, stringFormat);
+				textPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, textRect, stringFormat);
 			}
-			if (this.GetSettings().IsAnimated)
+			if (this.GetSettings().IsAnimated())
 			{
 				Matrix rotation = new Matrix();
-				rotation.RotateAt((float)this.GetSettings().GradientStart, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)));
+				rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)));
 				textPath.Transform(rotation);
 			}
 			this.ExpandBounds(textRect);
@@ -1061,13 +1061,13 @@ public sealed class ButtonRenderer
 		Rectangle textShadowBounds = textBounds;
 		GraphicsPath textShadowPath = new GraphicsPath();
 		System.Drawing.Bitmap textShadowBitmap = null;
-		if (this.GetSettings().ShowText)
+		if (this.GetSettings().ShowText())
 		{
 			if (hasText)
 			{
-				textShadowBounds.Offset(this.GetSettings().TextOffsetX, this.GetSettings().TextOffsetY);
-				textShadowBounds.X += this.GetSettings().BorderWidth;
-				textShadowBounds.Y += this.GetSettings().CornerRadius;
+				textShadowBounds.Offset(this.GetSettings().TextOffsetX(), this.GetSettings().TextOffsetY());
+				textShadowBounds.X += this.GetSettings().BorderWidth();
+				textShadowBounds.Y += this.GetSettings().CornerRadius();
 				if (textShadowBounds.Width >= 1 && textShadowBounds.Height >= 1)
 				{
 					textShadowBitmap = new System.Drawing.Bitmap(textShadowBounds.Width, textShadowBounds.Height);
@@ -1084,31 +1084,31 @@ public sealed class ButtonRenderer
 					Rectangle localRect = textShadowBounds;
 					localRect.X = 0;
 					localRect.Y = 0;
-					if (this.GetSettings().IsAnimated)
+					if (this.GetSettings().IsAnimated())
 					{
-						textShadowPath.AddString(this.GetSettings().FontName, this.GetSettings().Font.FontFamily, (int)this.GetSettings().Font.Style, this.GetSettings().Font.Size, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)), stringFormat);
+						textShadowPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)), stringFormat);
 					}
 					else
 					{
-						textShadowPath.AddString(this.GetSettings().FontName, this.GetSettings().Font.FontFamily, (int)this.GetSettings().Font.Style, this.GetSettings().Font.Size, localRect, stringFormat);
+						textShadowPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, localRect, stringFormat);
 					}
-					if (this.GetSettings().IsAnimated)
+					if (this.GetSettings().IsAnimated())
 					{
 						Matrix rotation = new Matrix();
-						rotation.RotateAt((float)this.GetSettings().GradientStart, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)));
+						rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)));
 						textShadowPath.Transform(rotation);
 					}
-					int textShadowAlpha = this.GetSettings().FillAlpha * 255 / 100;
-					Pen textShadowPen = new Pen(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor), (float)this.GetSettings().ShadowSpread);
+					int textShadowAlpha = this.GetSettings().FillAlpha() * 255 / 100;
+					Pen textShadowPen = new Pen(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor()), (float)this.GetSettings().ShadowSpread());
 					// HasShadow switches both the text and its shadow from filled glyphs to
 					// outlines stroked ShadowSpread wide.
-					if (this.GetSettings().HasShadow)
+					if (this.GetSettings().HasShadow())
 					{
 						shadowGraphics.DrawPath(textShadowPen, textShadowPath);
 					}
 					else
 					{
-						shadowGraphics.FillPath(new SolidBrush(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor)), textShadowPath);
+						shadowGraphics.FillPath(new SolidBrush(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor())), textShadowPath);
 					}
 					shadowGraphics.Dispose();
 				}
@@ -1123,82 +1123,82 @@ public sealed class ButtonRenderer
 			// Layers are painted back to front: shadow, glow, hover fill, background, gloss, fill
 			// effect, focus stroke, hover stroke, icon shadow, icon, overlay, text shadow, text
 			// and badge.
-			if (this.GetSettings().ShowBorder && !this.GetSettings().HasIcon && !this.GetSettings().IsSelected)
+			if (this.GetSettings().ShowBorder() && !this.GetSettings().HasIcon() && !this.GetSettings().IsSelected())
 			{
 				graphics.FillPath(shadowBrush, shadowPath);
 			}
-			if (!this.GetSettings().IsSelected && this.GetSettings().HasIcon)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasIcon())
 			{
 				graphics.FillPath(glowBrush, glowPath);
 			}
-			if (!this.GetSettings().IsSelected && this.GetSettings().IsHovered)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().IsHovered())
 			{
-				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().PressedColor);
+				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().PressedColor());
 				graphics.FillPath(outlineBrush, outlinePath);
 			}
-			if (!this.GetSettings().IsSelected)
+			if (!this.GetSettings().IsSelected())
 			{
-				if (this.GetSettings().PrimaryMode == Globals.BackgroundKind.Color)
+				if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Color)
 				{
 					graphics.FillPath(backgroundBrush, shapePath);
 				}
-				else if (this.GetSettings().PrimaryMode == Globals.BackgroundKind.Image && this.document.GetSession().GetSettings().ImageFile.Length != 0 && imageBrush != null)
+				else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.document.GetSession().GetSettings().ImageFile().Length != 0 && imageBrush != null)
 				{
 					graphics.FillPath(imageBrush, shapePath);
 				}
 			}
-			else if (this.document.GetSession().GetSettings().ShadowImage != null)
+			else if (this.document.GetSession().GetSettings().ShadowImage() != null)
 			{
 				// A selected button replaces the background and every shape layer with the
 				// session's ShadowImage, stretched over bounds. Icons and text are still drawn on
 				// top.
-				graphics.DrawImage(this.document.GetSession().GetSettings().ShadowImage, bounds);
+				graphics.DrawImage(this.document.GetSession().GetSettings().ShadowImage(), bounds);
 			}
-			if (!this.GetSettings().IsSelected && this.GetSettings().ShowFocus)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().ShowFocus())
 			{
 				graphics.FillPath(glossBrush, glossPath);
 			}
-			if (!this.GetSettings().IsSelected && this.GetSettings().ButtonShape != Globals.FillEffect.None)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().ButtonShape() != Globals.FillEffect.None)
 			{
-				if (this.GetSettings().ButtonShape == Globals.FillEffect.Radial)
+				if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
 				{
 					// The path brush paints nothing outside its outline, so filling the rectangle
 					// colors only the effect shape. A one pixel outline at the same alpha is drawn
 					// after it.
 					graphics.FillRectangle(radialBrush, effectBounds);
-					int effectAlpha = this.GetSettings().Elevation * 255 / 100;
-					graphics.DrawPath(new Pen(Color.FromArgb(effectAlpha, this.GetSettings().HoverColor), 1f), effectPath);
+					int effectAlpha = this.GetSettings().Elevation() * 255 / 100;
+					graphics.DrawPath(new Pen(Color.FromArgb(effectAlpha, this.GetSettings().HoverColor()), 1f), effectPath);
 				}
 				else if (effectBrush != null && effectPath != null)
 				{
 					graphics.FillPath(effectBrush, effectPath);
 				}
 			}
-			if (!this.GetSettings().IsSelected && this.GetSettings().UseGradient)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().UseGradient())
 			{
-				Pen focusPen = new Pen(this.GetSettings().FocusColor, (float)this.GetSettings().FocusWidth);
+				Pen focusPen = new Pen(this.GetSettings().FocusColor(), (float)this.GetSettings().FocusWidth());
 				graphics.DrawPath(focusPen, focusPath);
 			}
-			if (!this.GetSettings().IsSelected && this.GetSettings().IsHovered)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().IsHovered())
 			{
-				Pen outlinePen = new Pen(this.GetSettings().PressedColor, (float)this.GetSettings().GradientAngle);
+				Pen outlinePen = new Pen(this.GetSettings().PressedColor(), (float)this.GetSettings().GradientAngle());
 				graphics.DrawPath(outlinePen, outlinePath);
 			}
-			if (this.GetSettings().ShowFocusRing && this.GetSettings().IconHoverImage != null && this.CachedShadow != null)
+			if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
 			{
 				// The cached shadow is drawn at its own size, from the position worked out when
 				// the shadow was prepared.
 				graphics.DrawImage(this.CachedShadow, new Rectangle(iconShadowBounds.X, iconShadowBounds.Y, this.CachedShadow.Width, this.CachedShadow.Height), 0, 0, this.CachedShadow.Width, this.CachedShadow.Height, GraphicsUnit.Pixel);
 			}
-			if (this.GetSettings().IconHoverImage != null)
+			if (this.GetSettings().IconHoverImage() != null)
 			{
-				graphics.DrawImage(this.GetSettings().IconHoverImage, iconRect, 0, 0, this.GetSettings().IconHoverImage.Width, this.GetSettings().IconHoverImage.Height, GraphicsUnit.Pixel, iconAttributes);
+				graphics.DrawImage(this.GetSettings().IconHoverImage(), iconRect, 0, 0, this.GetSettings().IconHoverImage().Width, this.GetSettings().IconHoverImage().Height, GraphicsUnit.Pixel, iconAttributes);
 			}
-			if (this.GetSettings().ImageOverlay != null)
+			if (this.GetSettings().ImageOverlay() != null)
 			{
-				graphics.DrawImage(this.GetSettings().ImageOverlay, overlayRect, 0, 0, this.GetSettings().ImageOverlay.Width, this.GetSettings().ImageOverlay.Height, GraphicsUnit.Pixel, overlayAttributes);
+				graphics.DrawImage(this.GetSettings().ImageOverlay(), overlayRect, 0, 0, this.GetSettings().ImageOverlay().Width, this.GetSettings().ImageOverlay().Height, GraphicsUnit.Pixel, overlayAttributes);
 			}
-			if (this.GetSettings().ShowText)
+			if (this.GetSettings().ShowText())
 			{
 				if (hasText && textShadowBitmap != null)
 				{
@@ -1210,8 +1210,8 @@ public sealed class ButtonRenderer
 			}
 			if (hasText)
 			{
-				Pen textPen = new Pen(this.GetSettings().ForeColor, (float)this.GetSettings().ShadowSpread);
-				if (this.GetSettings().HasShadow)
+				Pen textPen = new Pen(this.GetSettings().ForeColor(), (float)this.GetSettings().ShadowSpread());
+				if (this.GetSettings().HasShadow())
 				{
 					graphics.DrawPath(textPen, textPath);
 				}
@@ -1268,5 +1268,21 @@ public sealed class ButtonRenderer
 	public void SetLayers(StyleSheet value)
 	{
 		this.layers = value;
+	}
+
+	// The identifier codes and their validator belong to the session, so a new session starts
+	// with fresh, empty codes.
+	private ItemIdentifiers identifiers = new ItemIdentifiers();
+
+	private CodeValidator codeValidator = new CodeValidator();
+
+	public ItemIdentifiers GetIdentifiers()
+	{
+		return this.identifiers;
+	}
+
+	public CodeValidator GetCodeValidator()
+	{
+		return this.codeValidator;
 	}
 }

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Security.Cryptography;
 using Button_Shop;
+using System.Drawing.IconLib;
 
 public sealed class DocumentModel
 {
@@ -2127,8 +2128,8 @@ public sealed class DocumentModel
             if (GetSession().GetSettings().MinWidth() != 100 || GetSession().GetSettings().MinHeight() != 100)
             {
                 GetSession().GetSettings().HoverImage(ResizeBitmap(GetSession().GetSettings().BackgroundImage(),
-                    new Size(Globals.Percent(GetSession().GetSettings().BackgroundImage().Width, GetSession().GetSettings().MinWidth()),
-                             Globals.Percent(GetSession().GetSettings().BackgroundImage().Height, GetSession().GetSettings().MinHeight()))));
+                    new Size(Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Width, GetSession().GetSettings().MinWidth()),
+                             Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Height, GetSession().GetSettings().MinHeight()))));
             }
             else
             {
@@ -2150,8 +2151,8 @@ public sealed class DocumentModel
             if (GetSession().GetSettings().Width() != 100 || GetSession().GetSettings().Height() != 100)
             {
                 GetSession().GetSettings().DisabledImage(ResizeBitmap(GetSession().GetSettings().HighlightImage(),
-                    new Size(Globals.Percent(GetSession().GetSettings().HighlightImage().Width, GetSession().GetSettings().Width()),
-                             Globals.Percent(GetSession().GetSettings().HighlightImage().Height, GetSession().GetSettings().Height()))));
+                    new Size(Globals.PercentOf(GetSession().GetSettings().HighlightImage().Width, GetSession().GetSettings().Width()),
+                             Globals.PercentOf(GetSession().GetSettings().HighlightImage().Height, GetSession().GetSettings().Height()))));
             }
             else
             {
@@ -2555,8 +2556,8 @@ public sealed class DocumentModel
         }
         Bitmap result = new Bitmap(size.Width, size.Height);
         Graphics graphics = Graphics.FromImage(result);
-        graphics.DrawImage(image, new Point(Globals.Percent(size.Width, 50d) - Globals.Percent(image.Width, 50d),
-            Globals.Percent(size.Height, 50d) - Globals.Percent(image.Height, 50d)));
+        graphics.DrawImage(image, new Point(Globals.PercentOf(size.Width, 50d) - Globals.PercentOf(image.Width, 50d),
+            Globals.PercentOf(size.Height, 50d) - Globals.PercentOf(image.Height, 50d)));
         graphics.Dispose();
         return result;
     }

@@ -90,7 +90,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		{
 			// Opens the help path from the settings through the shell. Any failure to start it is
 			// ignored so the dialog stays open.
-			System.Diagnostics.Process.Start(_Document.GetConfig().GetHelpPath());
+			System.Diagnostics.Process.Start(_Document.GetConfig().GetHelpFilename());
 		}
 		catch (System.Exception) { }
 	}
@@ -148,18 +148,18 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	private void HtmlForm_Load(object sender, System.EventArgs e)
 	{
 		// 載入資料
-		textEditUp.Text = _Document.GetConfig().GetHtmlImageUp();
-		textEditOut.Text = _Document.GetConfig().GetHtmlSoundOut();
-		textEditOver.Text = _Document.GetConfig().GetHtmlImageOver();
-		textEditLink.Text = _Document.GetConfig().GetHtmlLink();
+		textEditUp.Text = _Document.GetConfig().GetCreateButtonImage();
+		textEditOut.Text = _Document.GetConfig().GetCreateMouseDownImage();
+		textEditOver.Text = _Document.GetConfig().GetCreateMouseOverImage();
+		textEditLink.Text = _Document.GetConfig().GetCreateLinkUrl();
 
 		// checkbox state
-		checkEditOver.Checked = _Document.GetConfig().GetEnableImageOver();
-		checkEditOut.Checked = _Document.GetConfig().GetEnableSoundOut();
-		checkEditLink.Checked = _Document.GetConfig().GetEnableLink();
+		checkEditOver.Checked = _Document.GetConfig().GetCreateUseMouseOverImage();
+		checkEditOut.Checked = _Document.GetConfig().GetCreateUseMouseDownImage();
+		checkEditLink.Checked = _Document.GetConfig().GetCreateUseLink();
 
 		// radio group state
-		if (_Document.GetConfig().GetHtmlCode() == HTML_CODE.JAVASCRIPT_PRELOAD)
+		if (_Document.GetConfig().GetCreateHtmlCode() == HTML_CODE.JAVASCRIPT_PRELOAD)
 		{
 			// JAVASCRIPT_PRELOAD maps to index 1. Any other code falls back to index 0, plain
 			// HTML.
@@ -171,7 +171,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		}
 
 		// radio group
-		if (_Document.GetConfig().GetPathType() == HTML_PATH.NO_PATH)
+		if (_Document.GetConfig().GetCreateHtmlPath() == HTML_PATH.NO_PATH)
 		{
 			// NO_PATH maps to index 1. Any other path type falls back to index 0, full path.
 			radioGroupPath.SelectedIndex = 1;
@@ -252,7 +252,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		// Check file existence
 		if (textEditUp.Text.Length == 0 || !File.Exists(textEditUp.Text))
 		{
-			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_134, Globals.TITLE, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_134, Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			// Returns at the first failed check and shows only one message. _Html and _HtmlUser
 			// keep their previous values.
 			return false;
@@ -261,32 +261,32 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		// Check enable
 		if (checkEditOver.Checked && !File.Exists(textEditOver.Text))
 		{
-			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_135, Globals.TITLE, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_135, Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			return false;
 		}
 
 		// Check enable
 		if (checkEditOut.Checked && !File.Exists(textEditOut.Text))
 		{
-			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_136, Globals.TITLE, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_136, Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			return false;
 		}
 
 		// Path
 		if (htmlPath == HTML_PATH.FULL_PATH)
 		{
-			_rPathUpImage = Globals.ToHtmlPath(textEditUp.Text.Trim(), true);
+			_rPathUpImage = Globals.ToWebPath(textEditUp.Text.Trim(), true);
 
-			if (checkEditOver.Checked) _rPathOverImage = Globals.ToHtmlPath(textEditOver.Text.Trim(), true);
-			if (checkEditOut.Checked) _rPathClickSound = Globals.ToHtmlPath(textEditOut.Text.Trim(), true);
+			if (checkEditOver.Checked) _rPathOverImage = Globals.ToWebPath(textEditOver.Text.Trim(), true);
+			if (checkEditOut.Checked) _rPathClickSound = Globals.ToWebPath(textEditOut.Text.Trim(), true);
 		}
 		else
 		{
 			// Only the file name is kept, so the page expects the files to sit beside it.
-			_rPathUpImage = Globals.ToHtmlPath(System.IO.Path.GetFileName(textEditUp.Text.Trim()), true, false);
+			_rPathUpImage = Globals.ToWebPath(System.IO.Path.GetFileName(textEditUp.Text.Trim()), true, false);
 
-			if (checkEditOver.Checked) _rPathOverImage = Globals.ToHtmlPath(System.IO.Path.GetFileName(textEditOver.Text.Trim()), true, false);
-			if (checkEditOut.Checked) _rPathClickSound = Globals.ToHtmlPath(System.IO.Path.GetFileName(textEditOut.Text.Trim()), true, false);				
+			if (checkEditOver.Checked) _rPathOverImage = Globals.ToWebPath(System.IO.Path.GetFileName(textEditOver.Text.Trim()), true, false);
+			if (checkEditOut.Checked) _rPathClickSound = Globals.ToWebPath(System.IO.Path.GetFileName(textEditOut.Text.Trim()), true, false);				
 		}
 
 		// Enable
@@ -470,23 +470,23 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	{
 		// Paths are saved even for unchecked items, so they come back the next time the form
 		// loads.
-		_Document.GetConfig().SetHtmlImageUp(textEditUp.Text);
-		_Document.GetConfig().SetHtmlSoundOut(textEditOut.Text);
-		_Document.GetConfig().SetHtmlImageOver(textEditOver.Text);
-		_Document.GetConfig().SetHtmlLink(textEditLink.Text);
+		_Document.GetConfig().SetCreateButtonImage(textEditUp.Text);
+		_Document.GetConfig().SetCreateMouseDownImage(textEditOut.Text);
+		_Document.GetConfig().SetCreateMouseOverImage(textEditOver.Text);
+		_Document.GetConfig().SetCreateLinkUrl(textEditLink.Text);
 	
-		_Document.GetConfig().SetEnableImageOver(checkEditOver.Checked);
-		_Document.GetConfig().SetEnableSoundOut(checkEditOut.Checked);
-		_Document.GetConfig().SetEnableLink(checkEditLink.Checked);
+		_Document.GetConfig().SetCreateUseMouseOverImage(checkEditOver.Checked);
+		_Document.GetConfig().SetCreateUseMouseDownImage(checkEditOut.Checked);
+		_Document.GetConfig().SetCreateUseLink(checkEditLink.Checked);
 
-		if (radioGroupCoding.SelectedIndex == 0) _Document.GetConfig().SetHtmlCode(HTML_CODE.ONLY_HTML);
-		if (radioGroupCoding.SelectedIndex == 1) _Document.GetConfig().SetHtmlCode(HTML_CODE.JAVASCRIPT_PRELOAD);
-		if (radioGroupPath.SelectedIndex == 0) _Document.GetConfig().SetPathType(HTML_PATH.FULL_PATH);
-		if (radioGroupPath.SelectedIndex == 1) _Document.GetConfig().SetPathType(HTML_PATH.NO_PATH);
+		if (radioGroupCoding.SelectedIndex == 0) _Document.GetConfig().SetCreateHtmlCode(HTML_CODE.ONLY_HTML);
+		if (radioGroupCoding.SelectedIndex == 1) _Document.GetConfig().SetCreateHtmlCode(HTML_CODE.JAVASCRIPT_PRELOAD);
+		if (radioGroupPath.SelectedIndex == 0) _Document.GetConfig().SetCreateHtmlPath(HTML_PATH.FULL_PATH);
+		if (radioGroupPath.SelectedIndex == 1) _Document.GetConfig().SetCreateHtmlPath(HTML_PATH.NO_PATH);
 		
 		// Runs after all the setters above, so the document receives the config with every field
 		// already updated.
-		_Document.SetConfigPath(_Document.GetConfig().GetConfigPath());
+		_Document.SetConfigPath(_Document.GetConfig().GetConfigFilename());
 	}
 
 	/// <summary>

@@ -224,7 +224,7 @@ public sealed class FileNameDialog : Form
 	{
 		if (txtLayoutName.Text.Length == 0)
 		{
-			System.Windows.Forms.MessageBox.Show("A layout name can not have blank for its name.", Button_Shop.Globals.gAppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+			System.Windows.Forms.MessageBox.Show("A layout name can not have blank for its name.", Button_Shop.Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 			return;
 		}
 
@@ -232,7 +232,7 @@ public sealed class FileNameDialog : Form
 		// the dialog open so another name can be typed.
 		if (System.IO.File.Exists(this.mainForm.FindPageFile(this.folderPath, txtLayoutName.Text)))
 		{
-			if (System.Windows.Forms.MessageBox.Show("A layout file already exists with the current name. Do you want to overwrite it?", Button_Shop.Globals.gAppName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
+			if (System.Windows.Forms.MessageBox.Show("A layout file already exists with the current name. Do you want to overwrite it?", Button_Shop.Globals.FormText, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}

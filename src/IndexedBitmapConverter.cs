@@ -39,7 +39,7 @@ for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceCurrentDis
 // entries.
 if (!colorCache.TryGetValue(pixel, out index)){index = (byte)getNearestColorKeyFromPallet(r, g, b, palette.Entries);colorCache.Add(pixel, index);}switch (indexfmt){
 case System.Drawing.Imaging.PixelFormat.Format1bppIndexed:
-byte pix = (byte)(128 >> ((x - 1) & 7));if (index == 1){*pDestCurrent = (byte)(*pDestCurrent | pix);}else{*pDestCurrent = (byte)(*pDestCurrent & (pix ^ 255));}pDestCurrent += ((x % 8 == 0) && (x != 0) ? 1 : 0);break;
+byte pix = (byte)(128 >> (x & 7));if (index == 1){*pDestCurrent = (byte)(*pDestCurrent | pix);}else{*pDestCurrent = (byte)(*pDestCurrent & (pix ^ 255));}pDestCurrent += ((x & 7) == 7 ? 1 : 0);break;
 case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
 *pDestCurrent = (byte)(*pDestCurrent | (byte)(index << (((x - 1) & 1) << 2)));pDestCurrent += (x & 1);break;
 case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:

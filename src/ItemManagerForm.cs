@@ -82,7 +82,7 @@ public sealed class ItemManagerForm : Form {
         nameColumn.Text = ResourceStrings.pk((-1027733626));
         nameColumn.Width = 250;
         headerPicture.BackColor = System.Drawing.Color.White;
-        headerPicture.Image = (System.Drawing.Image)(ImageResources.bgj());
+        headerPicture.Image = (System.Drawing.Image)(ImageResources.GetBitmap57());
         headerPicture.Location = new System.Drawing.Point(16, 15);
         headerPicture.Name = ResourceStrings.pk((-1027699860));
         headerPicture.Size = new System.Drawing.Size(48, 48);
@@ -195,12 +195,13 @@ public sealed class ItemManagerForm : Form {
     }
 
     /// <summary>
-    /// Clears and rebuilds from document.jj() each time, so the list never keeps stale rows after
-    /// an add, edit or delete. Every entry must be a string, or the foreach cast throws.
+    /// Clears and rebuilds from document.GetProjectDirectories() each time, so the list never keeps
+    /// stale rows after an add, edit or delete. Every entry must be a string, or the foreach cast
+    /// throws.
     /// </summary>
     private void RefreshItems() {
         itemListView.Items.Clear();
-        System.Collections.ArrayList items = document.jj();
+        System.Collections.ArrayList items = document.GetProjectDirectories();
         foreach(string item in items) {
             itemListView.Items.Add(Button_Shop.Globals.bzj(item));
         }
@@ -212,7 +213,7 @@ public sealed class ItemManagerForm : Form {
     /// </summary>
     private void OnHelpClick(object sender, System.EventArgs e) {
         try {
-            System.Diagnostics.Process.Start(document.cgv().bxl());
+            System.Diagnostics.Process.Start(document.GetConfig().GetHelpFilename());
         } catch(Exception) {
         }
     }
@@ -232,19 +233,19 @@ public sealed class ItemManagerForm : Form {
 
         // Only an explicit No cancels. Deletion goes through the document first, and the refresh
         // then drops the row.
-        if (DevExpress.XtraEditors.XtraMessageBox.Show(ResourceStrings.pk((-1027716752)) + selectedName + ResourceStrings.pk((-1027716690)), Button_Shop.Globals.byj, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
+        if (DevExpress.XtraEditors.XtraMessageBox.Show(ResourceStrings.pk((-1027716752)) + selectedName + ResourceStrings.pk((-1027716690)), Button_Shop.Globals.FormText, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
             return;
         }
 
-        document.jr(selectedName);
+        document.DeletePage(selectedName);
         RefreshItems();
     }
 
     private void OnAddClick(object sender, System.EventArgs e) {
         // An empty name opens the editor for a new entry rather than an existing one.
-        ItemEditForm editForm = new ItemEditForm(document, string.Empty);
+        FileNameDialog editForm = new FileNameDialog(document, string.Empty, string.Empty);
         if (editForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-            document.jq(editForm.bmz);
+            document.CreatePage(editForm.FileName);
             RefreshItems();
         }
 
@@ -259,11 +260,11 @@ public sealed class ItemManagerForm : Form {
             return;
         }
 
-        ItemEditForm editForm = new ItemEditForm(document, selectedName);
+        FileNameDialog editForm = new FileNameDialog(document, selectedName, string.Empty);
         if (editForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
             // The entry is addressed by the name selected before editing, and the edited value
             // from the editor is passed alongside it.
-            document.chi(selectedName, editForm.bmz);
+            document.RenamePage(selectedName, editForm.FileName);
             RefreshItems();
         }
 

@@ -100,7 +100,7 @@ public sealed class LicenseActivationForm : Form {
         toolTipController.SetSuperTip(headerBackground, null);
         headerBackground.TabIndex = 37;
         headerPicture.BackColor = System.Drawing.Color.White;
-        headerPicture.Image = (System.Drawing.Image)(ImageResources.bgy());
+        headerPicture.Image = (System.Drawing.Image)(ImageResources.GetBitmap72());
         headerPicture.Location = new System.Drawing.Point(16, 16);
         headerPicture.Name = ResourceStrings.pk((-1027699860));
         headerPicture.Size = new System.Drawing.Size(48, 48);
@@ -205,7 +205,7 @@ public sealed class LicenseActivationForm : Form {
         // This checks the raw text before trimming, so input made only of spaces passes here and
         // reaches the later checks as an empty string.
         if (nameEdit.Text.Length == 0 || keyEdit.Text.Length == 0) {
-            System.Windows.Forms.MessageBox.Show(ResourceStrings.pk((-1027715085)), Button_Shop.Globals.byj, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(ResourceStrings.pk((-1027715085)), Button_Shop.Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             return;
         }
 
@@ -231,16 +231,16 @@ public sealed class LicenseActivationForm : Form {
         key = replaced;
         // The blocked-key check runs before activation, so a blocked key is never activated. Its
         // message is shown first, and then the page opens, with any launch failure ignored.
-        if (document.jk(userName, key)) {
-            DevExpress.XtraEditors.XtraMessageBox.Show(ResourceStrings.pk((-1027715533)), Button_Shop.Globals.byj, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+        if (document.ValidateLicenseFormat(userName, key)) {
+            DevExpress.XtraEditors.XtraMessageBox.Show(ResourceStrings.pk((-1027715533)), Button_Shop.Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             try {
                 System.Diagnostics.Process.Start(ResourceStrings.pk((-1027715374)));
             } catch(Exception) {
             }
-        } else if (document.cgg(userName, key, true)) {
+        } else if (document.ValidateLicenseKey(userName, key, true)) {
             // This runs only when activation succeeds. The dialog then closes with OK. On failure
             // it stays open and shows nothing from here.
-            document.jk(document.cgv().cqq());
+            document.SetConfigPath(document.GetConfig().GetConfigFilename());
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }

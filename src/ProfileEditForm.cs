@@ -315,17 +315,16 @@ public sealed class ProfileEditForm : Form
 		string orgRef = String.Empty;
 		string orgSn = String.Empty;
 
-		// The stored value is kept in orgKodAlter and cleared. If this check fails, the stored
-		// value is put back before returning.
+		// The stored value is kept in orgKodAlter and put back when a check fails, so a refused
+		// OK leaves every identifier as it was.
 		if (_hInne.GetSession().GetIdentifiers().GetAlternativeCode() != null)
 		{
 			orgKodAlter = _hInne.GetSession().GetIdentifiers().GetAlternativeCode().GetValue();
-			_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(String.Empty);
 
 			if (txt_KodAlternatywny.Text.Length == 0)
 			{
 				_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(orgKodAlter);
-				XtraMessageBox.Show("Pole Kod Alternatywny nie może być puste", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				XtraMessageBox.Show("Pole Kod Alternatywny nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
@@ -333,22 +332,20 @@ public sealed class ProfileEditForm : Form
 		if (_hInne.GetSession().GetIdentifiers().GetBarcode() != null)
 		{
 			orgEAN = _hInne.GetSession().GetIdentifiers().GetBarcode().GetValue();
-			_hInne.GetSession().GetIdentifiers().GetBarcode().SetValue(String.Empty);
 			if (txt_EAN.Text.Length == 0)
 			{
 				_hInne.GetSession().GetIdentifiers().GetBarcode().SetValue(orgEAN);
-				XtraMessageBox.Show("Pole Kod Kreskowy (EAN) nie może być puste", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				XtraMessageBox.Show("Pole Kod Kreskowy (EAN) nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
 		if (_hInne.GetSession().GetIdentifiers().GetInternalNumber() != null)
 		{
 			orgRef = _hInne.GetSession().GetIdentifiers().GetInternalNumber().GetValue();
-			_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetValue(String.Empty);
 			if (txt_NrWewnetrzny.Text.Length == 0)
 			{
 				_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetValue(orgRef);
-				XtraMessageBox.Show("Pole Numer wewnętrzny nie może być puste", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				XtraMessageBox.Show("Pole Numer wewnętrzny nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
@@ -356,11 +353,10 @@ public sealed class ProfileEditForm : Form
 		if (_hInne.GetSession().GetIdentifiers().GetSerialNumber() != null)
 		{
 			orgSn = _hInne.GetSession().GetIdentifiers().GetSerialNumber().GetValue();
-			_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetValue(String.Empty);
 			if (txt_NumerSeryjny.Text.Length == 0)
 			{
 				_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetValue(orgSn);
-				XtraMessageBox.Show("Pole Numer Seryjny nie może być puste", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				XtraMessageBox.Show("Pole Numer Seryjny nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
@@ -370,28 +366,28 @@ public sealed class ProfileEditForm : Form
 		if (_hInne.GetSession().GetIdentifiers().GetAlternativeCode() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_KodAlternatywny.Text))
 		{
 			_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(orgKodAlter);
-			XtraMessageBox.Show("Wprowadzony kod '" + txt_KodAlternatywny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			XtraMessageBox.Show("Wprowadzony kod '" + txt_KodAlternatywny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
 		if (_hInne.GetSession().GetIdentifiers().GetBarcode() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_EAN.Text))
 		{
 			_hInne.GetSession().GetIdentifiers().GetBarcode().SetValue(orgEAN);
-			XtraMessageBox.Show("Wprowadzony kod '" + txt_EAN.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			XtraMessageBox.Show("Wprowadzony kod '" + txt_EAN.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
 		if (_hInne.GetSession().GetIdentifiers().GetInternalNumber() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_NrWewnetrzny.Text))
 		{
 			_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetValue(orgRef);
-			XtraMessageBox.Show("Wprowadzony kod '" + txt_NrWewnetrzny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			XtraMessageBox.Show("Wprowadzony kod '" + txt_NrWewnetrzny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
 		if (_hInne.GetSession().GetIdentifiers().GetSerialNumber() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_NumerSeryjny.Text))
 		{
 			_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetValue(orgSn);
-			XtraMessageBox.Show("Wprowadzony kod '" + txt_NumerSeryjny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			XtraMessageBox.Show("Wprowadzony kod '" + txt_NumerSeryjny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 

@@ -241,7 +241,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // logoPictureBox
         //
         this.logoPictureBox.BackColor = System.Drawing.Color.White;
-        this.logoPictureBox.Image = ((System.Drawing.Image)(ImageResources.bha()));
+        this.logoPictureBox.Image = ((System.Drawing.Image)(ImageResources.GetBitmap74()));
         this.logoPictureBox.Location = new System.Drawing.Point(16, 16);
         this.logoPictureBox.Name = ResourceStrings.pk(-1027691331);
         this.logoPictureBox.Size = new System.Drawing.Size(48, 48);
@@ -312,7 +312,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.bfc())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
             });
         this.secondaryColorEdit.Size = new System.Drawing.Size(100, 20);
         this.secondaryColorEdit.TabIndex = 6;
@@ -368,7 +368,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.bfc())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
             });
         this.primaryColorEdit.Size = new System.Drawing.Size(100, 20);
         this.primaryColorEdit.TabIndex = 3;
@@ -450,7 +450,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.bfc())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
             });
         this.displayColorEdit.Size = new System.Drawing.Size(85, 20);
         this.displayColorEdit.TabIndex = 11;
@@ -900,34 +900,34 @@ public sealed class SettingsForm : System.Windows.Forms.Form
 
         // The items must already be filled in, or the stored name matches no item. Setting the
         // selection also raises SelectedIndexChanged, so the stored skin is applied during load.
-        this.skinComboBox.SelectedItem = this.model.cgv()
-            .byb();
+        this.skinComboBox.SelectedItem = this.model.GetConfig()
+            .GetGuiSkinName();
         // The percent editor allows 0 to 100 whole numbers. If reading or assigning the stored
         // value throws, the editor falls back to 90.
         try
         {
-            this.percentSpinEdit.Value = (decimal) this.model.cgv().crq();
+            this.percentSpinEdit.Value = (decimal) this.model.GetConfig().GetJpegCompression();
         }
         catch (Exception)
         {
             this.percentSpinEdit.Value = new decimal(90);
         }
-        this.primaryColorEdit.EditValue = this.model.cgv().cqt();
-        this.secondaryColorEdit.EditValue = this.model.cgv().cra();
-        this.displayColorEdit.EditValue = this.model.cgv().crd();
-        this.displayCheckEdit.Checked = this.model.cgv().crl();
-        this.optionCheckEdit.Checked = this.model.cgv().crn();
-        this.dependentOptionCheckEdit.Checked = this.model.cgv().crp();
-        this.extraOptionCheckEdit.Checked = this.model.cgv().crr();
-        this.dependentExtraOptionCheckEdit.Checked = this.model.cgv().crt();
+        this.primaryColorEdit.EditValue = this.model.GetConfig().GetBackgroundColor();
+        this.secondaryColorEdit.EditValue = this.model.GetConfig().GetPreviewBackgroundColor();
+        this.displayColorEdit.EditValue = this.model.GetConfig().GetSaveBackgroundColor();
+        this.displayCheckEdit.Checked = this.model.GetConfig().GetSaveTransparentColor();
+        this.optionCheckEdit.Checked = this.model.GetConfig().GetCustomAskKeepSettings();
+        this.dependentOptionCheckEdit.Checked = this.model.GetConfig().GetCustomKeepSettings();
+        this.extraOptionCheckEdit.Checked = this.model.GetConfig().GetLoadProjectAskLoad();
+        this.dependentExtraOptionCheckEdit.Checked = this.model.GetConfig().GetLoadProjectLoad();
         // Setting Checked raises OnUseFolderChanged. The block below sets the folder editor's
         // enabled state again from the stored flag.
-        this.useFolderCheckEdit.Checked = this.model.cgv().crb();
-        this.folderButtonEdit.Text = this.model.cgv().bxn();
-        this.firstValueEdit.Text = this.model.cgv().byg();
-        this.secondValueEdit.Text = this.model.cgv().byh();
-        this.thirdValueEdit.Text = this.model.cgv().byi();
-        if (this.model.cgv().crb())
+        this.useFolderCheckEdit.Checked = this.model.GetConfig().GetCustomConfigurationFolder();
+        this.folderButtonEdit.Text = this.model.GetConfig().GetConfigurationFolder();
+        this.firstValueEdit.Text = this.model.GetConfig().GetFilenameSuffixOver();
+        this.secondValueEdit.Text = this.model.GetConfig().GetFilenameSuffixDown();
+        this.thirdValueEdit.Text = this.model.GetConfig().GetFilenameSuffixDisabled();
+        if (this.model.GetConfig().GetCustomConfigurationFolder())
         {
             this.folderButtonEdit.Enabled = true;
         }
@@ -938,7 +938,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
 
         // Radio index 0 stands for a true stored flag and index 1 for false. OnOkClick writes it
         // back with the same mapping.
-        if (this.model.cgv().cru())
+        if (this.model.GetConfig().GetLoadTemplateSingleClick())
         {
             this.modeRadioGroup.SelectedIndex = 0;
         }
@@ -951,7 +951,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // here falls back to 14.
         try
         {
-            this.sizeSpinEdit.Value = (decimal) this.model.cgv().crs();
+            this.sizeSpinEdit.Value = (decimal) this.model.GetConfig().GetPulsingAnimationFrames();
         }
         catch (Exception)
         {
@@ -971,7 +971,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         {
             XtraMessageBox.Show(
                 ResourceStrings.pk(-1027682854),
-                Button_Shop.Globals.byj,
+                Button_Shop.Globals.FormText,
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Hand);
         }
@@ -981,74 +981,74 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             // and the path text differs. CompareTo returns 0 for equal strings. While the option
             // is off, a changed path alone does not trigger this.
             if (
-                this.model.cgv().crb() !=
+                this.model.GetConfig().GetCustomConfigurationFolder() !=
                 this.useFolderCheckEdit.Checked ||
                 this.useFolderCheckEdit.Checked &&
-                this.model.cgv().bxn()
+                this.model.GetConfig().GetConfigurationFolder()
                 .CompareTo(this.folderButtonEdit.Text) !=
                 0)
             {
                 // The new flag and path go to the model first, because the two calls below read
                 // values back from the model.
-                this.model.ji(
+                this.model.SetOutputFolder(
                     this.useFolderCheckEdit.Checked,
                     this.folderButtonEdit.Text);
-                this.model.cgw()
-                    .civ(
-                    this.model.cgv()
-                        .bxy());
-                this.model.cgw()
-                    .wl(this.model.jh);
+                this.model.GetWorkspace()
+                    .SetValue(
+                    this.model.GetConfig()
+                        .GetUserAppDataPath());
+                this.model.GetWorkspace()
+                    .TrySave(this.model.DataRoot);
             }
 
             // The SelectedItem cast gives null if no skin is selected.
-            this.model.cgv()
-                .bxu(
+            this.model.GetConfig()
+                .SetGuiSkinName(
                 (string)
                 this.skinComboBox.SelectedItem);
-            this.model.cgv()
-                .bxs((int) this.percentSpinEdit.Value);
+            this.model.GetConfig()
+                .SetJpegCompression((int) this.percentSpinEdit.Value);
             // These casts expect each color editor's EditValue to hold a Color. Any other value
             // type throws here.
-            this.model.cgv()
-                .bxj(
+            this.model.GetConfig()
+                .SetBackgroundColor(
                 (Color)
                 this.primaryColorEdit.EditValue);
-            this.model.cgv()
-                .bxk(
+            this.model.GetConfig()
+                .SetPreviewBackgroundColor(
                 (Color)
                 this.secondaryColorEdit.EditValue);
-            this.model.cgv()
-                .bxl(
+            this.model.GetConfig()
+                .SetSaveBackgroundColor(
                 (Color)
                 this.displayColorEdit.EditValue);
-            this.model.cgv()
-                .bxp(this.displayCheckEdit.Checked);
-            this.model.cgv()
-                .bxt((int) this.sizeSpinEdit.Value);
-            this.model.cgv()
-                .bxq(this.optionCheckEdit.Checked);
-            this.model.cgv()
-                .bxr(this.dependentOptionCheckEdit.Checked);
-            this.model.cgv()
-                .bxs(this.extraOptionCheckEdit.Checked);
-            this.model.cgv()
-                .bxt(this.dependentExtraOptionCheckEdit.Checked);
-            this.model.cgv()
-                .bxu(this.modeRadioGroup.SelectedIndex == 0);
-            this.model.cgv()
-                .bxl(this.useFolderCheckEdit.Checked);
-            this.model.cgv()
-                .cqw(this.folderButtonEdit.Text);
-            this.model.cgv()
-                .bxz(this.firstValueEdit.Text);
-            this.model.cgv()
-                .bya(this.secondValueEdit.Text);
-            this.model.cgv()
-                .byb(this.thirdValueEdit.Text);
+            this.model.GetConfig()
+                .SetSaveTransparentColor(this.displayCheckEdit.Checked);
+            this.model.GetConfig()
+                .SetPulsingAnimationFrames((int) this.sizeSpinEdit.Value);
+            this.model.GetConfig()
+                .SetCustomAskKeepSettings(this.optionCheckEdit.Checked);
+            this.model.GetConfig()
+                .SetCustomKeepSettings(this.dependentOptionCheckEdit.Checked);
+            this.model.GetConfig()
+                .SetLoadProjectAskLoad(this.extraOptionCheckEdit.Checked);
+            this.model.GetConfig()
+                .SetLoadProjectLoad(this.dependentExtraOptionCheckEdit.Checked);
+            this.model.GetConfig()
+                .SetLoadTemplateSingleClick(this.modeRadioGroup.SelectedIndex == 0);
+            this.model.GetConfig()
+                .SetCustomConfigurationFolder(this.useFolderCheckEdit.Checked);
+            this.model.GetConfig()
+                .SetConfigurationFolder(this.folderButtonEdit.Text);
+            this.model.GetConfig()
+                .SetFilenameSuffixOver(this.firstValueEdit.Text);
+            this.model.GetConfig()
+                .SetFilenameSuffixDown(this.secondValueEdit.Text);
+            this.model.GetConfig()
+                .SetFilenameSuffixDisabled(this.thirdValueEdit.Text);
             // This runs after every setting has been written, so it sees the new values.
-            this.model.jk(
-                this.model.cgv().cqq());
+            this.model.SetConfigPath(
+                this.model.GetConfig().GetConfigFilename());
             // DialogResult is set before Close so the caller of ShowDialog receives OK.
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -1061,7 +1061,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
     {
         // The skin combo applies each choice to the whole application at once, so cancelling must
         // put back the stored skin. Without this, a previewed skin would stay after Cancel.
-        DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(this.model.cgv().byb());
+        DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(this.model.GetConfig().GetGuiSkinName());
         this.DialogResult = DialogResult.Cancel;
         this.Close();
     }
@@ -1075,8 +1075,8 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             // Any exception from starting the process is swallowed, so a failed launch does
             // nothing visible.
             Process.Start(
-                this.model.cgv()
-                    .bxl());
+                this.model.GetConfig()
+                    .GetHelpFilename());
         }
         catch (Exception)
         {
@@ -1100,7 +1100,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // which the editor handles itself.
         if (e.Button.Index == 1)
         {
-            Color color = this.model.ji(
+            Color color = this.model.PickColor(
                 (Color)
                 this.displayColorEdit.EditValue);
             // A Transparent result is taken as "no colour chosen", and the current value is kept.
@@ -1119,7 +1119,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // Index 1 is the glyph button. Transparent from the picker leaves the value unchanged.
         if (e.Button.Index == 1)
         {
-            Color color = this.model.ji(
+            Color color = this.model.PickColor(
                 (Color)
                 this.primaryColorEdit.EditValue);
             if (color != Color.Transparent)
@@ -1187,7 +1187,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
     {
         XtraMessageBox.Show(
             ResourceStrings.pk(-1027683291),
-            Button_Shop.Globals.byj,
+            Button_Shop.Globals.FormText,
             MessageBoxButtons.OK,
             MessageBoxIcon.Asterisk);
         // This public flag records that the help message was shown during this dialog.
@@ -1217,7 +1217,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // Index 1 is the glyph button. Transparent from the picker leaves the value unchanged.
         if (e.Button.Index == 1)
         {
-            Color color = this.model.ji(
+            Color color = this.model.PickColor(
                 (Color)
                 this.secondaryColorEdit.EditValue);
             if (color != Color.Transparent)

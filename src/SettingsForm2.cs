@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using Button_Shop;
 
 
 //-----------------------------------------------------------------------
@@ -1438,7 +1439,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
 
         // Only Vertical maps to the second placement item. Any other value shows the first.
-        switch (this.appform.GetSession().GetPage().GetPlacement())
+        switch (this.appform.GetSession().GetLayers().GetAlignment())
         {
             case Button_Shop.Globals.Placement.Vertical:
                 this.comboPlacement.SelectedItem = ResourceStrings.Get(-1027700795);
@@ -1449,37 +1450,37 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFile.Text = this.appform.GetSession().GetPage().GetOutputFolder();
+        this.textDestinationFile.Text = this.appform.GetSession().GetLayers().GetHeaderText();
         // The stored index must lie within 0 to 3 to select one of the four image types.
-        this.comboImageType.SelectedIndex = this.appform.GetSession().GetPage().GetImageTypeIndex();
-        this.spinImageQuality.EditValue = this.appform.GetSession().GetPage().GetImageQuality();
-        this.textHtmlFile.Text = this.appform.GetSession().GetPage().GetHtmlFile();
-        this.textPhpFile.Text = this.appform.GetSession().GetPage().GetPhpFile();
-        this.textAspFile.Text = this.appform.GetSession().GetPage().GetAspFile();
-        this.checkPhp.Checked = this.appform.GetSession().GetPage().GetUsePhp();
-        this.checkAsp.Checked = this.appform.GetSession().GetPage().GetUseAsp();
-        this.spinBorder.EditValue = this.appform.GetSession().GetPage().GetBorderThickness();
-        this.colorTitleBackground.EditValue = this.appform.GetSession().GetPage().GetTitleBackColor();
-        this.spinRadius.EditValue = this.appform.GetSession().GetPage().GetCornerRadius();
-        this.colorTitle.EditValue = this.appform.GetSession().GetPage().GetTitleColor();
-        this.spinTitleHeight.EditValue = this.appform.GetSession().GetPage().GetTitleHeight();
-        this.spinTitleFontSize.EditValue = this.appform.GetSession().GetPage().GetTitleFontSize();
-        this.comboFont.SelectedItem = this.appform.GetSession().GetPage().GetFontName();
-        this.spinFontSize.EditValue = this.appform.GetSession().GetPage().GetFontSize();
-        this.checkBold.Checked = this.appform.GetSession().GetPage().GetFontBold();
-        this.checkItalic.Checked = this.appform.GetSession().GetPage().GetFontItalic();
-        this.checkUnderline.Checked = this.appform.GetSession().GetPage().GetFontUnderline();
-        this.colorFont.EditValue = this.appform.GetSession().GetPage().GetFontColor();
-        this.colorBackground.EditValue = this.appform.GetSession().GetPage().GetBackgroundColor();
-        this.colorShadow.EditValue = this.appform.GetSession().GetPage().GetShadowColor();
-        this.comboTextFont.SelectedItem = this.appform.GetSession().GetPage().GetTextFontName();
-        this.spinTextFont.EditValue = this.appform.GetSession().GetPage().GetTextFontSize();
-        this.checkTextBold.Checked = this.appform.GetSession().GetPage().GetTextBold();
-        this.checkTextItalic.Checked = this.appform.GetSession().GetPage().GetTextItalic();
-        this.checkTextUnderline.Checked = this.appform.GetSession().GetPage().GetTextUnderline();
-        this.colorText.EditValue = this.appform.GetSession().GetPage().GetTextColor();
-        this.colorTextBackground.EditValue = this.appform.GetSession().GetPage().GetTextBackgroundColor();
-        this.colorTextShadow.EditValue = this.appform.GetSession().GetPage().GetTextShadowColor();
+        this.comboImageType.SelectedIndex = this.appform.GetSession().GetLayers().GetSecondaryBorderWidth();
+        this.spinImageQuality.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderWidth();
+        this.textHtmlFile.Text = this.appform.GetSession().GetLayers().GetPrimaryFontName();
+        this.textPhpFile.Text = this.appform.GetSession().GetLayers().GetSecondaryFontName();
+        this.textAspFile.Text = this.appform.GetSession().GetLayers().GetTertiaryFontName();
+        this.checkPhp.Checked = this.appform.GetSession().GetLayers().GetShowBorders();
+        this.checkAsp.Checked = this.appform.GetSession().GetLayers().GetShowShadows();
+        this.spinBorder.EditValue = this.appform.GetSession().GetLayers().GetPrimaryMargin();
+        this.colorTitleBackground.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBackColor();
+        this.spinRadius.EditValue = this.appform.GetSession().GetLayers().GetSecondaryMargin();
+        this.colorTitle.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderColor();
+        this.spinTitleHeight.EditValue = this.appform.GetSession().GetLayers().GetTertiaryMargin();
+        this.spinTitleFontSize.EditValue = this.appform.GetSession().GetLayers().GetQuaternaryMargin();
+        this.comboFont.SelectedItem = this.appform.GetSession().GetLayers().GetPrimaryFormat();
+        this.spinFontSize.EditValue = this.appform.GetSession().GetLayers().GetPrimaryFontSize();
+        this.checkBold.Checked = this.appform.GetSession().GetLayers().GetBoldPrimary();
+        this.checkItalic.Checked = this.appform.GetSession().GetLayers().GetItalicPrimary();
+        this.checkUnderline.Checked = this.appform.GetSession().GetLayers().GetUnderlinePrimary();
+        this.colorFont.EditValue = this.appform.GetSession().GetLayers().GetPrimaryTextColor();
+        this.colorBackground.EditValue = this.appform.GetSession().GetLayers().GetHoverBackColor();
+        this.colorShadow.EditValue = this.appform.GetSession().GetLayers().GetPressedBackColor();
+        this.comboTextFont.SelectedItem = this.appform.GetSession().GetLayers().GetSecondaryFormat();
+        this.spinTextFont.EditValue = this.appform.GetSession().GetLayers().GetSecondaryFontSize();
+        this.checkTextBold.Checked = this.appform.GetSession().GetLayers().GetBoldSecondary();
+        this.checkTextItalic.Checked = this.appform.GetSession().GetLayers().GetItalicSecondary();
+        this.checkTextUnderline.Checked = this.appform.GetSession().GetLayers().GetUnderlineSecondary();
+        this.colorText.EditValue = this.appform.GetSession().GetLayers().GetSecondaryTextColor();
+        this.colorTextBackground.EditValue = this.appform.GetSession().GetLayers().GetSecondaryBackColor();
+        this.colorTextShadow.EditValue = this.appform.GetSession().GetLayers().GetSecondaryBorderColor();
         // The log option always starts checked and is not read back from the page.
         this.checkWriteLogFile.Checked = true;
     }
@@ -1605,9 +1606,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = project.GetPrimary().GetDescription();
-            this.textTarget.Text = project.GetPrimary().GetTarget();
-            this.comboSource.SelectedItem = project.GetPrimary().GetSource();
+            this.textDescription.Text = project.GetPrimary().SecondaryText();
+            this.textTarget.Text = project.GetPrimary().AccessibleName();
+            this.comboSource.SelectedItem = project.GetPrimary().TooltipText();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1698,7 +1699,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // The top-level node's index is used directly as an index into the page items. Tree roots
         // and page items must therefore stay in the same order and count.
-        project = (StyledItem)this.appform.GetSession().GetPage().GetItems()[baseNode.Index];
+        project = (StyledItem)this.appform.GetSession().GetLayers().GetItems()[baseNode.Index];
 
         // A path of length 1 is a top-level item. There is no entry and no holding list, so
         // language and container come back null and languages holds the item's children.
@@ -1761,7 +1762,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // An empty folder stops the export before any form values are copied to the page.
         if (this.textDestinationFile.Text.Length == 0)
         {
-            XtraMessageBox.Show(ResourceStrings.Get(-1027701194), Button_Shop.Globals.sSoftwareName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            XtraMessageBox.Show(ResourceStrings.Get(-1027701194), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 
@@ -1771,9 +1772,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The image kind is taken from the box position, not stored text. See toImageEnum for the
         // index order.
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        this.appform.ExportPage(this.appform.GetSession().GetPage(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
+        this.appform.ExportPage(this.appform.GetSession().GetLayers(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
 
-        XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.sSoftwareName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     //-------------------------------------------------------------------
@@ -1799,7 +1800,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             tempPath = tempPath + ResourceStrings.Get(-1027701739);
         }
-        tempPath = tempPath + Button_Shop.Globals.sSoftwareName + ResourceStrings.Get(-1027701715);
+        tempPath = tempPath + Button_Shop.Globals.FormText + ResourceStrings.Get(-1027701715);
 
         // Failures are ignored. The old preview folder may be locked or already gone, and the
         // export still runs into whatever folder exists.
@@ -1822,7 +1823,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
         // The preview export always passes false for the log flag, whatever the checkbox says.
-        this.appform.ExportPage(this.appform.GetSession().GetPage(), tempPath, imageKind, false);
+        this.appform.ExportPage(this.appform.GetSession().GetLayers(), tempPath, imageKind, false);
 
         // Shows the exported page file from the temp folder in the embedded browser.
         this.webBrowser1.Url = new Uri(tempPath + ResourceStrings.Get(-1027701698));
@@ -1885,7 +1886,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (language == null)
         {
-            project.GetPrimary().SetDescription((String)e.NewValue);
+            project.GetPrimary().SecondaryText((String)e.NewValue);
             return;
         }
 
@@ -1914,7 +1915,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (language == null)
         {
-            project.GetPrimary().SetTarget((String)e.NewValue);
+            project.GetPrimary().AccessibleName((String)e.NewValue);
             return;
         }
 
@@ -1945,7 +1946,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             // The cast needs SelectedItem to be a string or null. Every item added in Form1_Load
             // is a string.
-            project.GetPrimary().SetSource((String)this.comboSource.SelectedItem);
+            project.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
             return;
         }
 
@@ -1971,13 +1972,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // ignoring input.
         this.updating = false;
 
-        foreach (StyledItem project in this.appform.GetSession().GetPage().GetItems())
+        foreach (StyledItem project in this.appform.GetSession().GetLayers().GetItems())
         {
             // Items without a primary entry get no tree node.
             if (project.GetPrimary() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = project.GetPrimary().GetName();
+                newItem.Text = project.GetPrimary().FontName();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
                 this.treeViewLanguages.Nodes.Add(newItem);
@@ -2102,14 +2103,14 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // goes with it.
         if (language == null)
         {
-            if (XtraMessageBox.Show(ResourceStrings.Get(-1027701274), Button_Shop.Globals.sSoftwareName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (XtraMessageBox.Show(ResourceStrings.Get(-1027701274), Button_Shop.Globals.FormText, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
 
             // Removing the item from the page list and the root node from the tree together keeps
             // the index mapping used by FindNode consistent.
-            this.appform.GetSession().GetPage().GetItems().Remove(project);
+            this.appform.GetSession().GetLayers().GetItems().Remove(project);
             project.ResetParts();
             project = null;
             this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
@@ -2150,13 +2151,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (language == null && project != null)
         {
             // Index 0 cannot move up, and -1 means the item is not in the list.
-            index = this.appform.GetSession().GetPage().GetItems().IndexOf(project);
+            index = this.appform.GetSession().GetLayers().GetItems().IndexOf(project);
             if (index != -1 && index != 0)
             {
-                this.appform.GetSession().GetPage().GetItems().Remove(project);
+                this.appform.GetSession().GetLayers().GetItems().Remove(project);
                 // Inserting at index - 1 after the removal places the item one slot earlier.
                 // Example: [A, B, C] with C at 2 becomes [A, B] and then [A, C, B].
-                this.appform.GetSession().GetPage().GetItems().Insert(index - 1, project);
+                this.appform.GetSession().GetLayers().GetItems().Insert(index - 1, project);
                 // The tree is rebuilt from the model so node indexes match the new order.
                 this.RefreshTreeView();
             }
@@ -2195,14 +2196,14 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (language == null && project != null)
         {
-            index = this.appform.GetSession().GetPage().GetItems().IndexOf(project);
+            index = this.appform.GetSession().GetLayers().GetItems().IndexOf(project);
             // The last position cannot move down.
-            if (index != -1 && index != this.appform.GetSession().GetPage().GetItems().Count - 1)
+            if (index != -1 && index != this.appform.GetSession().GetLayers().GetItems().Count - 1)
             {
-                this.appform.GetSession().GetPage().GetItems().Remove(project);
+                this.appform.GetSession().GetLayers().GetItems().Remove(project);
                 // After the removal, index + 1 is one slot later in the original order. Example:
                 // [A, B, C] with A at 0 becomes [B, C] and then [B, A, C].
-                this.appform.GetSession().GetPage().GetItems().Insert(index + 1, project);
+                this.appform.GetSession().GetLayers().GetItems().Insert(index + 1, project);
                 this.RefreshTreeView();
             }
             return;
@@ -2453,50 +2454,50 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (model == ResourceStrings.Get(-1027700795))
         {
-            this.appform.GetSession().GetPage().SetPlacement(Button_Shop.Globals.Placement.Vertical);
+            this.appform.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Vertical);
         }
         else
         {
-            this.appform.GetSession().GetPage().SetPlacement(Button_Shop.Globals.Placement.Horizontal);
+            this.appform.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.appform.GetSession().GetPage().SetOutputFolder(this.textDestinationFile.Text);
-        this.appform.GetSession().GetPage().SetImageTypeIndex(this.comboImageType.SelectedIndex);
+        this.appform.GetSession().GetLayers().SetHeaderText(this.textDestinationFile.Text);
+        this.appform.GetSession().GetLayers().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
-        this.appform.GetSession().GetPage().SetImageQuality((int)(decimal)this.spinImageQuality.EditValue);
-        this.appform.GetSession().GetPage().SetHtmlFile(this.textHtmlFile.Text);
-        this.appform.GetSession().GetPage().SetPhpFile(this.textPhpFile.Text);
-        this.appform.GetSession().GetPage().SetAspFile(this.textAspFile.Text);
-        this.appform.GetSession().GetPage().SetUsePhp(this.checkPhp.Checked);
-        this.appform.GetSession().GetPage().SetUseAsp(this.checkAsp.Checked);
-        this.appform.GetSession().GetPage().SetBorderThickness((int)(decimal)this.spinBorder.EditValue);
+        this.appform.GetSession().GetLayers().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
+        this.appform.GetSession().GetLayers().SetPrimaryFontName(this.textHtmlFile.Text);
+        this.appform.GetSession().GetLayers().SetSecondaryFontName(this.textPhpFile.Text);
+        this.appform.GetSession().GetLayers().SetTertiaryFontName(this.textAspFile.Text);
+        this.appform.GetSession().GetLayers().SetShowBorders(this.checkPhp.Checked);
+        this.appform.GetSession().GetLayers().SetShowShadows(this.checkAsp.Checked);
+        this.appform.GetSession().GetLayers().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.
-        this.appform.GetSession().GetPage().SetTitleBackColor((Color)this.colorTitleBackground.EditValue);
-        this.appform.GetSession().GetPage().SetCornerRadius((int)(decimal)this.spinRadius.EditValue);
-        this.appform.GetSession().GetPage().SetTitleColor((Color)this.colorTitle.EditValue);
-        this.appform.GetSession().GetPage().SetTitleHeight((int)(decimal)this.spinTitleHeight.EditValue);
-        this.appform.GetSession().GetPage().SetTitleFontSize((int)(decimal)this.spinTitleFontSize.EditValue);
+        this.appform.GetSession().GetLayers().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
+        this.appform.GetSession().GetLayers().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
+        this.appform.GetSession().GetLayers().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
+        this.appform.GetSession().GetLayers().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
+        this.appform.GetSession().GetLayers().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.appform.GetSession().GetPage().SetFontName((String)this.comboFont.SelectedItem);
-        this.appform.GetSession().GetPage().SetFontSize((int)(decimal)this.spinFontSize.EditValue);
-        this.appform.GetSession().GetPage().SetFontBold(this.checkBold.Checked);
-        this.appform.GetSession().GetPage().SetFontItalic(this.checkItalic.Checked);
-        this.appform.GetSession().GetPage().SetFontUnderline(this.checkUnderline.Checked);
-        this.appform.GetSession().GetPage().SetFontColor((Color)this.colorFont.EditValue);
-        this.appform.GetSession().GetPage().SetBackgroundColor((Color)this.colorBackground.EditValue);
-        this.appform.GetSession().GetPage().SetShadowColor((Color)this.colorShadow.EditValue);
-        this.appform.GetSession().GetPage().SetTextFontName((String)this.comboTextFont.SelectedItem);
-        this.appform.GetSession().GetPage().SetTextFontSize((int)(decimal)this.spinTextFont.EditValue);
-        this.appform.GetSession().GetPage().SetTextBold(this.checkTextBold.Checked);
-        this.appform.GetSession().GetPage().SetTextItalic(this.checkTextItalic.Checked);
-        this.appform.GetSession().GetPage().SetTextUnderline(this.checkTextUnderline.Checked);
-        this.appform.GetSession().GetPage().SetTextColor((Color)this.colorText.EditValue);
-        this.appform.GetSession().GetPage().SetTextBackgroundColor((Color)this.colorTextBackground.EditValue);
-        this.appform.GetSession().GetPage().SetTextShadowColor((Color)this.colorTextShadow.EditValue);
+        this.appform.GetSession().GetLayers().SetPrimaryFormat((String)this.comboFont.SelectedItem);
+        this.appform.GetSession().GetLayers().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
+        this.appform.GetSession().GetLayers().SetBoldPrimary(this.checkBold.Checked);
+        this.appform.GetSession().GetLayers().SetItalicPrimary(this.checkItalic.Checked);
+        this.appform.GetSession().GetLayers().SetUnderlinePrimary(this.checkUnderline.Checked);
+        this.appform.GetSession().GetLayers().SetPrimaryTextColor((Color)this.colorFont.EditValue);
+        this.appform.GetSession().GetLayers().SetHoverBackColor((Color)this.colorBackground.EditValue);
+        this.appform.GetSession().GetLayers().SetPressedBackColor((Color)this.colorShadow.EditValue);
+        this.appform.GetSession().GetLayers().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
+        this.appform.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
+        this.appform.GetSession().GetLayers().SetBoldSecondary(this.checkTextBold.Checked);
+        this.appform.GetSession().GetLayers().SetItalicSecondary(this.checkTextItalic.Checked);
+        this.appform.GetSession().GetLayers().SetUnderlineSecondary(this.checkTextUnderline.Checked);
+        this.appform.GetSession().GetLayers().SetSecondaryTextColor((Color)this.colorText.EditValue);
+        this.appform.GetSession().GetLayers().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
+        this.appform.GetSession().GetLayers().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
     }
 
 

@@ -121,7 +121,7 @@ public sealed class StyleSheet
     /// four parts is copied only when both source and target have it, and a part missing on either
     /// side is skipped without notice.
     /// </summary>
-    public void ApplyAttributes(ArrayList indices, StyledItem source, bool copySection1, bool copySection2, bool copySection3, bool copySection4, bool copySection5, bool copySection6, bool copySection7, bool copySection8, bool copySection9, bool copySection10, bool copySection11, bool copySection12, bool copySection13, bool copySection14, bool copySection15, bool copyFontFamily, bool copyFontStyle, bool copySection18, bool copyFontSize, bool copySection20)
+    public void ApplyAttributes(ArrayList indices, StyledItem source, bool copySection1, bool copySection2, bool copySection3, bool copySection4, bool copySection5, bool copySection6, bool copySection7, bool copySection8, bool copySection9, bool copySection10, bool copySection11, bool copySection12, bool copySection13, bool copySection14, bool copySection15, bool copyFontFamily, bool copyFontStyle, bool copySection18, bool copyFontSize, bool copySection20, bool copySection21)
     {
         FontStyle style = FontStyle.Regular;
         if ((((indices != null) && (indices.Count != 0)) && (source != null)))
@@ -133,52 +133,52 @@ public sealed class StyleSheet
                 StyledItem target = (StyledItem) this.GetItems()[index];
                 if (copySection14)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbw(source.cil().cke());
-                        target.cil().bbx(source.cil().ckp());
-                        target.cil().bbw(source.cil().ckc());
-                        target.cil().bbw(source.cil().ckd());
+                        target.GetPrimary().BorderWidth(source.GetPrimary().BorderWidth());
+                        target.GetPrimary().CornerRadius(source.GetPrimary().CornerRadius());
+                        target.GetPrimary().TextAlignment(source.GetPrimary().TextAlignment());
+                        target.GetPrimary().TextVerticalAlignment(source.GetPrimary().TextVerticalAlignment());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbw(source.ti().cke());
-                        target.ti().bbx(source.ti().ckp());
-                        target.ti().bbw(source.ti().ckc());
-                        target.ti().bbw(source.ti().ckd());
+                        target.GetSecondary().BorderWidth(source.GetSecondary().BorderWidth());
+                        target.GetSecondary().CornerRadius(source.GetSecondary().CornerRadius());
+                        target.GetSecondary().TextAlignment(source.GetSecondary().TextAlignment());
+                        target.GetSecondary().TextVerticalAlignment(source.GetSecondary().TextVerticalAlignment());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbw(source.tj().cke());
-                        target.tj().bbx(source.tj().ckp());
-                        target.tj().bbw(source.tj().ckc());
-                        target.tj().bbw(source.tj().ckd());
+                        target.GetTertiary().BorderWidth(source.GetTertiary().BorderWidth());
+                        target.GetTertiary().CornerRadius(source.GetTertiary().CornerRadius());
+                        target.GetTertiary().TextAlignment(source.GetTertiary().TextAlignment());
+                        target.GetTertiary().TextVerticalAlignment(source.GetTertiary().TextVerticalAlignment());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbw(source.tk().cke());
-                        target.tk().bbx(source.tk().ckp());
-                        target.tk().bbw(source.tk().ckc());
-                        target.tk().bbw(source.tk().ckd());
+                        target.GetQuaternary().BorderWidth(source.GetQuaternary().BorderWidth());
+                        target.GetQuaternary().CornerRadius(source.GetQuaternary().CornerRadius());
+                        target.GetQuaternary().TextAlignment(source.GetQuaternary().TextAlignment());
+                        target.GetQuaternary().TextVerticalAlignment(source.GetQuaternary().TextVerticalAlignment());
                     }
                 }
                 if (copySection15)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbw(source.cil().ckb());
+                        target.GetPrimary().ForeColor(source.GetPrimary().ForeColor());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbw(source.ti().ckb());
+                        target.GetSecondary().ForeColor(source.GetSecondary().ForeColor());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbw(source.tj().ckb());
+                        target.GetTertiary().ForeColor(source.GetTertiary().ForeColor());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbw(source.tk().ckb());
+                        target.GetQuaternary().ForeColor(source.GetQuaternary().ForeColor());
                     }
                 }
                 // The font is rebuilt from the source's family and the target's own size and
@@ -187,697 +187,717 @@ public sealed class StyleSheet
                 // size combined.
                 if (copyFontFamily)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbw(new Font(source.cil().cka().FontFamily, target.cil().cka().Size, target.cil().cka().Style));
+                        target.GetPrimary().Font(new Font(source.GetPrimary().Font().FontFamily, target.GetPrimary().Font().Size, target.GetPrimary().Font().Style));
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbw(new Font(source.ti().cka().FontFamily, target.ti().cka().Size, target.ti().cka().Style));
+                        target.GetSecondary().Font(new Font(source.GetSecondary().Font().FontFamily, target.GetSecondary().Font().Size, target.GetSecondary().Font().Style));
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbw(new Font(source.tj().cka().FontFamily, target.tj().cka().Size, target.tj().cka().Style));
+                        target.GetTertiary().Font(new Font(source.GetTertiary().Font().FontFamily, target.GetTertiary().Font().Size, target.GetTertiary().Font().Style));
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbw(new Font(source.tk().cka().FontFamily, target.tk().cka().Size, target.tk().cka().Style));
+                        target.GetQuaternary().Font(new Font(source.GetQuaternary().Font().FontFamily, target.GetQuaternary().Font().Size, target.GetQuaternary().Font().Style));
                     }
                 }
                 if (copyFontStyle)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
                         // Style is rebuilt from the bold, italic and underline flags only, so any
                         // other style bit the source font has is not carried over.
                         style = FontStyle.Regular;
-                        if (source.cil().cka().Bold)
+                        if (source.GetPrimary().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.cil().cka().Italic)
+                        if (source.GetPrimary().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.cil().cka().Underline)
+                        if (source.GetPrimary().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.cil().bbw(new Font(target.cil().cka().FontFamily, target.cil().cka().Size, style));
-                        target.cil().bbz(source.cil().bbz());
-                        target.cil().bby(source.cil().ckx());
-                        target.cil().bcl(source.cil().cmk());
-                        target.cil().bdb(source.cil().bdb());
+                        target.GetPrimary().Font(new Font(target.GetPrimary().Font().FontFamily, target.GetPrimary().Font().Size, style));
+                        target.GetPrimary().HasShadow(source.GetPrimary().HasShadow());
+                        target.GetPrimary().ShadowSpread(source.GetPrimary().ShadowSpread());
+                        target.GetPrimary().IsAnimated(source.GetPrimary().IsAnimated());
+                        target.GetPrimary().GradientStart(source.GetPrimary().GradientStart());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
                         style = FontStyle.Regular;
-                        if (source.ti().cka().Bold)
+                        if (source.GetSecondary().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.ti().cka().Italic)
+                        if (source.GetSecondary().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.ti().cka().Underline)
+                        if (source.GetSecondary().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.ti().bbw(new Font(target.ti().cka().FontFamily, target.ti().cka().Size, style));
-                        target.ti().bbz(source.ti().bbz());
-                        target.ti().bby(source.ti().ckx());
-                        target.ti().bcl(source.ti().cmk());
-                        target.ti().bdb(source.ti().bdb());
+                        target.GetSecondary().Font(new Font(target.GetSecondary().Font().FontFamily, target.GetSecondary().Font().Size, style));
+                        target.GetSecondary().HasShadow(source.GetSecondary().HasShadow());
+                        target.GetSecondary().ShadowSpread(source.GetSecondary().ShadowSpread());
+                        target.GetSecondary().IsAnimated(source.GetSecondary().IsAnimated());
+                        target.GetSecondary().GradientStart(source.GetSecondary().GradientStart());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
                         style = FontStyle.Regular;
-                        if (source.tj().cka().Bold)
+                        if (source.GetTertiary().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.tj().cka().Italic)
+                        if (source.GetTertiary().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.tj().cka().Underline)
+                        if (source.GetTertiary().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.tj().bbw(new Font(target.tj().cka().FontFamily, target.tj().cka().Size, style));
-                        target.tj().bbz(source.tj().bbz());
-                        target.tj().bby(source.tj().ckx());
-                        target.tj().bcl(source.tj().cmk());
-                        target.tj().bdb(source.tj().bdb());
+                        target.GetTertiary().Font(new Font(target.GetTertiary().Font().FontFamily, target.GetTertiary().Font().Size, style));
+                        target.GetTertiary().HasShadow(source.GetTertiary().HasShadow());
+                        target.GetTertiary().ShadowSpread(source.GetTertiary().ShadowSpread());
+                        target.GetTertiary().IsAnimated(source.GetTertiary().IsAnimated());
+                        target.GetTertiary().GradientStart(source.GetTertiary().GradientStart());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
                         style = FontStyle.Regular;
-                        if (source.tk().cka().Bold)
+                        if (source.GetQuaternary().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.tk().cka().Italic)
+                        if (source.GetQuaternary().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.tk().cka().Underline)
+                        if (source.GetQuaternary().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.tk().bbw(new Font(target.tk().cka().FontFamily, target.tk().cka().Size, style));
-                        target.tk().bbz(source.tk().bbz());
-                        target.tk().bby(source.tk().ckx());
-                        target.tk().bcl(source.tk().cmk());
-                        target.tk().bdb(source.tk().bdb());
+                        target.GetQuaternary().Font(new Font(target.GetQuaternary().Font().FontFamily, target.GetQuaternary().Font().Size, style));
+                        target.GetQuaternary().HasShadow(source.GetQuaternary().HasShadow());
+                        target.GetQuaternary().ShadowSpread(source.GetQuaternary().ShadowSpread());
+                        target.GetQuaternary().IsAnimated(source.GetQuaternary().IsAnimated());
+                        target.GetQuaternary().GradientStart(source.GetQuaternary().GradientStart());
                     }
                 }
                 if (copySection18)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bca(source.cil().bca());
-                        target.cil().bcb(source.cil().bcb());
-                        target.cil().bbx(source.cil().ckq());
-                        target.cil().bbz(source.cil().cla());
-                        target.cil().bca(source.cil().cle());
+                        target.GetPrimary().ShowText(source.GetPrimary().ShowText());
+                        target.GetPrimary().FillAlpha(source.GetPrimary().FillAlpha());
+                        target.GetPrimary().BorderColor(source.GetPrimary().BorderColor());
+                        target.GetPrimary().TextOffsetX(source.GetPrimary().TextOffsetX());
+                        target.GetPrimary().TextOffsetY(source.GetPrimary().TextOffsetY());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bca(source.ti().bca());
-                        target.ti().bcb(source.ti().bcb());
-                        target.ti().bbx(source.ti().ckq());
-                        target.ti().bbz(source.ti().cla());
-                        target.ti().bca(source.ti().cle());
+                        target.GetSecondary().ShowText(source.GetSecondary().ShowText());
+                        target.GetSecondary().FillAlpha(source.GetSecondary().FillAlpha());
+                        target.GetSecondary().BorderColor(source.GetSecondary().BorderColor());
+                        target.GetSecondary().TextOffsetX(source.GetSecondary().TextOffsetX());
+                        target.GetSecondary().TextOffsetY(source.GetSecondary().TextOffsetY());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bca(source.tj().bca());
-                        target.tj().bcb(source.tj().bcb());
-                        target.tj().bbx(source.tj().ckq());
-                        target.tj().bbz(source.tj().cla());
-                        target.tj().bca(source.tj().cle());
+                        target.GetTertiary().ShowText(source.GetTertiary().ShowText());
+                        target.GetTertiary().FillAlpha(source.GetTertiary().FillAlpha());
+                        target.GetTertiary().BorderColor(source.GetTertiary().BorderColor());
+                        target.GetTertiary().TextOffsetX(source.GetTertiary().TextOffsetX());
+                        target.GetTertiary().TextOffsetY(source.GetTertiary().TextOffsetY());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bca(source.tk().bca());
-                        target.tk().bcb(source.tk().bcb());
-                        target.tk().bbx(source.tk().ckq());
-                        target.tk().bbz(source.tk().cla());
-                        target.tk().bca(source.tk().cle());
+                        target.GetQuaternary().ShowText(source.GetQuaternary().ShowText());
+                        target.GetQuaternary().FillAlpha(source.GetQuaternary().FillAlpha());
+                        target.GetQuaternary().BorderColor(source.GetQuaternary().BorderColor());
+                        target.GetQuaternary().TextOffsetX(source.GetQuaternary().TextOffsetX());
+                        target.GetQuaternary().TextOffsetY(source.GetQuaternary().TextOffsetY());
                     }
                 }
                 if (copyFontSize)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbw(new Font(target.cil().cka().FontFamily, source.cil().cka().Size, target.cil().cka().Style));
+                        target.GetPrimary().Font(new Font(target.GetPrimary().Font().FontFamily, source.GetPrimary().Font().Size, target.GetPrimary().Font().Style));
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbw(new Font(target.ti().cka().FontFamily, source.ti().cka().Size, target.ti().cka().Style));
+                        target.GetSecondary().Font(new Font(target.GetSecondary().Font().FontFamily, source.GetSecondary().Font().Size, target.GetSecondary().Font().Style));
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbw(new Font(target.tj().cka().FontFamily, source.tj().cka().Size, target.tj().cka().Style));
+                        target.GetTertiary().Font(new Font(target.GetTertiary().Font().FontFamily, source.GetTertiary().Font().Size, target.GetTertiary().Font().Style));
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbw(new Font(target.tk().cka().FontFamily, source.tk().cka().Size, target.tk().cka().Style));
+                        target.GetQuaternary().Font(new Font(target.GetQuaternary().Font().FontFamily, source.GetQuaternary().Font().Size, target.GetQuaternary().Font().Style));
                     }
                 }
                 if (copySection1)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bcb(source.cil().cli());
-                        target.cil().bcd(source.cil().bcd());
-                        target.cil().bcc(source.cil().bcc());
-                        target.cil().bcm(source.cil().bcm());
-                        target.cil().bbw(source.cil().ckf());
+                        target.GetPrimary().HasFill(source.GetPrimary().HasFill());
+                        target.GetPrimary().DefaultHeight(source.GetPrimary().DefaultHeight());
+                        target.GetPrimary().DefaultWidth(source.GetPrimary().DefaultWidth());
+                        target.GetPrimary().CornerSize(source.GetPrimary().CornerSize());
+                        target.GetPrimary().ShapeKind(source.GetPrimary().ShapeKind());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bcb(source.ti().cli());
-                        target.ti().bcd(source.ti().bcd());
-                        target.ti().bcc(source.ti().bcc());
-                        target.ti().bcm(source.ti().bcm());
-                        target.ti().bbw(source.ti().ckf());
+                        target.GetSecondary().HasFill(source.GetSecondary().HasFill());
+                        target.GetSecondary().DefaultHeight(source.GetSecondary().DefaultHeight());
+                        target.GetSecondary().DefaultWidth(source.GetSecondary().DefaultWidth());
+                        target.GetSecondary().CornerSize(source.GetSecondary().CornerSize());
+                        target.GetSecondary().ShapeKind(source.GetSecondary().ShapeKind());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bcb(source.tj().cli());
-                        target.tj().bcd(source.tj().bcd());
-                        target.tj().bcc(source.tj().bcc());
-                        target.tj().bcm(source.tj().bcm());
-                        target.tj().bbw(source.tj().ckf());
+                        target.GetTertiary().HasFill(source.GetTertiary().HasFill());
+                        target.GetTertiary().DefaultHeight(source.GetTertiary().DefaultHeight());
+                        target.GetTertiary().DefaultWidth(source.GetTertiary().DefaultWidth());
+                        target.GetTertiary().CornerSize(source.GetTertiary().CornerSize());
+                        target.GetTertiary().ShapeKind(source.GetTertiary().ShapeKind());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bcb(source.tk().cli());
-                        target.tk().bcd(source.tk().bcd());
-                        target.tk().bcc(source.tk().bcc());
-                        target.tk().bcm(source.tk().bcm());
-                        target.tk().bbw(source.tk().ckf());
+                        target.GetQuaternary().HasFill(source.GetQuaternary().HasFill());
+                        target.GetQuaternary().DefaultHeight(source.GetQuaternary().DefaultHeight());
+                        target.GetQuaternary().DefaultWidth(source.GetQuaternary().DefaultWidth());
+                        target.GetQuaternary().CornerSize(source.GetQuaternary().CornerSize());
+                        target.GetQuaternary().ShapeKind(source.GetQuaternary().ShapeKind());
                     }
                 }
                 if (copySection2)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bby(source.cil().ckw());
+                        target.GetPrimary().FontName(source.GetPrimary().FontName());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bby(source.ti().ckw());
+                        target.GetSecondary().FontName(source.GetSecondary().FontName());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bby(source.tj().ckw());
+                        target.GetTertiary().FontName(source.GetTertiary().FontName());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bby(source.tk().ckw());
+                        target.GetQuaternary().FontName(source.GetQuaternary().FontName());
                     }
                 }
                 if (copySection3)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bcq(source.cil().cmp());
-                        target.cil().bcb(source.cil().cll());
-                        target.cil().bdi(source.cil().bdi());
+                        target.GetPrimary().IsSelected(source.GetPrimary().IsSelected());
+                        target.GetPrimary().ImagePath(source.GetPrimary().ImagePath());
+                        target.GetPrimary().GlowRadius(source.GetPrimary().GlowRadius());
                         // Bitmaps are cloned so the target never holds the same image object as
                         // the source, and disposing one cannot break the other. A null source
                         // image copies as null.
-                        target.cil().bcc((source.cil().clo() == null) ? null : ((Bitmap) source.cil().clo().Clone()));
-                        target.cil().bcd((source.cil().cls() == null) ? null : ((Bitmap) source.cil().cls().Clone()));
+                        target.GetPrimary().ThumbnailImage((source.GetPrimary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetPrimary().ThumbnailImage().Clone()));
+                        target.GetPrimary().ShadowImage((source.GetPrimary().ShadowImage() == null) ? null : ((Bitmap) source.GetPrimary().ShadowImage().Clone()));
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bcq(source.ti().cmp());
-                        target.ti().bcb(source.ti().cll());
-                        target.ti().bdi(source.ti().bdi());
-                        target.ti().bcc((source.ti().clo() == null) ? null : ((Bitmap) source.ti().clo().Clone()));
-                        target.ti().bcd((source.ti().cls() == null) ? null : ((Bitmap) source.ti().cls().Clone()));
+                        target.GetSecondary().IsSelected(source.GetSecondary().IsSelected());
+                        target.GetSecondary().ImagePath(source.GetSecondary().ImagePath());
+                        target.GetSecondary().GlowRadius(source.GetSecondary().GlowRadius());
+                        target.GetSecondary().ThumbnailImage((source.GetSecondary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetSecondary().ThumbnailImage().Clone()));
+                        target.GetSecondary().ShadowImage((source.GetSecondary().ShadowImage() == null) ? null : ((Bitmap) source.GetSecondary().ShadowImage().Clone()));
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bcq(source.tj().cmp());
-                        target.tj().bcb(source.tj().cll());
-                        target.tj().bdi(source.tj().bdi());
-                        target.tj().bcc((source.tj().clo() == null) ? null : ((Bitmap) source.tj().clo().Clone()));
-                        target.tj().bcd((source.tj().cls() == null) ? null : ((Bitmap) source.tj().cls().Clone()));
+                        target.GetTertiary().IsSelected(source.GetTertiary().IsSelected());
+                        target.GetTertiary().ImagePath(source.GetTertiary().ImagePath());
+                        target.GetTertiary().GlowRadius(source.GetTertiary().GlowRadius());
+                        target.GetTertiary().ThumbnailImage((source.GetTertiary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetTertiary().ThumbnailImage().Clone()));
+                        target.GetTertiary().ShadowImage((source.GetTertiary().ShadowImage() == null) ? null : ((Bitmap) source.GetTertiary().ShadowImage().Clone()));
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bcq(source.tk().cmp());
-                        target.tk().bcb(source.tk().cll());
-                        target.tk().bdi(source.tk().bdi());
-                        target.tk().bcc((source.tk().clo() == null) ? null : ((Bitmap) source.tk().clo().Clone()));
-                        target.tk().bcd((source.tk().cls() == null) ? null : ((Bitmap) source.tk().cls().Clone()));
+                        target.GetQuaternary().IsSelected(source.GetQuaternary().IsSelected());
+                        target.GetQuaternary().ImagePath(source.GetQuaternary().ImagePath());
+                        target.GetQuaternary().GlowRadius(source.GetQuaternary().GlowRadius());
+                        target.GetQuaternary().ThumbnailImage((source.GetQuaternary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetQuaternary().ThumbnailImage().Clone()));
+                        target.GetQuaternary().ShadowImage((source.GetQuaternary().ShadowImage() == null) ? null : ((Bitmap) source.GetQuaternary().ShadowImage().Clone()));
                     }
                 }
                 if (copySection4)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbw(source.cil().ckg());
-                        target.cil().bby(source.cil().cky());
-                        target.cil().bbz(source.cil().clb());
-                        target.cil().bbw(source.cil().ckh());
-                        target.cil().bbz(source.cil().clc());
-                        target.cil().bbw(source.cil().cki());
-                        target.cil().bbw((source.cil().ckj() == null) ? null : ((Bitmap) source.cil().ckj().Clone()));
-                        target.cil().bbx((source.cil().ckr() == null) ? null : ((Bitmap) source.cil().ckr().Clone()));
-                        target.cil().bby((source.cil().ckz() == null) ? null : ((Bitmap) source.cil().ckz().Clone()));
-                        target.cil().bcc(source.cil().clm());
-                        target.cil().bce(source.cil().bce());
-                        target.cil().bcf(source.cil().bcf());
-                        target.cil().bcg(source.cil().bcg());
+                        target.GetPrimary().PrimaryMode(source.GetPrimary().PrimaryMode());
+                        target.GetPrimary().TextShadowColor(source.GetPrimary().TextShadowColor());
+                        target.GetPrimary().OutlineColor(source.GetPrimary().OutlineColor());
+                        target.GetPrimary().GradientDirection(source.GetPrimary().GradientDirection());
+                        target.GetPrimary().ImageFile(source.GetPrimary().ImageFile());
+                        target.GetPrimary().GradientWrapMode(source.GetPrimary().GradientWrapMode());
+                        target.GetPrimary().BackgroundImage((source.GetPrimary().BackgroundImage() == null) ? null : ((Bitmap) source.GetPrimary().BackgroundImage().Clone()));
+                        target.GetPrimary().HoverImage((source.GetPrimary().HoverImage() == null) ? null : ((Bitmap) source.GetPrimary().HoverImage().Clone()));
+                        target.GetPrimary().PressedImage((source.GetPrimary().PressedImage() == null) ? null : ((Bitmap) source.GetPrimary().PressedImage().Clone()));
+                        target.GetPrimary().UseCustomImage(source.GetPrimary().UseCustomImage());
+                        target.GetPrimary().MinWidth(source.GetPrimary().MinWidth());
+                        target.GetPrimary().MinHeight(source.GetPrimary().MinHeight());
+                        target.GetPrimary().ShadowOffset(source.GetPrimary().ShadowOffset());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbw(source.ti().ckg());
-                        target.ti().bby(source.ti().cky());
-                        target.ti().bbz(source.ti().clb());
-                        target.ti().bbw(source.ti().ckh());
-                        target.ti().bbz(source.ti().clc());
-                        target.ti().bbw(source.ti().cki());
-                        target.ti().bbw((source.ti().ckj() == null) ? null : ((Bitmap) source.ti().ckj().Clone()));
-                        target.ti().bbx((source.ti().ckr() == null) ? null : ((Bitmap) source.ti().ckr().Clone()));
-                        target.ti().bby((source.ti().ckz() == null) ? null : ((Bitmap) source.ti().ckz().Clone()));
-                        target.ti().bcc(source.ti().clm());
-                        target.ti().bce(source.ti().bce());
-                        target.ti().bcf(source.ti().bcf());
-                        target.ti().bcg(source.ti().bcg());
+                        target.GetSecondary().PrimaryMode(source.GetSecondary().PrimaryMode());
+                        target.GetSecondary().TextShadowColor(source.GetSecondary().TextShadowColor());
+                        target.GetSecondary().OutlineColor(source.GetSecondary().OutlineColor());
+                        target.GetSecondary().GradientDirection(source.GetSecondary().GradientDirection());
+                        target.GetSecondary().ImageFile(source.GetSecondary().ImageFile());
+                        target.GetSecondary().GradientWrapMode(source.GetSecondary().GradientWrapMode());
+                        target.GetSecondary().BackgroundImage((source.GetSecondary().BackgroundImage() == null) ? null : ((Bitmap) source.GetSecondary().BackgroundImage().Clone()));
+                        target.GetSecondary().HoverImage((source.GetSecondary().HoverImage() == null) ? null : ((Bitmap) source.GetSecondary().HoverImage().Clone()));
+                        target.GetSecondary().PressedImage((source.GetSecondary().PressedImage() == null) ? null : ((Bitmap) source.GetSecondary().PressedImage().Clone()));
+                        target.GetSecondary().UseCustomImage(source.GetSecondary().UseCustomImage());
+                        target.GetSecondary().MinWidth(source.GetSecondary().MinWidth());
+                        target.GetSecondary().MinHeight(source.GetSecondary().MinHeight());
+                        target.GetSecondary().ShadowOffset(source.GetSecondary().ShadowOffset());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbw(source.tj().ckg());
-                        target.tj().bby(source.tj().cky());
-                        target.tj().bbz(source.tj().clb());
-                        target.tj().bbw(source.tj().ckh());
-                        target.tj().bbz(source.tj().clc());
-                        target.tj().bbw(source.tj().cki());
-                        target.tj().bbw((source.tj().ckj() == null) ? null : ((Bitmap) source.tj().ckj().Clone()));
-                        target.tj().bbx((source.tj().ckr() == null) ? null : ((Bitmap) source.tj().ckr().Clone()));
-                        target.tj().bby((source.tj().ckz() == null) ? null : ((Bitmap) source.tj().ckz().Clone()));
-                        target.tj().bcc(source.tj().clm());
-                        target.tj().bce(source.tj().bce());
-                        target.tj().bcf(source.tj().bcf());
-                        target.tj().bcg(source.tj().bcg());
+                        target.GetTertiary().PrimaryMode(source.GetTertiary().PrimaryMode());
+                        target.GetTertiary().TextShadowColor(source.GetTertiary().TextShadowColor());
+                        target.GetTertiary().OutlineColor(source.GetTertiary().OutlineColor());
+                        target.GetTertiary().GradientDirection(source.GetTertiary().GradientDirection());
+                        target.GetTertiary().ImageFile(source.GetTertiary().ImageFile());
+                        target.GetTertiary().GradientWrapMode(source.GetTertiary().GradientWrapMode());
+                        target.GetTertiary().BackgroundImage((source.GetTertiary().BackgroundImage() == null) ? null : ((Bitmap) source.GetTertiary().BackgroundImage().Clone()));
+                        target.GetTertiary().HoverImage((source.GetTertiary().HoverImage() == null) ? null : ((Bitmap) source.GetTertiary().HoverImage().Clone()));
+                        target.GetTertiary().PressedImage((source.GetTertiary().PressedImage() == null) ? null : ((Bitmap) source.GetTertiary().PressedImage().Clone()));
+                        target.GetTertiary().UseCustomImage(source.GetTertiary().UseCustomImage());
+                        target.GetTertiary().MinWidth(source.GetTertiary().MinWidth());
+                        target.GetTertiary().MinHeight(source.GetTertiary().MinHeight());
+                        target.GetTertiary().ShadowOffset(source.GetTertiary().ShadowOffset());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbw(source.tk().ckg());
-                        target.tk().bby(source.tk().cky());
-                        target.tk().bbz(source.tk().clb());
-                        target.tk().bbw(source.tk().ckh());
-                        target.tk().bbz(source.tk().clc());
-                        target.tk().bbw(source.tk().cki());
-                        target.tk().bbw((source.tk().ckj() == null) ? null : ((Bitmap) source.tk().ckj().Clone()));
-                        target.tk().bbx((source.tk().ckr() == null) ? null : ((Bitmap) source.tk().ckr().Clone()));
-                        target.tk().bby((source.tk().ckz() == null) ? null : ((Bitmap) source.tk().ckz().Clone()));
-                        target.tk().bcc(source.tk().clm());
-                        target.tk().bce(source.tk().bce());
-                        target.tk().bcf(source.tk().bcf());
-                        target.tk().bcg(source.tk().bcg());
+                        target.GetQuaternary().PrimaryMode(source.GetQuaternary().PrimaryMode());
+                        target.GetQuaternary().TextShadowColor(source.GetQuaternary().TextShadowColor());
+                        target.GetQuaternary().OutlineColor(source.GetQuaternary().OutlineColor());
+                        target.GetQuaternary().GradientDirection(source.GetQuaternary().GradientDirection());
+                        target.GetQuaternary().ImageFile(source.GetQuaternary().ImageFile());
+                        target.GetQuaternary().GradientWrapMode(source.GetQuaternary().GradientWrapMode());
+                        target.GetQuaternary().BackgroundImage((source.GetQuaternary().BackgroundImage() == null) ? null : ((Bitmap) source.GetQuaternary().BackgroundImage().Clone()));
+                        target.GetQuaternary().HoverImage((source.GetQuaternary().HoverImage() == null) ? null : ((Bitmap) source.GetQuaternary().HoverImage().Clone()));
+                        target.GetQuaternary().PressedImage((source.GetQuaternary().PressedImage() == null) ? null : ((Bitmap) source.GetQuaternary().PressedImage().Clone()));
+                        target.GetQuaternary().UseCustomImage(source.GetQuaternary().UseCustomImage());
+                        target.GetQuaternary().MinWidth(source.GetQuaternary().MinWidth());
+                        target.GetQuaternary().MinHeight(source.GetQuaternary().MinHeight());
+                        target.GetQuaternary().ShadowOffset(source.GetQuaternary().ShadowOffset());
                     }
                 }
                 if (copySection5)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bca(source.cil().clg());
-                        target.cil().bbz((source.cil().cld() == null) ? null : ((Bitmap) source.cil().cld().Clone()));
-                        target.cil().bca((source.cil().clh() == null) ? null : ((Bitmap) source.cil().clh().Clone()));
-                        target.cil().bbw(source.cil().ckk());
-                        target.cil().bcn(source.cil().bcn());
-                        target.cil().bco(source.cil().bco());
-                        target.cil().bcp(source.cil().bcp());
-                        target.cil().bci(source.cil().cmg());
-                        target.cil().bcv(source.cil().bcv());
-                        target.cil().bcd(source.cil().clr());
-                        target.cil().bct(source.cil().bct());
-                        target.cil().bcu(source.cil().bcu());
-                        target.cil().bcn(source.cil().cmm());
-                        target.cil().bde(source.cil().bde());
-                        target.cil().bdf(source.cil().bdf());
+                        target.GetPrimary().DescriptionText(source.GetPrimary().DescriptionText());
+                        target.GetPrimary().IconImage((source.GetPrimary().IconImage() == null) ? null : ((Bitmap) source.GetPrimary().IconImage().Clone()));
+                        target.GetPrimary().IconHoverImage((source.GetPrimary().IconHoverImage() == null) ? null : ((Bitmap) source.GetPrimary().IconHoverImage().Clone()));
+                        target.GetPrimary().IconAlignment(source.GetPrimary().IconAlignment());
+                        target.GetPrimary().PaddingLeft(source.GetPrimary().PaddingLeft());
+                        target.GetPrimary().ContentPaddingX(source.GetPrimary().ContentPaddingX());
+                        target.GetPrimary().ContentPaddingY(source.GetPrimary().ContentPaddingY());
+                        target.GetPrimary().ShowFocusRing(source.GetPrimary().ShowFocusRing());
+                        target.GetPrimary().ImageOpacity(source.GetPrimary().ImageOpacity());
+                        target.GetPrimary().IconColor(source.GetPrimary().IconColor());
+                        target.GetPrimary().IconSpacing(source.GetPrimary().IconSpacing());
+                        target.GetPrimary().IconSize(source.GetPrimary().IconSize());
+                        target.GetPrimary().ShowShadow(source.GetPrimary().ShowShadow());
+                        target.GetPrimary().ImageWidth(source.GetPrimary().ImageWidth());
+                        target.GetPrimary().ImageHeight(source.GetPrimary().ImageHeight());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bca(source.ti().clg());
-                        target.ti().bbz((source.ti().cld() == null) ? null : ((Bitmap) source.ti().cld().Clone()));
-                        target.ti().bca((source.ti().clh() == null) ? null : ((Bitmap) source.ti().clh().Clone()));
-                        target.ti().bbw(source.ti().ckk());
-                        target.ti().bcn(source.ti().bcn());
-                        target.ti().bco(source.ti().bco());
-                        target.ti().bcp(source.ti().bcp());
-                        target.ti().bci(source.ti().cmg());
-                        target.ti().bcv(source.ti().bcv());
-                        target.ti().bcd(source.ti().clr());
-                        target.ti().bct(source.ti().bct());
-                        target.ti().bcu(source.ti().bcu());
-                        target.ti().bcn(source.ti().cmm());
-                        target.ti().bde(source.ti().bde());
-                        target.ti().bdf(source.ti().bdf());
+                        target.GetSecondary().DescriptionText(source.GetSecondary().DescriptionText());
+                        target.GetSecondary().IconImage((source.GetSecondary().IconImage() == null) ? null : ((Bitmap) source.GetSecondary().IconImage().Clone()));
+                        target.GetSecondary().IconHoverImage((source.GetSecondary().IconHoverImage() == null) ? null : ((Bitmap) source.GetSecondary().IconHoverImage().Clone()));
+                        target.GetSecondary().IconAlignment(source.GetSecondary().IconAlignment());
+                        target.GetSecondary().PaddingLeft(source.GetSecondary().PaddingLeft());
+                        target.GetSecondary().ContentPaddingX(source.GetSecondary().ContentPaddingX());
+                        target.GetSecondary().ContentPaddingY(source.GetSecondary().ContentPaddingY());
+                        target.GetSecondary().ShowFocusRing(source.GetSecondary().ShowFocusRing());
+                        target.GetSecondary().ImageOpacity(source.GetSecondary().ImageOpacity());
+                        target.GetSecondary().IconColor(source.GetSecondary().IconColor());
+                        target.GetSecondary().IconSpacing(source.GetSecondary().IconSpacing());
+                        target.GetSecondary().IconSize(source.GetSecondary().IconSize());
+                        target.GetSecondary().ShowShadow(source.GetSecondary().ShowShadow());
+                        target.GetSecondary().ImageWidth(source.GetSecondary().ImageWidth());
+                        target.GetSecondary().ImageHeight(source.GetSecondary().ImageHeight());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bca(source.tj().clg());
-                        target.tj().bbz((source.tj().cld() == null) ? null : ((Bitmap) source.tj().cld().Clone()));
-                        target.tj().bca((source.tj().clh() == null) ? null : ((Bitmap) source.tj().clh().Clone()));
-                        target.tj().bbw(source.tj().ckk());
-                        target.tj().bcn(source.tj().bcn());
-                        target.tj().bco(source.tj().bco());
-                        target.tj().bcp(source.tj().bcp());
-                        target.tj().bci(source.tj().cmg());
-                        target.tj().bcv(source.tj().bcv());
-                        target.tj().bcd(source.tj().clr());
-                        target.tj().bct(source.tj().bct());
-                        target.tj().bcu(source.tj().bcu());
-                        target.tj().bcn(source.tj().cmm());
-                        target.tj().bde(source.tj().bde());
-                        target.tj().bdf(source.tj().bdf());
+                        target.GetTertiary().DescriptionText(source.GetTertiary().DescriptionText());
+                        target.GetTertiary().IconImage((source.GetTertiary().IconImage() == null) ? null : ((Bitmap) source.GetTertiary().IconImage().Clone()));
+                        target.GetTertiary().IconHoverImage((source.GetTertiary().IconHoverImage() == null) ? null : ((Bitmap) source.GetTertiary().IconHoverImage().Clone()));
+                        target.GetTertiary().IconAlignment(source.GetTertiary().IconAlignment());
+                        target.GetTertiary().PaddingLeft(source.GetTertiary().PaddingLeft());
+                        target.GetTertiary().ContentPaddingX(source.GetTertiary().ContentPaddingX());
+                        target.GetTertiary().ContentPaddingY(source.GetTertiary().ContentPaddingY());
+                        target.GetTertiary().ShowFocusRing(source.GetTertiary().ShowFocusRing());
+                        target.GetTertiary().ImageOpacity(source.GetTertiary().ImageOpacity());
+                        target.GetTertiary().IconColor(source.GetTertiary().IconColor());
+                        target.GetTertiary().IconSpacing(source.GetTertiary().IconSpacing());
+                        target.GetTertiary().IconSize(source.GetTertiary().IconSize());
+                        target.GetTertiary().ShowShadow(source.GetTertiary().ShowShadow());
+                        target.GetTertiary().ImageWidth(source.GetTertiary().ImageWidth());
+                        target.GetTertiary().ImageHeight(source.GetTertiary().ImageHeight());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bca(source.tk().clg());
-                        target.tk().bbz((source.tk().cld() == null) ? null : ((Bitmap) source.tk().cld().Clone()));
-                        target.tk().bca((source.tk().clh() == null) ? null : ((Bitmap) source.tk().clh().Clone()));
-                        target.tk().bbw(source.tk().ckk());
-                        target.tk().bcn(source.tk().bcn());
-                        target.tk().bco(source.tk().bco());
-                        target.tk().bcp(source.tk().bcp());
-                        target.tk().bci(source.tk().cmg());
-                        target.tk().bcv(source.tk().bcv());
-                        target.tk().bcd(source.tk().clr());
-                        target.tk().bct(source.tk().bct());
-                        target.tk().bcu(source.tk().bcu());
-                        target.tk().bcn(source.tk().cmm());
-                        target.tk().bde(source.tk().bde());
-                        target.tk().bdf(source.tk().bdf());
+                        target.GetQuaternary().DescriptionText(source.GetQuaternary().DescriptionText());
+                        target.GetQuaternary().IconImage((source.GetQuaternary().IconImage() == null) ? null : ((Bitmap) source.GetQuaternary().IconImage().Clone()));
+                        target.GetQuaternary().IconHoverImage((source.GetQuaternary().IconHoverImage() == null) ? null : ((Bitmap) source.GetQuaternary().IconHoverImage().Clone()));
+                        target.GetQuaternary().IconAlignment(source.GetQuaternary().IconAlignment());
+                        target.GetQuaternary().PaddingLeft(source.GetQuaternary().PaddingLeft());
+                        target.GetQuaternary().ContentPaddingX(source.GetQuaternary().ContentPaddingX());
+                        target.GetQuaternary().ContentPaddingY(source.GetQuaternary().ContentPaddingY());
+                        target.GetQuaternary().ShowFocusRing(source.GetQuaternary().ShowFocusRing());
+                        target.GetQuaternary().ImageOpacity(source.GetQuaternary().ImageOpacity());
+                        target.GetQuaternary().IconColor(source.GetQuaternary().IconColor());
+                        target.GetQuaternary().IconSpacing(source.GetQuaternary().IconSpacing());
+                        target.GetQuaternary().IconSize(source.GetQuaternary().IconSize());
+                        target.GetQuaternary().ShowShadow(source.GetQuaternary().ShowShadow());
+                        target.GetQuaternary().ImageWidth(source.GetQuaternary().ImageWidth());
+                        target.GetQuaternary().ImageHeight(source.GetQuaternary().ImageHeight());
                     }
                 }
                 if (copySection6)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bcd(source.cil().clq());
-                        target.cil().bcj(source.cil().bcj());
-                        target.cil().bca(source.cil().clf());
-                        target.cil().bch(source.cil().bch());
-                        target.cil().bci(source.cil().bci());
+                        target.GetPrimary().ShowBorder(source.GetPrimary().ShowBorder());
+                        target.GetPrimary().ShadowBlur(source.GetPrimary().ShadowBlur());
+                        target.GetPrimary().BorderShadowColor(source.GetPrimary().BorderShadowColor());
+                        target.GetPrimary().BorderRadius(source.GetPrimary().BorderRadius());
+                        target.GetPrimary().BorderStrokeWidth(source.GetPrimary().BorderStrokeWidth());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bcd(source.ti().clq());
-                        target.ti().bcj(source.ti().bcj());
-                        target.ti().bca(source.ti().clf());
-                        target.ti().bch(source.ti().bch());
-                        target.ti().bci(source.ti().bci());
+                        target.GetSecondary().ShowBorder(source.GetSecondary().ShowBorder());
+                        target.GetSecondary().ShadowBlur(source.GetSecondary().ShadowBlur());
+                        target.GetSecondary().BorderShadowColor(source.GetSecondary().BorderShadowColor());
+                        target.GetSecondary().BorderRadius(source.GetSecondary().BorderRadius());
+                        target.GetSecondary().BorderStrokeWidth(source.GetSecondary().BorderStrokeWidth());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bcd(source.tj().clq());
-                        target.tj().bcj(source.tj().bcj());
-                        target.tj().bca(source.tj().clf());
-                        target.tj().bch(source.tj().bch());
-                        target.tj().bci(source.tj().bci());
+                        target.GetTertiary().ShowBorder(source.GetTertiary().ShowBorder());
+                        target.GetTertiary().ShadowBlur(source.GetTertiary().ShadowBlur());
+                        target.GetTertiary().BorderShadowColor(source.GetTertiary().BorderShadowColor());
+                        target.GetTertiary().BorderRadius(source.GetTertiary().BorderRadius());
+                        target.GetTertiary().BorderStrokeWidth(source.GetTertiary().BorderStrokeWidth());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bcd(source.tk().clq());
-                        target.tk().bcj(source.tk().bcj());
-                        target.tk().bca(source.tk().clf());
-                        target.tk().bch(source.tk().bch());
-                        target.tk().bci(source.tk().bci());
+                        target.GetQuaternary().ShowBorder(source.GetQuaternary().ShowBorder());
+                        target.GetQuaternary().ShadowBlur(source.GetQuaternary().ShadowBlur());
+                        target.GetQuaternary().BorderShadowColor(source.GetQuaternary().BorderShadowColor());
+                        target.GetQuaternary().BorderRadius(source.GetQuaternary().BorderRadius());
+                        target.GetQuaternary().BorderStrokeWidth(source.GetQuaternary().BorderStrokeWidth());
                     }
                 }
                 if (copySection9)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bch(source.cil().cme());
+                        target.GetPrimary().IsChecked(source.GetPrimary().IsChecked());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bch(source.ti().cme());
+                        target.GetSecondary().IsChecked(source.GetSecondary().IsChecked());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bch(source.tj().cme());
+                        target.GetTertiary().IsChecked(source.GetTertiary().IsChecked());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bch(source.tk().cme());
+                        target.GetQuaternary().IsChecked(source.GetQuaternary().IsChecked());
+                    }
+                }
+                // The pulsing flag sits beside grayscale, as in ButtonTemplate, and is copied on its own.
+                if (copySection21)
+                {
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    {
+                        target.GetPrimary().IsFocused(source.GetPrimary().IsFocused());
+                    }
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    {
+                        target.GetSecondary().IsFocused(source.GetSecondary().IsFocused());
+                    }
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    {
+                        target.GetTertiary().IsFocused(source.GetTertiary().IsFocused());
+                    }
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    {
+                        target.GetQuaternary().IsFocused(source.GetQuaternary().IsFocused());
                     }
                 }
                 if (copySection7)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbw(source.cil().ckl());
-                        target.cil().bce(source.cil().clv());
-                        target.cil().bcw(source.cil().bcw());
-                        target.cil().bco(source.cil().cmn());
-                        target.cil().bdg(source.cil().bdg());
-                        target.cil().bdh(source.cil().bdh());
-                        target.cil().bcp(source.cil().cmo());
+                        target.GetPrimary().ButtonShape(source.GetPrimary().ButtonShape());
+                        target.GetPrimary().HoverColor(source.GetPrimary().HoverColor());
+                        target.GetPrimary().Elevation(source.GetPrimary().Elevation());
+                        target.GetPrimary().IsToggle(source.GetPrimary().IsToggle());
+                        target.GetPrimary().TextBorderWidth(source.GetPrimary().TextBorderWidth());
+                        target.GetPrimary().TextBorderAlpha(source.GetPrimary().TextBorderAlpha());
+                        target.GetPrimary().IsPressed(source.GetPrimary().IsPressed());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbw(source.ti().ckl());
-                        target.ti().bce(source.ti().clv());
-                        target.ti().bcw(source.ti().bcw());
-                        target.ti().bco(source.ti().cmn());
-                        target.ti().bdg(source.ti().bdg());
-                        target.ti().bdh(source.ti().bdh());
-                        target.ti().bcp(source.ti().cmo());
+                        target.GetSecondary().ButtonShape(source.GetSecondary().ButtonShape());
+                        target.GetSecondary().HoverColor(source.GetSecondary().HoverColor());
+                        target.GetSecondary().Elevation(source.GetSecondary().Elevation());
+                        target.GetSecondary().IsToggle(source.GetSecondary().IsToggle());
+                        target.GetSecondary().TextBorderWidth(source.GetSecondary().TextBorderWidth());
+                        target.GetSecondary().TextBorderAlpha(source.GetSecondary().TextBorderAlpha());
+                        target.GetSecondary().IsPressed(source.GetSecondary().IsPressed());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbw(source.tj().ckl());
-                        target.tj().bce(source.tj().clv());
-                        target.tj().bcw(source.tj().bcw());
-                        target.tj().bco(source.tj().cmn());
-                        target.tj().bdg(source.tj().bdg());
-                        target.tj().bdh(source.tj().bdh());
-                        target.tj().bcp(source.tj().cmo());
+                        target.GetTertiary().ButtonShape(source.GetTertiary().ButtonShape());
+                        target.GetTertiary().HoverColor(source.GetTertiary().HoverColor());
+                        target.GetTertiary().Elevation(source.GetTertiary().Elevation());
+                        target.GetTertiary().IsToggle(source.GetTertiary().IsToggle());
+                        target.GetTertiary().TextBorderWidth(source.GetTertiary().TextBorderWidth());
+                        target.GetTertiary().TextBorderAlpha(source.GetTertiary().TextBorderAlpha());
+                        target.GetTertiary().IsPressed(source.GetTertiary().IsPressed());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbw(source.tk().ckl());
-                        target.tk().bce(source.tk().clv());
-                        target.tk().bcw(source.tk().bcw());
-                        target.tk().bco(source.tk().cmn());
-                        target.tk().bdg(source.tk().bdg());
-                        target.tk().bdh(source.tk().bdh());
-                        target.tk().bcp(source.tk().cmo());
+                        target.GetQuaternary().ButtonShape(source.GetQuaternary().ButtonShape());
+                        target.GetQuaternary().HoverColor(source.GetQuaternary().HoverColor());
+                        target.GetQuaternary().Elevation(source.GetQuaternary().Elevation());
+                        target.GetQuaternary().IsToggle(source.GetQuaternary().IsToggle());
+                        target.GetQuaternary().TextBorderWidth(source.GetQuaternary().TextBorderWidth());
+                        target.GetQuaternary().TextBorderAlpha(source.GetQuaternary().TextBorderAlpha());
+                        target.GetQuaternary().IsPressed(source.GetQuaternary().IsPressed());
                     }
                 }
                 if (copySection8)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bce(source.cil().clu());
-                        target.cil().bcb(source.cil().clj());
-                        target.cil().bck(source.cil().bck());
+                        target.GetPrimary().HasIcon(source.GetPrimary().HasIcon());
+                        target.GetPrimary().SelectedColor(source.GetPrimary().SelectedColor());
+                        target.GetPrimary().ShadowDepth(source.GetPrimary().ShadowDepth());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bce(source.ti().clu());
-                        target.ti().bcb(source.ti().clj());
-                        target.ti().bck(source.ti().bck());
+                        target.GetSecondary().HasIcon(source.GetSecondary().HasIcon());
+                        target.GetSecondary().SelectedColor(source.GetSecondary().SelectedColor());
+                        target.GetSecondary().ShadowDepth(source.GetSecondary().ShadowDepth());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bce(source.tj().clu());
-                        target.tj().bcb(source.tj().clj());
-                        target.tj().bck(source.tj().bck());
+                        target.GetTertiary().HasIcon(source.GetTertiary().HasIcon());
+                        target.GetTertiary().SelectedColor(source.GetTertiary().SelectedColor());
+                        target.GetTertiary().ShadowDepth(source.GetTertiary().ShadowDepth());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bce(source.tk().clu());
-                        target.tk().bcb(source.tk().clj());
-                        target.tk().bck(source.tk().bck());
+                        target.GetQuaternary().HasIcon(source.GetQuaternary().HasIcon());
+                        target.GetQuaternary().SelectedColor(source.GetQuaternary().SelectedColor());
+                        target.GetQuaternary().ShadowDepth(source.GetQuaternary().ShadowDepth());
                     }
                 }
                 if (copySection10)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bcj(source.cil().cmi());
-                        target.cil().bcf(source.cil().clz());
-                        target.cil().bcx(source.cil().bcx());
+                        target.GetPrimary().UseGradient(source.GetPrimary().UseGradient());
+                        target.GetPrimary().FocusColor(source.GetPrimary().FocusColor());
+                        target.GetPrimary().FocusWidth(source.GetPrimary().FocusWidth());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bcj(source.ti().cmi());
-                        target.ti().bcf(source.ti().clz());
-                        target.ti().bcx(source.ti().bcx());
+                        target.GetSecondary().UseGradient(source.GetSecondary().UseGradient());
+                        target.GetSecondary().FocusColor(source.GetSecondary().FocusColor());
+                        target.GetSecondary().FocusWidth(source.GetSecondary().FocusWidth());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bcj(source.tj().cmi());
-                        target.tj().bcf(source.tj().clz());
-                        target.tj().bcx(source.tj().bcx());
+                        target.GetTertiary().UseGradient(source.GetTertiary().UseGradient());
+                        target.GetTertiary().FocusColor(source.GetTertiary().FocusColor());
+                        target.GetTertiary().FocusWidth(source.GetTertiary().FocusWidth());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bcj(source.tk().cmi());
-                        target.tk().bcf(source.tk().clz());
-                        target.tk().bcx(source.tk().bcx());
+                        target.GetQuaternary().UseGradient(source.GetQuaternary().UseGradient());
+                        target.GetQuaternary().FocusColor(source.GetQuaternary().FocusColor());
+                        target.GetQuaternary().FocusWidth(source.GetQuaternary().FocusWidth());
                     }
                 }
                 if (copySection11)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bck(source.cil().cmj());
-                        target.cil().bcg(source.cil().cmd());
-                        target.cil().bcy(source.cil().bcy());
-                        target.cil().bda(source.cil().bda());
-                        target.cil().bcz(source.cil().bcz());
+                        target.GetPrimary().ShowFocus(source.GetPrimary().ShowFocus());
+                        target.GetPrimary().ActiveColor(source.GetPrimary().ActiveColor());
+                        target.GetPrimary().AnimationDuration(source.GetPrimary().AnimationDuration());
+                        target.GetPrimary().AnimationDelay(source.GetPrimary().AnimationDelay());
+                        target.GetPrimary().AnimationSteps(source.GetPrimary().AnimationSteps());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bck(source.ti().cmj());
-                        target.ti().bcg(source.ti().cmd());
-                        target.ti().bcy(source.ti().bcy());
-                        target.ti().bda(source.ti().bda());
-                        target.ti().bcz(source.ti().bcz());
+                        target.GetSecondary().ShowFocus(source.GetSecondary().ShowFocus());
+                        target.GetSecondary().ActiveColor(source.GetSecondary().ActiveColor());
+                        target.GetSecondary().AnimationDuration(source.GetSecondary().AnimationDuration());
+                        target.GetSecondary().AnimationDelay(source.GetSecondary().AnimationDelay());
+                        target.GetSecondary().AnimationSteps(source.GetSecondary().AnimationSteps());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bck(source.tj().cmj());
-                        target.tj().bcg(source.tj().cmd());
-                        target.tj().bcy(source.tj().bcy());
-                        target.tj().bda(source.tj().bda());
-                        target.tj().bcz(source.tj().bcz());
+                        target.GetTertiary().ShowFocus(source.GetTertiary().ShowFocus());
+                        target.GetTertiary().ActiveColor(source.GetTertiary().ActiveColor());
+                        target.GetTertiary().AnimationDuration(source.GetTertiary().AnimationDuration());
+                        target.GetTertiary().AnimationDelay(source.GetTertiary().AnimationDelay());
+                        target.GetTertiary().AnimationSteps(source.GetTertiary().AnimationSteps());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bck(source.tk().cmj());
-                        target.tk().bcg(source.tk().cmd());
-                        target.tk().bcy(source.tk().bcy());
-                        target.tk().bda(source.tk().bda());
-                        target.tk().bcz(source.tk().bcz());
+                        target.GetQuaternary().ShowFocus(source.GetQuaternary().ShowFocus());
+                        target.GetQuaternary().ActiveColor(source.GetQuaternary().ActiveColor());
+                        target.GetQuaternary().AnimationDuration(source.GetQuaternary().AnimationDuration());
+                        target.GetQuaternary().AnimationDelay(source.GetQuaternary().AnimationDelay());
+                        target.GetQuaternary().AnimationSteps(source.GetQuaternary().AnimationSteps());
                     }
                 }
                 if (copySection12)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bcm(source.cil().cml());
-                        target.cil().bdc(source.cil().bdc());
-                        target.cil().bdd(source.cil().bdd());
+                        target.GetPrimary().IsRounded(source.GetPrimary().IsRounded());
+                        target.GetPrimary().GradientEnd(source.GetPrimary().GradientEnd());
+                        target.GetPrimary().RoundingRadius(source.GetPrimary().RoundingRadius());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bcm(source.ti().cml());
-                        target.ti().bdc(source.ti().bdc());
-                        target.ti().bdd(source.ti().bdd());
+                        target.GetSecondary().IsRounded(source.GetSecondary().IsRounded());
+                        target.GetSecondary().GradientEnd(source.GetSecondary().GradientEnd());
+                        target.GetSecondary().RoundingRadius(source.GetSecondary().RoundingRadius());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bcm(source.tj().cml());
-                        target.tj().bdc(source.tj().bdc());
-                        target.tj().bdd(source.tj().bdd());
+                        target.GetTertiary().IsRounded(source.GetTertiary().IsRounded());
+                        target.GetTertiary().GradientEnd(source.GetTertiary().GradientEnd());
+                        target.GetTertiary().RoundingRadius(source.GetTertiary().RoundingRadius());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bcm(source.tk().cml());
-                        target.tk().bdc(source.tk().bdc());
-                        target.tk().bdd(source.tk().bdd());
+                        target.GetQuaternary().IsRounded(source.GetQuaternary().IsRounded());
+                        target.GetQuaternary().GradientEnd(source.GetQuaternary().GradientEnd());
+                        target.GetQuaternary().RoundingRadius(source.GetQuaternary().RoundingRadius());
                     }
                 }
                 if (copySection13)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bcf(source.cil().cly());
-                        target.cil().bcc(source.cil().cln());
-                        target.cil().bcl(source.cil().bcl());
+                        target.GetPrimary().IsHovered(source.GetPrimary().IsHovered());
+                        target.GetPrimary().PressedColor(source.GetPrimary().PressedColor());
+                        target.GetPrimary().GradientAngle(source.GetPrimary().GradientAngle());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bcf(source.ti().cly());
-                        target.ti().bcc(source.ti().cln());
-                        target.ti().bcl(source.ti().bcl());
+                        target.GetSecondary().IsHovered(source.GetSecondary().IsHovered());
+                        target.GetSecondary().PressedColor(source.GetSecondary().PressedColor());
+                        target.GetSecondary().GradientAngle(source.GetSecondary().GradientAngle());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bcf(source.tj().cly());
-                        target.tj().bcc(source.tj().cln());
-                        target.tj().bcl(source.tj().bcl());
+                        target.GetTertiary().IsHovered(source.GetTertiary().IsHovered());
+                        target.GetTertiary().PressedColor(source.GetTertiary().PressedColor());
+                        target.GetTertiary().GradientAngle(source.GetTertiary().GradientAngle());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bcf(source.tk().cly());
-                        target.tk().bcc(source.tk().cln());
-                        target.tk().bcl(source.tk().bcl());
+                        target.GetQuaternary().IsHovered(source.GetQuaternary().IsHovered());
+                        target.GetQuaternary().PressedColor(source.GetQuaternary().PressedColor());
+                        target.GetQuaternary().GradientAngle(source.GetQuaternary().GradientAngle());
                     }
                 }
                 if (copySection20)
                 {
-                    if (((source.cil() != null) && (target.cil() != null)))
+                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.cil().bbx(source.cil().ckt());
-                        target.cil().bch(source.cil().cmf());
-                        target.cil().bci(source.cil().cmh());
-                        target.cil().bbx(source.cil().ckh());
-                        target.cil().bcf(source.cil().cma());
-                        target.cil().bbx(source.cil().ckv());
-                        target.cil().bce((source.cil().clx() == null) ? null : ((Bitmap) source.cil().clx().Clone()));
-                        target.cil().bcf((source.cil().cmb() == null) ? null : ((Bitmap) source.cil().cmb().Clone()));
-                        target.cil().bdj(source.cil().bdj());
-                        target.cil().bdk(source.cil().bdk());
-                        target.cil().bdl(source.cil().bdl());
+                        target.GetPrimary().SecondaryMode(source.GetPrimary().SecondaryMode());
+                        target.GetPrimary().GlowColor(source.GetPrimary().GlowColor());
+                        target.GetPrimary().ShadowColor(source.GetPrimary().ShadowColor());
+                        target.GetPrimary().SecondaryGradientDirection(source.GetPrimary().SecondaryGradientDirection());
+                        target.GetPrimary().FooterText(source.GetPrimary().FooterText());
+                        target.GetPrimary().SecondaryWrapMode(source.GetPrimary().SecondaryWrapMode());
+                        target.GetPrimary().HighlightImage((source.GetPrimary().HighlightImage() == null) ? null : ((Bitmap) source.GetPrimary().HighlightImage().Clone()));
+                        target.GetPrimary().DisabledImage((source.GetPrimary().DisabledImage() == null) ? null : ((Bitmap) source.GetPrimary().DisabledImage().Clone()));
+                        target.GetPrimary().Width(source.GetPrimary().Width());
+                        target.GetPrimary().Height(source.GetPrimary().Height());
+                        target.GetPrimary().OverlayAlpha(source.GetPrimary().OverlayAlpha());
                     }
-                    if (((source.ti() != null) && (target.ti() != null)))
+                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.ti().bbx(source.ti().ckt());
-                        target.ti().bch(source.ti().cmf());
-                        target.ti().bci(source.ti().cmh());
-                        target.ti().bbx(source.ti().cku());
-                        target.ti().bcf(source.ti().cma());
-                        target.ti().bbx(source.ti().ckv());
-                        target.ti().bce((source.ti().clx() == null) ? null : ((Bitmap) source.ti().clx().Clone()));
-                        target.ti().bcf((source.ti().cmb() == null) ? null : ((Bitmap) source.ti().cmb().Clone()));
-                        target.ti().bdj(source.ti().bdj());
-                        target.ti().bdk(source.ti().bdk());
-                        target.ti().bdl(source.ti().bdl());
+                        target.GetSecondary().SecondaryMode(source.GetSecondary().SecondaryMode());
+                        target.GetSecondary().GlowColor(source.GetSecondary().GlowColor());
+                        target.GetSecondary().ShadowColor(source.GetSecondary().ShadowColor());
+                        target.GetSecondary().SecondaryGradientDirection(source.GetSecondary().SecondaryGradientDirection());
+                        target.GetSecondary().FooterText(source.GetSecondary().FooterText());
+                        target.GetSecondary().SecondaryWrapMode(source.GetSecondary().SecondaryWrapMode());
+                        target.GetSecondary().HighlightImage((source.GetSecondary().HighlightImage() == null) ? null : ((Bitmap) source.GetSecondary().HighlightImage().Clone()));
+                        target.GetSecondary().DisabledImage((source.GetSecondary().DisabledImage() == null) ? null : ((Bitmap) source.GetSecondary().DisabledImage().Clone()));
+                        target.GetSecondary().Width(source.GetSecondary().Width());
+                        target.GetSecondary().Height(source.GetSecondary().Height());
+                        target.GetSecondary().OverlayAlpha(source.GetSecondary().OverlayAlpha());
                     }
-                    if (((source.tj() != null) && (target.tj() != null)))
+                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.tj().bbx(source.tj().ckt());
-                        target.tj().bch(source.tj().cmf());
-                        target.tj().bci(source.tj().cmh());
-                        target.tj().bbx(source.tj().cku());
-                        target.tj().bcf(source.tj().cma());
-                        target.tj().bbx(source.tj().ckv());
-                        target.tj().bce((source.tj().clx() == null) ? null : ((Bitmap) source.tj().clx().Clone()));
-                        target.tj().bcf((source.tj().cmb() == null) ? null : ((Bitmap) source.tj().cmb().Clone()));
-                        target.tj().bdj(source.tj().bdj());
-                        target.tj().bdk(source.tj().bdk());
-                        target.tj().bdl(source.tj().bdl());
+                        target.GetTertiary().SecondaryMode(source.GetTertiary().SecondaryMode());
+                        target.GetTertiary().GlowColor(source.GetTertiary().GlowColor());
+                        target.GetTertiary().ShadowColor(source.GetTertiary().ShadowColor());
+                        target.GetTertiary().SecondaryGradientDirection(source.GetTertiary().SecondaryGradientDirection());
+                        target.GetTertiary().FooterText(source.GetTertiary().FooterText());
+                        target.GetTertiary().SecondaryWrapMode(source.GetTertiary().SecondaryWrapMode());
+                        target.GetTertiary().HighlightImage((source.GetTertiary().HighlightImage() == null) ? null : ((Bitmap) source.GetTertiary().HighlightImage().Clone()));
+                        target.GetTertiary().DisabledImage((source.GetTertiary().DisabledImage() == null) ? null : ((Bitmap) source.GetTertiary().DisabledImage().Clone()));
+                        target.GetTertiary().Width(source.GetTertiary().Width());
+                        target.GetTertiary().Height(source.GetTertiary().Height());
+                        target.GetTertiary().OverlayAlpha(source.GetTertiary().OverlayAlpha());
                     }
-                    if (((source.tk() != null) && (target.tk() != null)))
+                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.tk().bbx(source.tk().ckt());
-                        target.tk().bch(source.tk().cmf());
-                        target.tk().bci(source.tk().cmh());
-                        target.tk().bbx(source.tk().cku());
-                        target.tk().bcf(source.tk().cma());
-                        target.tk().bbx(source.tk().ckv());
-                        target.tk().bce((source.tk().clx() == null) ? null : ((Bitmap) source.tk().clx().Clone()));
-                        target.tk().bcf((source.tk().cmb() == null) ? null : ((Bitmap) source.tk().cmb().Clone()));
-                        target.tk().bdj(source.tk().bdj());
-                        target.tk().bdk(source.tk().bdk());
-                        target.tk().bdl(source.tk().bdl());
+                        target.GetQuaternary().SecondaryMode(source.GetQuaternary().SecondaryMode());
+                        target.GetQuaternary().GlowColor(source.GetQuaternary().GlowColor());
+                        target.GetQuaternary().ShadowColor(source.GetQuaternary().ShadowColor());
+                        target.GetQuaternary().SecondaryGradientDirection(source.GetQuaternary().SecondaryGradientDirection());
+                        target.GetQuaternary().FooterText(source.GetQuaternary().FooterText());
+                        target.GetQuaternary().SecondaryWrapMode(source.GetQuaternary().SecondaryWrapMode());
+                        target.GetQuaternary().HighlightImage((source.GetQuaternary().HighlightImage() == null) ? null : ((Bitmap) source.GetQuaternary().HighlightImage().Clone()));
+                        target.GetQuaternary().DisabledImage((source.GetQuaternary().DisabledImage() == null) ? null : ((Bitmap) source.GetQuaternary().DisabledImage().Clone()));
+                        target.GetQuaternary().Width(source.GetQuaternary().Width());
+                        target.GetQuaternary().Height(source.GetQuaternary().Height());
+                        target.GetQuaternary().OverlayAlpha(source.GetQuaternary().OverlayAlpha());
                     }
                 }
             }
@@ -895,19 +915,19 @@ public sealed class StyleSheet
         while (enumerator.MoveNext())
         {
             StyledItem item = (StyledItem) enumerator.Current;
-            if ((item.cil() != null) && (item.cil().cjy().CompareTo(name) == 0))
+            if ((item.GetPrimary() != null) && (item.GetPrimary().Name().CompareTo(name) == 0))
             {
                 return false;
             }
-            if ((item.ti() != null) && (item.ti().cjy().CompareTo(name) == 0))
+            if ((item.GetSecondary() != null) && (item.GetSecondary().Name().CompareTo(name) == 0))
             {
                 return false;
             }
-            if ((item.tj() != null) && (item.tj().cjy().CompareTo(name) == 0))
+            if ((item.GetTertiary() != null) && (item.GetTertiary().Name().CompareTo(name) == 0))
             {
                 return false;
             }
-            if ((item.tk() != null) && (item.tk().cjy().CompareTo(name) == 0))
+            if ((item.GetQuaternary() != null) && (item.GetQuaternary().Name().CompareTo(name) == 0))
             {
                 return false;
             }
@@ -926,7 +946,7 @@ public sealed class StyleSheet
         int length = 0;
         foreach (StyledItem item in this.GetItems())
         {
-            length = this.GetMaxNameLength(item.cim());
+            length = this.GetMaxNameLength(item.GetChildren());
             if (length > maxLength)
             {
                 maxLength = length;
@@ -953,14 +973,14 @@ public sealed class StyleSheet
         int length = 0;
         foreach (EntryNode entry in entries)
         {
-            length = entry.cnr().Length;
+            length = entry.GetName().Length;
             if (length > maxLength)
             {
                 maxLength = length;
             }
-            if (entry.cnt().Count > 0)
+            if (entry.GetChildren().Count > 0)
             {
-                length = this.GetMaxNameLength(entry.cnt());
+                length = this.GetMaxNameLength(entry.GetChildren());
                 if (length > maxLength)
                 {
                     maxLength = length;
@@ -982,22 +1002,22 @@ public sealed class StyleSheet
         {
             foreach (string name in names)
             {
-                StyledItem copy = template.cik();
-                if (copy.cil() != null)
+                StyledItem copy = template.Duplicate();
+                if (copy.GetPrimary() != null)
                 {
-                    copy.cil().bby(name);
+                    copy.GetPrimary().FontName(name);
                 }
-                if (copy.ti() != null)
+                if (copy.GetSecondary() != null)
                 {
-                    copy.ti().bby(name);
+                    copy.GetSecondary().FontName(name);
                 }
-                if (copy.tj() != null)
+                if (copy.GetTertiary() != null)
                 {
-                    copy.tj().bby(name);
+                    copy.GetTertiary().FontName(name);
                 }
-                if (copy.tk() != null)
+                if (copy.GetQuaternary() != null)
                 {
-                    copy.tk().bby(name);
+                    copy.GetQuaternary().FontName(name);
                 }
                 this.GetItems().Add(copy);
             }
@@ -1190,32 +1210,32 @@ public sealed class StyleSheet
         {
             StyledItem item = (StyledItem) enumerator.Current;
             // The item XML is built as raw text and assigned as InnerXml below. Every fragment,
-            // including what ckm and bpm return, therefore has to be well-formed XML, or the
+            // including what Serialize and Write return, therefore has to be well-formed XML, or the
             // assignment throws.
             itemsXml = itemsXml + ResourceStrings.pk(-1027711813);
-            if (item.cil() != null)
+            if (item.GetPrimary() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027711798) + item.cil().ckm(path, saveOption) + ResourceStrings.pk(-1027711787);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027711798) + item.GetPrimary().Serialize(path, saveOption) + ResourceStrings.pk(-1027711787);
             }
-            if (item.ti() != null)
+            if (item.GetSecondary() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027711747) + item.ti().ckm(path, saveOption) + ResourceStrings.pk(-1027714301);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027711747) + item.GetSecondary().Serialize(path, saveOption) + ResourceStrings.pk(-1027714301);
             }
-            if (item.tj() != null)
+            if (item.GetTertiary() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027714266) + item.tj().ckm(path, saveOption) + ResourceStrings.pk(-1027714228);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027714266) + item.GetTertiary().Serialize(path, saveOption) + ResourceStrings.pk(-1027714228);
             }
-            if (item.tk() != null)
+            if (item.GetQuaternary() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027714221) + item.tk().ckm(path, saveOption) + ResourceStrings.pk(-1027714184);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027714221) + item.GetQuaternary().Serialize(path, saveOption) + ResourceStrings.pk(-1027714184);
             }
-            if (item.cim().Count != 0)
+            if (item.GetChildren().Count != 0)
             {
                 // Restarted for every item so entries never carry over from the item before.
                 entriesXml = ResourceStrings.pk(-1027714146);
-                foreach (EntryNode entry in item.cim())
+                foreach (EntryNode entry in item.GetChildren())
                 {
-                    entriesXml = entriesXml + ResourceStrings.pk(-1027717422) + entry.bpm(path) + ResourceStrings.pk(-1027717405);
+                    entriesXml = entriesXml + ResourceStrings.pk(-1027717422) + entry.Write(path) + ResourceStrings.pk(-1027717405);
                 }
                 entriesXml = entriesXml + ResourceStrings.pk(-1027714157);
                 itemsXml = itemsXml + entriesXml;
@@ -1616,8 +1636,8 @@ public sealed class StyleSheet
                             // Each part's inner XML is wrapped in a fixed opening and closing tag
                             // to make one element again before it is parsed. The closing tag is
                             // the same one SaveToFile writes after the first part.
-                            appearance.bbw(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.th(appearance);
+                            appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
+                            item.SetPrimary(appearance);
                         }
                         catch (Exception)
                         {
@@ -1629,17 +1649,17 @@ public sealed class StyleSheet
                         try
                         {
                             appearance = new Appearance();
-                            appearance.bbw(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.ti(appearance);
+                            appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
+                            item.SetSecondary(appearance);
                         }
                         catch (Exception)
                         {
-                            item.ti(null);
+                            item.SetSecondary(null);
                         }
                     }
                     else
                     {
-                        item.ti(null);
+                        item.SetSecondary(null);
                     }
                     node = itemNode.SelectSingleNode(ResourceStrings.pk(-1027714486));
                     if (node != null)
@@ -1647,17 +1667,17 @@ public sealed class StyleSheet
                         try
                         {
                             appearance = new Appearance();
-                            appearance.bbw(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.tj(appearance);
+                            appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
+                            item.SetTertiary(appearance);
                         }
                         catch (Exception)
                         {
-                            item.tj(null);
+                            item.SetTertiary(null);
                         }
                     }
                     else
                     {
-                        item.tj(null);
+                        item.SetTertiary(null);
                     }
                     node = itemNode.SelectSingleNode(ResourceStrings.pk(-1027714451));
                     if (node != null)
@@ -1665,17 +1685,17 @@ public sealed class StyleSheet
                         try
                         {
                             appearance = new Appearance();
-                            appearance.bbw(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.tk(appearance);
+                            appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
+                            item.SetQuaternary(appearance);
                         }
                         catch (Exception)
                         {
-                            item.tk(null);
+                            item.SetQuaternary(null);
                         }
                     }
                     else
                     {
-                        item.tk(null);
+                        item.SetQuaternary(null);
                     }
                     node = itemNode.SelectSingleNode(ResourceStrings.pk(-1027714417));
                     // A missing or empty entries node leaves the item with no entries. A partly
@@ -1688,17 +1708,17 @@ public sealed class StyleSheet
                             entriesNode = node;
                             if (entriesNode.ChildNodes.Count != 0)
                             {
-                                this.ReadNodes(entriesNode.ChildNodes, item.cim(), path);
+                                this.ReadNodes(entriesNode.ChildNodes, item.GetChildren(), path);
                             }
                         }
                         catch (Exception)
                         {
-                            item.cim().Clear();
+                            item.GetChildren().Clear();
                         }
                     }
                     else
                     {
-                        item.cim().Clear();
+                        item.GetChildren().Clear();
                     }
                     this.GetItems().Add(item);
                 }
@@ -1720,11 +1740,11 @@ public sealed class StyleSheet
             // Each entry is wrapped again in the same tag that SaveToFile writes around it. Child
             // entries are read recursively into the entry's own child list, and the depth follows
             // the file's nesting with no limit.
-            entry.bpl(ResourceStrings.pk(-1027714403) + node.InnerXml + ResourceStrings.pk(-1027717405), path);
+            entry.Load(ResourceStrings.pk(-1027714403) + node.InnerXml + ResourceStrings.pk(-1027717405), path);
             childNode = node.SelectSingleNode(ResourceStrings.pk(-1027714363));
             if ((childNode != null) && (childNode.FirstChild != null) && (childNode.ChildNodes.Count > 0))
             {
-                this.ReadNodes(childNode.ChildNodes, entry.cnt(), path);
+                this.ReadNodes(childNode.ChildNodes, entry.GetChildren(), path);
             }
             target.Add(entry);
         }
@@ -1732,7 +1752,7 @@ public sealed class StyleSheet
 
     /// <summary>
     /// MemberwiseClone shares every reference field with the original. Only the item list is
-    /// replaced, with copies of each item made through cik(), so later edits to the items of one
+    /// replaced, with copies of each item made through Duplicate(), so later edits to the items of one
     /// sheet do not show up in the other. Strings and Colors need no copy because strings are
     /// immutable and Color is a value type.
     /// </summary>
@@ -1742,7 +1762,7 @@ public sealed class StyleSheet
         copy.SetItems(new ArrayList());
         foreach (StyledItem item in this.GetItems())
         {
-            copy.GetItems().Add(item.cik());
+            copy.GetItems().Add(item.Duplicate());
         }
         return copy;
     }

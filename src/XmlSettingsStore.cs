@@ -351,24 +351,25 @@ public sealed class XmlSettingsStore
     public void BeginSection(string cat)
     {
         // This discards any pending text, so it must be the first call when building a document.
+        // The declaration is the first top-level node and the root the second, the one GetBodyXml
+        // reads; ReadValue and WriteValue look up elements under the root's cat node.
         this._newText = string.Empty;
-        this._newText += "<cat name=\"" + cat.ToLower() + "\">";
+        this._newText += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + cat.ToLower() + "><cat>";
     }
     /// <summary>
-    /// Cierra la fila actual y abre una nueva
+    /// Agrega un elemento vacío a la sección
     /// </summary>
     public void EndSection(string cat)
     {
-        // Closes the current row and opens the next, so StartElement must already have opened a
-        // row.
-        this._newText += "</row><row cat=\"" + cat.ToLower() + "\" id=\"" + cat.ToLower() + "\">";
+        // Each name declared here is an element that WriteValue can fill and ReadValue can find.
+        this._newText += "<" + cat.ToLower() + "></" + cat.ToLower() + ">";
     }
     /// <summary>
-    /// Agrega un elemento al xml
+    /// Cierra la sección que abrió BeginSection
     /// </summary>
     public void StartElement(string cat)
     {
-        this._newText += "<row cat=\"" + cat.ToLower() + "\">";
+        this._newText += "</cat></" + cat.ToLower() + ">";
     }
     /// <summary>
     /// Carga los datos del XML

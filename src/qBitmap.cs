@@ -219,6 +219,64 @@ using System.Runtime.InteropServices;
             } //new ColorTree
 
             /// <summary>
+            /// A run of equal pixels goes straight to the leaf found for the first of them.
+            /// </summary>
+            public unsafe void AddColor(PixelUnion* pixel) {
+                if (_PreviousNode != null && _PreviousColor == pixel->Argb) {
+                    _PreviousNode.Increment(pixel);
+                } else {
+                    _PreviousColor = pixel->Argb;
+                    _Root.AddColor(pixel, _MaxColorBits, 0, this);
+                } //if
+            } //AddColor
+
+            public unsafe int GetPaletteIndex(PixelUnion* pixel) {
+                return _Root.GetPaletteIndex(pixel, 0);
+            } //GetPaletteIndex
+
+            /// <summary>
+            /// Merges the deepest nodes into their parents until at most colorCount leaves are left,
+            /// then numbers the leaves in tree order and returns their average colours.
+            /// </summary>
+            public ArrayList GetPalette(int colorCount) {
+                while (_LeafCount > colorCount) {
+                    Reduce();
+                } //while
+
+                ArrayList palette = new ArrayList(_LeafCount);
+                int       index   = 0;
+
+                _Root.ConstructPalette(palette, ref index);
+                return palette;
+            } //GetPalette
+
+            private void Reduce() {
+                int level = _MaxColorBits - 1;
+
+                while (level > 0 && _ReducibleNodes[level] == null) {
+                    level--;
+                } //while
+
+                ColorTreeNode node      = _ReducibleNodes[level];
+                _ReducibleNodes[level]  = node.GetNext();
+                _LeafCount             -= node.Reduce();
+                // The remembered leaf may have been merged away.
+                _PreviousNode           = null;
+            } //Reduce
+
+            private ColorTreeNode[] GetLevels() {
+                return _ReducibleNodes;
+            } //GetLevels
+
+            public int GetLeafCount() {
+                return _LeafCount;
+            } //GetLeafCount
+
+            public void SetLeafCount(int leafCount) {
+                _LeafCount = leafCount;
+            } //SetLeafCount
+
+            /// <summary>
             /// Entry n selects the bit of each channel examined at depth n, most significant bit
             /// first.
             /// </summary>
@@ -258,6 +316,84 @@ using System.Runtime.InteropServices;
                         _Children = new ColorTreeNode[8];
                     } //if
                 } //new ColorTreeNode
+
+                /// <summary>
+                /// The child is chosen by the red, green and blue bits at this depth, as 4, 2 and 1.
+                /// </summary>
+                private static unsafe int ChildIndex(PixelUnion* pixel, int level) {
+                    int mask = _Mask[level];
+
+                    return ((pixel->Red & mask) != 0 ? 4 : 0) | ((pixel->Green & mask) != 0 ? 2 : 0) | ((pixel->Blue & mask) != 0 ? 1 : 0);
+                } //ChildIndex
+
+                public unsafe void AddColor(PixelUnion* pixel, int colorBits, int level, ColorTree tree) {
+                    if (_Leaf) {
+                        Increment(pixel);
+                        tree._PreviousNode = this;
+                    } else {
+                        int index = ChildIndex(pixel, level);
+
+                        if (_Children[index] == null) {
+                            _Children[index] = new ColorTreeNode(level + 1, colorBits, tree);
+                        } //if
+
+                        _Children[index].AddColor(pixel, colorBits, level + 1, tree);
+                    } //if
+                } //AddColor
+
+                public unsafe void Increment(PixelUnion* pixel) {
+                    _PixelCount++;
+                    _RedSum   += pixel->Red;
+                    _GreenSum += pixel->Green;
+                    _BlueSum  += pixel->Blue;
+                } //Increment
+
+                public ColorTreeNode GetNext() {
+                    return _Next;
+                } //GetNext
+
+                /// <summary>
+                /// Folds the children, which are all leaves by now, into this node and returns how
+                /// many leaves fewer the tree has.
+                /// </summary>
+                public int Reduce() {
+                    int children = 0;
+
+                    for (int i = 0; i < 8; i++) {
+                        if (_Children[i] != null) {
+                            _RedSum     += _Children[i]._RedSum;
+                            _GreenSum   += _Children[i]._GreenSum;
+                            _BlueSum    += _Children[i]._BlueSum;
+                            _PixelCount += _Children[i]._PixelCount;
+                            _Children[i] = null;
+                            children++;
+                        } //if
+                    } //for i
+
+                    _Leaf = true;
+                    return children - 1;
+                } //Reduce
+
+                public void ConstructPalette(ArrayList palette, ref int index) {
+                    if (_Leaf) {
+                        _PaletteIndex = index++;
+                        palette.Add(Color.FromArgb(_RedSum / _PixelCount, _GreenSum / _PixelCount, _BlueSum / _PixelCount));
+                    } else {
+                        for (int i = 0; i < 8; i++) {
+                            if (_Children[i] != null) {
+                                _Children[i].ConstructPalette(palette, ref index);
+                            } //if
+                        } //for i
+                    } //if
+                } //ConstructPalette
+
+                public unsafe int GetPaletteIndex(PixelUnion* pixel, int level) {
+                    if (_Leaf) {
+                        return _PaletteIndex;
+                    } //if
+
+                    return _Children[ChildIndex(pixel, level)].GetPaletteIndex(pixel, level + 1);
+                } //GetPaletteIndex
             } //ColorTreeNode
         } //ColorTree
 

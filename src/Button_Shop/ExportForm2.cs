@@ -65,11 +65,11 @@ namespace Button_Shop {
 
       // Restores the remembered image type and format, so the combo entries above must stay in the
       // order GetImageKind maps.
-      imageKindCombo.SelectedIndex = model.GetConfig().crc();
-      formatRadioGroup.SelectedIndex = model.GetConfig().crf();
+      imageKindCombo.SelectedIndex = model.GetConfig().GetLastUsedSaveButtonsImageFormat();
+      formatRadioGroup.SelectedIndex = model.GetConfig().GetLastUsedSaveButtonStyle();
       progressBar.Position = 0;
-      folderEdit.Text = model.GetConfig().bxw();
-      optionCheckEdit.Checked = model.GetConfig().cre();
+      folderEdit.Text = model.GetConfig().GetLastUsedSaveButtonFolder();
+      optionCheckEdit.Checked = model.GetConfig().GetLastUsedSaveButtonOverwrite();
       doneLabel.Visible = false;
     }
 
@@ -77,25 +77,25 @@ namespace Button_Shop {
       doneLabel.Visible = false;
 
       if (items.Count == 0) {
-        XtraMessageBox.Show(ResourceStrings.pk(-1027692884), Globals.byj, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        XtraMessageBox.Show(ResourceStrings.pk(-1027692884), Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
       if (folderEdit.Text.Length == 0) {
-        XtraMessageBox.Show(ResourceStrings.pk(-1027692831), Globals.byj, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        XtraMessageBox.Show(ResourceStrings.pk(-1027692831), Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
       if (!Directory.Exists(folderEdit.Text)) {
-        XtraMessageBox.Show(ResourceStrings.pk(-1027693249), Globals.byj, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        XtraMessageBox.Show(ResourceStrings.pk(-1027693249), Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
 
       // An unlicensed user with a limit of zero must go through the licence form first. Cancelling
       // it ends the whole process, not just this dialog.
-      if (!model.CheckLicense() && model.chg() == 0) {
-        model.GetConfig().bxn(true);
-        model.SetConfigPath(model.GetConfig().cqq());
+      if (!model.CheckLicense() && model.GetRemainingCount() == 0) {
+        model.GetConfig().SetHasExpired(true);
+        model.SetConfigPath(model.GetConfig().GetConfigFilename());
 
-        LicenseForm dToolUtility = new LicenseForm(model, true);
+        LicenseActivationForm dToolUtility = new LicenseActivationForm(model);
         if (dToolUtility.ShowDialog() == DialogResult.Cancel) {
           Environment.Exit(0);
         }
@@ -104,55 +104,55 @@ namespace Button_Shop {
       }
       // The checks run in order: empty list, empty folder, missing folder, then licence. The
       // licence prompt only appears once the inputs are usable.
-      if (!model.CheckLicense() && model.chg() < items.Count) {
-        if (XtraMessageBox.Show(ResourceStrings.pk(-1027693207) + model.chg().ToString() + ResourceStrings.pk(-1027693066), Globals.byj, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No) {
+      if (!model.CheckLicense() && model.GetRemainingCount() < items.Count) {
+        if (XtraMessageBox.Show(ResourceStrings.pk(-1027693207) + model.GetRemainingCount().ToString() + ResourceStrings.pk(-1027693066), Globals.FormText, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No) {
           return;
         }
         // Cuts the caller's list down to the limit in place. With a limit of 5 and 8 items,
         // RemoveRange(5, 3) keeps the first five.
-        items.RemoveRange(model.chg(), items.Count - model.chg());
+        items.RemoveRange(model.GetRemainingCount(), items.Count - model.GetRemainingCount());
       }
       else if (!model.CheckLicense()) {
-        XtraMessageBox.Show(ResourceStrings.pk(-1027693539) + Globals.byj + ResourceStrings.pk(-1027693511) + (model.chg() - 1).ToString() + ResourceStrings.pk(-1027693500), Globals.byj, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        XtraMessageBox.Show(ResourceStrings.pk(-1027693539) + Globals.FormText + ResourceStrings.pk(-1027693511) + (model.GetRemainingCount() - 1).ToString() + ResourceStrings.pk(-1027693500), Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
 
       exportWorker.RunWorkerAsync();
     }
 
     private void CancelButton_Click(object sender, EventArgs e) {
-      model.GetConfig().bxm(optionCheckEdit.Checked);
-      model.GetConfig().bxm(formatRadioGroup.SelectedIndex);
+      model.GetConfig().SetLastUsedSaveButtonOverwrite(optionCheckEdit.Checked);
+      model.GetConfig().SetLastUsedSaveButtonStyle(formatRadioGroup.SelectedIndex);
       DialogResult = DialogResult.Cancel;
       Close();
     }
 
     /// <summary>
     /// Turns a combo index into an image kind. Index 2 has no case, so it falls to the
-    /// QuarterSecond default, as do -1 and any index above 10.
+    /// Png default, as do -1 and any index above 10.
     /// </summary>
     private Globals.ImageKind GetImageKind(int index) {
-      Globals.ImageKind kind = Globals.ImageKind.QuarterSecond;
+      Globals.ImageKind kind = Globals.ImageKind.Png;
 
       switch (index) {
-        case 0: kind = Globals.ImageKind.FullSecond;
+        case 0: kind = Globals.ImageKind.Bmp;
           break;
-        case 1: kind = Globals.ImageKind.FifteenSeconds;
+        case 1: kind = Globals.ImageKind.Jpeg;
           break;
-        case 3: kind = Globals.ImageKind.ThirtyMinutes;
+        case 3: kind = Globals.ImageKind.Gif;
           break;
-        case 4: kind = Globals.ImageKind.OneHour;
+        case 4: kind = Globals.ImageKind.Tiff;
           break;
-        case 5: kind = Globals.ImageKind.SixHours;
+        case 5: kind = Globals.ImageKind.AnimatedGif;
           break;
-        case 6: kind = Globals.ImageKind.FiveMinutes;
+        case 6: kind = Globals.ImageKind.AnimatedTiff;
           break;
-        case 7: kind = Globals.ImageKind.FifteenMinutes;
+        case 7: kind = Globals.ImageKind.Icon;
           break;
-        case 8: kind = Globals.ImageKind.OneDay;
+        case 8: kind = Globals.ImageKind.Emf;
           break;
-        case 9: kind = Globals.ImageKind.ThreeDays;
+        case 9: kind = Globals.ImageKind.Wmf;
           break;
-        case 10: kind = Globals.ImageKind.OneWeek;
+        case 10: kind = Globals.ImageKind.Exif;
           break;
       }
 
@@ -169,7 +169,7 @@ namespace Button_Shop {
     }
 
     private void ExportWorker_DoWork(object sender, DoWorkEventArgs e) {
-      Globals.ImageKind kind = Globals.ImageKind.QuarterSecond;
+      Globals.ImageKind kind = Globals.ImageKind.Png;
       ArrayList exported = new ArrayList();
       // DoWork runs off the UI thread, so the buttons are toggled through SetEnabled, which
       // marshals to the UI thread.
@@ -177,12 +177,12 @@ namespace Button_Shop {
 
       kind = GetImageKind(imageKindCombo.SelectedIndex);
 
-      // Format index 0 gives PNG. Any other index gives JPEG.
-      model.ExportItemImages(items, folderEdit.Text, (Globals.OutputFormat)(formatRadioGroup.SelectedIndex == 0 ? Globals.OutputFormat.PNG : Globals.OutputFormat.JPEG), kind, ref exported, (StyleSheet)null, exportWorker, optionCheckEdit.Checked, false, true);
+      // Format index 0 gives Static. Any other index gives Animated.
+      model.ExportItemImages(items, folderEdit.Text, (Globals.OutputFormat)(formatRadioGroup.SelectedIndex == 0 ? Globals.OutputFormat.Static : Globals.OutputFormat.Animated), kind, ref exported, (StyleSheet)null, exportWorker, optionCheckEdit.Checked, false, true);
 
       // The image type and folder are only remembered after an export has run.
-      model.GetConfig().bxl(imageKindCombo.SelectedIndex);
-      model.GetConfig().bxp(folderEdit.Text);
+      model.GetConfig().SetLastUsedSaveButtonsImageFormat(imageKindCombo.SelectedIndex);
+      model.GetConfig().SetLastUsedSaveButtonFolder(folderEdit.Text);
 
       SetEnabled(true);
     }
@@ -210,7 +210,7 @@ namespace Button_Shop {
         return;
       }
 
-      XtraMessageBox.Show(message, Globals.byj, MessageBoxButtons.OK, MessageBoxIcon.Information);
+      XtraMessageBox.Show(message, Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     private void ExportWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {

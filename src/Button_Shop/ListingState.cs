@@ -1,5 +1,5 @@
 using System;
-using Button_Shop.Globals;
+using static Button_Shop.Globals;
 
 namespace Button_Shop
 {	
@@ -27,25 +27,25 @@ namespace Button_Shop
 		public void LoadFrom(DocumentModel e, int @as)
 		{
 			SetKind(e.GetSession().GetStyle());
-			SetSection(e.GetSession().GetStyleSheet().Clone2());
+			SetSection(e.GetSession().GetLayers().Clone2());
 			SetIndex(@as);
 		}
 		
 		public void LoadItem(DocumentModel e, ref int @as)
 		{
-			e.GetSession().Select(GetKind());
-			e.GetSession().Select(GetSection().Clone2());
+			e.GetSession().SetStyle(GetKind());
+			e.GetSession().SetLayers(GetSection().Clone2());
 			
-			if(e.GetSession().GetStyleSheet().GetItems().Count != 0)
+			if(e.GetSession().GetLayers().GetItems().Count != 0)
 			{
-				e.GetSession().Select((StyledItem)e.GetSession().GetStyleSheet().GetItems()[GetIndex()]);
+				e.GetSession().SetLayout((StyledItem)e.GetSession().GetLayers().GetItems()[GetIndex()]);
 			}
 			else
 			{
-				e.GetSession().Select(new StyledItem());
+				e.GetSession().SetLayout(new StyledItem());
 			}
 			
-			e.GetSession().Select(e.GetSession().GetCurrentItem().GetPart(e.GetSession().GetStyle()));
+			e.GetSession().SetSettings(e.GetSession().GetLayout().GetPart(e.GetSession().GetStyle()));
 			
 			// Button Selection Index
 			@as = GetIndex();

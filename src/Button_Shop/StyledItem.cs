@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using Button_Shop.Globals;
+using static Button_Shop.Globals;
 
 namespace Button_Shop
 {

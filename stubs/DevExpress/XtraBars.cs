@@ -1,0 +1,160 @@
+// Stand-in for the DevExpress controls: ribbon, bars and docking, written from the callers in
+// src/ (not from the vendor's code). The ribbon is a MenuStrip: each RibbonPage is a top-level
+// menu, each RibbonPageGroup a submenu of it, and each item linked to a group a menu entry that
+// raises the item's ItemClick. The other types are only declared, as the fields of
+// ImageEditorForm name them.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars {
+    public class ItemClickEventArgs : EventArgs {
+        public ItemClickEventArgs(BarItem item) {
+            Item = item;
+        }
+
+        public BarItem Item { get; private set; }
+    }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class BarItem : Component {
+        private readonly List<ToolStripItem> links = new List<ToolStripItem>();
+        private string caption = string.Empty;
+
+        public string Caption {
+            get { return caption; }
+            set {
+                caption = value;
+                foreach (ToolStripItem link in links) link.Text = value;
+            }
+        }
+
+        public event ItemClickEventHandler ItemClick;
+
+        // The menu entry that shows this item in one group.
+        internal ToolStripItem CreateLink() {
+            ToolStripMenuItem link = new ToolStripMenuItem(caption);
+            link.Click += delegate { if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this)); };
+            links.Add(link);
+            return link;
+        }
+    }
+
+    public class BarButtonItem : BarItem {
+    }
+
+    public class BarCheckItem : BarItem {
+    }
+
+    public class BarSubItem : BarItem {
+    }
+
+    public class BarEditItem : BarItem {
+    }
+
+    public class BarStaticItem : BarItem {
+    }
+
+    public class BarItemLinkCollection {
+        private readonly ToolStripItemCollection entries;
+
+        internal BarItemLinkCollection(ToolStripItemCollection entries) {
+            this.entries = entries;
+        }
+
+        public void Add(BarItem item) {
+            entries.Add(item.CreateLink());
+        }
+    }
+
+    public class PopupMenu : Component {
+    }
+
+    public class PopupControlContainer : Panel {
+    }
+
+    public class BarManager : Component {
+    }
+
+    public class Bar {
+    }
+
+    public class BarDockControl : Panel {
+    }
+
+    public class StandaloneBarDockControl : Panel {
+    }
+
+    public class BarAndDockingController : Component {
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon {
+    public class RibbonForm : Form {
+    }
+
+    public class RibbonControl : MenuStrip {
+        public ToolStripItemCollection Pages {
+            get { return Items; }
+        }
+    }
+
+    public class RibbonPage : ToolStripMenuItem {
+        public RibbonPage() {
+        }
+
+        public RibbonPage(string text) : base(text) {
+        }
+
+        public ToolStripItemCollection Groups {
+            get { return DropDownItems; }
+        }
+    }
+
+    public class RibbonPageGroup : ToolStripMenuItem {
+        private readonly BarItemLinkCollection itemLinks;
+
+        public RibbonPageGroup() : this(string.Empty) {
+        }
+
+        public RibbonPageGroup(string text) : base(text) {
+            itemLinks = new BarItemLinkCollection(DropDownItems);
+        }
+
+        public BarItemLinkCollection ItemLinks {
+            get { return itemLinks; }
+        }
+    }
+
+    public class RibbonStatusBar : StatusStrip {
+    }
+
+    public class ApplicationMenu : Component {
+    }
+
+    public class GalleryItem {
+    }
+
+    public class GalleryDropDown : Component {
+    }
+
+    public class RibbonGalleryBarItem : BarItem {
+    }
+}
+
+namespace DevExpress.XtraBars.Docking {
+    public class DockManager : Component {
+    }
+
+    public class DockPanel : Panel {
+    }
+
+    public class ControlContainer : Panel {
+    }
+}
+
+// Named by a using directive in src/ only: no type of theirs is called.
+namespace DevExpress.XtraBars.Helpers {
+}
