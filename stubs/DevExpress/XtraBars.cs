@@ -102,11 +102,6 @@ namespace DevExpress.XtraBars.Ribbon {
     }
 
     public class RibbonPage : ToolStripMenuItem {
-        public RibbonPage() {
-        }
-
-        public RibbonPage(string text) : base(text) {
-        }
 
         public ToolStripItemCollection Groups {
             get { return DropDownItems; }
@@ -116,10 +111,7 @@ namespace DevExpress.XtraBars.Ribbon {
     public class RibbonPageGroup : ToolStripMenuItem {
         private readonly BarItemLinkCollection itemLinks;
 
-        public RibbonPageGroup() : this(string.Empty) {
-        }
-
-        public RibbonPageGroup(string text) : base(text) {
+        public RibbonPageGroup() {
             itemLinks = new BarItemLinkCollection(DropDownItems);
         }
 

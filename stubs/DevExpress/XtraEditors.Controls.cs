@@ -25,12 +25,10 @@ namespace DevExpress.XtraEditors.Controls {
         public EditorButton(ButtonPredefines kind, Image image, SuperToolTip superTip) {
             Kind = kind;
             Image = image;
-            SuperTip = superTip;
         }
 
         internal ButtonPredefines Kind { get; private set; }
         internal Image Image { get; private set; }
-        internal SuperToolTip SuperTip { get; private set; }
 
         // Position of the button in its editor, counted from the left.
         public int Index {
@@ -79,12 +77,10 @@ namespace DevExpress.XtraEditors.Controls {
 
     // Setting Cancel keeps the old value: the editor takes the change back.
     public class ChangingEventArgs : CancelEventArgs {
-        public ChangingEventArgs(object oldValue, object newValue) {
-            OldValue = oldValue;
+        public ChangingEventArgs(object newValue) {
             NewValue = newValue;
         }
 
-        public object OldValue { get; private set; }
         public object NewValue { get; private set; }
     }
 
@@ -112,11 +108,9 @@ namespace DevExpress.XtraEditors.Controls {
     }
 
     public class RadioGroupItem {
-        internal readonly object Value;
         internal readonly string Description;
 
         public RadioGroupItem(object value, string description) {
-            Value = value;
             Description = description;
         }
     }

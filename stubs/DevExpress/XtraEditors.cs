@@ -105,7 +105,7 @@ namespace DevExpress.XtraEditors {
         // is taken back and the caret stays where the rejected input was.
         private void OnTextBoxChanged(object sender, EventArgs e) {
             if (reverting) return;
-            ChangingEventArgs args = new ChangingEventArgs(committed, textBox.Text);
+            ChangingEventArgs args = new ChangingEventArgs(textBox.Text);
             if (EditValueChanging != null) EditValueChanging(this, args);
             if (args.Cancel) {
                 int caret = textBox.SelectionStart - (textBox.TextLength - committed.Length);
@@ -140,6 +140,8 @@ namespace DevExpress.XtraEditors {
     // A text box with the Properties.Buttons on its right; a click raises ButtonClick with the
     // button, whose Index tells which one it was.
     public class ButtonEdit : TextEdit {
+        // Small enough for a button as high as the text box.
+        private static readonly Font ButtonFont = new Font(FontFamily.GenericSansSerif, 6f);
         private readonly List<Button> buttons = new List<Button>();
 
         public ButtonEdit() : this(new RepositoryItemButtonEdit()) {
@@ -168,6 +170,8 @@ namespace DevExpress.XtraEditors {
                 EditorButton editorButton = Properties.Buttons[i];
                 Button button = new Button();
                 button.TabStop = false;
+                button.Padding = Padding.Empty;
+                button.Font = ButtonFont;
                 button.Image = editorButton.Image;
                 if (editorButton.Image == null) button.Text = ButtonText(editorButton.Kind);
                 button.Click += delegate { OnButtonClick(new ButtonPressedEventArgs(editorButton)); };
@@ -381,10 +385,14 @@ namespace DevExpress.XtraEditors {
             PerformLayout();
         }
 
+        // One item under the other where the height leaves room for that, else side by side.
         protected override void OnLayout(LayoutEventArgs e) {
             base.OnLayout(e);
-            for (int i = 0; i < radios.Count; i++) {
-                radios[i].SetBounds(4, i * Height / radios.Count, Width - 8, Height / radios.Count);
+            int n = radios.Count;
+            bool rows = Height >= n * 17;
+            for (int i = 0; i < n; i++) {
+                if (rows) radios[i].SetBounds(4, i * Height / n, Width - 8, Height / n);
+                else radios[i].SetBounds(4 + i * (Width - 8) / n, 0, (Width - 8) / n, Height);
             }
         }
     }
