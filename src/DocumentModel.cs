@@ -705,7 +705,7 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    using (Bitmap image = (Bitmap)Bitmap.FromFile(filename))
+                    using (Bitmap image = (Bitmap)Bitmap.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         result = new Bitmap(image);
                     }
@@ -725,6 +725,8 @@ public sealed class DocumentModel
     //read image from file and export to other file
     public void SaveImageAs(string sourceFile, string targetFile, Globals.ImageKind imageKind, ref int width, ref int height)
     {
+        // GDI+ saves to the path as given, so it takes the platform's separator.
+        targetFile = targetFile.Replace('\\', Path.DirectorySeparatorChar);
         Bitmap image = LoadBitmap(sourceFile);
         if (image != null)
         {
@@ -846,7 +848,8 @@ public sealed class DocumentModel
 
                 try
                 {
-                    ImageResources.GetBitmap15().Save(exportFolder + page.Footer, ImageFormat.Gif);
+                    // GDI+ saves to the path as given, so it takes the platform's separator.
+                    ImageResources.GetBitmap15().Save((exportFolder + page.Footer).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
                 }
                 catch (Exception xcp)
                 { }
@@ -1958,7 +1961,7 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    using (Bitmap image = (Bitmap)Image.FromFile(filename))
+                    using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         GetSession().GetSettings().BackgroundImage(new Bitmap(image));
                     }
@@ -1999,7 +2002,7 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    using (Bitmap image = (Bitmap)Image.FromFile(filename))
+                    using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         GetSession().GetSettings().HighlightImage(new Bitmap(image));
                     }
@@ -2040,7 +2043,7 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    using (Bitmap image = (Bitmap)Image.FromFile(filename))
+                    using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         GetSession().GetSettings().IconImage(new Bitmap(image));
                     }
@@ -2081,7 +2084,7 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    using (Bitmap image = (Bitmap)Image.FromFile(filename))
+                    using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         GetSession().GetSettings().ThumbnailImage(new Bitmap(image));
                     }

@@ -198,7 +198,8 @@ namespace Button_Shop
 
 		/// <summary>
 		/// The file in folder for an image named name. Unless overwrite is set, a number is added
-		/// to the name until no file of that name exists.
+		/// to the name until no file of that name exists. The path takes the platform's separator,
+		/// since GDI+ saves to it without any path mapping.
 		/// </summary>
 		public static string BuildOutputFilename(string folder, string name, ImageKind kind, bool overwrite)
 		{
@@ -206,7 +207,7 @@ namespace Button_Shop
 			{
 				name = name.Replace(c, '_');
 			}
-			string path = folder.TrimEnd('\\') + "\\" + name;
+			string path = (folder.TrimEnd('\\') + "\\" + name).Replace('\\', Path.DirectorySeparatorChar);
 			string filename = path + GetFileExtension(kind);
 			for (int i = 1; !overwrite && File.Exists(filename); i++)
 			{
