@@ -20,7 +20,7 @@ namespace DevExpress.XtraBars {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class BarItem : Component {
-        private readonly List<ToolStripItem> links = new List<ToolStripItem>();
+        internal readonly List<ToolStripItem> links = new List<ToolStripItem>();
         private string caption = string.Empty;
 
         public string Caption {
@@ -45,7 +45,21 @@ namespace DevExpress.XtraBars {
     public class BarButtonItem : BarItem {
     }
 
+    // A click turns Checked over before the item's own handlers run; its menu entries show it.
     public class BarCheckItem : BarItem {
+        private bool isChecked;
+
+        public BarCheckItem() {
+            ItemClick += delegate { Checked = !Checked; };
+        }
+
+        public bool Checked {
+            get { return isChecked; }
+            set {
+                isChecked = value;
+                foreach (ToolStripMenuItem link in links) link.Checked = value;
+            }
+        }
     }
 
     public class BarSubItem : BarItem {

@@ -508,7 +508,15 @@ namespace DevExpress.XtraEditors {
             listBox.Dock = DockStyle.Fill;
             listBox.IntegralHeight = false;
             listBox.KeyUp += delegate(object sender, KeyEventArgs e) { OnKeyUp(e); };
+            listBox.SelectedIndexChanged += delegate { if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty); };
             Controls.Add(listBox);
+        }
+
+        public event EventHandler SelectedIndexChanged;
+
+        public int SelectedIndex {
+            get { return listBox.SelectedIndex; }
+            set { listBox.SelectedIndex = value; }
         }
 
         public bool MultiColumn {

@@ -1,0 +1,147 @@
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Button_Shop;
+using DevExpress.XtraEditors;
+using Xunit;
+
+// Issue 4: each editing job, run as the program runs it, shows its value arriving where it is read.
+public class EditingTests
+{
+    static T Get<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    }
+
+    [Fact]
+    public void SettingsOkIsReadBackByTheNextSettingsForm()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        Color color = Color.FromArgb(10, 20, 30);
+        using (var form = new SettingsForm(model))
+        {
+            form.Show();
+            Get<ColorEdit>(form, "primaryColorEdit").EditValue = color;
+            Get<SpinEdit>(form, "percentSpinEdit").Value = 55;
+            Get<SpinEdit>(form, "sizeSpinEdit").Value = 20;
+            Get<CheckEdit>(form, "displayCheckEdit").Checked = false;
+            Get<CheckEdit>(form, "extraOptionCheckEdit").Checked = false;
+            Get<RadioGroup>(form, "modeRadioGroup").SelectedIndex = 0;
+            Get<SimpleButton>(form, "okButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+        Config config = model.GetConfig();
+        Assert.Equal(color.ToArgb(), config.GetBackgroundColor().ToArgb());
+        Assert.Equal(55, config.GetJpegCompression());
+        Assert.Equal(20, config.GetPulsingAnimationFrames());
+        Assert.False(config.GetSaveTransparentColor());
+        Assert.False(config.GetLoadProjectAskLoad());
+        Assert.True(config.GetLoadTemplateSingleClick());
+
+        using (var form = new SettingsForm(model))
+        {
+            form.Show();
+            Assert.Equal(color.ToArgb(), ((Color)Get<ColorEdit>(form, "primaryColorEdit").EditValue).ToArgb());
+            Assert.Equal(55m, Get<SpinEdit>(form, "percentSpinEdit").Value);
+            Assert.Equal(20m, Get<SpinEdit>(form, "sizeSpinEdit").Value);
+            Assert.False(Get<CheckEdit>(form, "displayCheckEdit").Checked);
+            Assert.False(Get<CheckEdit>(form, "extraOptionCheckEdit").Checked);
+            Assert.Equal(0, Get<RadioGroup>(form, "modeRadioGroup").SelectedIndex);
+        }
+    }
+
+    [Fact]
+    public void PageValuesFromSettingsForm2ReachTheStyleSheetAndTheExportedPage()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        StyleSheet page = model.GetSession().GetLayers();
+        Color color = Color.FromArgb(1, 2, 3);
+        using (var form = new SettingsForm2(model))
+        {
+            form.Show();
+            Get<ComboBoxEdit>(form, "comboPlacement").SelectedItem = ResourceStrings.Get(-1027700795);
+            Get<ColorEdit>(form, "colorTitle").EditValue = color;
+            Get<SpinEdit>(form, "spinTitleHeight").EditValue = 7;
+            Get<CheckEdit>(form, "checkAsp").Checked = false;
+            form.Close();
+        }
+        Assert.Equal(Globals.Placement.Vertical, page.GetAlignment());
+        Assert.Equal(color.ToArgb(), page.GetPrimaryBorderColor().ToArgb());
+        Assert.Equal(7, page.GetTertiaryMargin());
+        Assert.False(page.GetShowShadows());
+
+        string folder = TestSupport.NewFolder();
+        Assert.True(model.ExportPage(page, folder, Globals.ImageKind.Gif, false));
+        string html = File.ReadAllText(folder + ResourceStrings.GetString(-1027695623) + ResourceStrings.GetString(-1027696055));
+        // Without shadows the glass style stays empty; the first item's margin is the full one less the tertiary margin.
+        Assert.Contains(".glass { ; height:0px; }", html);
+        Assert.Contains(".item { margin-left:" + (page.GetScaledMaxWidth() - 7) + "px;", html);
+    }
+
+    [Fact]
+    public void ImagePickerCopiesTheChosenGroupToTheSelectedItemsOnly()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ArrayList items = model.GetSession().GetLayers().GetItems();
+        Appearance source = model.GetSession().GetLayout().GetPrimary();
+        for (int i = 0; i < 3; i++) items.Add(new StyledItem());
+        // A group-20 value and a value outside it that differs, so a wrong-index copy would show.
+        source.SecondaryGradientDirection(Globals.GRADIENT_DIRECTION.DIAGONALLEFT);
+        source.GradientDirection(Globals.GRADIENT_DIRECTION.HORIZONTAL);
+        source.GlowColor(Color.Red);
+        model.RebuildItemThumbnails();
+        using (var form = new ImagePickerForm(model, false, false, false, false, false, false, false, false, false, false,
+            false, false, false, false, false, false, false, false, false, true, false))
+        {
+            form.Show();
+            var list = (ListBox)Get<ImageListBoxControl>(form, "lstImages").Controls[0];
+            Assert.Equal(4, list.Items.Count);
+            list.SetSelected(1, true);
+            list.SetSelected(3, true);
+            Get<SimpleButton>(form, "btnDuplicate").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+        foreach (int i in new[] { 1, 3 })
+        {
+            Appearance target = ((StyledItem)items[i]).GetPrimary();
+            Assert.Equal(Globals.GRADIENT_DIRECTION.DIAGONALLEFT, target.SecondaryGradientDirection());
+            Assert.Equal(Color.Red, target.GlowColor());
+            Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, target.GradientDirection());
+        }
+        Appearance untouched = ((StyledItem)items[2]).GetPrimary();
+        Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, untouched.SecondaryGradientDirection());
+        Assert.NotEqual(Color.Red, untouched.GlowColor());
+    }
+
+    [Fact]
+    public void ListingStateRestoresTheSnapshotOfTheSession()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ButtonRenderer session = model.GetSession();
+        var item = new StyledItem();
+        item.SetSecondary(new Appearance());
+        item.GetSecondary().GlowColor(Color.Blue);
+        session.GetLayers().GetItems().Add(item);
+        session.GetLayers().GetItems().Add(new StyledItem());
+        session.SetStyle(Globals.ButtonStyle.Hover);
+
+        var state = new ListingState();
+        state.LoadFrom(model, 1);
+        // Later edits to the session must not reach the snapshot.
+        item.GetSecondary().GlowColor(Color.Green);
+        session.SetStyle(Globals.ButtonStyle.Default);
+        session.SetLayers(new StyleSheet());
+
+        int selected = -1;
+        state.LoadItem(model, ref selected);
+        Assert.Equal(1, selected);
+        Assert.Equal(Globals.ButtonStyle.Hover, session.GetStyle());
+        Assert.Equal(3, session.GetLayers().GetItems().Count);
+        Assert.NotSame(state.GetSection(), session.GetLayers());
+        Assert.Same(session.GetLayers().GetItems()[1], session.GetLayout());
+        Assert.Same(session.GetLayout().GetSecondary(), session.GetSettings());
+        Assert.Equal(Color.Blue, session.GetSettings().GlowColor());
+    }
+}
