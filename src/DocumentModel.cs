@@ -2358,7 +2358,7 @@ public sealed class DocumentModel
         Bitmap image;
         foreach (string file in GetFilePaths())
         {
-            image = new Bitmap(file);
+            image = new Bitmap(file.Replace('\\', Path.DirectorySeparatorChar));
             if (first)
             {
                 GetThumbnailImages().ImageSize = image.Size;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -14,6 +16,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
+using Button_Shop;
 
 public sealed partial class ImageEditorForm : RibbonForm {
     private IContainer components;
@@ -438,6 +441,10 @@ public sealed partial class ImageEditorForm : RibbonForm {
     private float offsetY;
     private float scaleX;
     private float scaleY;
+    private ListingState undoState = new ListingState();
+    private BarCheckItem[] copyOptions = new BarCheckItem[21];
+    private float gamma = 1f;
+    private float gammaStep;
     public ImageEditorForm(DocumentModel document, string documentPath) {
         InitializeComponent();
         this.document = document;
@@ -448,5 +455,430 @@ public sealed partial class ImageEditorForm : RibbonForm {
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    // The main window in its plainest form: the ribbon with one entry a command, the template
+    // folder with its pages, the page's buttons with the names for new ones, the preview of the
+    // current button and the icon folders.
+    private void InitializeComponent() {
+        components = new Container();
+        ribbonControl1 = new RibbonControl();
+        ribbonPage1 = new RibbonPage();
+        ribbonPage2 = new RibbonPage();
+        ribbonPage3 = new RibbonPage();
+        ribbonPage4 = new RibbonPage();
+        ribbonPage1.Text = "Button";
+        ribbonPage2.Text = "Page";
+        ribbonPage3.Text = "Copy style";
+        ribbonPage4.Text = "Extras";
+        ribbonControl1.Pages.AddRange(new ToolStripItem[] { ribbonPage1, ribbonPage2, ribbonPage3, ribbonPage4 });
+        ribbonPageGroup1 = AddGroup(ribbonPage1, "Buttons");
+        barButtonItem1 = AddItem(ribbonPageGroup1, "Add buttons with the names below", barButtonItem1_ItemClick);
+        barButtonItem2 = AddItem(ribbonPageGroup1, "Sort buttons by name", barButtonItem2_ItemClick);
+        barButtonItem3 = AddItem(ribbonPageGroup1, "Undo", barButtonItem3_ItemClick);
+        ribbonPageGroup2 = AddGroup(ribbonPage1, "Image");
+        barButtonItem4 = AddItem(ribbonPageGroup2, "Fill image...", LoadImage_ItemClick);
+        barButtonItem5 = AddItem(ribbonPageGroup2, "Overlay image...", LoadImage_ItemClick);
+        barButtonItem6 = AddItem(ribbonPageGroup2, "Icon...", LoadImage_ItemClick);
+        barButtonItem7 = AddItem(ribbonPageGroup2, "Button image...", LoadImage_ItemClick);
+        ribbonPageGroup3 = AddGroup(ribbonPage1, "States");
+        barButtonItem8 = AddItem(ribbonPageGroup3, "Hover", DeriveState_ItemClick);
+        barButtonItem9 = AddItem(ribbonPageGroup3, "Pressed", DeriveState_ItemClick);
+        barButtonItem10 = AddItem(ribbonPageGroup3, "Active", DeriveState_ItemClick);
+        ribbonPageGroup4 = AddGroup(ribbonPage2, "Page");
+        barButtonItem11 = AddItem(ribbonPageGroup4, "Save page", barButtonItem11_ItemClick);
+        barButtonItem12 = AddItem(ribbonPageGroup4, "Delete page", barButtonItem12_ItemClick);
+        barButtonItem13 = AddItem(ribbonPageGroup4, "Import template pack...", barButtonItem13_ItemClick);
+        barButtonItem15 = AddItem(ribbonPageGroup4, "Page and web export...", barButtonItem15_ItemClick);
+        ribbonPageGroup5 = AddGroup(ribbonPage2, "Move page to");
+        ribbonPageGroup6 = AddGroup(ribbonPage3, "Parts to copy");
+        for (int i = 0; i < copyOptions.Length; i++) {
+            copyOptions[i] = new BarCheckItem();
+            copyOptions[i].Caption = "Part " + (i + 1);
+            ribbonPageGroup6.ItemLinks.Add(copyOptions[i]);
+            copyOptions[i].Checked = true;
+        }
+        ribbonPageGroup7 = AddGroup(ribbonPage3, "Copy");
+        barButtonItem19 = AddItem(ribbonPageGroup7, "Copy style to buttons...", barButtonItem19_ItemClick);
+        ribbonPageGroup8 = AddGroup(ribbonPage4, "Extras");
+        barButtonItem14 = AddItem(ribbonPageGroup8, "Settings...", barButtonItem14_ItemClick);
+        barButtonItem16 = AddItem(ribbonPageGroup8, "HTML code...", barButtonItem16_ItemClick);
+        barButtonItem17 = AddItem(ribbonPageGroup8, "Export images...", barButtonItem17_ItemClick);
+        barButtonItem18 = AddItem(ribbonPageGroup8, "Template folders...", barButtonItem18_ItemClick);
+        barButtonItem20 = AddItem(ribbonPageGroup8, "Register...", barButtonItem20_ItemClick);
+        barButtonItem21 = AddItem(ribbonPageGroup8, "Identifiers...", barButtonItem21_ItemClick);
+        labelControl1 = new LabelControl();
+        labelControl2 = new LabelControl();
+        labelControl3 = new LabelControl();
+        labelControl16 = new LabelControl();
+        labelControl1.Text = "Template folder";
+        labelControl2.Text = "Buttons of the page";
+        labelControl3.Text = "Names of new buttons, one a line";
+        labelControl16.Text = "Icon folder";
+        comboBoxEdit1 = new ComboBoxEdit();
+        comboBoxEdit2 = new ComboBoxEdit();
+        comboBoxEdit1.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        comboBoxEdit2.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        imageListBoxControl1 = new ImageListBoxControl();
+        imageListBoxControl2 = new ImageListBoxControl();
+        imageListBoxControl3 = new ImageListBoxControl();
+        memoEdit1 = new MemoEdit();
+        pictureBox2 = new PictureBox();
+        pictureBox2.SizeMode = PictureBoxSizeMode.CenterImage;
+        pictureBox2.BorderStyle = BorderStyle.FixedSingle;
+        timer1 = new Timer(components);
+        timer1.Interval = 100;
+        openFileDialog1 = new OpenFileDialog();
+        SuspendLayout();
+        Place(labelControl1, 8, 32, 300, 18, AnchorStyles.Top | AnchorStyles.Left);
+        Place(comboBoxEdit1, 8, 50, 300, 22, AnchorStyles.Top | AnchorStyles.Left);
+        Place(imageListBoxControl1, 8, 78, 300, 514, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left);
+        Place(labelControl2, 316, 32, 300, 18, AnchorStyles.Top | AnchorStyles.Left);
+        Place(imageListBoxControl3, 316, 50, 300, 420, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left);
+        Place(labelControl3, 316, 476, 300, 18, AnchorStyles.Bottom | AnchorStyles.Left);
+        Place(memoEdit1, 316, 494, 300, 98, AnchorStyles.Bottom | AnchorStyles.Left);
+        Place(pictureBox2, 624, 50, 328, 180, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+        Place(labelControl16, 624, 238, 328, 18, AnchorStyles.Top | AnchorStyles.Left);
+        Place(comboBoxEdit2, 624, 256, 328, 22, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+        Place(imageListBoxControl2, 624, 284, 328, 308, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+        Controls.Add(ribbonControl1);
+        MainMenuStrip = ribbonControl1;
+        ClientSize = new Size(960, 600);
+        StartPosition = FormStartPosition.CenterScreen;
+        Text = Globals.FormText;
+        comboBoxEdit1.SelectedIndexChanged += comboBoxEdit1_SelectedIndexChanged;
+        comboBoxEdit2.SelectedIndexChanged += comboBoxEdit2_SelectedIndexChanged;
+        imageListBoxControl1.SelectedIndexChanged += imageListBoxControl1_SelectedIndexChanged;
+        imageListBoxControl2.SelectedIndexChanged += imageListBoxControl2_SelectedIndexChanged;
+        imageListBoxControl3.SelectedIndexChanged += imageListBoxControl3_SelectedIndexChanged;
+        timer1.Tick += timer1_Tick;
+        Load += ImageEditorForm_Load;
+        ResumeLayout(false);
+    }
+
+    private static RibbonPageGroup AddGroup(RibbonPage page, string caption) {
+        RibbonPageGroup group = new RibbonPageGroup();
+        group.Text = caption;
+        page.Groups.Add(group);
+        return group;
+    }
+
+    private static BarButtonItem AddItem(RibbonPageGroup group, string caption, ItemClickEventHandler handler) {
+        BarButtonItem item = new BarButtonItem();
+        item.Caption = caption;
+        item.ItemClick += handler;
+        group.ItemLinks.Add(item);
+        return item;
+    }
+
+    private void Place(Control control, int x, int y, int width, int height, AnchorStyles anchor) {
+        control.SetBounds(x, y, width, height);
+        control.Anchor = anchor;
+        Controls.Add(control);
+    }
+
+    // A page file given at the start becomes the current page.
+    private void ImageEditorForm_Load(object sender, EventArgs e) {
+        if (File.Exists(documentPath)) {
+            StyleSheet page = new StyleSheet();
+            page.LoadFromFile(documentPath);
+            document.GetSession().SetLayers(page);
+        }
+        LoadFolders();
+        SelectItem(Math.Max(0, document.GetSession().GetLayers().GetItems().IndexOf(document.GetSession().GetLayout())));
+    }
+
+    private void LoadFolders() {
+        comboBoxEdit1.Properties.Items.Clear();
+        ribbonPageGroup5.DropDownItems.Clear();
+        foreach (string folder in document.GetProjectDirectories()) {
+            comboBoxEdit1.Properties.Items.Add(Path.GetFileName(folder));
+            ribbonPageGroup5.DropDownItems.Add(Path.GetFileName(folder), null, MovePage_Click);
+        }
+        comboBoxEdit2.Properties.Items.Clear();
+        foreach (string folder in document.GetPageDirectories()) {
+            comboBoxEdit2.Properties.Items.Add(Path.GetFileName(folder));
+        }
+    }
+
+    private string CurrentFolder() {
+        return Convert.ToString(comboBoxEdit1.SelectedItem);
+    }
+
+    private string SelectedPageFile() {
+        return imageListBoxControl1.SelectedIndex < 0 ? string.Empty : ((StyleSheet)document.GetPages()[imageListBoxControl1.SelectedIndex]).GetFilePath();
+    }
+
+    // The pages of the template folder; a page without buttons has no thumbnail.
+    private void ShowPages() {
+        int image = 0;
+        document.OpenPage(CurrentFolder());
+        imageListBoxControl1.Items.Clear();
+        imageListBoxControl1.ImageList = document.GetPageImages();
+        foreach (StyleSheet page in document.GetPages()) {
+            imageListBoxControl1.Items.Add(Path.GetFileNameWithoutExtension(page.GetFilePath()), page.GetItems().Count != 0 ? image++ : -1);
+        }
+    }
+
+    // As ListingState.LoadItem selects a button: its default state becomes the current settings.
+    private void SelectItem(int index) {
+        ButtonRenderer session = document.GetSession();
+        session.SetLayout(index < session.GetLayers().GetItems().Count ? (StyledItem)session.GetLayers().GetItems()[index] : new StyledItem());
+        session.SetStyle(Globals.ButtonStyle.Default);
+        session.SetSettings(session.GetLayout().GetPart(session.GetStyle()));
+        RefreshView();
+    }
+
+    // The page's buttons listed, then the current one shown.
+    private void RefreshView() {
+        document.RebuildItemThumbnails();
+        selectedIndex = document.GetSession().GetLayers().GetItems().IndexOf(document.GetSession().GetLayout());
+        suppressEvents = true;
+        imageListBoxControl3.Items.Clear();
+        imageListBoxControl3.ImageList = document.GetItemImages();
+        for (int i = 0; i < document.GetItemLabels().Count; i++) {
+            imageListBoxControl3.Items.Add(document.GetItemLabels()[i], i);
+        }
+        imageListBoxControl3.SelectedIndex = selectedIndex;
+        suppressEvents = false;
+        timer1.Stop();
+        pictureBox2.BackColor = document.GetConfig().GetPreviewBackgroundColor();
+        SetPreview(document.RenderItem(document.GetSession().GetSettings(), timer1, pictureBox2.BackColor, !document.CheckLicense()));
+    }
+
+    private void SetPreview(Bitmap image) {
+        Bitmap previous = previewBitmap;
+        previewBitmap = image;
+        pictureBox2.Image = image;
+        if (previous != null) {
+            previous.Dispose();
+        }
+    }
+
+    // A pulsing button: the frame RenderItem kept, drawn brighter and darker in turn.
+    private void timer1_Tick(object sender, EventArgs e) {
+        Bitmap frame = document.GetCurrentFrame();
+        Bitmap image = new Bitmap(frame.Width, frame.Height);
+        if (gammaStep == 0f) {
+            gammaStep = document.GetGammaFactor();
+        }
+        gamma += gammaStep;
+        if (gamma > 2.2f || gamma < 1f) {
+            gammaStep = -gammaStep;
+        }
+        imageAttributes.SetGamma(gamma);
+        using (Graphics graphics = Graphics.FromImage(image)) {
+            graphics.DrawImage(frame, new Rectangle(0, 0, frame.Width, frame.Height), 0, 0, frame.Width, frame.Height, GraphicsUnit.Pixel, imageAttributes);
+        }
+        SetPreview(image);
+    }
+
+    private void SaveUndo() {
+        undoState.LoadFrom(document, Math.Max(0, selectedIndex));
+    }
+
+    private void comboBoxEdit1_SelectedIndexChanged(object sender, EventArgs e) {
+        ShowPages();
+    }
+
+    private void imageListBoxControl1_SelectedIndexChanged(object sender, EventArgs e) {
+        if (imageListBoxControl1.SelectedIndex >= 0) {
+            document.GetSession().SetLayers((StyleSheet)document.GetPages()[imageListBoxControl1.SelectedIndex]);
+            undoState.Reset();
+            SelectItem(0);
+        }
+    }
+
+    private void imageListBoxControl3_SelectedIndexChanged(object sender, EventArgs e) {
+        if (!suppressEvents && imageListBoxControl3.SelectedIndex >= 0) {
+            SelectItem(imageListBoxControl3.SelectedIndex);
+        }
+    }
+
+    private void comboBoxEdit2_SelectedIndexChanged(object sender, EventArgs e) {
+        document.LoadThumbnailsFrom(Convert.ToString(comboBoxEdit2.SelectedItem));
+        imageListBoxControl2.Items.Clear();
+        imageListBoxControl2.ImageList = document.GetThumbnailImages();
+        for (int i = 0; i < document.GetFilePaths().Count; i++) {
+            imageListBoxControl2.Items.Add(Path.GetFileName((string)document.GetFilePaths()[i]), i);
+        }
+    }
+
+    // A chosen icon becomes the current button's icon (its path read as LoadBitmap reads one).
+    private void imageListBoxControl2_SelectedIndexChanged(object sender, EventArgs e) {
+        if (imageListBoxControl2.SelectedIndex >= 0) {
+            LoadImage(barButtonItem6, ((string)document.GetFilePaths()[imageListBoxControl2.SelectedIndex]).Replace('\\', Path.DirectorySeparatorChar));
+        }
+    }
+
+    // Copies of the current button, one for each new text that no button's name holds yet.
+    private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e) {
+        ArrayList names = new ArrayList();
+        foreach (string line in memoEdit1.Text.Split('\r', '\n')) {
+            if (line.Trim().Length != 0 && document.GetSession().GetLayers().IsNameAvailable(line.Trim())) {
+                names.Add(line.Trim());
+            }
+        }
+        SaveUndo();
+        document.GetSession().GetLayers().AddNamedCopies(names, document.GetSession().GetLayout());
+        memoEdit1.Text = string.Empty;
+        RefreshView();
+    }
+
+    // RefreshView has set each button's sort keys; Name sorts by the button's name.
+    private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e) {
+        SaveUndo();
+        document.GetSession().GetLayers().SortItems(Globals.SortOrder.Name);
+        RefreshView();
+    }
+
+    private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e) {
+        if (undoState.GetSection() != null) {
+            undoState.LoadItem(document, ref selectedIndex);
+            undoState.Reset();
+            RefreshView();
+        }
+    }
+
+    private void LoadImage_ItemClick(object sender, ItemClickEventArgs e) {
+        openFileDialog1.Filter = ResourceStrings.OFD_FILTER;
+        if (openFileDialog1.ShowDialog(this) == DialogResult.OK) {
+            LoadImage(e.Item, openFileDialog1.FileName);
+        }
+    }
+
+    // Each image's file goes to the setting from which RebuildItemThumbnails loads it again.
+    private void LoadImage(BarItem item, string filename) {
+        Appearance settings = document.GetSession().GetSettings();
+        SaveUndo();
+        if (item == barButtonItem4) {
+            settings.ImageFile(filename);
+            document.LoadPrimaryImage(filename);
+        } else if (item == barButtonItem5) {
+            settings.FooterText(filename);
+            document.LoadSecondaryImage(filename);
+        } else if (item == barButtonItem6) {
+            settings.DescriptionText(filename);
+            document.LoadBackgroundImage(filename);
+        } else {
+            settings.ImagePath(filename);
+            document.LoadTertiaryImage(filename);
+        }
+        RefreshView();
+    }
+
+    // A missing state starts as a copy of the default one, named with the suffix the settings
+    // keep for it; each click then nudges it further, and it becomes the current settings.
+    private void DeriveState_ItemClick(object sender, ItemClickEventArgs e) {
+        StyledItem layout = document.GetSession().GetLayout();
+        Globals.ButtonStyle style = e.Item == barButtonItem8 ? Globals.ButtonStyle.Hover : e.Item == barButtonItem9 ? Globals.ButtonStyle.Pressed : Globals.ButtonStyle.Active;
+        SaveUndo();
+        if (layout.GetPart(style) == null) {
+            Appearance part = layout.GetPrimary().Clone();
+            if (style == Globals.ButtonStyle.Hover) {
+                part.Name(part.Name() + document.GetConfig().GetFilenameSuffixOver());
+                layout.SetSecondary(part);
+            } else if (style == Globals.ButtonStyle.Pressed) {
+                part.Name(part.Name() + document.GetConfig().GetFilenameSuffixDown());
+                layout.SetTertiary(part);
+            } else {
+                part.Name(part.Name() + document.GetConfig().GetFilenameSuffixDisabled());
+                layout.SetQuaternary(part);
+            }
+        }
+        document.NudgeItemProperty(style);
+        document.GetSession().SetStyle(style);
+        document.GetSession().SetSettings(layout.GetPart(style));
+        RefreshView();
+    }
+
+    // A page not saved yet gets a name in the current template folder.
+    private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e) {
+        StyleSheet page = document.GetSession().GetLayers();
+        string filename = page.GetFilePath();
+        if (filename.Length == 0) {
+            using (FileNameDialog dialog = new FileNameDialog(document, page.GetTitle(), document.GetFullPagePath(CurrentFolder()))) {
+                if (dialog.ShowDialog(this) != DialogResult.OK) {
+                    return;
+                }
+                filename = document.FindPageFile(CurrentFolder(), dialog.FileName);
+            }
+        }
+        try {
+            page.SaveToFile(filename, document.GetSession().GetSettings().IsVisible());
+            page.SetFilePath(filename);
+        } catch (Exception xcp) {
+            document.WriteLog(xcp.ToString());
+            XtraMessageBox.Show(xcp.Message, Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+        ShowPages();
+    }
+
+    private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e) {
+        document.DeleteFileAt(CurrentFolder(), SelectedPageFile());
+        ShowPages();
+    }
+
+    private void MovePage_Click(object sender, EventArgs e) {
+        document.MoveFileToPage(CurrentFolder(), ((ToolStripItem)sender).Text, SelectedPageFile());
+        ShowPages();
+    }
+
+    // A template pack is a zip file that holds one of the two preview files.
+    private void barButtonItem13_ItemClick(object sender, ItemClickEventArgs e) {
+        openFileDialog1.Filter = "Template packs (*.zip)|*.zip";
+        if (openFileDialog1.ShowDialog(this) == DialogResult.OK) {
+            if (document.ArchiveContainsEntryNamed(openFileDialog1.FileName)) {
+                document.ExtractArchive(openFileDialog1.FileName);
+            } else if (document.ArchiveContainsEntryAlt(openFileDialog1.FileName)) {
+                document.ExtractArchiveAlt(openFileDialog1.FileName);
+            }
+            LoadFolders();
+        }
+    }
+
+    private void OpenDialog(Form dialog) {
+        using (dialog) {
+            dialog.ShowDialog(this);
+        }
+        RefreshView();
+    }
+
+    private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e) {
+        OpenDialog(new SettingsForm(document));
+    }
+
+    private void barButtonItem15_ItemClick(object sender, ItemClickEventArgs e) {
+        SaveUndo();
+        OpenDialog(new SettingsForm2(document));
+    }
+
+    private void barButtonItem16_ItemClick(object sender, ItemClickEventArgs e) {
+        OpenDialog(new ExportForm(document));
+    }
+
+    // The export shortens the list it gets to the licence's limit, so it gets a copy of the page's.
+    private void barButtonItem17_ItemClick(object sender, ItemClickEventArgs e) {
+        OpenDialog(new ExportForm2(document, new ArrayList(document.GetSession().GetLayers().GetItems())));
+    }
+
+    private void barButtonItem18_ItemClick(object sender, ItemClickEventArgs e) {
+        OpenDialog(new ItemManagerForm(document));
+        LoadFolders();
+    }
+
+    private void barButtonItem19_ItemClick(object sender, ItemClickEventArgs e) {
+        bool[] c = Array.ConvertAll(copyOptions, option => option.Checked);
+        SaveUndo();
+        OpenDialog(new ImagePickerForm(document, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10],
+            c[11], c[12], c[13], c[14], c[15], c[16], c[17], c[18], c[19], c[20]));
+    }
+
+    private void barButtonItem20_ItemClick(object sender, ItemClickEventArgs e) {
+        OpenDialog(new LicenseActivationForm(document));
+    }
+
+    private void barButtonItem21_ItemClick(object sender, ItemClickEventArgs e) {
+        OpenDialog(new ProfileEditForm(document));
     }
 }

@@ -1005,19 +1005,19 @@ public sealed class StyleSheet
                 StyledItem copy = template.Duplicate();
                 if (copy.GetPrimary() != null)
                 {
-                    copy.GetPrimary().FontName(name);
+                    copy.GetPrimary().Name(name);
                 }
                 if (copy.GetSecondary() != null)
                 {
-                    copy.GetSecondary().FontName(name);
+                    copy.GetSecondary().Name(name);
                 }
                 if (copy.GetTertiary() != null)
                 {
-                    copy.GetTertiary().FontName(name);
+                    copy.GetTertiary().Name(name);
                 }
                 if (copy.GetQuaternary() != null)
                 {
-                    copy.GetQuaternary().FontName(name);
+                    copy.GetQuaternary().Name(name);
                 }
                 this.GetItems().Add(copy);
             }

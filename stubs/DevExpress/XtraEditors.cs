@@ -131,6 +131,13 @@ namespace DevExpress.XtraEditors {
             get { return (RepositoryItemMemoEdit)base.Properties; }
         }
 
+        // When its handle is created, Mono gives a multiline text box the height last asked of it
+        // through SetBounds, which docking does not ask.
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            textBox.SetBounds(0, 0, Width, Height);
+        }
+
         internal override void ApplyProperties() {
             base.ApplyProperties();
             textBox.ScrollBars = Properties.ScrollBars;

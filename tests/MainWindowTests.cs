@@ -1,0 +1,330 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Button_Shop;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+// Issue 7: the main window on the real document, each command run from its menu entry.
+public class MainWindowTests
+{
+    static T Get<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    static ImageEditorForm Open(DocumentModel model)
+    {
+        ImageEditorForm form = new ImageEditorForm(model, string.Empty);
+        form.Show();
+        return form;
+    }
+
+    /// <summary>Clicks the menu entry that the ribbon shows for the item or caption.</summary>
+    static void Click(ImageEditorForm form, string itemOrCaption)
+    {
+        FieldInfo field = typeof(ImageEditorForm).GetField(itemOrCaption, BindingFlags.Instance | BindingFlags.NonPublic);
+        string caption = field == null ? itemOrCaption : ((BarItem)field.GetValue(form)).Caption;
+        foreach (ToolStripMenuItem page in Get<RibbonControl>(form, "ribbonControl1").Items)
+            foreach (ToolStripMenuItem group in page.DropDownItems)
+                foreach (ToolStripItem entry in group.DropDownItems)
+                    if (entry.Text == caption) { entry.PerformClick(); return; }
+        throw new ArgumentException(caption);
+    }
+
+    /// <summary>Clicks the entry; answers the modal form it opens (closed from a timer with answer), or null.</summary>
+    static Form ClickModal(ImageEditorForm form, string item, Action<Form> answer, int delay = 50)
+    {
+        Form opened = null;
+        using (Timer timer = new Timer { Interval = delay })
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form open in new ArrayList(Application.OpenForms))
+                    if (open != form && open.Modal) { timer.Stop(); opened = open; answer(open); }
+            };
+            timer.Start();
+            Click(form, item);
+        }
+        return opened;
+    }
+
+    /// <summary>Clicks an entry that asks for a file with openFileDialog1, and opens filename (once the dialog has read its folder).</summary>
+    static void ClickWithFile(ImageEditorForm form, string item, string filename)
+    {
+        Get<OpenFileDialog>(form, "openFileDialog1").FileName = filename;
+        ClickModal(form, item, dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick(), 300);
+    }
+
+    /// <summary>A file name in a new folder, with the separators the file dialog takes apart.</summary>
+    static string NewFile(string name)
+    {
+        return Path.Combine(TestSupport.NewFolder().TrimEnd('\\'), name);
+    }
+
+    // The only folder name that the folder search pattern (a hidden string) lists.
+    static readonly string Listed = ResourceStrings.GetString(-1027697585);
+
+    static ArrayList Items(DocumentModel model)
+    {
+        return model.GetSession().GetLayers().GetItems();
+    }
+
+    static string NewImage(string filename, Color color)
+    {
+        using (Bitmap image = new Bitmap(16, 12))
+        {
+            using (Graphics graphics = Graphics.FromImage(image)) graphics.Clear(color);
+            image.Save(filename, ImageFormat.Png);
+        }
+        return filename;
+    }
+
+    /// <summary>
+    /// A folder as the window lists it (under root) and as the document opens it (root + name, as the
+    /// hidden folder suffixes end in no separator here). Answers the latter.
+    /// </summary>
+    static string NewFolder(string root, string name)
+    {
+        Directory.CreateDirectory(root + "\\" + name);
+        return Directory.CreateDirectory(root + name + "\\").FullName;
+    }
+
+    /// <summary>A page file of the given number of buttons, under the name the page search pattern (a hidden string) finds.</summary>
+    static string NewPage(DocumentModel model, string folder, int pattern, int buttons)
+    {
+        NewFolder(model.GetConfig().GetTemplatesPath(), folder);
+        string file = model.GetFullPagePath(folder) + ResourceStrings.GetString(pattern);
+        File.WriteAllText(file, "<page><" + ResourceStrings.pk(-1027711143) + ">" + folder + "</" + ResourceStrings.pk(-1027711143) + "><"
+            + ResourceStrings.pk(-1027714123) + ">" + string.Concat(Enumerable.Repeat("<item/>", buttons)) + "</" + ResourceStrings.pk(-1027714123) + "></page>");
+        return file;
+    }
+
+    [Fact]
+    public void TheListShowsThePageButtonsAndTheChosenOneIsPreviewedAndPulses()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        StyledItem pulsing = new StyledItem();
+        pulsing.GetPrimary().IsFocused(true);
+        Items(model).Add(pulsing);
+        ImageEditorForm form = Open(model);
+        ImageListBoxControl list = Get<ImageListBoxControl>(form, "imageListBoxControl3");
+        PictureBox preview = Get<PictureBox>(form, "pictureBox2");
+        Assert.Equal(2, model.GetItemLabels().Count);
+        Assert.Same(model.GetItemImages(), list.ImageList);
+        Assert.Equal(0, list.SelectedIndex);
+        Assert.False(Get<Timer>(form, "timer1").Enabled);
+
+        list.SelectedIndex = 1;
+        Assert.Same(pulsing, model.GetSession().GetLayout());
+        Assert.Same(pulsing.GetPrimary(), model.GetSession().GetSettings());
+        Assert.Equal(Globals.ButtonStyle.Default, model.GetSession().GetStyle());
+        Assert.True(Get<Timer>(form, "timer1").Enabled);
+        Image shown = preview.Image;
+        Assert.Equal(model.GetCurrentFrame().Size, shown.Size);
+        typeof(ImageEditorForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        Assert.NotSame(shown, preview.Image);
+        form.Close();
+    }
+
+    [Fact]
+    public void NewNamesBecomeCopiesOfTheCurrentButtonAndSortPutsThemInOrder()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ImageEditorForm form = Open(model);
+        StyledItem current = model.GetSession().GetLayout();
+        current.GetPrimary().CornerRadius(7);
+        string taken = current.GetPrimary().Name();
+        Get<MemoEdit>(form, "memoEdit1").Text = "Zeta\r\n\r\nAlpha\r\n" + taken;
+        Click(form, "barButtonItem1");
+
+        // A text that a button's name already holds adds nothing.
+        Assert.Equal(new[] { taken, "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
+        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetPrimary().CornerRadius()));
+        Assert.Equal(3, Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList.Images.Count);
+        Assert.Equal(string.Empty, Get<MemoEdit>(form, "memoEdit1").Text);
+
+        Click(form, "barButtonItem2");
+        string[] texts = Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()).ToArray();
+        Assert.Equal(texts.OrderBy(t => t, StringComparer.CurrentCulture), texts);
+        Assert.Same(current, model.GetSession().GetLayout());
+        Assert.Equal(Items(model).IndexOf(current), Get<ImageListBoxControl>(form, "imageListBoxControl3").SelectedIndex);
+        form.Close();
+    }
+
+    [Fact]
+    public void EachImageEntryLoadsTheChosenFileIntoTheCurrentButton()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ImageEditorForm form = Open(model);
+        string file = NewImage(NewFile("face.png"), Color.Red);
+        Appearance settings = model.GetSession().GetSettings();
+        ClickWithFile(form, "barButtonItem4", file);
+        ClickWithFile(form, "barButtonItem5", file);
+        ClickWithFile(form, "barButtonItem6", file);
+        ClickWithFile(form, "barButtonItem7", file);
+        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.FooterText(), settings.DescriptionText(), settings.ImagePath() });
+        Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
+        Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);
+        Assert.Equal(new Size(16, 12), settings.IconImage().Size);
+        Assert.Equal(new Size(16, 12), settings.ThumbnailImage().Size);
+        form.Close();
+    }
+
+    [Fact]
+    public void StatesAreDerivedFromTheDefaultOneAndUndoTakesBackTheLastChange()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ImageEditorForm form = Open(model);
+        StyledItem button = model.GetSession().GetLayout();
+        Click(form, "barButtonItem8");
+        Appearance hover = button.GetSecondary();
+        Assert.Equal(button.GetPrimary().Name() + model.GetConfig().GetFilenameSuffixOver(), hover.Name());
+        Assert.NotEqual(button.GetPrimary().OutlineColor(), hover.OutlineColor());
+        Assert.Same(hover, model.GetSession().GetSettings());
+        Assert.Equal(Globals.ButtonStyle.Hover, model.GetSession().GetStyle());
+        Color once = hover.OutlineColor();
+        Click(form, "barButtonItem8");
+        Assert.NotEqual(once, button.GetSecondary().OutlineColor());
+
+        Click(form, "barButtonItem10");
+        Assert.True(button.GetQuaternary().IsChecked());
+        Assert.EndsWith(model.GetConfig().GetFilenameSuffixDisabled(), button.GetQuaternary().Name());
+
+        Click(form, "barButtonItem3");
+        StyledItem restored = model.GetSession().GetLayout();
+        Assert.Null(restored.GetQuaternary());
+        Assert.NotNull(restored.GetSecondary());
+        Assert.Same(restored, Items(model)[0]);
+        form.Close();
+    }
+
+    [Fact]
+    public void PagesOfATemplateFolderAreOpenedMovedAndDeleted()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string first = NewPage(model, Listed, -1027695747, 3);
+        string second = NewPage(model, Listed, -1027697455, 0);
+        Directory.CreateDirectory(model.GetFullPagePath("Other"));
+        ImageEditorForm form = Open(model);
+        ComboBoxEdit folders = Get<ComboBoxEdit>(form, "comboBoxEdit1");
+        ImageListBoxControl pages = Get<ImageListBoxControl>(form, "imageListBoxControl1");
+        Assert.Equal(new[] { Listed }, folders.Properties.Items.Cast<string>());
+        folders.SelectedItem = Listed;
+        Assert.Equal(2, model.GetPages().Count);
+        Assert.Single(model.GetPageImages().Images.Cast<Image>());
+
+        // The document lists the files as the folder search gives them (ending "\\/" and the name).
+        pages.SelectedIndex = model.GetPages().Cast<StyleSheet>().ToList().FindIndex(p => p.GetItems().Count == 3);
+        Assert.Same(model.GetPages()[pages.SelectedIndex], model.GetSession().GetLayers());
+        Assert.Same(Items(model)[0], model.GetSession().GetLayout());
+        Assert.Equal(3, model.GetItemLabels().Count);
+
+        // The move menu lists the same folders; its entry for another folder moves the page there.
+        Assert.Equal(new[] { Listed }, Get<RibbonPageGroup>(form, "ribbonPageGroup5").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+        typeof(ImageEditorForm).GetMethod("MovePage_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new ToolStripMenuItem("Other"), EventArgs.Empty });
+        Assert.True(File.Exists(model.GetFullPagePath("Other") + ResourceStrings.GetString(-1027695747)));
+        Assert.False(File.Exists(first));
+        Assert.Single(model.GetPages().Cast<StyleSheet>());
+
+        pages.SelectedIndex = 0;
+        Click(form, "barButtonItem12");
+        Assert.False(File.Exists(second));
+        Assert.Empty(model.GetPages());
+        form.Close();
+    }
+
+    [Fact]
+    public void SaveWritesTheCurrentPageThroughItsStyleSheet()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string file = NewPage(model, Listed, -1027695747, 1);
+        ImageEditorForm form = new ImageEditorForm(model, file);
+        form.Show();
+        Assert.Equal(file, model.GetSession().GetLayers().GetFilePath());
+        // The page template is a hidden string, so the stand-in's token cannot be parsed: the
+        // save reports the error, logs it and leaves the file as it was.
+        string before = File.ReadAllText(file);
+        Form box = ClickModal(form, "barButtonItem11", open => open.Close());
+        Assert.Equal("MessageBoxForm", box.GetType().Name);
+        Assert.Contains(typeof(XmlException).FullName, File.ReadAllText(model.GetConfig().GetLogFilename()));
+        Assert.Equal(before, File.ReadAllText(file));
+        form.Close();
+    }
+
+    [Fact]
+    public void TemplatePackIsExtractedAndItsFolderListed()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string pack = NewFile("pack.zip");
+        // Entries go below the data folder: the templates folder, with the pack's folder in it as
+        // it is listed and as it is opened (see NewFolder).
+        string templates = ResourceStrings.pk(-1027709113);
+        using (ZipOutputStream zip = new ZipOutputStream(File.Create(pack)))
+        {
+            foreach (string name in new[] { templates + "/" + Listed + "/", templates + Listed + "/" + ResourceStrings.GetString(-1027695747), "preview_button.txt" })
+            {
+                zip.PutNextEntry(new ZipEntry(name));
+                zip.Write(new byte[] { 60, 112, 47, 62 }, 0, 4);
+            }
+        }
+        ImageEditorForm form = Open(model);
+        ClickWithFile(form, "barButtonItem13", pack);
+        Assert.True(File.Exists(model.GetFullPagePath(Listed) + ResourceStrings.GetString(-1027695747)));
+        Assert.Equal(new[] { Listed }, Get<ComboBoxEdit>(form, "comboBoxEdit1").Properties.Items.Cast<string>());
+        form.Close();
+    }
+
+    [Fact]
+    public void IconFoldersAreBrowsedAndTheChosenIconPutOnTheButton()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string dir = NewFolder(model.GetConfig().GetIconsPath(), Listed);
+        NewImage(dir + ResourceStrings.GetString(-1027697595), Color.Red);
+        NewImage(dir + ResourceStrings.GetString(-1027697575), Color.Blue);
+        ImageEditorForm form = Open(model);
+        ComboBoxEdit folders = Get<ComboBoxEdit>(form, "comboBoxEdit2");
+        ImageListBoxControl icons = Get<ImageListBoxControl>(form, "imageListBoxControl2");
+        Assert.Equal(new[] { Listed }, folders.Properties.Items.Cast<string>());
+        folders.SelectedIndex = 0;
+        Assert.Equal(2, icons.ImageList.Images.Count);
+        icons.SelectedIndex = model.GetFilePaths().Cast<string>().ToList().FindIndex(p => p.EndsWith(ResourceStrings.GetString(-1027697575)));
+        Assert.EndsWith("/" + ResourceStrings.GetString(-1027697575), model.GetSession().GetSettings().DescriptionText());
+        Assert.Equal(Color.Blue.ToArgb(), model.GetSession().GetSettings().IconImage().GetPixel(1, 1).ToArgb());
+        form.Close();
+    }
+
+    [Fact]
+    public void EachDialogOpensOnTheDocumentWithWhatItsConstructorAsks()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ImageEditorForm form = Open(model);
+        var dialogs = new[] { Tuple.Create("barButtonItem14", typeof(SettingsForm)), Tuple.Create("barButtonItem15", typeof(SettingsForm2)),
+            Tuple.Create("barButtonItem16", typeof(ExportForm)), Tuple.Create("barButtonItem17", typeof(ExportForm2)),
+            Tuple.Create("barButtonItem18", typeof(ItemManagerForm)), Tuple.Create("barButtonItem19", typeof(ImagePickerForm)),
+            Tuple.Create("barButtonItem20", typeof(LicenseActivationForm)), Tuple.Create("barButtonItem21", typeof(ProfileEditForm)) };
+        Click(form, "Part 2");
+        foreach (var expected in dialogs)
+        {
+            Form dialog = ClickModal(form, expected.Item1, open => open.DialogResult = DialogResult.Cancel);
+            Assert.IsType(expected.Item2, dialog);
+            Assert.Same(model, dialog.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Single(f => f.FieldType == typeof(DocumentModel)).GetValue(dialog));
+        }
+        Form picker = ClickModal(form, "barButtonItem19", open => open.DialogResult = DialogResult.Cancel);
+        Assert.Equal(new[] { true, false, true }, new[] { "option1", "option2", "option21" }.Select(o => Get<bool>(picker, o)));
+        Form export = ClickModal(form, "barButtonItem17", open => open.DialogResult = DialogResult.Cancel);
+        Assert.Equal(Items(model).Cast<object>(), Get<ArrayList>(export, "items").Cast<object>());
+        Assert.NotSame(Items(model), Get<ArrayList>(export, "items"));
+        form.Close();
+    }
+}
