@@ -40,13 +40,9 @@ namespace Button_Shop
 
 		public enum ImageKind
 		{
-			Bmp, Jpeg, Png, Gif, Tiff, Icon, AnimatedGif, AnimatedTiff, Emf, Wmf, Exif,
-			// ExportForm2's names, in the order of its combo.
-			FullSecond = Bmp, FifteenSeconds = Jpeg, QuarterSecond = Png, ThirtyMinutes = Gif,
-			OneHour = Tiff, SixHours = AnimatedGif, FiveMinutes = AnimatedTiff, FifteenMinutes = Icon,
-			OneDay = Emf, ThreeDays = Wmf, OneWeek = Exif
+			Bmp, Jpeg, Png, Gif, Tiff, Icon, AnimatedGif, AnimatedTiff, Emf, Wmf, Exif
 		}
-		public enum OutputFormat { Static, Animated, PNG = Static, JPEG = Animated }
+		public enum OutputFormat { Static, Animated }
 		public enum Placement { Horizontal, Vertical }
 		public enum ButtonStyle { Undefined = -1, Default, Hover, Pressed, Active, Image = Default, Label = Hover, ImageLabel = Pressed, Tooltip = Active }
 		public enum BackgroundKind { NONE, Color, SOLID, Image, None = NONE, Gradient = Color, Texture = Image }

@@ -7,11 +7,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils {
-    public enum ToolTipIconType { None, Information, Hand }
+    public enum ToolTipIconType { Information, Hand }
 
     public enum ToolTipIconSize { Small, Large }
 
-    public enum HorzAlignment { Default, Near, Far }
+    public enum HorzAlignment { Default, Far }
 
     public class ToolTipController : Component {
         // Shows the tooltips of controls that name no controller of their own.
@@ -94,10 +94,9 @@ namespace DevExpress.Utils {
 namespace DevExpress.LookAndFeel {
     public class UserLookAndFeel {
         public static readonly UserLookAndFeel Default = new UserLookAndFeel();
-        private string skinName = string.Empty;
 
+        // Nothing is drawn with a skin here.
         public void SetSkinStyle(string skinName) {
-            this.skinName = skinName ?? string.Empty;
         }
     }
 

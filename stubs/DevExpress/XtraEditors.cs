@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors {
-    public enum ImageLocation { Default, MiddleCenter }
+    public enum ImageLocation { MiddleCenter }
 
     public static class XtraMessageBox {
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
@@ -434,19 +434,13 @@ namespace DevExpress.XtraEditors {
 
     public class SimpleButton : Button {
         private readonly ToolTipBinding toolTip;
-        private ImageLocation imageLocation;
 
         public SimpleButton() {
             toolTip = new ToolTipBinding(this);
         }
 
-        public ImageLocation ImageLocation {
-            get { return imageLocation; }
-            set {
-                imageLocation = value;
-                ImageAlign = value == ImageLocation.MiddleCenter ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
-            }
-        }
+        // MiddleCenter, the one location the forms set, is where a button draws its image anyway.
+        public ImageLocation ImageLocation { get; set; }
 
         public SuperToolTip SuperTip {
             get { return toolTip.SuperTip; }

@@ -25,12 +25,10 @@ namespace System.Drawing.IconLib
     }
 
     /// <summary>
-    /// What reads and writes an icon file.
+    /// What writes an icon file.
     /// </summary>
     public interface ImageFormatBase
     {
-        bool IsIconStream(Stream stm);
-        MultiIcon ReadMultiIcon(Stream stm);
         void WriteMultiIcon(MultiIcon mIcon, Stream stm);
     }
 
@@ -79,12 +77,10 @@ namespace System.Drawing.IconLib
     /// </summary>
     public class SingleIcon : List<IconImage>
     {
+        // The .ico file keeps no name.
         public SingleIcon(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; private set; }
 
         public IconImage AddImage(Image image)
         {
@@ -108,7 +104,7 @@ namespace System.Drawing.IconLib
         public IconImage(Stream stream, int maxSize)
         {
             long start = stream.Position;
-            _Header = new BITMAPINFOHEADER(stream);
+            _Header = IconStream.Read<BITMAPINFOHEADER>(stream);
             if (_Header.biSize != Marshal.SizeOf(typeof(BITMAPINFOHEADER)) || _Header.biWidth <= 0 || _Header.biHeight <= 0)
                 throw new IconFormatException();
             int bits = _Header.biBitCount;
@@ -139,7 +135,7 @@ namespace System.Drawing.IconLib
             _Header.biSizeImage = (uint)(height * (width * 4 + maskStride));
 
             MemoryStream stream = new MemoryStream();
-            _Header.ToStream(stream);
+            IconStream.Write(stream, _Header);
             byte[] mask = new byte[height * maskStride];
             using (Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb))
             {
@@ -256,16 +252,6 @@ namespace System.Drawing.IconLib
         public int biYPelsPerMeter;
         public uint biClrUsed;
         public uint biClrImportant;
-
-        public BITMAPINFOHEADER(Stream stream)
-        {
-            this = IconStream.Read<BITMAPINFOHEADER>(stream);
-        }
-
-        public void ToStream(Stream stream)
-        {
-            IconStream.Write(stream, this);
-        }
     }
 
     /// <summary>
