@@ -711,11 +711,11 @@ public sealed partial class ImageEditorForm : RibbonForm {
         }
     }
 
-    // Copies of the current button, one for each new text that no button's name holds yet.
+    // Copies of the current button, one for each new text that no button's name, nor an earlier line, holds yet.
     private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e) {
         ArrayList names = new ArrayList();
         foreach (string line in memoEdit1.Text.Split('\r', '\n')) {
-            if (line.Trim().Length != 0 && document.GetSession().GetLayers().IsNameAvailable(line.Trim())) {
+            if (line.Trim().Length != 0 && document.GetSession().GetLayers().IsNameAvailable(line.Trim()) && !names.Contains(line.Trim())) {
                 names.Add(line.Trim());
             }
         }
@@ -797,7 +797,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         StyleSheet page = document.GetSession().GetLayers();
         string filename = page.GetFilePath();
         if (filename.Length == 0) {
-            using (FileNameDialog dialog = new FileNameDialog(document, page.GetTitle(), document.GetFullPagePath(CurrentFolder()))) {
+            using (FileNameDialog dialog = new FileNameDialog(document, page.GetTitle(), CurrentFolder())) {
                 if (dialog.ShowDialog(this) != DialogResult.OK) {
                     return;
                 }

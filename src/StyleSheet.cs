@@ -1005,19 +1005,28 @@ public sealed class StyleSheet
                 StyledItem copy = template.Duplicate();
                 if (copy.GetPrimary() != null)
                 {
-                    copy.GetPrimary().Name(name);
+                    copy.GetPrimary().FontName(name);
                 }
                 if (copy.GetSecondary() != null)
                 {
-                    copy.GetSecondary().Name(name);
+                    copy.GetSecondary().FontName(name);
                 }
                 if (copy.GetTertiary() != null)
                 {
-                    copy.GetTertiary().Name(name);
+                    copy.GetTertiary().FontName(name);
                 }
                 if (copy.GetQuaternary() != null)
                 {
-                    copy.GetQuaternary().Name(name);
+                    copy.GetQuaternary().FontName(name);
+                }
+                // Each state keeps what its name adds to the template's name (a suffix).
+                string baseName = template.GetPrimary() != null ? template.GetPrimary().Name() : string.Empty;
+                foreach (Appearance part in new Appearance[] { copy.GetPrimary(), copy.GetSecondary(), copy.GetTertiary(), copy.GetQuaternary() })
+                {
+                    if (part != null)
+                    {
+                        part.Name(name + (part.Name().StartsWith(baseName) ? part.Name().Substring(baseName.Length) : string.Empty));
+                    }
                 }
                 this.GetItems().Add(copy);
             }

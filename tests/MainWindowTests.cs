@@ -143,12 +143,22 @@ public class MainWindowTests
         ImageEditorForm form = Open(model);
         StyledItem current = model.GetSession().GetLayout();
         current.GetPrimary().CornerRadius(7);
+        Click(form, "barButtonItem8");
         string taken = current.GetPrimary().Name();
-        Get<MemoEdit>(form, "memoEdit1").Text = "Zeta\r\n\r\nAlpha\r\n" + taken;
+        Get<MemoEdit>(form, "memoEdit1").Text = "Zeta\r\n\r\nAlpha\r\nZeta\r\n" + taken;
         Click(form, "barButtonItem1");
 
-        // A text that a button's name already holds adds nothing.
+        // A text that a button's name, or an earlier line, already holds adds nothing. Each copy's
+        // face shows its name, and its hover state keeps the hover suffix.
         Assert.Equal(new[] { taken, "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
+        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetPrimary().FontName()));
+        string over = model.GetConfig().GetFilenameSuffixOver();
+        Assert.Equal(new[] { taken + over, "Zeta" + over, "Alpha" + over }, Items(model).Cast<StyledItem>().Select(i => i.GetSecondary().Name()));
+        string folder = TestSupport.NewFolder();
+        ArrayList exported = new ArrayList();
+        Assert.True(model.ExportItemImages(Items(model), folder, Globals.OutputFormat.Static, Globals.ImageKind.Png, ref exported, null, null, false, false, true));
+        Assert.Equal(new[] { "Alpha", "Alpha" + over, taken, taken + over, "Zeta", "Zeta" + over }.OrderBy(n => n, StringComparer.Ordinal),
+            Directory.GetFiles(folder.TrimEnd('\\')).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal));
         Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetPrimary().CornerRadius()));
         Assert.Equal(3, Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList.Images.Count);
         Assert.Equal(string.Empty, Get<MemoEdit>(form, "memoEdit1").Text);
@@ -258,6 +268,35 @@ public class MainWindowTests
         Assert.Equal("MessageBoxForm", box.GetType().Name);
         Assert.Contains(typeof(XmlException).FullName, File.ReadAllText(model.GetConfig().GetLogFilename()));
         Assert.Equal(before, File.ReadAllText(file));
+
+        // A new page under an existing page's name: the name dialog asks before overwriting, and No keeps it open.
+        File.WriteAllText(model.FindPageFile(Listed, "Home"), before);
+        Get<ComboBoxEdit>(form, "comboBoxEdit1").SelectedItem = Listed;
+        model.GetSession().GetLayers().SetFilePath(string.Empty);
+        string question = null;
+        ClickModal(form, "barButtonItem11", dialog =>
+        {
+            Get<TextEdit>(dialog, "txtLayoutName").Text = "Home";
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in new ArrayList(Application.OpenForms))
+                        if (open.GetType().Name == "MessageBoxForm")
+                        {
+                            timer.Stop();
+                            question = Get<string>(open, "msgbox_text");
+                            open.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
+                        }
+                };
+                timer.Start();
+                Get<SimpleButton>(dialog, "btnOK").PerformClick();
+            }
+            Assert.True(dialog.Visible);
+            Get<SimpleButton>(dialog, "btnCancel").PerformClick();
+        });
+        Assert.Contains("overwrite", question);
+        Assert.Equal(string.Empty, model.GetSession().GetLayers().GetFilePath());
         form.Close();
     }
 
