@@ -485,6 +485,25 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barButtonItem8 = AddItem(ribbonPageGroup3, "Hover", DeriveState_ItemClick);
         barButtonItem9 = AddItem(ribbonPageGroup3, "Pressed", DeriveState_ItemClick);
         barButtonItem10 = AddItem(ribbonPageGroup3, "Active", DeriveState_ItemClick);
+        ribbonPageGroup9 = AddGroup(ribbonPage1, "Text");
+        barEditItem1 = AddEditor(ribbonPageGroup9, "Caption", repositoryItemTextEdit1 = new RepositoryItemTextEdit());
+        barEditItem13 = AddEditor(ribbonPageGroup9, "Font", repositoryItemFontEdit1 = new RepositoryItemFontEdit());
+        barEditItem2 = AddEditor(ribbonPageGroup9, "Text colour", repositoryItemColorEdit1 = new RepositoryItemColorEdit());
+        ribbonPageGroup10 = AddGroup(ribbonPage1, "Fill");
+        barEditItem7 = AddEditor(ribbonPageGroup10, "Fill mode", repositoryItemComboBox1 = EnumNames(typeof(Globals.BackgroundKind)));
+        barEditItem9 = AddEditor(ribbonPageGroup10, "Colour 1", repositoryItemColorEdit2 = new RepositoryItemColorEdit());
+        barEditItem10 = AddEditor(ribbonPageGroup10, "Colour 2", repositoryItemColorEdit3 = new RepositoryItemColorEdit());
+        barEditItem11 = AddEditor(ribbonPageGroup10, "Direction", repositoryItemComboBox3 = EnumNames(typeof(Globals.GRADIENT_DIRECTION)));
+        ribbonPageGroup11 = AddGroup(ribbonPage1, "Shape");
+        barEditItem8 = AddEditor(ribbonPageGroup11, "Shape", repositoryItemComboBox2 = EnumNames(typeof(Globals.ShapeType)));
+        barEditItem3 = AddEditor(ribbonPageGroup11, "Width", repositoryItemSpinEdit2 = Whole(1));
+        barEditItem4 = AddEditor(ribbonPageGroup11, "Height", repositoryItemSpinEdit3 = Whole(1));
+        barEditItem5 = AddEditor(ribbonPageGroup11, "Corner radius", repositoryItemSpinEdit4 = Whole(0));
+        barEditItem16 = AddEditor(ribbonPageGroup11, "Border width", repositoryItemSpinEdit5 = Whole(0));
+        barEditItem15 = AddEditor(ribbonPageGroup11, "Border colour", repositoryItemColorEdit4 = new RepositoryItemColorEdit());
+        ribbonPageGroup12 = AddGroup(ribbonPage1, "Icon and pulsing");
+        barEditItem12 = AddEditor(ribbonPageGroup12, "Icon alignment", repositoryItemComboBox4 = EnumNames(typeof(Globals.ICON_ALIGN)));
+        barEditItem6 = AddEditor(ribbonPageGroup12, "Pulsing", repositoryItemCheckEdit1 = new RepositoryItemCheckEdit());
         ribbonPageGroup4 = AddGroup(ribbonPage2, "Page");
         barButtonItem11 = AddItem(ribbonPageGroup4, "Save page", barButtonItem11_ItemClick);
         barButtonItem12 = AddItem(ribbonPageGroup4, "Delete page", barButtonItem12_ItemClick);
@@ -571,6 +590,47 @@ public sealed partial class ImageEditorForm : RibbonForm {
         return item;
     }
 
+    // An editor of the current settings; a colour is picked with the program's own picker.
+    private BarEditItem AddEditor(RibbonPageGroup group, string caption, RepositoryItem edit) {
+        BarEditItem item = new BarEditItem();
+        item.Caption = caption;
+        item.Edit = edit;
+        item.EditValueChanged += Editor_EditValueChanged;
+        if (edit is RepositoryItemColorEdit) {
+            ((RepositoryItemColorEdit)edit).Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Ellipsis) });
+            ((RepositoryItemColorEdit)edit).ButtonClick += delegate {
+                Color color = document.PickColor((Color)item.EditValue);
+                if (color != Color.Transparent) {
+                    item.EditValue = color;
+                }
+            };
+        }
+        group.ItemLinks.Add(item);
+        return item;
+    }
+
+    // The enum's names, each value once.
+    private static RepositoryItemComboBox EnumNames(Type type) {
+        RepositoryItemComboBox combo = new RepositoryItemComboBox();
+        ArrayList names = new ArrayList();
+        foreach (object value in Enum.GetValues(type)) {
+            if (!names.Contains(value.ToString())) {
+                names.Add(value.ToString());
+            }
+        }
+        combo.TextEditStyle = TextEditStyles.DisableTextEditor;
+        combo.Items.AddRange(names);
+        return combo;
+    }
+
+    private static RepositoryItemSpinEdit Whole(int minValue) {
+        RepositoryItemSpinEdit spin = new RepositoryItemSpinEdit();
+        spin.IsFloatValue = false;
+        spin.MinValue = minValue;
+        spin.MaxValue = 1000;
+        return spin;
+    }
+
     private void Place(Control control, int x, int y, int width, int height, AnchorStyles anchor) {
         control.SetBounds(x, y, width, height);
         control.Anchor = anchor;
@@ -629,6 +689,74 @@ public sealed partial class ImageEditorForm : RibbonForm {
         RefreshView();
     }
 
+    // The editors show the current settings; suppressEvents keeps that from counting as a change.
+    private void ShowSettings() {
+        Appearance settings = document.GetSession().GetSettings();
+        suppressEvents = true;
+        barEditItem1.EditValue = settings.FontName();
+        barEditItem13.EditValue = settings.Font();
+        barEditItem2.EditValue = settings.ForeColor();
+        barEditItem7.EditValue = settings.PrimaryMode().ToString();
+        barEditItem9.EditValue = settings.TextShadowColor();
+        barEditItem10.EditValue = settings.OutlineColor();
+        barEditItem11.EditValue = settings.GradientDirection().ToString();
+        barEditItem8.EditValue = settings.ShapeKind().ToString();
+        barEditItem3.EditValue = settings.DefaultHeight();
+        barEditItem4.EditValue = settings.DefaultWidth();
+        barEditItem5.EditValue = settings.CornerRadius();
+        barEditItem16.EditValue = settings.BorderWidth();
+        barEditItem15.EditValue = settings.BorderColor();
+        barEditItem12.EditValue = settings.IconAlignment().ToString();
+        barEditItem6.EditValue = settings.IsFocused();
+        suppressEvents = false;
+    }
+
+    // A value changed in an editor goes to the current settings through its setter, as one undo step.
+    // DrawButton draws DefaultHeight across and DefaultWidth down, and measures both from the text
+    // while HasFill is on: a size typed turns that off.
+    private void Editor_EditValueChanged(object sender, EventArgs e) {
+        Appearance settings = document.GetSession().GetSettings();
+        object value = ((BarEditItem)sender).EditValue;
+        if (suppressEvents || value == null) {
+            return;
+        }
+        SaveUndo();
+        if (sender == barEditItem1) {
+            settings.FontName((string)value);
+        } else if (sender == barEditItem13) {
+            settings.Font((Font)value);
+        } else if (sender == barEditItem2) {
+            settings.ForeColor((Color)value);
+        } else if (sender == barEditItem7) {
+            settings.PrimaryMode((Globals.BackgroundKind)Enum.Parse(typeof(Globals.BackgroundKind), (string)value));
+        } else if (sender == barEditItem9) {
+            settings.TextShadowColor((Color)value);
+        } else if (sender == barEditItem10) {
+            settings.OutlineColor((Color)value);
+        } else if (sender == barEditItem11) {
+            settings.GradientDirection((Globals.GRADIENT_DIRECTION)Enum.Parse(typeof(Globals.GRADIENT_DIRECTION), (string)value));
+        } else if (sender == barEditItem8) {
+            settings.ShapeKind((Globals.ShapeType)Enum.Parse(typeof(Globals.ShapeType), (string)value));
+        } else if (sender == barEditItem3) {
+            settings.HasFill(false);
+            settings.DefaultHeight(Convert.ToInt32(value));
+        } else if (sender == barEditItem4) {
+            settings.HasFill(false);
+            settings.DefaultWidth(Convert.ToInt32(value));
+        } else if (sender == barEditItem5) {
+            settings.CornerRadius(Convert.ToInt32(value));
+        } else if (sender == barEditItem16) {
+            settings.BorderWidth(Convert.ToInt32(value));
+        } else if (sender == barEditItem15) {
+            settings.BorderColor((Color)value);
+        } else if (sender == barEditItem12) {
+            settings.IconAlignment((Globals.ICON_ALIGN)Enum.Parse(typeof(Globals.ICON_ALIGN), (string)value));
+        } else {
+            settings.IsFocused((bool)value);
+        }
+        RefreshView();
+    }
+
     // The page's buttons listed, then the current one shown.
     private void RefreshView() {
         document.RebuildItemThumbnails();
@@ -644,6 +772,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         timer1.Stop();
         pictureBox2.BackColor = document.GetConfig().GetPreviewBackgroundColor();
         SetPreview(document.RenderItem(document.GetSession().GetSettings(), timer1, pictureBox2.BackColor, !document.CheckLicense()));
+        ShowSettings();
     }
 
     private void SetPreview(Bitmap image) {
@@ -752,15 +881,18 @@ public sealed partial class ImageEditorForm : RibbonForm {
         Appearance settings = document.GetSession().GetSettings();
         SaveUndo();
         if (item == barButtonItem4) {
+            settings.PrimaryMode(Globals.BackgroundKind.Image);
             settings.ImageFile(filename);
             document.LoadPrimaryImage(filename);
         } else if (item == barButtonItem5) {
+            settings.SecondaryMode(Globals.BackgroundKind.Texture);
             settings.FooterText(filename);
             document.LoadSecondaryImage(filename);
         } else if (item == barButtonItem6) {
             settings.DescriptionText(filename);
             document.LoadBackgroundImage(filename);
         } else {
+            settings.IsSelected(true);
             settings.ImagePath(filename);
             document.LoadTertiaryImage(filename);
         }

@@ -171,6 +171,77 @@ public class MainWindowTests
         form.Close();
     }
 
+    /// <summary>The editor that the ribbon shows beside the caption (an edit item's menu entry).</summary>
+    static BaseEdit Editor(ImageEditorForm form, string caption)
+    {
+        foreach (ToolStripMenuItem page in Get<RibbonControl>(form, "ribbonControl1").Items)
+            foreach (ToolStripMenuItem group in page.DropDownItems)
+                foreach (ToolStripControlHost entry in group.DropDownItems.OfType<ToolStripControlHost>())
+                    if (entry.Control.Controls[0].Text == caption) return (BaseEdit)entry.Control.Controls[1];
+        throw new ArgumentException(caption);
+    }
+
+    /// <summary>A copy of what the preview shows now.</summary>
+    static Bitmap Shown(ImageEditorForm form)
+    {
+        return new Bitmap(Get<PictureBox>(form, "pictureBox2").Image);
+    }
+
+    static bool Differ(Bitmap a, Bitmap b)
+    {
+        if (a.Size != b.Size) return true;
+        for (int y = 0; y < a.Height; y++)
+            for (int x = 0; x < a.Width; x++)
+                if (a.GetPixel(x, y) != b.GetPixel(x, y)) return true;
+        return false;
+    }
+
+    [Fact]
+    public void TheEditorsChangeTheCurrentStateAndEachChangeIsShownAndUndone()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        ImageEditorForm form = Open(model);
+        StyledItem button = model.GetSession().GetLayout();
+        Appearance settings = model.GetSession().GetSettings();
+        ImageList thumbnails = Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList;
+        Assert.Equal(settings.FontName(), Editor(form, "Caption").EditValue);
+        Action<string, object> change = (caption, value) =>
+        {
+            Bitmap preview = Shown(form), thumbnail = new Bitmap(thumbnails.Images[0]);
+            Editor(form, caption).EditValue = value;
+            Assert.True(Differ(preview, Shown(form)), caption);
+            Assert.True(Differ(thumbnail, new Bitmap(thumbnails.Images[0])), caption);
+        };
+        change("Caption", "Home");
+        change("Font", new Font(FontFamily.GenericSansSerif, 30f));
+        change("Text colour", Color.Yellow);
+        change("Fill mode", Globals.BackgroundKind.Color.ToString());
+        change("Colour 1", Color.Red);
+        change("Colour 2", Color.Blue);
+        change("Width", 150);
+        change("Corner radius", 9);
+        Assert.Equal(new object[] { "Home", 30f, Color.Yellow, Globals.BackgroundKind.Color, Color.Red, Color.Blue, 150, 9 },
+            new object[] { settings.FontName(), settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.TextShadowColor(), settings.OutlineColor(), settings.DefaultHeight(), settings.CornerRadius() });
+
+        // Undo takes the last change back, and the editor shows the value again.
+        Click(form, "barButtonItem3");
+        Appearance restored = model.GetSession().GetSettings();
+        Assert.NotEqual(9, restored.CornerRadius());
+        Assert.Equal(150, restored.DefaultHeight());
+        Assert.Equal(restored.CornerRadius(), Convert.ToInt32(Editor(form, "Corner radius").EditValue));
+
+        // Hover starts from such a default state and looks different; its editors show it.
+        Click(form, "barButtonItem8");
+        StyledItem current = model.GetSession().GetLayout();
+        Assert.True(Differ(model.RenderItem(current.GetPrimary(), null, Color.White, false), model.RenderItem(current.GetSecondary(), null, Color.White, false)));
+        Assert.Equal(current.GetSecondary().OutlineColor(), Editor(form, "Colour 2").EditValue);
+
+        Editor(form, "Pulsing").EditValue = true;
+        Assert.True(current.GetSecondary().IsFocused());
+        Assert.True(Get<Timer>(form, "timer1").Enabled);
+        form.Close();
+    }
+
     [Fact]
     public void EachImageEntryLoadsTheChosenFileIntoTheCurrentButton()
     {
@@ -178,10 +249,19 @@ public class MainWindowTests
         ImageEditorForm form = Open(model);
         string file = NewImage(NewFile("face.png"), Color.Red);
         Appearance settings = model.GetSession().GetSettings();
-        ClickWithFile(form, "barButtonItem4", file);
-        ClickWithFile(form, "barButtonItem5", file);
-        ClickWithFile(form, "barButtonItem6", file);
-        ClickWithFile(form, "barButtonItem7", file);
+        // Each image shows at once in the list, and but for the overlay (a background) in the preview:
+        // the fill image sets the fill mode, the overlay the texture mode, the button image its switch.
+        ImageList thumbnails = Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList;
+        foreach (string item in new[] { "barButtonItem4", "barButtonItem5", "barButtonItem6", "barButtonItem7" })
+        {
+            Bitmap before = new Bitmap(thumbnails.Images[0]), preview = Shown(form);
+            ClickWithFile(form, item, file);
+            Assert.True(Differ(before, new Bitmap(thumbnails.Images[0])), item);
+            Assert.True(Differ(preview, Shown(form)) || item == "barButtonItem5", item);
+        }
+        Assert.Equal(Globals.BackgroundKind.Image, settings.PrimaryMode());
+        Assert.Equal(Globals.BackgroundKind.Texture, settings.SecondaryMode());
+        Assert.True(settings.IsSelected());
         Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.FooterText(), settings.DescriptionText(), settings.ImagePath() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
         Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);

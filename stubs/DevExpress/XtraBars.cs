@@ -1,12 +1,15 @@
 // Stand-in for the DevExpress controls: ribbon, bars and docking, written from the callers in
 // src/ (not from the vendor's code). The ribbon is a MenuStrip: each RibbonPage is a top-level
 // menu, each RibbonPageGroup a submenu of it, and each item linked to a group a menu entry that
-// raises the item's ItemClick. The other types are only declared, as the fields of
-// ImageEditorForm name them.
+// raises the item's ItemClick, or, for an edit item, holds its editor. The other types are only
+// declared, as the fields of ImageEditorForm name them.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars {
     public class ItemClickEventArgs : EventArgs {
@@ -34,7 +37,7 @@ namespace DevExpress.XtraBars {
         public event ItemClickEventHandler ItemClick;
 
         // The menu entry that shows this item in one group.
-        internal ToolStripItem CreateLink() {
+        internal virtual ToolStripItem CreateLink() {
             ToolStripMenuItem link = new ToolStripMenuItem(caption);
             link.Click += delegate { if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this)); };
             links.Add(link);
@@ -65,7 +68,41 @@ namespace DevExpress.XtraBars {
     public class BarSubItem : BarItem {
     }
 
+    // Its menu entry is the editor that Edit makes, under the caption. A value typed or picked
+    // there becomes EditValue; a change of EditValue, made there or set, raises EditValueChanged.
     public class BarEditItem : BarItem {
+        private readonly List<BaseEdit> editors = new List<BaseEdit>();
+        private object editValue;
+        private bool showing;
+
+        public RepositoryItem Edit { get; set; }
+
+        public object EditValue {
+            get { return editValue; }
+            set {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                showing = true;
+                foreach (BaseEdit editor in editors) editor.EditValue = value;
+                showing = false;
+                if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+
+        internal override ToolStripItem CreateLink() {
+            BaseEdit editor = Edit.CreateEditor();
+            editor.EditValue = editValue;
+            editor.EditValueChanged += delegate { if (!showing) EditValue = editor.EditValue; };
+            editor.SetBounds(130, 2, 160, 22);
+            editors.Add(editor);
+            Panel panel = new Panel();
+            panel.Size = new Size(294, 26);
+            panel.Controls.Add(new Label { Text = Caption, Bounds = new Rectangle(0, 4, 126, 20) });
+            panel.Controls.Add(editor);
+            return new ToolStripControlHost(panel);
+        }
     }
 
     public class BarStaticItem : BarItem {

@@ -20,6 +20,11 @@ namespace DevExpress.XtraEditors.Repository {
         internal void Changed() {
             if (Owner != null) Owner.ApplyProperties();
         }
+
+        // The editor that shows a value with these settings, as a bar's edit item does.
+        public virtual BaseEdit CreateEditor() {
+            return null;
+        }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem {
@@ -34,6 +39,10 @@ namespace DevExpress.XtraEditors.Repository {
         public bool ReadOnly {
             get { return readOnly; }
             set { readOnly = value; Changed(); }
+        }
+
+        public override BaseEdit CreateEditor() {
+            return new TextEdit(this);
         }
     }
 
@@ -62,9 +71,19 @@ namespace DevExpress.XtraEditors.Repository {
             get { return textEditStyle; }
             set { textEditStyle = value; Changed(); }
         }
+
+        // Raised with the editor as sender when one of its buttons is clicked.
+        public event ButtonPressedEventHandler ButtonClick;
+
+        internal void OnButtonClick(BaseEdit editor, ButtonPressedEventArgs e) {
+            if (ButtonClick != null) ButtonClick(editor, e);
+        }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemButtonEdit {
+        public override BaseEdit CreateEditor() {
+            return new ColorEdit(this);
+        }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit {
@@ -72,6 +91,10 @@ namespace DevExpress.XtraEditors.Repository {
 
         public ComboBoxItemCollection Items {
             get { return items; }
+        }
+
+        public override BaseEdit CreateEditor() {
+            return new ComboBoxEdit(this);
         }
     }
 
@@ -111,6 +134,10 @@ namespace DevExpress.XtraEditors.Repository {
             get { return increment; }
             set { increment = value; Changed(); }
         }
+
+        public override BaseEdit CreateEditor() {
+            return new SpinEdit(this);
+        }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem {
@@ -125,6 +152,10 @@ namespace DevExpress.XtraEditors.Repository {
         public HorzAlignment GlyphAlignment {
             get { return glyphAlignment; }
             set { glyphAlignment = value; Changed(); }
+        }
+
+        public override BaseEdit CreateEditor() {
+            return new CheckEdit(this);
         }
     }
 
@@ -155,7 +186,16 @@ namespace DevExpress.XtraEditors.Repository {
     public class RepositoryItemPopupContainerEdit : RepositoryItem {
     }
 
-    public class RepositoryItemFontEdit : RepositoryItem {
+    // A font is picked with the Combo button.
+    public class RepositoryItemFontEdit : RepositoryItemButtonEdit {
+        public RepositoryItemFontEdit() {
+            Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+            TextEditStyle = TextEditStyles.DisableTextEditor;
+        }
+
+        public override BaseEdit CreateEditor() {
+            return new FontEdit(this);
+        }
     }
 
     public class RepositoryItemTrackBar : RepositoryItem {

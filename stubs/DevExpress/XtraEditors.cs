@@ -64,6 +64,18 @@ namespace DevExpress.XtraEditors {
         // Called when a setting of the editor's Properties changed.
         internal virtual void ApplyProperties() {
         }
+
+        // The value shown; a change, typed, picked or set, raises EditValueChanged.
+        public virtual object EditValue {
+            get { return null; }
+            set { }
+        }
+
+        public event EventHandler EditValueChanged;
+
+        protected void OnEditValueChanged() {
+            if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+        }
     }
 
     public class TextEdit : BaseEdit {
@@ -82,6 +94,7 @@ namespace DevExpress.XtraEditors {
             textBox.TextChanged += OnTextBoxChanged;
             Controls.Add(textBox);
             Size = new Size(100, 20);
+            ApplyProperties();
         }
 
         public RepositoryItemTextEdit Properties {
@@ -93,8 +106,12 @@ namespace DevExpress.XtraEditors {
             set { textBox.Text = value; }
         }
 
+        public override object EditValue {
+            get { return Text; }
+            set { Text = Convert.ToString(value); }
+        }
+
         public event ChangingEventHandler EditValueChanging;
-        public event EventHandler EditValueChanged;
 
         internal override void ApplyProperties() {
             textBox.CharacterCasing = properties.CharacterCasing;
@@ -116,7 +133,7 @@ namespace DevExpress.XtraEditors {
                 return;
             }
             committed = textBox.Text;
-            if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+            OnEditValueChanged();
         }
     }
 
@@ -198,6 +215,7 @@ namespace DevExpress.XtraEditors {
 
         protected virtual void OnButtonClick(ButtonPressedEventArgs e) {
             if (ButtonClick != null) ButtonClick(this, e);
+            Properties.OnButtonClick(this, e);
         }
 
         protected override void OnLayout(LayoutEventArgs e) {
@@ -216,7 +234,10 @@ namespace DevExpress.XtraEditors {
     public class ColorEdit : ButtonEdit {
         private Color color = Color.Empty;
 
-        public ColorEdit() : base(new RepositoryItemColorEdit()) {
+        public ColorEdit() : this(new RepositoryItemColorEdit()) {
+        }
+
+        internal ColorEdit(RepositoryItemColorEdit properties) : base(properties) {
             textBox.ReadOnly = true;
         }
 
@@ -224,7 +245,7 @@ namespace DevExpress.XtraEditors {
             get { return (RepositoryItemColorEdit)base.Properties; }
         }
 
-        public object EditValue {
+        public override object EditValue {
             get { return color; }
             set {
                 color = value is Color ? (Color)value : Color.Empty;
@@ -250,15 +271,46 @@ namespace DevExpress.XtraEditors {
         }
     }
 
+    // Shows its Font (EditValue) by name and size; the Combo button picks one with the font dialog.
+    public class FontEdit : ButtonEdit {
+        private Font font;
+
+        internal FontEdit(RepositoryItemFontEdit properties) : base(properties) {
+        }
+
+        public override object EditValue {
+            get { return font; }
+            set {
+                font = value as Font;
+                textBox.Text = font == null ? string.Empty : font.Name + ", " + font.SizeInPoints + " pt, " + font.Style;
+            }
+        }
+
+        protected override void OnButtonClick(ButtonPressedEventArgs e) {
+            if (e.Button.Kind == ButtonPredefines.Combo) {
+                using (FontDialog dialog = new FontDialog()) {
+                    dialog.Font = font;
+                    if (dialog.ShowDialog(this) == DialogResult.OK) EditValue = dialog.Font;
+                }
+            }
+            base.OnButtonClick(e);
+        }
+    }
+
     // A NumericUpDown that keeps Properties.MinValue/MaxValue/Increment; a value set outside the
     // limits is brought inside them.
     public class SpinEdit : BaseEdit {
         private readonly NumericUpDown numeric = new NumericUpDown();
-        private readonly RepositoryItemSpinEdit properties = new RepositoryItemSpinEdit();
+        private readonly RepositoryItemSpinEdit properties;
 
-        public SpinEdit() {
+        public SpinEdit() : this(new RepositoryItemSpinEdit()) {
+        }
+
+        internal SpinEdit(RepositoryItemSpinEdit properties) {
+            this.properties = properties;
             properties.Owner = this;
             numeric.Dock = DockStyle.Fill;
+            numeric.ValueChanged += delegate { OnEditValueChanged(); };
             Controls.Add(numeric);
             Size = new Size(100, 20);
             ApplyProperties();
@@ -273,7 +325,7 @@ namespace DevExpress.XtraEditors {
             set { numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, value)); }
         }
 
-        public object EditValue {
+        public override object EditValue {
             get { return Value; }
             set { Value = Convert.ToDecimal(value); }
         }
@@ -289,13 +341,22 @@ namespace DevExpress.XtraEditors {
 
     public class ComboBoxEdit : BaseEdit {
         private readonly ComboBox comboBox = new ComboBox();
-        private readonly RepositoryItemComboBox properties = new RepositoryItemComboBox();
+        private readonly RepositoryItemComboBox properties;
 
-        public ComboBoxEdit() {
+        public ComboBoxEdit() : this(new RepositoryItemComboBox()) {
+        }
+
+        internal ComboBoxEdit(RepositoryItemComboBox properties) {
+            this.properties = properties;
             properties.Owner = this;
+            foreach (object item in properties.Items) comboBox.Items.Add(item);
             properties.Items.List = comboBox.Items;
             comboBox.Dock = DockStyle.Fill;
-            comboBox.SelectedIndexChanged += delegate { if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty); };
+            comboBox.SelectedIndexChanged += delegate {
+                if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty);
+                OnEditValueChanged();
+            };
+            ApplyProperties();
             Controls.Add(comboBox);
             Size = new Size(100, 20);
         }
@@ -315,6 +376,11 @@ namespace DevExpress.XtraEditors {
             set { comboBox.SelectedIndex = value == null ? -1 : comboBox.Items.IndexOf(value); }
         }
 
+        public override object EditValue {
+            get { return SelectedItem; }
+            set { SelectedItem = value; }
+        }
+
         public event EventHandler SelectedIndexChanged;
 
         internal override void ApplyProperties() {
@@ -324,14 +390,22 @@ namespace DevExpress.XtraEditors {
 
     public class CheckEdit : BaseEdit {
         private readonly CheckBox checkBox = new CheckBox();
-        private readonly RepositoryItemCheckEdit properties = new RepositoryItemCheckEdit();
+        private readonly RepositoryItemCheckEdit properties;
 
-        public CheckEdit() {
+        public CheckEdit() : this(new RepositoryItemCheckEdit()) {
+        }
+
+        internal CheckEdit(RepositoryItemCheckEdit properties) {
+            this.properties = properties;
             properties.Owner = this;
             checkBox.Dock = DockStyle.Fill;
-            checkBox.CheckedChanged += delegate { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
+            checkBox.CheckedChanged += delegate {
+                if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty);
+                OnEditValueChanged();
+            };
             Controls.Add(checkBox);
             Size = new Size(75, 19);
+            ApplyProperties();
         }
 
         public RepositoryItemCheckEdit Properties {
@@ -341,6 +415,11 @@ namespace DevExpress.XtraEditors {
         public bool Checked {
             get { return checkBox.Checked; }
             set { checkBox.Checked = value; }
+        }
+
+        public override object EditValue {
+            get { return Checked; }
+            set { Checked = Convert.ToBoolean(value); }
         }
 
         public event EventHandler CheckedChanged;
@@ -423,7 +502,7 @@ namespace DevExpress.XtraEditors {
             set { progressBar.Value = Math.Max(progressBar.Minimum, Math.Min(progressBar.Maximum, value)); }
         }
 
-        public object EditValue {
+        public override object EditValue {
             get { return Position; }
             set { Position = Convert.ToInt32(value); }
         }
