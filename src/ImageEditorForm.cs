@@ -596,9 +596,10 @@ public sealed partial class ImageEditorForm : RibbonForm {
         item.Caption = caption;
         item.Edit = edit;
         item.EditValueChanged += Editor_EditValueChanged;
-        if (edit is RepositoryItemColorEdit) {
-            ((RepositoryItemColorEdit)edit).Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Ellipsis) });
-            ((RepositoryItemColorEdit)edit).ButtonClick += delegate {
+        RepositoryItemColorEdit colorEdit = edit as RepositoryItemColorEdit;
+        if (colorEdit != null) {
+            colorEdit.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Ellipsis) });
+            colorEdit.ButtonClick += delegate {
                 Color color = document.PickColor((Color)item.EditValue);
                 if (color != Color.Transparent) {
                     item.EditValue = color;

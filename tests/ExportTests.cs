@@ -20,7 +20,7 @@ public class ExportTests
     }
 
     /// <summary>Exports the items as ExportForm2's worker does, into a new folder.</summary>
-    static ArrayList Export(DocumentModel model, ArrayList items, string folder, Globals.ImageKind kind, Globals.OutputFormat format)
+    internal static ArrayList Export(DocumentModel model, ArrayList items, string folder, Globals.ImageKind kind, Globals.OutputFormat format)
     {
         ArrayList exported = new ArrayList();
         Assert.True(model.ExportItemImages(items, folder, format, kind, ref exported, null, null, false, false, true));

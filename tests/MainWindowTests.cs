@@ -41,8 +41,8 @@ public class MainWindowTests
         throw new ArgumentException(caption);
     }
 
-    /// <summary>Clicks the entry; answers the modal form it opens (closed from a timer with answer), or null.</summary>
-    static Form ClickModal(ImageEditorForm form, string item, Action<Form> answer, int delay = 50)
+    /// <summary>Runs the action; the open forms that match are handed to answer from a timer. Answers the last one, or null.</summary>
+    static Form WhenOpen(Func<Form, bool> match, Action<Form> answer, Action action, int delay = 50)
     {
         Form opened = null;
         using (Timer timer = new Timer { Interval = delay })
@@ -50,12 +50,18 @@ public class MainWindowTests
             timer.Tick += delegate
             {
                 foreach (Form open in new ArrayList(Application.OpenForms))
-                    if (open != form && open.Modal) { timer.Stop(); opened = open; answer(open); }
+                    if (match(open)) { timer.Stop(); opened = open; answer(open); }
             };
             timer.Start();
-            Click(form, item);
+            action();
         }
         return opened;
+    }
+
+    /// <summary>Clicks the entry; answers the modal form it opens (closed from a timer with answer), or null.</summary>
+    static Form ClickModal(ImageEditorForm form, string item, Action<Form> answer, int delay = 50)
+    {
+        return WhenOpen(open => open != form && open.Modal, answer, () => Click(form, item), delay);
     }
 
     /// <summary>Clicks an entry that asks for a file with openFileDialog1, and opens filename (once the dialog has read its folder).</summary>
@@ -155,8 +161,7 @@ public class MainWindowTests
         string over = model.GetConfig().GetFilenameSuffixOver();
         Assert.Equal(new[] { taken + over, "Zeta" + over, "Alpha" + over }, Items(model).Cast<StyledItem>().Select(i => i.GetSecondary().Name()));
         string folder = TestSupport.NewFolder();
-        ArrayList exported = new ArrayList();
-        Assert.True(model.ExportItemImages(Items(model), folder, Globals.OutputFormat.Static, Globals.ImageKind.Png, ref exported, null, null, false, false, true));
+        ExportTests.Export(model, Items(model), folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
         Assert.Equal(new[] { "Alpha", "Alpha" + over, taken, taken + over, "Zeta", "Zeta" + over }.OrderBy(n => n, StringComparer.Ordinal),
             Directory.GetFiles(folder.TrimEnd('\\')).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal));
         Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetPrimary().CornerRadius()));
@@ -357,21 +362,11 @@ public class MainWindowTests
         ClickModal(form, "barButtonItem11", dialog =>
         {
             Get<TextEdit>(dialog, "txtLayoutName").Text = "Home";
-            using (Timer timer = new Timer { Interval = 50 })
+            WhenOpen(open => open.GetType().Name == "MessageBoxForm", box =>
             {
-                timer.Tick += delegate
-                {
-                    foreach (Form open in new ArrayList(Application.OpenForms))
-                        if (open.GetType().Name == "MessageBoxForm")
-                        {
-                            timer.Stop();
-                            question = Get<string>(open, "msgbox_text");
-                            open.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
-                        }
-                };
-                timer.Start();
-                Get<SimpleButton>(dialog, "btnOK").PerformClick();
-            }
+                question = Get<string>(box, "msgbox_text");
+                box.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
+            }, Get<SimpleButton>(dialog, "btnOK").PerformClick);
             Assert.True(dialog.Visible);
             Get<SimpleButton>(dialog, "btnCancel").PerformClick();
         });
