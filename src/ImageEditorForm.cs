@@ -499,6 +499,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barEditItem3 = AddEditor(ribbonPageGroup11, "Width", repositoryItemSpinEdit2 = Whole(1));
         barEditItem4 = AddEditor(ribbonPageGroup11, "Height", repositoryItemSpinEdit3 = Whole(1));
         barEditItem5 = AddEditor(ribbonPageGroup11, "Corner radius", repositoryItemSpinEdit4 = Whole(0));
+        barEditItem17 = AddEditor(ribbonPageGroup11, "Border", repositoryItemCheckEdit2 = new RepositoryItemCheckEdit());
         barEditItem16 = AddEditor(ribbonPageGroup11, "Border width", repositoryItemSpinEdit5 = Whole(0));
         barEditItem15 = AddEditor(ribbonPageGroup11, "Border colour", repositoryItemColorEdit4 = new RepositoryItemColorEdit());
         ribbonPageGroup12 = AddGroup(ribbonPage1, "Icon and pulsing");
@@ -704,9 +705,10 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barEditItem8.EditValue = settings.ShapeKind().ToString();
         barEditItem3.EditValue = settings.DefaultHeight();
         barEditItem4.EditValue = settings.DefaultWidth();
-        barEditItem5.EditValue = settings.CornerRadius();
-        barEditItem16.EditValue = settings.BorderWidth();
-        barEditItem15.EditValue = settings.BorderColor();
+        barEditItem5.EditValue = settings.CornerSize();
+        barEditItem17.EditValue = settings.UseGradient();
+        barEditItem16.EditValue = settings.FocusWidth();
+        barEditItem15.EditValue = settings.FocusColor();
         barEditItem12.EditValue = settings.IconAlignment().ToString();
         barEditItem6.EditValue = settings.IsFocused();
         suppressEvents = false;
@@ -745,11 +747,13 @@ public sealed partial class ImageEditorForm : RibbonForm {
             settings.HasFill(false);
             settings.DefaultWidth(Convert.ToInt32(value));
         } else if (sender == barEditItem5) {
-            settings.CornerRadius(Convert.ToInt32(value));
+            settings.CornerSize(Convert.ToInt32(value));
+        } else if (sender == barEditItem17) {
+            settings.UseGradient((bool)value);
         } else if (sender == barEditItem16) {
-            settings.BorderWidth(Convert.ToInt32(value));
+            settings.FocusWidth(Convert.ToInt32(value));
         } else if (sender == barEditItem15) {
-            settings.BorderColor((Color)value);
+            settings.FocusColor((Color)value);
         } else if (sender == barEditItem12) {
             settings.IconAlignment((Globals.ICON_ALIGN)Enum.Parse(typeof(Globals.ICON_ALIGN), (string)value));
         } else {

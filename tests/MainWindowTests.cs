@@ -209,31 +209,49 @@ public class MainWindowTests
         StyledItem button = model.GetSession().GetLayout();
         Appearance settings = model.GetSession().GetSettings();
         ImageList thumbnails = Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList;
-        Assert.Equal(settings.FontName(), Editor(form, "Caption").EditValue);
-        Action<string, object> change = (caption, value) =>
+        // A typed caption counts once, on Return, so Undo brings the whole old one back.
+        string caption = settings.FontName();
+        BaseEdit box = Editor(form, "Caption");
+        Assert.Equal(caption, box.EditValue);
+        Bitmap before = Shown(form);
+        foreach (string typed in new[] { "H", "Ho", "Hom", "Home" }) box.EditValue = typed;
+        Assert.Equal(caption, settings.FontName());
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.Controls[0], new object[] { new KeyEventArgs(Keys.Return) });
+        Assert.Equal("Home", settings.FontName());
+        Assert.True(Differ(before, Shown(form)));
+        Click(form, "barButtonItem3");
+        settings = model.GetSession().GetSettings();
+        Assert.Equal(caption, settings.FontName());
+        Assert.Equal(caption, box.EditValue);
+
+        Action<string, object> change = (name, value) =>
         {
             Bitmap preview = Shown(form), thumbnail = new Bitmap(thumbnails.Images[0]);
-            Editor(form, caption).EditValue = value;
-            Assert.True(Differ(preview, Shown(form)), caption);
-            Assert.True(Differ(thumbnail, new Bitmap(thumbnails.Images[0])), caption);
+            Editor(form, name).EditValue = value;
+            Assert.True(Differ(preview, Shown(form)), name);
+            Assert.True(Differ(thumbnail, new Bitmap(thumbnails.Images[0])), name);
         };
-        change("Caption", "Home");
         change("Font", new Font(FontFamily.GenericSansSerif, 30f));
         change("Text colour", Color.Yellow);
-        change("Fill mode", Globals.BackgroundKind.Color.ToString());
-        change("Colour 1", Color.Red);
+        change("Fill mode", Globals.BackgroundKind.Gradient.ToString());
+        change("Colour 1", Color.Green);
         change("Colour 2", Color.Blue);
         change("Width", 150);
-        change("Corner radius", 9);
-        Assert.Equal(new object[] { "Home", 30f, Color.Yellow, Globals.BackgroundKind.Color, Color.Red, Color.Blue, 150, 9 },
-            new object[] { settings.FontName(), settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.TextShadowColor(), settings.OutlineColor(), settings.DefaultHeight(), settings.CornerRadius() });
+        change("Corner radius", 50);
+        change("Border", true);
+        change("Border width", 4);
+        change("Border colour", Color.Red);
+        Assert.Equal(new object[] { 30f, Color.Yellow, Globals.BackgroundKind.Gradient, Color.Green, Color.Blue, 150, 50, true, 4, Color.Red },
+            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.TextShadowColor(), settings.OutlineColor(), settings.DefaultHeight(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
+        Bitmap shown = Shown(form);
+        Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, shown.Width * shown.Height).Select(i => shown.GetPixel(i % shown.Width, i / shown.Width).ToArgb()));
 
         // Undo takes the last change back, and the editor shows the value again.
         Click(form, "barButtonItem3");
         Appearance restored = model.GetSession().GetSettings();
-        Assert.NotEqual(9, restored.CornerRadius());
-        Assert.Equal(150, restored.DefaultHeight());
-        Assert.Equal(restored.CornerRadius(), Convert.ToInt32(Editor(form, "Corner radius").EditValue));
+        Assert.NotEqual(Color.Red, restored.FocusColor());
+        Assert.Equal(4, restored.FocusWidth());
+        Assert.Equal(restored.FocusColor(), Editor(form, "Border colour").EditValue);
 
         // Hover starts from such a default state and looks different; its editors show it.
         Click(form, "barButtonItem8");

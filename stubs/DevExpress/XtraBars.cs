@@ -68,8 +68,9 @@ namespace DevExpress.XtraBars {
     public class BarSubItem : BarItem {
     }
 
-    // Its menu entry is the editor that Edit makes, under the caption. A value typed or picked
-    // there becomes EditValue; a change of EditValue, made there or set, raises EditValueChanged.
+    // Its menu entry is the editor that Edit makes, under the caption. A value typed (once posted)
+    // or picked there becomes EditValue; a change of EditValue, made there or set, raises
+    // EditValueChanged.
     public class BarEditItem : BarItem {
         private readonly List<BaseEdit> editors = new List<BaseEdit>();
         private object editValue;
@@ -94,14 +95,26 @@ namespace DevExpress.XtraBars {
         internal override ToolStripItem CreateLink() {
             BaseEdit editor = Edit.CreateEditor();
             editor.EditValue = editValue;
-            editor.EditValueChanged += delegate { if (!showing) EditValue = editor.EditValue; };
+            EventHandler post = delegate { if (!showing) EditValue = editor.EditValue; };
+            Panel panel = new Panel();
+            ToolStripControlHost host = new ToolStripControlHost(panel);
+            if (editor.GetType() == typeof(TextEdit)) {
+                // Typed text is posted when editing ends: on Return, when the box loses focus or the menu closes.
+                Control box = editor.Controls[0];
+                box.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Return) post(sender, e); };
+                box.LostFocus += post;
+                host.OwnerChanged += delegate {
+                    if (host.Owner is ToolStripDropDown) ((ToolStripDropDown)host.Owner).Closed += delegate { post(host, EventArgs.Empty); };
+                };
+            } else {
+                editor.EditValueChanged += post;
+            }
             editor.SetBounds(130, 2, 160, 22);
             editors.Add(editor);
-            Panel panel = new Panel();
             panel.Size = new Size(294, 26);
             panel.Controls.Add(new Label { Text = Caption, Bounds = new Rectangle(0, 4, 126, 20) });
             panel.Controls.Add(editor);
-            return new ToolStripControlHost(panel);
+            return host;
         }
     }
 
