@@ -407,9 +407,9 @@ public sealed class Appearance
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// HoverImage, IconHoverImage, ImageOverlay, ShadowImage, DisabledImage,
-    /// SecondaryIconAlignment, IconOffsetX and IconOffsetY are never written, so after Deserialize
-    /// they hold their ResetToDefaults values.
+    /// HoverImage, IconHoverImage, ImageOverlay, PaddingRight (the overlay's opacity), ShadowImage,
+    /// DisabledImage, SecondaryIconAlignment, IconOffsetX and IconOffsetY are never written, so
+    /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
     public string Serialize(string codestring, bool visible)
     {
@@ -579,8 +579,9 @@ public sealed class Appearance
         // is parsed.
         WriteTo(thingy);
 
-        // Read data
-        thingy.TryLoad();
+        // Read data. Text that cannot be parsed leaves every property at its fallback value, and
+        // the result is false.
+        returnval = thingy.TryLoad();
 
         // Read settings
         Name(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
@@ -592,7 +593,12 @@ public sealed class Appearance
         IsEnabled((bool)thingy.ReadValue(ResourceStrings.pk(-1027720491), false));
         IsVisible((bool)thingy.ReadValue(ResourceStrings.pk(-1027720478), true));
         FontName(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
-        Font((Font)thingy.ReadValue(ResourceStrings.pk(-1027685955), new Font(ResourceStrings.pk(-1027674275), 18, style)));
+        // The reset font and the fallback are released when the stored font replaces them.
+        Font resetFont = Font();
+        Font fallbackFont = new Font(ResourceStrings.pk(-1027674275), 18, style);
+        Font((Font)thingy.ReadValue(ResourceStrings.pk(-1027685955), fallbackFont));
+        if (Font() != fallbackFont) fallbackFont.Dispose();
+        if (Font() != resetFont) resetFont.Dispose();
         ForeColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720945), Color.White));
         // Enum fallbacks are boxed ints. Unboxing a boxed int to an enum whose underlying type is
         // int is allowed, so these casts hold only while ReadValue returns int for enum keys.
@@ -698,7 +704,6 @@ public sealed class Appearance
         Height((int)thingy.ReadValue(ResourceStrings.pk(-1027722940), 100));
         OverlayAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722906), 0));
         // End Settings
-        returnval = true;
         return returnval;
     }
 

@@ -119,7 +119,7 @@ public sealed class EntryNode
 		// loaded node has no children.
 		this.Reset();
 		this.WriteFields(store);
-		store.TryLoad();
+		isLoaded = store.TryLoad();
 		this.SetName((string)store.ReadValue("name", (object)string.Empty));
 		this.SetDescription((string)store.ReadValue("descriptions", (object)string.Empty));
 		this.SetSource((string)store.ReadValue("version", (object)string.Empty));
@@ -127,8 +127,7 @@ public sealed class EntryNode
 		this.SetComment((string)store.ReadValue("emailaddress", (object)string.Empty));
 		this.SetIsDefault((bool)store.ReadValue("isdefaultlayout", (object)false));
 		store = null;
-		isLoaded = true;
-		// Reaching this point means no exception was thrown, so the result is always true.
+		// False when the content could not be parsed; the fields then hold their defaults.
 		return isLoaded;
 	} //Load
 

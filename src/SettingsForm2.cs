@@ -1459,6 +1459,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textAspFile.Text = this.appform.GetSession().GetLayers().GetTertiaryFontName();
         this.checkPhp.Checked = this.appform.GetSession().GetLayers().GetShowBorders();
         this.checkAsp.Checked = this.appform.GetSession().GetLayers().GetShowShadows();
+        this.textPhpFile.Enabled = this.checkPhp.Checked;
+        this.textAspFile.Enabled = this.checkAsp.Checked;
         this.spinBorder.EditValue = this.appform.GetSession().GetLayers().GetPrimaryMargin();
         this.colorTitleBackground.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBackColor();
         this.spinRadius.EditValue = this.appform.GetSession().GetLayers().GetSecondaryMargin();
@@ -1487,15 +1489,16 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
     //-------------------------------------------------------------------
     /// <summary>
-    /// Stores the form values in the page when the form is closing.
+    /// Stores the form values in the page when the form is closing, unless it was cancelled.
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
     private void OnFormClosing( object sender, FormClosingEventArgs e )
     {
-        // This runs on every close, including Cancel, so the page always receives the form's
-        // current values. Tree edits are already applied directly as they happen.
-        this.transferForm();
+        // Cancel, Escape and the window's close box leave the page as it was. Tree edits are
+        // already applied directly as they happen.
+        if (this.DialogResult != DialogResult.Cancel)
+            this.transferForm();
     }
 
     //-------------------------------------------------------------------
@@ -1555,8 +1558,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             return;
         }
 
-        // e.Label is null when the edit is cancelled or the text is left unchanged. The next step
-        // makes sure the stored name is never null.
+        // e.Label is null when the edit is cancelled or the text is left unchanged, and the entry
+        // keeps its name then.
+        if (e.Label == null)
+        {
+            return;
+        }
         language.SetName(e.Label);
 
         if (language.GetName() == null)
@@ -1697,9 +1704,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
         path.Reverse();
 
-        // The top-level node's index is used directly as an index into the page items. Tree roots
-        // and page items must therefore stay in the same order and count.
-        project = (StyledItem)this.appform.GetSession().GetLayers().GetItems()[baseNode.Index];
+        // The top-level node holds its page item, as RefreshTreeView put it there, since items
+        // without a primary entry have no node and the indexes need not match.
+        project = (StyledItem)baseNode.Tag;
 
         // A path of length 1 is a top-level item. There is no entry and no holding list, so
         // language and container come back null and languages holds the item's children.
@@ -1981,6 +1988,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 newItem.Text = project.GetPrimary().FontName();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
+                newItem.Tag = project;
                 this.treeViewLanguages.Nodes.Add(newItem);
 
                 children = project.GetChildren();
@@ -2109,7 +2117,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             }
 
             // Removing the item from the page list and the root node from the tree together keeps
-            // the index mapping used by FindNode consistent.
+            // the tree and the page in step.
             this.appform.GetSession().GetLayers().GetItems().Remove(project);
             project.ResetParts();
             project = null;
@@ -2306,8 +2314,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void checkPHP_CheckedChanged( object sender, EventArgs e )
     {
-        // The event fires only when Checked actually changes, so loading an unchanged value leaves
-        // the box's enabled state as it was.
+        // The event fires only when Checked actually changes, so the load sets the box's state
+        // itself.
         this.textPhpFile.Enabled = this.checkPhp.Checked;
     }
     //-------------------------------------------------------------------
@@ -2329,7 +2337,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void btnCancel_Click( object sender, EventArgs e ) 
     {
-        // Closing here still raises FormClosing, so transferForm runs for Cancel too.
+        // Closing here still raises FormClosing, which leaves the page unchanged for Cancel.
         this.DialogResult = DialogResult.Cancel;
         this.Close();
     }

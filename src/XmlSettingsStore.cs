@@ -37,10 +37,11 @@ public sealed class XmlSettingsStore
     public string GetBodyXml()
     {
         // Returns empty unless the document has at least two top-level nodes. The body is the
-        // second node's inner XML, with &amp;, &lt; and &gt; turned back into characters.
+        // second node's inner XML, with &lt;, &gt; and then &amp; turned back into characters, so
+        // each is decoded once.
         if (this._XmlDoc != null && this._XmlDoc.ChildNodes != null && this._XmlDoc.ChildNodes.Count >= 2)
         {
-            return _XmlDoc.ChildNodes[1].InnerXml.Replace("&amp;", "&").Replace("&lt;", "<").Replace("&gt;", ">");
+            return _XmlDoc.ChildNodes[1].InnerXml.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&amp;", "&");
         }
         return string.Empty;
 
@@ -135,9 +136,8 @@ public sealed class XmlSettingsStore
                     {
                         try
                         {
-                            // ParseColor swallows its own parse errors. This catch only sees the
-                            // ArgumentException that Color.FromArgb throws for a component outside
-                            // 0–255.
+                            // Malformed text and a component outside 0–255 both throw, and def
+                            // is used.
                             result = ParseColor(elementData.InnerText);
                         }
                         catch (Exception ex)
@@ -157,8 +157,7 @@ public sealed class XmlSettingsStore
                     {
                         try
                         {
-                            // Malformed text does not reach the catch: ParseFont returns bold
-                            // 36-point Arial, so def is not used for it.
+                            // Malformed text throws in ParseFont, and def is used.
                             result = ParseFont(elementData.InnerText);
                         }
                         catch (Exception ex)
@@ -179,7 +178,8 @@ public sealed class XmlSettingsStore
                     elementData = root.SelectSingleNode("cat/" + Element.ToLower());
                     if (elementData != null)
                     {
-                        foreach (XmlNode item in elementData.ChildNodes)
+                        // WriteValue wraps the items in one els element.
+                        foreach (XmlNode item in elementData.SelectNodes("els/*"))
                         {
                             ((ArrayList)result).Add(item.InnerText);
                         }
@@ -204,7 +204,7 @@ public sealed class XmlSettingsStore
                             // rest false. def is not used as a fallback here.
                             for (int i = 0; i < cnt; i++)
                             {
-                                ((bool[])result)[i] = bool.Parse(elementData.ChildNodes[i].InnerText.Trim());
+                                ((bool[])result)[i] = bool.Parse(elementData.SelectNodes("els/*")[i].InnerText.Trim());
                             }
                         }
                         catch (Exception ex)
@@ -286,9 +286,8 @@ public sealed class XmlSettingsStore
                     elementData = root.SelectSingleNode("cat/" + Element.ToLower());
                     if (elementData != null)
                     {
-                        // Item text is put into InnerXml unescaped. An item containing < or & must
-                        // already be valid markup, or the setter throws XmlException to the
-                        // caller.
+                        // Item text is escaped before it goes into InnerXml, so ReadValue's
+                        // InnerText gives it back as written.
                         string str = string.Empty;
                         // An empty list writes an empty string, which removes all children of the
                         // element.
@@ -298,7 +297,7 @@ public sealed class XmlSettingsStore
                         // InvalidCastException.
                         foreach (string item in ((ArrayList)value))
                         {
-                            str += "<" + atrib.ToLower() + ">" + item + "</" + atrib.ToLower() + ">";
+                            str += "<" + atrib.ToLower() + ">" + System.Security.SecurityElement.Escape(item) + "</" + atrib.ToLower() + ">";
                         }
                         if (((ArrayList)value).Count > 0)
                             str += "</els>";
@@ -335,8 +334,7 @@ public sealed class XmlSettingsStore
     /// </summary>
     public void LoadFromPendingXml()
     {
-        // Parse errors are swallowed, so malformed pending text gives no signal here or in
-        // TryLoad.
+        // Parse errors are swallowed here; TryLoad parses the same text and reports them.
         try
         {
             _XmlDoc.LoadXml(this._newText);
@@ -391,8 +389,8 @@ public sealed class XmlSettingsStore
             {
                 if (!File.Exists(this._fileName))
                 {
-                    // TryLoad still returns true if this text fails to parse.
-                    LoadFromPendingXml();
+                    // A parse error of this text makes TryLoad return false.
+                    this._XmlDoc.LoadXml(this._newText);
 
                 }
                 else
@@ -478,10 +476,9 @@ public sealed class XmlSettingsStore
         }
         catch (Exception ex)
         {
-            // Any failure, including fewer than three fields, gives bold 36-point Arial instead of
-            // null.
-            fn = FontStyle.Bold;
-            font = new Font("Arial", 36, fn);
+            // Any failure, including fewer than three fields, throws, so ReadValue uses its
+            // default.
+            throw;
         }
         return font;
     }
@@ -491,8 +488,8 @@ public sealed class XmlSettingsStore
     public static Color ParseColor(string value)
     {
         string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-        // A missing or unparsable field leaves itself and every later component at 0. For example,
-        // "255,10" gives A=255, R=10, G=0, B=0.
+        // A missing or unparsable field throws, so callers fall back to their own default. For
+        // example, "255,10" is not a colour.
         int a = 0, r = 0, g = 0, b = 0;
         try
         {
@@ -503,6 +500,7 @@ public sealed class XmlSettingsStore
         }
         catch (Exception ex)
         {
+            throw;
         }
         // FromArgb throws ArgumentException for a component outside 0–255, and that is not caught
         // here.

@@ -81,6 +81,40 @@ public class EditingTests
     }
 
     [Fact]
+    public void SettingsForm2CancelKeepsThePageAndItsTreeEditsTheItemsItShows()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        StyleSheet page = model.GetSession().GetLayers();
+        ArrayList items = page.GetItems();
+        // An item without a primary entry has no tree node, so the tree's first node is items[1].
+        StyledItem hidden = new StyledItem();
+        hidden.SetPrimary(null);
+        items.Insert(0, hidden);
+        StyledItem first = (StyledItem)items[1], last = new StyledItem();
+        items.Add(last);
+        EntryNode entry = new EntryNode();
+        entry.SetName("Tools");
+        first.GetChildren().Add(entry);
+        bool asp = page.GetShowShadows();
+        using (var form = new SettingsForm2(model))
+        {
+            form.Show();
+            TreeView tree = Get<TreeView>(form, "treeViewLanguages");
+            // A label edit cancelled or left unchanged (Windows then gives no label) keeps the name.
+            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new NodeLabelEditEventArgs(tree.Nodes[0].Nodes[0]) });
+            Assert.Equal("Tools", entry.GetName());
+            tree.SelectedNode = tree.Nodes[0];
+            Get<SimpleButton>(form, "btnMoveDown").PerformClick();
+            Assert.Equal(new object[] { hidden, last, first }, items.ToArray());
+
+            Get<CheckEdit>(form, "checkAsp").Checked = !asp;
+            Get<SimpleButton>(form, "btnCancel").PerformClick();
+        }
+        Assert.Equal(asp, page.GetShowShadows());
+    }
+
+    [Fact]
     public void ImagePickerCopiesTheChosenGroupToTheSelectedItemsOnly()
     {
         DocumentModel model = TestSupport.NewModel();

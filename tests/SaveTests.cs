@@ -104,6 +104,10 @@ public class SaveTests
         Assert.True(File.Exists(file));
         Assert.Single(Directory.GetFiles(templates, "*", SearchOption.AllDirectories));
         Assert.NotNull(started.GetSession().GetSettings());
+
+        // A file that is no button is reported as not loaded.
+        File.WriteAllText(file, "no button");
+        Assert.False(new Appearance().LoadFile(file));
     }
 
     [Fact]
@@ -140,6 +144,27 @@ public class SaveTests
         Assert.Equal("Tools", readChild.GetName());
         Assert.Equal("tools.html", readChild.GetTarget());
         Assert.False(readChild.IsDefaultFlag());
+        Assert.False(new EntryNode().Load("<entry><cat>", path));
+    }
+
+    [Fact]
+    public void ListsAndFlagsOfTheStoreAreReadBackItemByItem()
+    {
+        string path = TestSupport.NewFolder() + "lists.xml";
+        XmlSettingsStore store = new XmlSettingsStore(path);
+        store.BeginSection("root");
+        store.EndSection("names");
+        store.EndSection("flags");
+        store.StartElement("root");
+        store.LoadFromPendingXml();
+        store.WriteValue("names", new System.Collections.ArrayList { "Home", "Tools & more", "<b>" }, "item");
+        store.WriteValue("flags", new[] { true, false, true }, "flag");
+        Assert.True(store.TrySave());
+
+        XmlSettingsStore read = new XmlSettingsStore(path);
+        Assert.True(read.TryLoad());
+        Assert.Equal(new[] { "Home", "Tools & more", "<b>" }, ((System.Collections.ArrayList)read.ReadValue("names", new System.Collections.ArrayList())).ToArray());
+        Assert.Equal(new[] { true, false, true }, (bool[])read.ReadValue("flags", new bool[3]));
     }
 
     [Fact]
@@ -206,5 +231,11 @@ public class SaveTests
         Assert.Equal(90, started.GetConfig().GetJpegCompression());
         Assert.Equal(config.GetUserAppDataPath(), started.GetConfig().GetUserAppDataPath());
         Assert.True(File.Exists(file));
+
+        // A settings file read later keeps the paths the start set.
+        File.WriteAllText(file, "<config/>");
+        Assert.True(started.LoadConfigFile(file));
+        Assert.Equal(config.GetUserAppDataPath(), started.GetConfig().GetUserAppDataPath());
+        Assert.StartsWith(config.GetUserAppDataPath(), started.GetConfig().GetTemplatesPath());
     }
 }

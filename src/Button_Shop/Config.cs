@@ -433,8 +433,13 @@ namespace Button_Shop
 
 			try
 			{
-				// Initialize config class variables
+				// Initialize config class variables. The application and data paths were set by
+				// the caller and every derived path rests on them, so they are kept.
+				string sAppFilename = GetApplicationFilename();
+				string sDataPath = GetUserAppDataPath();
 				ResetToDefaults();
+				SetApplicationPath( sAppFilename );
+				SetUserAppDataPath( sDataPath );
 
 				// Do not resolve external entities or DTDs
 				doc.XmlResolver = null;
