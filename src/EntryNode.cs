@@ -115,8 +115,8 @@ public sealed class EntryNode
 	{
 		bool isLoaded = false;
 		XmlSettingsStore store = new XmlSettingsStore(pFileName, pContent);
-		// Reset also empties the child list, and only the flat fields are read back below, so a
-		// loaded node has no children.
+		// Reset also empties the child list, and only the flat fields are read back below; the
+		// page's ReadNodes reads the entries under sections into the child list after this.
 		this.Reset();
 		this.WriteFields(store);
 		isLoaded = store.TryLoad();
