@@ -126,6 +126,7 @@ public class DialogTests
             Assert.Equal("Pole Numer wewnętrzny nie może być puste", CloseMessageBox(ok));
             Assert.Equal(DialogResult.None, form.DialogResult);
             Assert.Equal("REF7", ids.GetInternalNumber().GetValue());
+            Assert.Equal("ALT-1", ids.GetAlternativeCode().GetValue());
 
             internalNumber.Text = "REF8";
             barcode.Text = "4006381333932";
