@@ -130,8 +130,8 @@ public class ExportTests
         return form;
     }
 
-    /// <summary>Clicks Export, gives answer to the message box it shows, and waits for the worker.</summary>
-    static void ClickExport(ExportForm2 form, DialogResult answer)
+    /// <summary>Clicks Export, gives answer to the message box it shows, runs whileRunning, and waits for the worker.</summary>
+    static void ClickExport(ExportForm2 form, DialogResult answer, Action whileRunning = null)
     {
         using (Timer timer = new Timer { Interval = 100 })
         {
@@ -142,12 +142,13 @@ public class ExportTests
             };
             timer.Start();
             Field<DevExpress.XtraEditors.SimpleButton>(form, "exportButton").PerformClick();
-        }
-        var worker = Field<System.ComponentModel.BackgroundWorker>(form, "exportWorker");
-        DateTime end = DateTime.Now.AddSeconds(60);
-        while (worker.IsBusy && DateTime.Now < end)
+            if (whileRunning != null) whileRunning();
+            var worker = Field<System.ComponentModel.BackgroundWorker>(form, "exportWorker");
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (worker.IsBusy && DateTime.Now < end)
+                Application.DoEvents();
             Application.DoEvents();
-        Application.DoEvents();
+        }
     }
 
     [Fact]
@@ -156,7 +157,12 @@ public class ExportTests
         DocumentModel model = TestSupport.NewModel();
         string folder = TestSupport.NewFolder().TrimEnd('\\');
         ExportForm2 form = OpenForm(model, TwoButtons().GetItems(), 5, 1, folder);
-        ClickExport(form, DialogResult.OK);
+        // What the user picks while the export runs is for the next one.
+        ClickExport(form, DialogResult.OK, () =>
+        {
+            Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "imageKindCombo").SelectedIndex = 2;
+            Field<DevExpress.XtraEditors.ButtonEdit>(form, "folderEdit").Text = TestSupport.NewFolder();
+        });
 
         Assert.True(Field<DevExpress.XtraEditors.LabelControl>(form, "doneLabel").Visible);
         string[] files = Files(folder, "*.gif");
@@ -172,6 +178,23 @@ public class ExportTests
         Assert.Equal(Globals.bzc - 2, model.GetRemainingCount());
         Assert.Equal(5, model.GetConfig().GetLastUsedSaveButtonsImageFormat());
         Assert.Equal(folder, model.GetConfig().GetLastUsedSaveButtonFolder());
+        form.Dispose();
+    }
+
+    [Fact]
+    public void AFailedExportIsReportedAndTheButtonsComeBack()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string folder = TestSupport.NewFolder().TrimEnd('\\');
+        ArrayList items = TwoButtons().GetItems();
+        // A folder under the first image's name: saving that image fails.
+        Directory.CreateDirectory(Globals.BuildOutputFilename(folder, ((StyledItem)items[0]).GetPrimary().Name(), Globals.ImageKind.Png, false));
+        ExportForm2 form = OpenForm(model, items, 2, 0, folder);
+        ClickExport(form, DialogResult.OK);
+
+        Assert.False(Field<DevExpress.XtraEditors.LabelControl>(form, "doneLabel").Visible);
+        Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(form, "exportButton").Enabled);
+        Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(form, "cancelButton").Enabled);
         form.Dispose();
     }
 

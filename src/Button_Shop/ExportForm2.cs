@@ -116,7 +116,8 @@ namespace Button_Shop {
         XtraMessageBox.Show(ResourceStrings.pk(-1027693539) + Globals.FormText + ResourceStrings.pk(-1027693511) + (model.GetRemainingCount() - 1).ToString() + ResourceStrings.pk(-1027693500), Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
 
-      exportWorker.RunWorkerAsync();
+      // The worker gets the choices as they are now, since it may not read the controls.
+      exportWorker.RunWorkerAsync(new object[] { imageKindCombo.SelectedIndex, folderEdit.Text, formatRadioGroup.SelectedIndex, optionCheckEdit.Checked });
     }
 
     private void CancelButton_Click(object sender, EventArgs e) {
@@ -171,20 +172,19 @@ namespace Button_Shop {
     private void ExportWorker_DoWork(object sender, DoWorkEventArgs e) {
       Globals.ImageKind kind = Globals.ImageKind.Png;
       ArrayList exported = new ArrayList();
+      object[] choices = (object[])e.Argument;
       // DoWork runs off the UI thread, so the buttons are toggled through SetEnabled, which
-      // marshals to the UI thread.
+      // marshals to the UI thread. RunWorkerCompleted enables them again, also after a failure.
       SetEnabled(false);
 
-      kind = GetImageKind(imageKindCombo.SelectedIndex);
+      kind = GetImageKind((int)choices[0]);
 
       // Format index 0 gives Static. Any other index gives Animated.
-      model.ExportItemImages(items, folderEdit.Text, (Globals.OutputFormat)(formatRadioGroup.SelectedIndex == 0 ? Globals.OutputFormat.Static : Globals.OutputFormat.Animated), kind, ref exported, (StyleSheet)null, exportWorker, optionCheckEdit.Checked, false, true);
+      model.ExportItemImages(items, (string)choices[1], (Globals.OutputFormat)((int)choices[2] == 0 ? Globals.OutputFormat.Static : Globals.OutputFormat.Animated), kind, ref exported, (StyleSheet)null, exportWorker, (bool)choices[3], false, true);
 
       // The image type and folder are only remembered after an export has run.
-      model.GetConfig().SetLastUsedSaveButtonsImageFormat(imageKindCombo.SelectedIndex);
-      model.GetConfig().SetLastUsedSaveButtonFolder(folderEdit.Text);
-
-      SetEnabled(true);
+      model.GetConfig().SetLastUsedSaveButtonsImageFormat((int)choices[0]);
+      model.GetConfig().SetLastUsedSaveButtonFolder((string)choices[1]);
     }
 
     private void ExportWorker_ProgressChanged(object sender, ProgressChangedEventArgs e) {
@@ -214,6 +214,11 @@ namespace Button_Shop {
     }
 
     private void ExportWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+      SetEnabled(true);
+      if (e.Error != null) {
+        XtraMessageBox.Show(e.Error.Message, Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
       doneLabel.Visible = true;
     }
 
