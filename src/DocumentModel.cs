@@ -1453,7 +1453,10 @@ public sealed class DocumentModel
             }
             else
             {
+                Appearance previousSettings = GetSession().GetSettings();
+                GetSession().SetSettings(settings);
                 LoadBackgroundImage(settings.DescriptionText());
+                GetSession().SetSettings(previousSettings);
             }
         }
 
@@ -1559,7 +1562,10 @@ public sealed class DocumentModel
             }
             else
             {
+                Appearance previousSettings = GetSession().GetSettings();
+                GetSession().SetSettings(settings);
                 LoadBackgroundImage(settings.DescriptionText());
+                GetSession().SetSettings(previousSettings);
             }
         }
 

@@ -112,6 +112,37 @@ public class ExportTests
         }
     }
 
+    [Fact]
+    public void EachButtonIsExportedWithItsOwnIconFile()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string folder = TestSupport.NewFolder();
+        string icon = TestSupport.NewFolder().TrimEnd('\\') + "/icon.png";
+        using (Bitmap bitmap = new Bitmap(8, 8))
+        {
+            using (Graphics graphics = Graphics.FromImage(bitmap)) graphics.Clear(Color.Red);
+            bitmap.Save(icon, ImageFormat.Png);
+        }
+        ArrayList items = TwoButtons().GetItems();
+        ((StyledItem)items[0]).GetPrimary().DescriptionText(icon);
+        ArrayList exported = Export(model, items, folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
+
+        Func<FormatOptions, bool> hasIcon = file =>
+        {
+            bool found = false;
+            Read(file.Title, image =>
+            {
+                for (int y = 0; y < image.Height; y++)
+                    for (int x = 0; x < image.Width; x++)
+                        found |= image.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+            });
+            return found;
+        };
+        Assert.True(hasIcon((FormatOptions)exported[0]));
+        Assert.False(hasIcon((FormatOptions)exported[1]));
+        Assert.Null(model.GetSession().GetSettings().IconImage());
+    }
+
     // ---- ExportForm2 driven as the user does ----
 
     static T Field<T>(object form, string name)
