@@ -413,8 +413,8 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ButtonCancel_Click(object sender, System.EventArgs e)
 	{
-		// This handler is wired to the OK button. Closing raises FormClosing, which saves the
-		// settings whichever button closes the form.
+		// This handler is wired to the OK and Cancel buttons. Closing raises FormClosing, which
+		// saves the settings whichever button closes the form.
 		this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		this.Close();
 	}
@@ -698,11 +698,11 @@ public sealed class ExportForm : System.Windows.Forms.Form
 																											  new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap36())), ((DevExpress.Utils.SuperToolTip)(null)))});
 		this.textEditLink.Size = new System.Drawing.Size(340, 22);
 		this.textEditLink.TabIndex = 7;
-		this.textEditLink.ToolTip = "You can browse the location of sound file which the format is *.MP3 to be playe" +
-			"d while user clicks this button.";
+		this.textEditLink.ToolTip = "You can type the website address which this button links to, and open it with th" +
+			"e button beside it.";
 		this.textEditLink.ToolTipController = this.toolTipController1;
 		this.textEditLink.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.textEditLink.ToolTipTitle = "Click Event";
+		this.textEditLink.ToolTipTitle = "Link";
 		this.textEditLink.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonEditLink_ButtonClick);
 		// 
 		// textEditOut
@@ -717,10 +717,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.textEditOut.Size = new System.Drawing.Size(340, 20);
 		this.textEditOut.TabIndex = 5;
 		this.textEditOut.ToolTip = "You can browse the location of image file which the format is *.GIF, *.JPG or *.B" +
-			"MP to display while mouse slide over this button.";
+			"MP to display while user clicks this button.";
 		this.textEditOut.ToolTipController = this.toolTipController1;
 		this.textEditOut.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.textEditOut.ToolTipTitle = "Rollover Event";
+		this.textEditOut.ToolTipTitle = "Click Event";
 		this.textEditOut.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonEditOut_ButtonClick);
 		// 
 		// textEditOver
@@ -735,51 +735,52 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.textEditOver.Size = new System.Drawing.Size(340, 20);
 		this.textEditOver.TabIndex = 3;
 		this.textEditOver.ToolTip = "You can browse the location of image file which the format is *.GIF, *.JPG or *.B" +
-			"MP to display default.";
+			"MP to display while mouse slide over this button.";
 		this.textEditOver.ToolTipController = this.toolTipController1;
 		this.textEditOver.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.textEditOver.ToolTipTitle = "Default";
+		this.textEditOver.ToolTipTitle = "Rollover Event";
 		this.textEditOver.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonEditOver_ButtonClick);
 		// 
 		// checkEditLink
 		// 
 		this.checkEditLink.Location = new System.Drawing.Point(5, 102);
 		this.checkEditLink.Name = "checkEditOut";
-		this.checkEditLink.Properties.Caption = "Click Event";
+		this.checkEditLink.Properties.Caption = "Link";
 		this.checkEditLink.Size = new System.Drawing.Size(70, 19);
 		this.checkEditLink.TabIndex = 6;
-		this.checkEditLink.ToolTip = "You can set Button in your webpage to play a sound only if user click it.";
+		this.checkEditLink.ToolTip = "You can set Button in your webpage to display a hyper link website address while" +
+			" it slides under hyper zone.";
 		this.checkEditLink.ToolTipController = this.toolTipController1;
 		this.checkEditLink.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.checkEditLink.ToolTipTitle = "Click Event";
+		this.checkEditLink.ToolTipTitle = "Link";
 		this.checkEditLink.CheckedChanged += new System.EventHandler(this.CheckLink_CheckedChanged);
 		// 
 		// checkEditOut
 		// 
 		this.checkEditOut.Location = new System.Drawing.Point(5, 75);
 		this.checkEditOut.Name = "checkEditOver";
-		this.checkEditOut.Properties.Caption = "Rollover Image";
+		this.checkEditOut.Properties.Caption = "Click Image";
 		this.checkEditOut.Size = new System.Drawing.Size(125, 19);
 		this.checkEditOut.TabIndex = 4;
 		this.checkEditOut.ToolTip = "You can set Button in your webpage to display an extra image from your original " +
-			"image while user slide mouse over it.";
+			"image while user clicks it.";
 		this.checkEditOut.ToolTipController = this.toolTipController1;
 		this.checkEditOut.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.checkEditOut.ToolTipTitle = "Rollover Event";
+		this.checkEditOut.ToolTipTitle = "Click Event";
 		this.checkEditOut.CheckedChanged += new System.EventHandler(this.CheckBtn3_CheckedChanged);
 		// 
 		// checkEditOver
 		// 
 		this.checkEditOver.Location = new System.Drawing.Point(5, 49);
 		this.checkEditOver.Name = "checkEditLink";
-		this.checkEditOver.Properties.Caption = "Default Image";
+		this.checkEditOver.Properties.Caption = "Rollover Image";
 		this.checkEditOver.Size = new System.Drawing.Size(124, 19);
 		this.checkEditOver.TabIndex = 2;
-		this.checkEditOver.ToolTip = "You can set Button in your webpage to display a hyper link website address while" +
-			" it slides under hyper zone.";
+		this.checkEditOver.ToolTip = "You can set Button in your webpage to display an extra image from your original " +
+			"image while user slide mouse over it.";
 		this.checkEditOver.ToolTipController = this.toolTipController1;
 		this.checkEditOver.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.checkEditOver.ToolTipTitle = "Default";
+		this.checkEditOver.ToolTipTitle = "Rollover Event";
 		this.checkEditOver.CheckedChanged += new System.EventHandler(this.CheckBtn2_CheckedChanged);
 		// 
 		// textEditUp
@@ -888,7 +889,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.buttonCancel.ToolTipController = this.toolTipController1;
 		this.buttonCancel.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
 		this.buttonCancel.ToolTipTitle = "Cancel";
-		this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
+		this.buttonCancel.Click += new System.EventHandler(this.ButtonCancel_Click);
 		// 
 		// label6
 		// 

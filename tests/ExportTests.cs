@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Button_Shop;
@@ -250,6 +251,25 @@ public class ExportTests
         Assert.Equal(0, model.GetRemainingCount());
         Assert.True(model.GetConfig().GetHasExpired());
         form.Dispose();
+    }
+
+    [Fact]
+    public void HtmlCodeShowsTheRolloverImageAsTheMouseOverImageAndCancelCloses()
+    {
+        string image = TestSupport.NewFolder().TrimEnd('\\') + "/up.png";
+        using (Bitmap bitmap = new Bitmap(8, 8)) bitmap.Save(image, ImageFormat.Png);
+        ExportForm form = new ExportForm(TestSupport.NewModel());
+        form.Show();
+        Control rows = Field<Control>(form, "groupControl1");
+        var rollover = rows.Controls.OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Properties.Caption == "Rollover Image");
+        rollover.Checked = true;
+        rows.Controls.OfType<DevExpress.XtraEditors.ButtonEdit>().Single(field => Math.Abs(field.Top - rollover.Top) < 5).Text = image;
+        Field<Control>(form, "textEditUp").Text = image;
+        Field<DevExpress.XtraEditors.SimpleButton>(form, "buttonHtml").PerformClick();
+        Assert.Contains(ResourceStrings.GetString(-1027692277) + Globals.ToWebPath(image, true), Field<Control>(form, "memoExdEditHtml").Text);
+
+        form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(button => button.Text == "Cancel").PerformClick();
+        Assert.True(form.IsDisposed);
     }
 
     [Fact]
