@@ -45,8 +45,11 @@ public sealed class DocumentModel
         {
             try
             {
-                CopyDirectory(oldDirectory, userDataPath, true);
-                System.IO.Directory.Delete(oldDirectory, true);
+                // The old folder goes only once every file is copied; else the next start tries again.
+                if (CopyDirectory(oldDirectory, userDataPath, true))
+                {
+                    System.IO.Directory.Delete(oldDirectory, true);
+                }
             }
             catch (System.Exception xcp)
             {
@@ -123,8 +126,9 @@ public sealed class DocumentModel
         return result;
     }//end function
 
-    public void CopyDirectory(string fromDirectory, string toDirectory, bool equalLevel)
+    public bool CopyDirectory(string fromDirectory, string toDirectory, bool equalLevel)
     {
+        bool copied = true;
         DirectoryInfo sourceDir = new DirectoryInfo(fromDirectory);
         DirectoryInfo targetDir;
         if (!Directory.Exists(toDirectory))
@@ -150,7 +154,7 @@ public sealed class DocumentModel
                     }
                     catch (Exception xcp)
                     {
-
+                        copied = false;
                     }
                 }
 
@@ -163,7 +167,7 @@ public sealed class DocumentModel
                 }
                 catch (Exception xcp)
                 {
-
+                    copied = false;
                 }
             }
 
@@ -173,8 +177,9 @@ public sealed class DocumentModel
         DirectoryInfo[] dirs = sourceDir.GetDirectories();
         foreach (DirectoryInfo dir in dirs)
         {
-            CopyDirectory(dir.FullName, Path.Combine(toDirectory, dir.Name), equalLevel);
+            copied &= CopyDirectory(dir.FullName, Path.Combine(toDirectory, dir.Name), equalLevel);
         }
+        return copied;
 
     }
 
