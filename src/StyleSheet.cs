@@ -111,7 +111,7 @@ public sealed class StyleSheet
     /// </summary>
     public void SortItems(Globals.SortOrder order)
     {
-        this.GetItems().Sort(new ItemComparer(false, order));
+        this.GetItems().Sort(new ItemComparer(true, order));
     }
 
     /// <summary>

@@ -173,6 +173,8 @@ public class MainWindowTests
         Assert.Equal(texts.OrderBy(t => t, StringComparer.CurrentCulture), texts);
         Assert.Same(current, model.GetSession().GetLayout());
         Assert.Equal(Items(model).IndexOf(current), Get<ImageListBoxControl>(form, "imageListBoxControl3").SelectedIndex);
+        Items(model).Sort(new ItemComparer(false, Globals.SortOrder.Name));
+        Assert.Equal(Enumerable.Reverse(texts), Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
         form.Close();
     }
 

@@ -16,17 +16,17 @@ namespace Button_Shop
 		{
 			if(@ascending == true)
 			{
-				direction = -1;
+				direction = 1;
 			}
 			else
 			{
-				direction = 1;
+				direction = -1;
 			}
 			sortField = @field;	// Save current field to compare.
 		}
 				
-		private static int direction = 1;
-		private static SortOrder sortField = SortOrder.File;
+		private int direction = 1;
+		private SortOrder sortField = SortOrder.File;
 		
 		public int Compare(object x, object y) 
 		{ 
