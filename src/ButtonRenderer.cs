@@ -372,6 +372,8 @@ public sealed class ButtonRenderer
 		graphics.SmoothingMode = SmoothingMode.AntiAlias;
 		graphics.FillPath(gradientBrush, effectPath);
 		graphics.Dispose();
+		gradientBrush.Dispose();
+		effectPath.Dispose();
 		return bitmap;
 	}
 
@@ -589,7 +591,7 @@ public sealed class ButtonRenderer
 					break;
 				}
 			}
-			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.document.GetSession().GetSettings().HoverImage() != null)
+			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.GetSettings().HoverImage() != null)
 			{
 				imageBrush = new TextureBrush(this.GetSettings().HoverImage(), this.GetSettings().GradientWrapMode());
 			}

@@ -33,8 +33,8 @@ using System.Drawing.Imaging;
         private FastBitmap() {}
 
         /// <summary>
-        /// The finalizer passes false, so it only releases the lock and never touches the managed
-        /// Bitmap.
+        /// The finalizer passes false, so it touches neither the lock nor the managed Bitmap, which
+        /// may be finalized already; the Bitmap's own finalizer releases both.
         /// </summary>
         ~FastBitmap() {
             Dispose2(false);
@@ -46,10 +46,10 @@ using System.Drawing.Imaging;
         } //Dispose
 
         protected void Dispose2 (bool disposing) {
-            Unlock();
-
-            if (disposing) 
+            if (disposing) {
+                Unlock();
                 Bitmap.Dispose();
+            } //if
         } //Dispose2
 
         public object Clone() {

@@ -45,6 +45,7 @@ using System.Runtime.InteropServices;
                 this.CopyIndexedPixels(batmapData32, destination, bitmapWidth, bitmapHeight, rct);
             } finally {
                 bitmap32.UnlockBits(batmapData32);
+                bitmap32.Dispose();
             } //try
 
             return destination;
