@@ -706,7 +706,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    result = new Icon(filename).ToBitmap();
+                    using (Icon icon = new Icon(filename)) result = icon.ToBitmap();
                 }
                 else
                 {
@@ -770,7 +770,7 @@ public sealed class DocumentModel
             {
                 try
                 {
-                    File.Copy(sourceFile, targetFile);
+                    File.Copy(sourceFile, targetFile, true);
                 }
                 catch (Exception xcp)
                 { }
@@ -875,6 +875,7 @@ public sealed class DocumentModel
 
 
         content = BuildPageHtml(page, baseFolder, exportedFiles);
+        bool written = true;
 
         //write the files
         try
@@ -886,7 +887,7 @@ public sealed class DocumentModel
         }
         catch (Exception xcp)
         {
-
+            written = false;
         }
 
 
@@ -901,10 +902,10 @@ public sealed class DocumentModel
         }
         catch (Exception xcp)
         {
-
+            written = false;
         }
 
-        return true;
+        return written;
     }//end fnuction
 
 
@@ -1422,7 +1423,7 @@ public sealed class DocumentModel
         EncoderParameters encoderParameters = new EncoderParameters();
 
         useTransparency = GetConfig().GetSaveTransparentColor();
-        useTransparency = Globals.SupportsTransparency(imageKind);
+        useTransparency = useTransparency && Globals.SupportsTransparency(imageKind);
         imageFormat = Globals.GetImageFormat(imageKind);
 
         Color backgroundColor;
@@ -1467,6 +1468,7 @@ public sealed class DocumentModel
 
         rendered = RenderItem(settings, null, Color.Transparent, watermark);
         image = FillBackground(rendered, backgroundColor);
+        rendered.Dispose();
         imageSize = image.Size;
 
         if (image != null)
@@ -1477,7 +1479,7 @@ public sealed class DocumentModel
                 {
                     PaletteReducer reducer = new PaletteReducer(255, 8);
                     image.MakeTransparent(backgroundColor);
-                    image = reducer.ConvertToIndexed(image);
+                    using (Bitmap filled = image) image = reducer.ConvertToIndexed(filled);
                 }
                 if (imageKind == Globals.ImageKind.Jpeg)
                 {
@@ -1503,12 +1505,13 @@ public sealed class DocumentModel
             else
             {
                 imageSize = new Size(32, 32);
-                image = (Bitmap)image.GetThumbnailImage(32, 32, null, IntPtr.Zero);
+                using (Bitmap filled = image) image = (Bitmap)filled.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                 MultiIcon icon = new MultiIcon();
                 icon.AddIcon(ResourceStrings.GetString(-1027697663)).AddImage(image);
                 icon.SetSelectedIndex(0);
                 icon.Save(filename, SaveOption.Icon);
             }
+            image.Dispose();
         }
         return true;
     }
@@ -1527,7 +1530,7 @@ public sealed class DocumentModel
         PaletteReducer reducer = null;
 
         useTransparency = GetConfig().GetSaveTransparentColor();
-        useTransparency = Globals.SupportsTransparency(imageKind);
+        useTransparency = useTransparency && Globals.SupportsTransparency(imageKind);
         imageFormat = Globals.GetImageFormat(imageKind);
 
         if (imageKind == Globals.ImageKind.AnimatedGif || imageKind == Globals.ImageKind.AnimatedTiff)
@@ -1576,6 +1579,7 @@ public sealed class DocumentModel
 
         rendered = RenderItem(settings, null, Color.Transparent, watermark);
         image = FillBackground(rendered, backgroundColor);
+        rendered.Dispose();
         imageSize = image.Size;
 
         if (image != null)
@@ -1656,7 +1660,7 @@ public sealed class DocumentModel
                         {
                             reducer = new PaletteReducer(255, 8);
                             frameImage.MakeTransparent(backgroundColor);
-                            frameImage = reducer.ConvertToIndexed(frameImage);
+                            using (Bitmap filled = frameImage) frameImage = reducer.ConvertToIndexed(filled);
                         }
                         if (imageKind == Globals.ImageKind.Jpeg)
                         {
@@ -1682,7 +1686,7 @@ public sealed class DocumentModel
                     else
                     {
                         imageSize = new Size(32, 32);
-                        frameImage = (Bitmap)frameImage.GetThumbnailImage(32, 32, null, IntPtr.Zero);
+                        using (Bitmap filled = frameImage) frameImage = (Bitmap)filled.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                         MultiIcon icon = new MultiIcon();
                         icon.AddIcon(ResourceStrings.GetString(-1027697663)).AddImage(frameImage);
                         icon.SetSelectedIndex(0);
@@ -1968,7 +1972,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().BackgroundImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().BackgroundImage(icon.ToBitmap());
                 }
                 else
                 {
@@ -2009,7 +2013,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().HighlightImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().HighlightImage(icon.ToBitmap());
                 }
                 else
                 {
@@ -2050,7 +2054,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().IconImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().IconImage(icon.ToBitmap());
                 }
                 else
                 {
@@ -2091,7 +2095,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().ThumbnailImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().ThumbnailImage(icon.ToBitmap());
                 }
                 else
                 {
