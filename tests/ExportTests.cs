@@ -118,25 +118,14 @@ public class ExportTests
     {
         DocumentModel model = TestSupport.NewModel();
         string folder = TestSupport.NewFolder();
-        string icon = TestSupport.NewFolder().TrimEnd('\\') + "/icon.png";
-        using (Bitmap bitmap = new Bitmap(8, 8))
-        {
-            using (Graphics graphics = Graphics.FromImage(bitmap)) graphics.Clear(Color.Red);
-            bitmap.Save(icon, ImageFormat.Png);
-        }
         ArrayList items = TwoButtons().GetItems();
-        ((StyledItem)items[0]).GetPrimary().DescriptionText(icon);
+        ((StyledItem)items[0]).GetPrimary().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
         ArrayList exported = Export(model, items, folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
 
         Func<FormatOptions, bool> hasIcon = file =>
         {
             bool found = false;
-            Read(file.Title, image =>
-            {
-                for (int y = 0; y < image.Height; y++)
-                    for (int x = 0; x < image.Width; x++)
-                        found |= image.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
-            });
+            Read(file.Title, image => found = Enumerable.Range(0, image.Width * image.Height).Any(i => image.GetPixel(i % image.Width, i / image.Width).ToArgb() == Color.Red.ToArgb()));
             return found;
         };
         Assert.True(hasIcon((FormatOptions)exported[0]));
@@ -256,8 +245,7 @@ public class ExportTests
     [Fact]
     public void HtmlCodeShowsTheRolloverImageAsTheMouseOverImageAndCancelCloses()
     {
-        string image = TestSupport.NewFolder().TrimEnd('\\') + "/up.png";
-        using (Bitmap bitmap = new Bitmap(8, 8)) bitmap.Save(image, ImageFormat.Png);
+        string image = MainWindowTests.NewImage(MainWindowTests.NewFile("up.png"), Color.White);
         ExportForm form = new ExportForm(TestSupport.NewModel());
         form.Show();
         Control rows = Field<Control>(form, "groupControl1");

@@ -72,7 +72,7 @@ public class MainWindowTests
     }
 
     /// <summary>A file name in a new folder, with the separators the file dialog takes apart.</summary>
-    static string NewFile(string name)
+    internal static string NewFile(string name)
     {
         return Path.Combine(TestSupport.NewFolder().TrimEnd('\\'), name);
     }
@@ -85,7 +85,7 @@ public class MainWindowTests
         return model.GetSession().GetLayers().GetItems();
     }
 
-    static string NewImage(string filename, Color color)
+    internal static string NewImage(string filename, Color color)
     {
         using (Bitmap image = new Bitmap(16, 12))
         {
