@@ -45,8 +45,11 @@ public sealed class DocumentModel
         {
             try
             {
-                CopyDirectory(oldDirectory, userDataPath, true);
-                System.IO.Directory.Delete(oldDirectory, true);
+                // The old folder goes only once every file is copied; else the next start tries again.
+                if (CopyDirectory(oldDirectory, userDataPath, true))
+                {
+                    System.IO.Directory.Delete(oldDirectory, true);
+                }
             }
             catch (System.Exception xcp)
             {
@@ -123,8 +126,9 @@ public sealed class DocumentModel
         return result;
     }//end function
 
-    public void CopyDirectory(string fromDirectory, string toDirectory, bool equalLevel)
+    public bool CopyDirectory(string fromDirectory, string toDirectory, bool equalLevel)
     {
+        bool copied = true;
         DirectoryInfo sourceDir = new DirectoryInfo(fromDirectory);
         DirectoryInfo targetDir;
         if (!Directory.Exists(toDirectory))
@@ -150,7 +154,7 @@ public sealed class DocumentModel
                     }
                     catch (Exception xcp)
                     {
-
+                        copied = false;
                     }
                 }
 
@@ -163,7 +167,7 @@ public sealed class DocumentModel
                 }
                 catch (Exception xcp)
                 {
-
+                    copied = false;
                 }
             }
 
@@ -173,8 +177,9 @@ public sealed class DocumentModel
         DirectoryInfo[] dirs = sourceDir.GetDirectories();
         foreach (DirectoryInfo dir in dirs)
         {
-            CopyDirectory(dir.FullName, Path.Combine(toDirectory, dir.Name), equalLevel);
+            copied &= CopyDirectory(dir.FullName, Path.Combine(toDirectory, dir.Name), equalLevel);
         }
+        return copied;
 
     }
 
@@ -701,7 +706,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    result = new Icon(filename).ToBitmap();
+                    using (Icon icon = new Icon(filename)) result = icon.ToBitmap();
                 }
                 else
                 {
@@ -765,7 +770,7 @@ public sealed class DocumentModel
             {
                 try
                 {
-                    File.Copy(sourceFile, targetFile);
+                    File.Copy(sourceFile, targetFile, true);
                 }
                 catch (Exception xcp)
                 { }
@@ -870,6 +875,7 @@ public sealed class DocumentModel
 
 
         content = BuildPageHtml(page, baseFolder, exportedFiles);
+        bool written = true;
 
         //write the files
         try
@@ -881,7 +887,7 @@ public sealed class DocumentModel
         }
         catch (Exception xcp)
         {
-
+            written = false;
         }
 
 
@@ -896,10 +902,10 @@ public sealed class DocumentModel
         }
         catch (Exception xcp)
         {
-
+            written = false;
         }
 
-        return true;
+        return written;
     }//end fnuction
 
 
@@ -1417,7 +1423,7 @@ public sealed class DocumentModel
         EncoderParameters encoderParameters = new EncoderParameters();
 
         useTransparency = GetConfig().GetSaveTransparentColor();
-        useTransparency = Globals.SupportsTransparency(imageKind);
+        useTransparency = useTransparency && Globals.SupportsTransparency(imageKind);
         imageFormat = Globals.GetImageFormat(imageKind);
 
         Color backgroundColor;
@@ -1453,12 +1459,16 @@ public sealed class DocumentModel
             }
             else
             {
+                Appearance previousSettings = GetSession().GetSettings();
+                GetSession().SetSettings(settings);
                 LoadBackgroundImage(settings.DescriptionText());
+                GetSession().SetSettings(previousSettings);
             }
         }
 
         rendered = RenderItem(settings, null, Color.Transparent, watermark);
         image = FillBackground(rendered, backgroundColor);
+        rendered.Dispose();
         imageSize = image.Size;
 
         if (image != null)
@@ -1469,7 +1479,7 @@ public sealed class DocumentModel
                 {
                     PaletteReducer reducer = new PaletteReducer(255, 8);
                     image.MakeTransparent(backgroundColor);
-                    image = reducer.ConvertToIndexed(image);
+                    using (Bitmap filled = image) image = reducer.ConvertToIndexed(filled);
                 }
                 if (imageKind == Globals.ImageKind.Jpeg)
                 {
@@ -1495,12 +1505,13 @@ public sealed class DocumentModel
             else
             {
                 imageSize = new Size(32, 32);
-                image = (Bitmap)image.GetThumbnailImage(32, 32, null, IntPtr.Zero);
+                using (Bitmap filled = image) image = (Bitmap)filled.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                 MultiIcon icon = new MultiIcon();
                 icon.AddIcon(ResourceStrings.GetString(-1027697663)).AddImage(image);
                 icon.SetSelectedIndex(0);
                 icon.Save(filename, SaveOption.Icon);
             }
+            image.Dispose();
         }
         return true;
     }
@@ -1519,7 +1530,7 @@ public sealed class DocumentModel
         PaletteReducer reducer = null;
 
         useTransparency = GetConfig().GetSaveTransparentColor();
-        useTransparency = Globals.SupportsTransparency(imageKind);
+        useTransparency = useTransparency && Globals.SupportsTransparency(imageKind);
         imageFormat = Globals.GetImageFormat(imageKind);
 
         if (imageKind == Globals.ImageKind.AnimatedGif || imageKind == Globals.ImageKind.AnimatedTiff)
@@ -1559,12 +1570,16 @@ public sealed class DocumentModel
             }
             else
             {
+                Appearance previousSettings = GetSession().GetSettings();
+                GetSession().SetSettings(settings);
                 LoadBackgroundImage(settings.DescriptionText());
+                GetSession().SetSettings(previousSettings);
             }
         }
 
         rendered = RenderItem(settings, null, Color.Transparent, watermark);
         image = FillBackground(rendered, backgroundColor);
+        rendered.Dispose();
         imageSize = image.Size;
 
         if (image != null)
@@ -1645,7 +1660,7 @@ public sealed class DocumentModel
                         {
                             reducer = new PaletteReducer(255, 8);
                             frameImage.MakeTransparent(backgroundColor);
-                            frameImage = reducer.ConvertToIndexed(frameImage);
+                            using (Bitmap filled = frameImage) frameImage = reducer.ConvertToIndexed(filled);
                         }
                         if (imageKind == Globals.ImageKind.Jpeg)
                         {
@@ -1671,7 +1686,7 @@ public sealed class DocumentModel
                     else
                     {
                         imageSize = new Size(32, 32);
-                        frameImage = (Bitmap)frameImage.GetThumbnailImage(32, 32, null, IntPtr.Zero);
+                        using (Bitmap filled = frameImage) frameImage = (Bitmap)filled.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                         MultiIcon icon = new MultiIcon();
                         icon.AddIcon(ResourceStrings.GetString(-1027697663)).AddImage(frameImage);
                         icon.SetSelectedIndex(0);
@@ -1957,7 +1972,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().BackgroundImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().BackgroundImage(icon.ToBitmap());
                 }
                 else
                 {
@@ -1998,7 +2013,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().HighlightImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().HighlightImage(icon.ToBitmap());
                 }
                 else
                 {
@@ -2039,7 +2054,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().IconImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().IconImage(icon.ToBitmap());
                 }
                 else
                 {
@@ -2080,7 +2095,7 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    GetSession().GetSettings().ThumbnailImage(new Icon(filename).ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().ThumbnailImage(icon.ToBitmap());
                 }
                 else
                 {

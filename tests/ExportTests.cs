@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Button_Shop;
@@ -112,6 +113,26 @@ public class ExportTests
         }
     }
 
+    [Fact]
+    public void EachButtonIsExportedWithItsOwnIconFile()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string folder = TestSupport.NewFolder();
+        ArrayList items = TwoButtons().GetItems();
+        ((StyledItem)items[0]).GetPrimary().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
+        ArrayList exported = Export(model, items, folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
+
+        Func<FormatOptions, bool> hasIcon = file =>
+        {
+            bool found = false;
+            Read(file.Title, image => found = Enumerable.Range(0, image.Width * image.Height).Any(i => image.GetPixel(i % image.Width, i / image.Width).ToArgb() == Color.Red.ToArgb()));
+            return found;
+        };
+        Assert.True(hasIcon((FormatOptions)exported[0]));
+        Assert.False(hasIcon((FormatOptions)exported[1]));
+        Assert.Null(model.GetSession().GetSettings().IconImage());
+    }
+
     // ---- ExportForm2 driven as the user does ----
 
     static T Field<T>(object form, string name)
@@ -130,8 +151,8 @@ public class ExportTests
         return form;
     }
 
-    /// <summary>Clicks Export, gives answer to the message box it shows, and waits for the worker.</summary>
-    static void ClickExport(ExportForm2 form, DialogResult answer)
+    /// <summary>Clicks Export, gives answer to the message box it shows, runs whileRunning, and waits for the worker.</summary>
+    static void ClickExport(ExportForm2 form, DialogResult answer, Action whileRunning = null)
     {
         using (Timer timer = new Timer { Interval = 100 })
         {
@@ -142,12 +163,13 @@ public class ExportTests
             };
             timer.Start();
             Field<DevExpress.XtraEditors.SimpleButton>(form, "exportButton").PerformClick();
-        }
-        var worker = Field<System.ComponentModel.BackgroundWorker>(form, "exportWorker");
-        DateTime end = DateTime.Now.AddSeconds(60);
-        while (worker.IsBusy && DateTime.Now < end)
+            if (whileRunning != null) whileRunning();
+            var worker = Field<System.ComponentModel.BackgroundWorker>(form, "exportWorker");
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (worker.IsBusy && DateTime.Now < end)
+                Application.DoEvents();
             Application.DoEvents();
-        Application.DoEvents();
+        }
     }
 
     [Fact]
@@ -156,7 +178,12 @@ public class ExportTests
         DocumentModel model = TestSupport.NewModel();
         string folder = TestSupport.NewFolder().TrimEnd('\\');
         ExportForm2 form = OpenForm(model, TwoButtons().GetItems(), 5, 1, folder);
-        ClickExport(form, DialogResult.OK);
+        // What the user picks while the export runs is for the next one.
+        ClickExport(form, DialogResult.OK, () =>
+        {
+            Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "imageKindCombo").SelectedIndex = 2;
+            Field<DevExpress.XtraEditors.ButtonEdit>(form, "folderEdit").Text = TestSupport.NewFolder();
+        });
 
         Assert.True(Field<DevExpress.XtraEditors.LabelControl>(form, "doneLabel").Visible);
         string[] files = Files(folder, "*.gif");
@@ -172,6 +199,23 @@ public class ExportTests
         Assert.Equal(Globals.bzc - 2, model.GetRemainingCount());
         Assert.Equal(5, model.GetConfig().GetLastUsedSaveButtonsImageFormat());
         Assert.Equal(folder, model.GetConfig().GetLastUsedSaveButtonFolder());
+        form.Dispose();
+    }
+
+    [Fact]
+    public void AFailedExportIsReportedAndTheButtonsComeBack()
+    {
+        DocumentModel model = TestSupport.NewModel();
+        string folder = TestSupport.NewFolder().TrimEnd('\\');
+        ArrayList items = TwoButtons().GetItems();
+        // A folder under the first image's name: saving that image fails.
+        Directory.CreateDirectory(Globals.BuildOutputFilename(folder, ((StyledItem)items[0]).GetPrimary().Name(), Globals.ImageKind.Png, false));
+        ExportForm2 form = OpenForm(model, items, 2, 0, folder);
+        ClickExport(form, DialogResult.OK);
+
+        Assert.False(Field<DevExpress.XtraEditors.LabelControl>(form, "doneLabel").Visible);
+        Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(form, "exportButton").Enabled);
+        Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(form, "cancelButton").Enabled);
         form.Dispose();
     }
 
@@ -196,6 +240,24 @@ public class ExportTests
         Assert.Equal(0, model.GetRemainingCount());
         Assert.True(model.GetConfig().GetHasExpired());
         form.Dispose();
+    }
+
+    [Fact]
+    public void HtmlCodeShowsTheRolloverImageAsTheMouseOverImageAndCancelCloses()
+    {
+        string image = MainWindowTests.NewImage(MainWindowTests.NewFile("up.png"), Color.White);
+        ExportForm form = new ExportForm(TestSupport.NewModel());
+        form.Show();
+        Control rows = Field<Control>(form, "groupControl1");
+        var rollover = rows.Controls.OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Properties.Caption == "Rollover Image");
+        rollover.Checked = true;
+        rows.Controls.OfType<DevExpress.XtraEditors.ButtonEdit>().Single(field => Math.Abs(field.Top - rollover.Top) < 5).Text = image;
+        Field<Control>(form, "textEditUp").Text = image;
+        Field<DevExpress.XtraEditors.SimpleButton>(form, "buttonHtml").PerformClick();
+        Assert.Contains(ResourceStrings.GetString(-1027692277) + Globals.ToWebPath(image, true), Field<Control>(form, "memoExdEditHtml").Text);
+
+        form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(button => button.Text == "Cancel").PerformClick();
+        Assert.True(form.IsDisposed);
     }
 
     [Fact]
