@@ -202,9 +202,10 @@ public sealed class XmlSettingsStore
                         {
                             // A failure at item i keeps the items already parsed and leaves the
                             // rest false. def is not used as a fallback here.
+                            XmlNodeList items = elementData.SelectNodes("els/*");
                             for (int i = 0; i < cnt; i++)
                             {
-                                ((bool[])result)[i] = bool.Parse(elementData.SelectNodes("els/*")[i].InnerText.Trim());
+                                ((bool[])result)[i] = bool.Parse(items[i].InnerText.Trim());
                             }
                         }
                         catch (Exception ex)
@@ -467,19 +468,11 @@ public sealed class XmlSettingsStore
         string name = string.Empty;
         float sz = 0;
         FontStyle fn;
-        try
-        {
-            name = arrValue[0].Trim();
-            sz = float.Parse(arrValue[1].Trim());
-            fn = ((FontStyle)int.Parse(arrValue[2].Trim()));
-            font = new Font(name, sz, fn);
-        }
-        catch (Exception ex)
-        {
-            // Any failure, including fewer than three fields, throws, so ReadValue uses its
-            // default.
-            throw;
-        }
+        // Any failure, including fewer than three fields, throws, so ReadValue uses its default.
+        name = arrValue[0].Trim();
+        sz = float.Parse(arrValue[1].Trim());
+        fn = ((FontStyle)int.Parse(arrValue[2].Trim()));
+        font = new Font(name, sz, fn);
         return font;
     }
     /// <summary>
@@ -490,20 +483,12 @@ public sealed class XmlSettingsStore
         string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         // A missing or unparsable field throws, so callers fall back to their own default. For
         // example, "255,10" is not a colour.
-        int a = 0, r = 0, g = 0, b = 0;
-        try
-        {
-            a = int.Parse(arrValue[0].Trim());
-            r = int.Parse(arrValue[1].Trim());
-            g = int.Parse(arrValue[2].Trim());
-            b = int.Parse(arrValue[3].Trim());
-        }
-        catch (Exception ex)
-        {
-            throw;
-        }
-        // FromArgb throws ArgumentException for a component outside 0–255, and that is not caught
-        // here.
+        int a = int.Parse(arrValue[0].Trim());
+        int r = int.Parse(arrValue[1].Trim());
+        int g = int.Parse(arrValue[2].Trim());
+        int b = int.Parse(arrValue[3].Trim());
+        // FromArgb throws ArgumentException for a component outside 0–255, and that too reaches
+        // the caller.
         return Color.FromArgb(a, r, g, b);
     }
 }
