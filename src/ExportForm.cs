@@ -51,10 +51,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	private DevExpress.XtraEditors.ButtonEdit textEditUp;
 	private DevExpress.XtraEditors.LabelControl labelControl1;
 	private DevExpress.XtraEditors.ButtonEdit textEditLink;
-	private DevExpress.XtraEditors.ButtonEdit textEditOut;
+	private DevExpress.XtraEditors.ButtonEdit textEditDown;
 	private DevExpress.XtraEditors.ButtonEdit textEditOver;
 	private DevExpress.XtraEditors.CheckEdit checkEditLink;
-	private DevExpress.XtraEditors.CheckEdit checkEditOut;
+	private DevExpress.XtraEditors.CheckEdit checkEditDown;
 	private DevExpress.XtraEditors.CheckEdit checkEditOver;
 	private DevExpress.XtraEditors.SimpleButton buttonOK;
 	private DevExpress.XtraEditors.SimpleButton buttonCancel;
@@ -149,13 +149,13 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	{
 		// 載入資料
 		textEditUp.Text = _Document.GetConfig().GetCreateButtonImage();
-		textEditOut.Text = _Document.GetConfig().GetCreateMouseDownImage();
+		textEditDown.Text = _Document.GetConfig().GetCreateMouseDownImage();
 		textEditOver.Text = _Document.GetConfig().GetCreateMouseOverImage();
 		textEditLink.Text = _Document.GetConfig().GetCreateLinkUrl();
 
 		// checkbox state
 		checkEditOver.Checked = _Document.GetConfig().GetCreateUseMouseOverImage();
-		checkEditOut.Checked = _Document.GetConfig().GetCreateUseMouseDownImage();
+		checkEditDown.Checked = _Document.GetConfig().GetCreateUseMouseDownImage();
 		checkEditLink.Checked = _Document.GetConfig().GetCreateUseLink();
 
 		// radio group state
@@ -182,8 +182,8 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		}
 
 		// activate
-		if (checkEditOut.Checked) textEditOut.Enabled = true;
-		else textEditOut.Enabled = false;
+		if (checkEditDown.Checked) textEditDown.Enabled = true;
+		else textEditDown.Enabled = false;
 
 		if (checkEditOver.Checked) textEditOver.Enabled = true;
 		else textEditOver.Enabled = false;
@@ -246,7 +246,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	private bool ApplyHtml(HTML_PATH htmlPath, bool isPreview)
 	{
 		// Disabled items stay empty strings and are passed to the builders that way.
-		string _rPathUpImage = string.Empty, _rPathOverImage = string.Empty, _rPathClickSound = string.Empty, _rPathLink = string.Empty;
+		string _rPathUpImage = string.Empty, _rPathOverImage = string.Empty, _rPathDownImage = string.Empty, _rPathLink = string.Empty;
 		HTML_CODE _rHtmlCode = HTML_CODE.ONLY_HTML;
 
 		// Check file existence
@@ -266,7 +266,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		}
 
 		// Check enable
-		if (checkEditOut.Checked && !File.Exists(textEditOut.Text))
+		if (checkEditDown.Checked && !File.Exists(textEditDown.Text))
 		{
 			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_136, Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			return false;
@@ -278,7 +278,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 			_rPathUpImage = Globals.ToWebPath(textEditUp.Text.Trim(), true);
 
 			if (checkEditOver.Checked) _rPathOverImage = Globals.ToWebPath(textEditOver.Text.Trim(), true);
-			if (checkEditOut.Checked) _rPathClickSound = Globals.ToWebPath(textEditOut.Text.Trim(), true);
+			if (checkEditDown.Checked) _rPathDownImage = Globals.ToWebPath(textEditDown.Text.Trim(), true);
 		}
 		else
 		{
@@ -286,7 +286,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 			_rPathUpImage = Globals.ToWebPath(System.IO.Path.GetFileName(textEditUp.Text.Trim()), true, false);
 
 			if (checkEditOver.Checked) _rPathOverImage = Globals.ToWebPath(System.IO.Path.GetFileName(textEditOver.Text.Trim()), true, false);
-			if (checkEditOut.Checked) _rPathClickSound = Globals.ToWebPath(System.IO.Path.GetFileName(textEditOut.Text.Trim()), true, false);				
+			if (checkEditDown.Checked) _rPathDownImage = Globals.ToWebPath(System.IO.Path.GetFileName(textEditDown.Text.Trim()), true, false);				
 		}
 
 		// Enable
@@ -306,9 +306,9 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		}
 
 		// HTML panel code text
-		_HtmlUser = _Document.BuildScriptTag(_rPathUpImage, _rPathOverImage, _rPathClickSound, _rPathLink, _rHtmlCode);
+		_HtmlUser = _Document.BuildScriptTag(_rPathUpImage, _rPathOverImage, _rPathDownImage, _rPathLink, _rHtmlCode);
 		// Both parts take the same inputs. The memo shows _HtmlUser before _Html.
-		_Html = _Document.BuildHtmlHead(_rPathUpImage, _rPathOverImage, _rPathClickSound, _rPathLink, _rHtmlCode);
+		_Html = _Document.BuildHtmlHead(_rPathUpImage, _rPathOverImage, _rPathDownImage, _rPathLink, _rHtmlCode);
 
 		// set flag
 		_FormLoaded = isPreview;
@@ -325,7 +325,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// <summary>
 	/// 按鈕啟用群組CheckEdit勾選事件
 	/// </summary>
-	private void CheckBtn2_CheckedChanged(object sender, System.EventArgs e)
+	private void CheckOver_CheckedChanged(object sender, System.EventArgs e)
 	{
 		if (checkEditOver.Checked) textEditOver.Enabled = true;
 		else textEditOver.Enabled = false;
@@ -334,10 +334,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// <summary>
 	/// 按鈕啟用群組CheckEdit勾選事件
 	/// </summary>
-	private void CheckBtn3_CheckedChanged(object sender, System.EventArgs e)
+	private void CheckDown_CheckedChanged(object sender, System.EventArgs e)
 	{
-		if (checkEditOut.Checked) textEditOut.Enabled = true;
-		else textEditOut.Enabled = false;
+		if (checkEditDown.Checked) textEditDown.Enabled = true;
+		else textEditDown.Enabled = false;
 	}
 
 	/// <summary>
@@ -382,7 +382,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// <summary>
 	/// 瀏覽檔案事件處理常式
 	/// </summary>
-	private void ButtonEditOut_ButtonClick(object sender, ButtonPressedEventArgs e)
+	private void ButtonEditDown_ButtonClick(object sender, ButtonPressedEventArgs e)
 	{
 		openFileDialogHtml.Filter = ResourceStrings.OFD_FILTER;
 		openFileDialogHtml.DefaultExt = ResourceStrings.OFD_DEFAULTEXT_IMG;
@@ -390,7 +390,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 
 		if (openFileDialogHtml.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 		{
-			textEditOut.Text = openFileDialogHtml.FileName;
+			textEditDown.Text = openFileDialogHtml.FileName;
 		}
 	}
 
@@ -471,12 +471,12 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		// Paths are saved even for unchecked items, so they come back the next time the form
 		// loads.
 		_Document.GetConfig().SetCreateButtonImage(textEditUp.Text);
-		_Document.GetConfig().SetCreateMouseDownImage(textEditOut.Text);
+		_Document.GetConfig().SetCreateMouseDownImage(textEditDown.Text);
 		_Document.GetConfig().SetCreateMouseOverImage(textEditOver.Text);
 		_Document.GetConfig().SetCreateLinkUrl(textEditLink.Text);
 	
 		_Document.GetConfig().SetCreateUseMouseOverImage(checkEditOver.Checked);
-		_Document.GetConfig().SetCreateUseMouseDownImage(checkEditOut.Checked);
+		_Document.GetConfig().SetCreateUseMouseDownImage(checkEditDown.Checked);
 		_Document.GetConfig().SetCreateUseLink(checkEditLink.Checked);
 
 		if (radioGroupCoding.SelectedIndex == 0) _Document.GetConfig().SetCreateHtmlCode(HTML_CODE.ONLY_HTML);
@@ -525,10 +525,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.toolTipController1 = new DevExpress.Utils.ToolTipController(this.components);
 		this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
 		this.textEditLink = new DevExpress.XtraEditors.ButtonEdit();
-		this.textEditOut = new DevExpress.XtraEditors.ButtonEdit();
+		this.textEditDown = new DevExpress.XtraEditors.ButtonEdit();
 		this.textEditOver = new DevExpress.XtraEditors.ButtonEdit();
 		this.checkEditLink = new DevExpress.XtraEditors.CheckEdit();
-		this.checkEditOut = new DevExpress.XtraEditors.CheckEdit();
+		this.checkEditDown = new DevExpress.XtraEditors.CheckEdit();
 		this.checkEditOver = new DevExpress.XtraEditors.CheckEdit();
 		this.textEditUp = new DevExpress.XtraEditors.ButtonEdit();
 		this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -549,10 +549,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
 		this.groupControl1.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)(this.textEditLink.Properties)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.textEditOut.Properties)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.textEditDown.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.textEditOver.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.checkEditLink.Properties)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.checkEditOut.Properties)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.checkEditDown.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.checkEditOver.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.textEditUp.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.memoExdEditHtml.Properties)).BeginInit();
@@ -674,10 +674,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.groupControl1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.groupControl1.Controls.Add(this.textEditLink);
-		this.groupControl1.Controls.Add(this.textEditOut);
+		this.groupControl1.Controls.Add(this.textEditDown);
 		this.groupControl1.Controls.Add(this.textEditOver);
 		this.groupControl1.Controls.Add(this.checkEditLink);
-		this.groupControl1.Controls.Add(this.checkEditOut);
+		this.groupControl1.Controls.Add(this.checkEditDown);
 		this.groupControl1.Controls.Add(this.checkEditOver);
 		this.groupControl1.Controls.Add(this.textEditUp);
 		this.groupControl1.Controls.Add(this.labelControl1);
@@ -705,23 +705,23 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.textEditLink.ToolTipTitle = "Link";
 		this.textEditLink.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonEditLink_ButtonClick);
 		// 
-		// textEditOut
+		// textEditDown
 		// 
-		this.textEditOut.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+		this.textEditDown.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
-		this.textEditOut.Location = new System.Drawing.Point(136, 75);
-		this.textEditOut.Name = "buttonEditOver";
-		this.textEditOut.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+		this.textEditDown.Location = new System.Drawing.Point(136, 75);
+		this.textEditDown.Name = "buttonEditOver";
+		this.textEditDown.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 																											   new DevExpress.XtraEditors.Controls.EditorButton()});
-		this.textEditOut.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-		this.textEditOut.Size = new System.Drawing.Size(340, 20);
-		this.textEditOut.TabIndex = 5;
-		this.textEditOut.ToolTip = "You can browse the location of image file which the format is *.GIF, *.JPG or *.B" +
+		this.textEditDown.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+		this.textEditDown.Size = new System.Drawing.Size(340, 20);
+		this.textEditDown.TabIndex = 5;
+		this.textEditDown.ToolTip = "You can browse the location of image file which the format is *.GIF, *.JPG or *.B" +
 			"MP to display while user clicks this button.";
-		this.textEditOut.ToolTipController = this.toolTipController1;
-		this.textEditOut.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.textEditOut.ToolTipTitle = "Click Event";
-		this.textEditOut.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonEditOut_ButtonClick);
+		this.textEditDown.ToolTipController = this.toolTipController1;
+		this.textEditDown.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+		this.textEditDown.ToolTipTitle = "Click Event";
+		this.textEditDown.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonEditDown_ButtonClick);
 		// 
 		// textEditOver
 		// 
@@ -755,19 +755,19 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.checkEditLink.ToolTipTitle = "Link";
 		this.checkEditLink.CheckedChanged += new System.EventHandler(this.CheckLink_CheckedChanged);
 		// 
-		// checkEditOut
+		// checkEditDown
 		// 
-		this.checkEditOut.Location = new System.Drawing.Point(5, 75);
-		this.checkEditOut.Name = "checkEditOver";
-		this.checkEditOut.Properties.Caption = "Click Image";
-		this.checkEditOut.Size = new System.Drawing.Size(125, 19);
-		this.checkEditOut.TabIndex = 4;
-		this.checkEditOut.ToolTip = "You can set Button in your webpage to display an extra image from your original " +
+		this.checkEditDown.Location = new System.Drawing.Point(5, 75);
+		this.checkEditDown.Name = "checkEditOver";
+		this.checkEditDown.Properties.Caption = "Click Image";
+		this.checkEditDown.Size = new System.Drawing.Size(125, 19);
+		this.checkEditDown.TabIndex = 4;
+		this.checkEditDown.ToolTip = "You can set Button in your webpage to display an extra image from your original " +
 			"image while user clicks it.";
-		this.checkEditOut.ToolTipController = this.toolTipController1;
-		this.checkEditOut.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.checkEditOut.ToolTipTitle = "Click Event";
-		this.checkEditOut.CheckedChanged += new System.EventHandler(this.CheckBtn3_CheckedChanged);
+		this.checkEditDown.ToolTipController = this.toolTipController1;
+		this.checkEditDown.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+		this.checkEditDown.ToolTipTitle = "Click Event";
+		this.checkEditDown.CheckedChanged += new System.EventHandler(this.CheckDown_CheckedChanged);
 		// 
 		// checkEditOver
 		// 
@@ -781,7 +781,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.checkEditOver.ToolTipController = this.toolTipController1;
 		this.checkEditOver.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
 		this.checkEditOver.ToolTipTitle = "Rollover Event";
-		this.checkEditOver.CheckedChanged += new System.EventHandler(this.CheckBtn2_CheckedChanged);
+		this.checkEditOver.CheckedChanged += new System.EventHandler(this.CheckOver_CheckedChanged);
 		// 
 		// textEditUp
 		// 
@@ -961,10 +961,10 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.groupControl1.ResumeLayout(false);
 		this.groupControl1.PerformLayout();
 		((System.ComponentModel.ISupportInitialize)(this.textEditLink.Properties)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.textEditOut.Properties)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.textEditDown.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.textEditOver.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.checkEditLink.Properties)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.checkEditOut.Properties)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.checkEditDown.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.checkEditOver.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.textEditUp.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.memoExdEditHtml.Properties)).EndInit();
