@@ -46,7 +46,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	private DevExpress.XtraEditors.SimpleButton buttonExport;
 	private DevExpress.XtraEditors.SimpleButton buttonDeploy;
 	private DevExpress.XtraEditors.SimpleButton buttonHtml;
-	private DevExpress.XtraEditors.MemoEdit memoExdEditHtml;
+	private DevExpress.XtraEditors.MemoEdit memoEditHtml;
 	private DevExpress.XtraEditors.GroupControl groupControl1;
 	private DevExpress.XtraEditors.ButtonEdit textEditUp;
 	private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -119,7 +119,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		if (!this.ApplyHtml(curPath, false)) return;
 		// Runs only after both passes succeed. Passing true keeps the text on the clipboard after
 		// the application exits.
-		System.Windows.Forms.Clipboard.SetDataObject(memoExdEditHtml.Text, true);
+		System.Windows.Forms.Clipboard.SetDataObject(memoEditHtml.Text, true);
 	}
 
 	/// <summary>
@@ -314,7 +314,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		_FormLoaded = isPreview;
 
 		// Show preview, complete HTML panel text
-		memoExdEditHtml.Text = _HtmlUser + _Html;
+		memoEditHtml.Text = _HtmlUser + _Html;
 
 		// Reset so that later memo changes, such as the second ApplyHtml pass, do not replace the
 		// preview.
@@ -422,7 +422,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// <summary>
 	/// HTML控制項即時更新事件處理常式
 	/// </summary>
-	private void MemoExdEditHtml_EditValueChanged(object sender, System.EventArgs e)
+	private void MemoEditHtml_EditValueChanged(object sender, System.EventArgs e)
 	{
 		string htmlTemplate1 = ResourceStrings.STR_112;
 		string htmlTemplate2 = ResourceStrings.STR_043;
@@ -534,7 +534,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
 		this.buttonDeploy = new DevExpress.XtraEditors.SimpleButton();
 		this.buttonHtml = new DevExpress.XtraEditors.SimpleButton();
-		this.memoExdEditHtml = new DevExpress.XtraEditors.MemoEdit();
+		this.memoEditHtml = new DevExpress.XtraEditors.MemoEdit();
 		this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
 		this.buttonOK = new DevExpress.XtraEditors.SimpleButton();
 		this.buttonCancel = new DevExpress.XtraEditors.SimpleButton();
@@ -555,7 +555,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		((System.ComponentModel.ISupportInitialize)(this.checkEditDown.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.checkEditOver.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.textEditUp.Properties)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.memoExdEditHtml.Properties)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.memoEditHtml.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.radioGroupPath.Properties)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.radioGroupCoding.Properties)).BeginInit();
 		this.SuspendLayout();
@@ -641,7 +641,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.groupControl3.Controls.Add(this.buttonExport);
 		this.groupControl3.Controls.Add(this.buttonDeploy);
 		this.groupControl3.Controls.Add(this.buttonHtml);
-		this.groupControl3.Controls.Add(this.memoExdEditHtml);
+		this.groupControl3.Controls.Add(this.memoEditHtml);
 		this.groupControl3.Controls.Add(this.labelControl2);
 		this.groupControl3.Location = new System.Drawing.Point(12, 218);
 		this.groupControl3.Name = "groupControl3";
@@ -837,22 +837,22 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.buttonHtml.ToolTipTitle = "Apply Html";
 		this.buttonHtml.Click += new System.EventHandler(this.buttonHtml_Click);
 		// 
-		// memoExdEditHtml
+		// memoEditHtml
 		// 
-		this.memoExdEditHtml.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+		this.memoEditHtml.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
-		this.memoExdEditHtml.Location = new System.Drawing.Point(86, 83);
-		this.memoExdEditHtml.Name = "memoExdEditHtml";
-		this.memoExdEditHtml.Properties.ReadOnly = true;
-		this.memoExdEditHtml.Properties.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-		this.memoExdEditHtml.Size = new System.Drawing.Size(390, 81);
-		this.memoExdEditHtml.TabIndex = 14;
-		this.memoExdEditHtml.ToolTip = "The control is used for displaying the code of your layer. In addition, you can c" +
+		this.memoEditHtml.Location = new System.Drawing.Point(86, 83);
+		this.memoEditHtml.Name = "memoExdEditHtml";
+		this.memoEditHtml.Properties.ReadOnly = true;
+		this.memoEditHtml.Properties.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+		this.memoEditHtml.Size = new System.Drawing.Size(390, 81);
+		this.memoEditHtml.TabIndex = 14;
+		this.memoEditHtml.ToolTip = "The control is used for displaying the code of your layer. In addition, you can c" +
 			"opy text to your clipboard or save code to notepad.";
-		this.memoExdEditHtml.ToolTipController = this.toolTipController1;
-		this.memoExdEditHtml.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-		this.memoExdEditHtml.ToolTipTitle = "HTML / JavaScript Code";
-		this.memoExdEditHtml.EditValueChanged += new System.EventHandler(this.MemoExdEditHtml_EditValueChanged);
+		this.memoEditHtml.ToolTipController = this.toolTipController1;
+		this.memoEditHtml.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+		this.memoEditHtml.ToolTipTitle = "HTML / JavaScript Code";
+		this.memoEditHtml.EditValueChanged += new System.EventHandler(this.MemoEditHtml_EditValueChanged);
 		// 
 		// labelControl2
 		// 
@@ -967,7 +967,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		((System.ComponentModel.ISupportInitialize)(this.checkEditDown.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.checkEditOver.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.textEditUp.Properties)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.memoExdEditHtml.Properties)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.memoEditHtml.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.radioGroupPath.Properties)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.radioGroupCoding.Properties)).EndInit();
 		this.ResumeLayout(false);

@@ -254,7 +254,7 @@ public class ExportTests
         rows.Controls.OfType<DevExpress.XtraEditors.ButtonEdit>().Single(field => Math.Abs(field.Top - rollover.Top) < 5).Text = image;
         Field<Control>(form, "textEditUp").Text = image;
         Field<DevExpress.XtraEditors.SimpleButton>(form, "buttonHtml").PerformClick();
-        Assert.Contains(ResourceStrings.GetString(-1027692277) + Globals.ToWebPath(image, true), Field<Control>(form, "memoExdEditHtml").Text);
+        Assert.Contains(ResourceStrings.GetString(-1027692277) + Globals.ToWebPath(image, true), Field<Control>(form, "memoEditHtml").Text);
 
         form.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(button => button.Text == "Cancel").PerformClick();
         Assert.True(form.IsDisposed);
