@@ -25,12 +25,12 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// <summary>
 	/// 目前產生的JavaScript
 	/// </summary>
-	private string _HtmlUser = string.Empty;
+	private string _Script = string.Empty;
 
 	/// <summary>
-	/// Form是否被載入
+	/// Whether a change of the code memo repaints the preview
 	/// </summary>
-	private bool _FormLoaded;
+	private bool _IsPreview;
 
 	private System.ComponentModel.IContainer components;
 	private System.Windows.Forms.PictureBox pictureEditSmall;
@@ -84,7 +84,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 	/// <summary>
 	/// 開啟設定所指定之位址事件處理常式
 	/// </summary>
-	private void buttonCancel_Click(object sender, System.EventArgs e)
+	private void OpenHelp_Click(object sender, System.EventArgs e)
 	{
 		try
 		{
@@ -114,7 +114,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 
 		// The first pass builds with full paths and isPreview set, so the memo change repaints the
 		// browser preview from local files. The second pass rebuilds with the chosen path type and
-		// leaves that preview as it is. The memo, _Html and _HtmlUser keep the second result.
+		// leaves that preview as it is. The memo, _Html and _Script keep the second result.
 		if (!this.ApplyHtml(HTML_PATH.FULL_PATH, true)) return;
 		if (!this.ApplyHtml(curPath, false)) return;
 		// Runs only after both passes succeed. Passing true keeps the text on the clipboard after
@@ -228,7 +228,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 			htmlCompleted = htmlTemplate1 + _Html + htmlTemplate2;
 
 			// 額外處理JS預載模式
-			if (radioGroupCoding.SelectedIndex == 1) htmlCompleted = htmlCompleted.Replace(ResourceStrings.STR_095, ResourceStrings.STR_096 + _HtmlUser); 
+			if (radioGroupCoding.SelectedIndex == 1) htmlCompleted = htmlCompleted.Replace(ResourceStrings.STR_095, ResourceStrings.STR_096 + _Script); 
 			else htmlCompleted = htmlCompleted.Replace(ResourceStrings.STR_095, string.Empty);
 			
 			// Overwrites an existing file. StreamWriter writes UTF-8 here.
@@ -253,7 +253,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		if (textEditUp.Text.Length == 0 || !File.Exists(textEditUp.Text))
 		{
 			System.Windows.Forms.MessageBox.Show(ResourceStrings.STR_134, Globals.FormText, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-			// Returns at the first failed check and shows only one message. _Html and _HtmlUser
+			// Returns at the first failed check and shows only one message. _Html and _Script
 			// keep their previous values.
 			return false;
 		}
@@ -306,19 +306,19 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		}
 
 		// HTML panel code text
-		_HtmlUser = _Document.BuildScriptTag(_rPathUpImage, _rPathOverImage, _rPathDownImage, _rPathLink, _rHtmlCode);
-		// Both parts take the same inputs. The memo shows _HtmlUser before _Html.
+		_Script = _Document.BuildScriptTag(_rPathUpImage, _rPathOverImage, _rPathDownImage, _rPathLink, _rHtmlCode);
+		// Both parts take the same inputs. The memo shows _Script before _Html.
 		_Html = _Document.BuildHtmlHead(_rPathUpImage, _rPathOverImage, _rPathDownImage, _rPathLink, _rHtmlCode);
 
 		// set flag
-		_FormLoaded = isPreview;
+		_IsPreview = isPreview;
 
 		// Show preview, complete HTML panel text
-		memoEditHtml.Text = _HtmlUser + _Html;
+		memoEditHtml.Text = _Script + _Html;
 
 		// Reset so that later memo changes, such as the second ApplyHtml pass, do not replace the
 		// preview.
-		_FormLoaded = false;
+		_IsPreview = false;
 		return true;
 	}
 
@@ -438,16 +438,16 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		{
 			// This must stay in step with buttonExport_Click, or the preview and the saved page
 			// will differ.
-			completeHtml = completeHtml.Replace(ResourceStrings.STR_095, ResourceStrings.STR_096 + _HtmlUser); 
+			completeHtml = completeHtml.Replace(ResourceStrings.STR_095, ResourceStrings.STR_096 + _Script); 
 		}
 		else
 		{
 			completeHtml = completeHtml.Replace(ResourceStrings.STR_095, string.Empty);
 		}
 
-		// The browser is only repainted while ApplyHtml has _FormLoaded raised, which happens only
+		// The browser is only repainted while ApplyHtml has _IsPreview raised, which happens only
 		// in a preview pass.
-		if (_FormLoaded) webBrowserPreview.DocumentText = completeHtml;
+		if (_IsPreview) webBrowserPreview.DocumentText = completeHtml;
 	}
 
 	/// <summary>
