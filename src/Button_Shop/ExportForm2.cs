@@ -13,8 +13,8 @@ namespace Button_Shop {
   /// chosen settings in the model's config.
   /// </summary>
   public sealed class ExportForm2 : Form {
-    private delegate void SetEnabledHandler(bool s);
-    private delegate void ShowMessageHandler(string s);
+    private delegate void SetEnabledHandler(bool enabled);
+    private delegate void ShowMessageHandler(string message);
     private DocumentModel model;
     private ArrayList items;
     private System.ComponentModel.IContainer components;
@@ -180,7 +180,7 @@ namespace Button_Shop {
       kind = GetImageKind((int)choices[0]);
 
       // Format index 0 gives Static. Any other index gives Animated.
-      model.ExportItemImages(items, (string)choices[1], (Globals.OutputFormat)((int)choices[2] == 0 ? Globals.OutputFormat.Static : Globals.OutputFormat.Animated), kind, ref exported, (StyleSheet)null, exportWorker, (bool)choices[3], false, true);
+      model.ExportItemImages(items, (string)choices[1], (int)choices[2] == 0 ? Globals.OutputFormat.Static : Globals.OutputFormat.Animated, kind, ref exported, null, exportWorker, (bool)choices[3], false, true);
 
       // The image type and folder are only remembered after an export has run.
       model.GetConfig().SetLastUsedSaveButtonsImageFormat((int)choices[0]);
@@ -230,7 +230,7 @@ namespace Button_Shop {
     }
 
     private void InitializeComponent() {
-      System.ComponentModel.ComponentResourceManager c = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm2));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm2));
 
       exportButton = new DevExpress.XtraEditors.SimpleButton();
       cancelButton = new DevExpress.XtraEditors.SimpleButton();
@@ -461,7 +461,7 @@ namespace Button_Shop {
       Controls.Add(exportButton);
       Controls.Add(cancelButton);
       FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-      Icon = ((System.Drawing.Icon)(c.GetObject(ResourceStrings.pk(-1027700886))));
+      Icon = ((System.Drawing.Icon)(resources.GetObject(ResourceStrings.pk(-1027700886))));
       KeyPreview = true;
       MaximizeBox = false;
       MinimizeBox = false;
