@@ -12,9 +12,9 @@ namespace Button_Shop
 		/// <summary>
 		/// Initialises a new instance of the ItemComparer class.
 		/// </summary>
-		public ItemComparer(bool @ascending, SortOrder @field)
+		public ItemComparer(bool ascending, SortOrder field)
 		{
-			if(@ascending == true)
+			if(ascending)
 			{
 				direction = 1;
 			}
@@ -22,7 +22,7 @@ namespace Button_Shop
 			{
 				direction = -1;
 			}
-			sortField = @field;	// Save current field to compare.
+			sortField = field;	// Save current field to compare.
 		}
 				
 		private int direction = 1;
