@@ -23,30 +23,30 @@ public ImagePickerForm(DocumentModel documentModel,bool value1,bool value2,bool 
 bool value11,bool value12,bool value13,bool value14,bool value15,bool value16,bool value17,bool value18,bool value19,bool value20,bool value21)
 {InitializeComponent();model=documentModel;option1=value1;option2=value2;option3=value3;option4=value4;option5=value5;option6=value6;option7=value7;option8=value8;option9=value9;option10=value10;option11=value11;
 option12=value12;option13=value13;option14=value14;option15=value15;option16=value16;option17=value17;option18=value18;option19=value19;option20=value20;option21=value21;}
-private void Form_Load(object sender,EventArgs args){LoadImages();((DevExpress.XtraEditors.BaseControl)this.lstImages).LookAndFeel.SetSkinStyle(string.Empty);((DevExpress.XtraEditors.BaseControl)this.lstImages).LookAndFeel.SetSkinStyle(model.GetConfig().GetGuiSkinName());}
+private void Form_Load(object sender,EventArgs args){LoadImages();this.lstImages.LookAndFeel.SetSkinStyle(string.Empty);this.lstImages.LookAndFeel.SetSkinStyle(model.GetConfig().GetGuiSkinName());}
 /// <summary>
 /// A null selection means a warning was already shown, so the dialog stays open. OK is set and the
 /// form closed only after ApplyAttributes returns.
 /// </summary>
-private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=null;selection=GetSelectedIndices();if(selection!=null){model.GetSession().GetLayers().ApplyAttributes(selection,model.GetSession().GetLayout(),option1,option2,option3,option4,option5,option6,option7,option8,option9,option10,option11,option12,option13,option14,option15,option16,option17,option18,option19,option20,option21);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
+private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=GetSelectedIndices();if(selection!=null){model.GetSession().GetLayers().ApplyAttributes(selection,model.GetSession().GetLayout(),option1,option2,option3,option4,option5,option6,option7,option8,option9,option10,option11,option12,option13,option14,option15,option16,option17,option18,option19,option20,option21);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
 private void btnCancel_Click(object sender,EventArgs args){DialogResult=System.Windows.Forms.DialogResult.Cancel;Close();}
 /// <summary>
 /// Item i pairs label GetItemLabels()[i] with image i. The label list therefore needs at least as
 /// many entries as there are images, or indexing throws; extra labels are ignored.
 /// </summary>
-private void LoadImages(){this.lstImages.Items.Clear();((DevExpress.XtraEditors.BaseImageListBoxControl)lstImages).ImageList=model.GetItemImages();
-for(int i=0;i<model.GetItemImages().Images.Count;i++){((DevExpress.XtraEditors.BaseImageListBoxControl)lstImages).Items.Add(model.GetItemLabels()[i],i);}}
+private void LoadImages(){this.lstImages.Items.Clear();lstImages.ImageList=model.GetItemImages();
+for(int i=0;i<model.GetItemImages().Images.Count;i++){lstImages.Items.Add(model.GetItemLabels()[i],i);}}
 /// <summary>
 /// Returns null, not an empty list, when nothing is selected, and callers must check for it.
 /// </summary>
-private ArrayList GetSelectedIndices(){ArrayList result=new ArrayList();if(((DevExpress.XtraEditors.BaseListBoxControl)this.lstImages).SelectedItem==null)
+private ArrayList GetSelectedIndices(){ArrayList result=new ArrayList();if(this.lstImages.SelectedItem==null)
 {DevExpress.XtraEditors.XtraMessageBox.Show("Bitte wählen Sie ein Icon aus!ванное iconsselectione!",Button_Shop.Globals.FormText,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);return null;}
-foreach(int i in ((DevExpress.XtraEditors.BaseListBoxControl)lstImages).SelectedIndices){result.Add(i);}return result;}
+foreach(int i in lstImages.SelectedIndices){result.Add(i);}return result;}
 /// <summary>
 /// Ctrl+A without Shift or Alt selects every icon, which relies on the list's MultiExtended
 /// selection mode.
 /// </summary>
-private void lstImages_KeyUp(object sender,System.Windows.Forms.KeyEventArgs args){if(args.KeyCode==System.Windows.Forms.Keys.A&&args.Control&&!args.Shift&&!args.Alt){((DevExpress.XtraEditors.BaseListBoxControl)lstImages).SelectAll();}}
+private void lstImages_KeyUp(object sender,System.Windows.Forms.KeyEventArgs args){if(args.KeyCode==System.Windows.Forms.Keys.A&&args.Control&&!args.Shift&&!args.Alt){lstImages.SelectAll();}}
 protected override void Dispose(bool disposing){if(disposing&&components!=null){components.Dispose();}base.Dispose(disposing);}
 /// <summary>
 /// Enter triggers Duplicate through AcceptButton, and Escape triggers Cancel through CancelButton.
