@@ -87,8 +87,8 @@ public sealed class Appearance
     private Color borderColor = Color.Black;
     private int fillAlpha = 100;
     private bool hasFill = true;
-    private int defaultWidth = Button_Shop.Globals.byt;
-    private int defaultHeight = Button_Shop.Globals.bys;
+    private int defaultWidth = Button_Shop.Globals.DefaultButtonWidth;
+    private int defaultHeight = Button_Shop.Globals.DefaultButtonHeight;
     private int cornerSize = 20;
     private Color textShadowColor = Color.Black;
     private Color outlineColor = Color.Black;
@@ -181,8 +181,8 @@ public sealed class Appearance
         BorderColor(Color.Black);
         FillAlpha(100);
         HasFill(true);
-        DefaultWidth(Button_Shop.Globals.byt);
-        DefaultHeight(Button_Shop.Globals.bys);
+        DefaultWidth(Button_Shop.Globals.DefaultButtonWidth);
+        DefaultHeight(Button_Shop.Globals.DefaultButtonHeight);
         CornerSize(20);
         // Enum properties are reset by member name here, while Deserialize falls back to boxed int
         // values. Keep both in mind when renumbering an enum.
@@ -422,15 +422,15 @@ public sealed class Appearance
         store.LoadFromPendingXml();
         // Every key here must match the key Deserialize reads for the same property. For example,
         // TextOffsetX uses -1027722867 in both methods. Name, FontName and TooltipText pass
-        // through bze here and through bzd when read back, so change either side only together
+        // through EscapeText here and through UnescapeText when read back, so change either side only together
         // with the other.
-        store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.bze(Name()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.EscapeText(Name()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720500), IsDirty(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720491), IsEnabled(), string.Empty);
         // The caller's value is written, not the isVisible field, and the field itself is left
         // unchanged.
         store.WriteValue(ResourceStrings.pk(-1027720478), visible, string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.bze(FontName()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.EscapeText(FontName()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027685955), Font(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720945), ForeColor(), string.Empty);
         // Enums are stored as their int value. Renumbering an enum member changes what existing
@@ -457,11 +457,11 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027721041), (int)GradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
-        // Bitmaps go through bzd when saved and crz when loaded, and the two calls must stay a
+        // Bitmaps go through EncodeBitmap when saved and DecodeBitmap when loaded, and the two calls must stay a
         // matched pair. Only BackgroundImage, PressedImage, IconImage, ThumbnailImage and
         // HighlightImage are written.
-        store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.bzd(BackgroundImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.bzd(PressedImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.EncodeBitmap(BackgroundImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(PressedImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719382), UseCustomImage(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719371), MinWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719360), MinHeight(), string.Empty);
@@ -483,7 +483,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719442), DescriptionText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.bzd(IconImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.EncodeBitmap(IconImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719893), PaddingLeft(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719885), ContentPaddingX(), string.Empty);
@@ -515,10 +515,10 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722310), IsPressed(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722296), IsSelected(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.bzd(ThumbnailImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ThumbnailImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722728), GlowRadius(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722715), SecondaryText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.bze(TooltipText()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(TooltipText()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722672), (int)SecondaryMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722627), GlowColor(), string.Empty);
@@ -526,7 +526,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722521), FooterText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.bzd(HighlightImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.EncodeBitmap(HighlightImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722973), Width(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722940), Height(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722906), OverlayAlpha(), string.Empty);
@@ -584,7 +584,7 @@ public sealed class Appearance
         returnval = thingy.TryLoad();
 
         // Read settings
-        Name(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
+        Name(Button_Shop.Globals.UnescapeText((string)thingy.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
         // The second argument of each ReadValue is its fallback. Each result is cast straight to
         // the property type. A stored value of another type throws InvalidCastException midway and
         // leaves the object partly loaded: earlier properties hold file values, and later ones
@@ -592,7 +592,7 @@ public sealed class Appearance
         IsDirty((bool)thingy.ReadValue(ResourceStrings.pk(-1027720500), false));
         IsEnabled((bool)thingy.ReadValue(ResourceStrings.pk(-1027720491), false));
         IsVisible((bool)thingy.ReadValue(ResourceStrings.pk(-1027720478), true));
-        FontName(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
+        FontName(Button_Shop.Globals.UnescapeText((string)thingy.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
         // The reset font and the fallback are released when the stored font replaces them.
         Font resetFont = Font();
         Font fallbackFont = new Font(ResourceStrings.pk(-1027674275), 18, style);
@@ -614,8 +614,8 @@ public sealed class Appearance
         BorderColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
         FillAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027720724), 100));
         HasFill((bool)thingy.ReadValue(ResourceStrings.pk(-1027722845), true));
-        DefaultWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.byt));
-        DefaultHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.bys));
+        DefaultWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.DefaultButtonWidth));
+        DefaultHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.DefaultButtonHeight));
         CornerSize((int)thingy.ReadValue(ResourceStrings.pk(-1027721164), 20));
         // A missing key yields the int fallback shown, which becomes whatever enum member has that
         // number.
@@ -630,8 +630,8 @@ public sealed class Appearance
         // "b.png" if that file exists, or empty if it does not. A stored absolute path is kept
         // only if the file exists.
         ImageFile((string)thingy.ReadValue(ResourceStrings.pk(-1027720997), ""));
-        BackgroundImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027720986), "")));
-        PressedImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027719413), "")));
+        BackgroundImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027720986), "")));
+        PressedImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027719413), "")));
         UseCustomImage((bool)thingy.ReadValue(ResourceStrings.pk(-1027719382), false));
         MinWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719371), 100));
         MinHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027719360), 100));
@@ -655,7 +655,7 @@ public sealed class Appearance
         IsFocused((bool)thingy.ReadValue(ResourceStrings.pk(-1027719502), false));
         IsChecked((bool)thingy.ReadValue(ResourceStrings.pk(-1027719485), false));
         DescriptionText((string)thingy.ReadValue(ResourceStrings.pk(-1027719442), ""));
-        IconImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027719427), "")));
+        IconImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027719427), "")));
         IconAlignment((Button_Shop.Globals.ICON_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027719933), 0));
         PaddingLeft((int)thingy.ReadValue(ResourceStrings.pk(-1027719893), 100));
         ContentPaddingX((int)thingy.ReadValue(ResourceStrings.pk(-1027719885), 0));
@@ -688,10 +688,10 @@ public sealed class Appearance
         IsSelected((bool)thingy.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
         ImagePath((string)thingy.ReadValue(ResourceStrings.pk(-1027722283), ""));
-        ThumbnailImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027722245), "")));
+        ThumbnailImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027722245), "")));
         GlowRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722728), 0));
         SecondaryText((string)thingy.ReadValue(ResourceStrings.pk(-1027722715), ""));
-        TooltipText(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027722700), "")));
+        TooltipText(Button_Shop.Globals.UnescapeText((string)thingy.ReadValue(ResourceStrings.pk(-1027722700), "")));
         AccessibleName((string)thingy.ReadValue(ResourceStrings.pk(-1027722687), ""));
         SecondaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027722672), 2));
         GlowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
@@ -699,7 +699,7 @@ public sealed class Appearance
         SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027722583), 0));
         SecondaryWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027722553), 0));
         FooterText((string)thingy.ReadValue(ResourceStrings.pk(-1027722521), ""));
-        HighlightImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027723000), "")));
+        HighlightImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027723000), "")));
         Width((int)thingy.ReadValue(ResourceStrings.pk(-1027722973), 100));
         Height((int)thingy.ReadValue(ResourceStrings.pk(-1027722940), 100));
         OverlayAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722906), 0));

@@ -203,7 +203,7 @@ public sealed class ItemManagerForm : Form {
         itemListView.Items.Clear();
         System.Collections.ArrayList items = document.GetProjectDirectories();
         foreach(string item in items) {
-            itemListView.Items.Add(Button_Shop.Globals.bzj(item));
+            itemListView.Items.Add(Button_Shop.Globals.FolderName(item));
         }
     }
 

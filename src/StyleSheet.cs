@@ -1111,7 +1111,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711361));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetPrimaryBackColor());
+                node.InnerText = Globals.FormatColor(this.GetPrimaryBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711357));
             if (node != null)
@@ -1121,7 +1121,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711317));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetPrimaryBorderColor());
+                node.InnerText = Globals.FormatColor(this.GetPrimaryBorderColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711309));
             if (node != null)
@@ -1161,17 +1161,17 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711643));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetPrimaryTextColor());
+                node.InnerText = Globals.FormatColor(this.GetPrimaryTextColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711607));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetHoverBackColor());
+                node.InnerText = Globals.FormatColor(this.GetHoverBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711573));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetPressedBackColor());
+                node.InnerText = Globals.FormatColor(this.GetPressedBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
@@ -1201,17 +1201,17 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711906));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetSecondaryTextColor());
+                node.InnerText = Globals.FormatColor(this.GetSecondaryTextColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711903));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetSecondaryBackColor());
+                node.InnerText = Globals.FormatColor(this.GetSecondaryBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711842));
             if (node != null)
             {
-                node.InnerText = Globals.bze(this.GetSecondaryBorderColor());
+                node.InnerText = Globals.FormatColor(this.GetSecondaryBorderColor());
             }
         }
         IEnumerator enumerator = this.GetItems().GetEnumerator();
@@ -1390,7 +1390,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryBackColor(Globals.csb(node.InnerText));
+                    this.SetPrimaryBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1414,7 +1414,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryBorderColor(Globals.csb(node.InnerText));
+                    this.SetPrimaryBorderColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1503,7 +1503,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryTextColor(Globals.csb(node.InnerText));
+                    this.SetPrimaryTextColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1515,7 +1515,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetHoverBackColor(Globals.csb(node.InnerText));
+                    this.SetHoverBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1527,7 +1527,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPressedBackColor(Globals.csb(node.InnerText));
+                    this.SetPressedBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1592,7 +1592,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryTextColor(Globals.csb(node.InnerText));
+                    this.SetSecondaryTextColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1604,7 +1604,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryBackColor(Globals.csb(node.InnerText));
+                    this.SetSecondaryBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
@@ -1616,7 +1616,7 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryBorderColor(Globals.csb(node.InnerText));
+                    this.SetSecondaryBorderColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {

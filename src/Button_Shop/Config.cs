@@ -301,15 +301,15 @@ namespace Button_Shop
 
                     // BackgroundColor
                     XN = Root.SelectSingleNode( ResourceStrings.pk(-1027710278) );
-                    // Colours are written with Globals.bze and read back with Globals.csb, so the
+                    // Colours are written with Globals.FormatColor and read back with Globals.ParseColor, so the
                     // two must keep the same text format.
                     if( XN != null )
-                        XN.InnerText = Globals.bze( GetBackgroundColor() );
+                        XN.InnerText = Globals.FormatColor( GetBackgroundColor() );
 
                     // PreviewBackgroundColor
                     XN = Root.SelectSingleNode( ResourceStrings.pk(-1027710270) );
                     if( XN != null )
-                        XN.InnerText = Globals.bze( GetPreviewBackgroundColor() );
+                        XN.InnerText = Globals.FormatColor( GetPreviewBackgroundColor() );
 
                     // SaveTransparentColor
                     XN = Root.SelectSingleNode( ResourceStrings.pk(-1027710235) );
@@ -319,7 +319,7 @@ namespace Button_Shop
                     // SaveBackgroundColor
                     XN = Root.SelectSingleNode( ResourceStrings.pk(-1027710714) );
 					if( XN != null )
-						XN.InnerText = Globals.bze( GetSaveBackgroundColor() );
+						XN.InnerText = Globals.FormatColor( GetSaveBackgroundColor() );
 
                     // PulsingAnimationFrames
                     XN = Root.SelectSingleNode( ResourceStrings.pk(-1027710678) );
@@ -773,9 +773,9 @@ namespace Button_Shop
                         sTmp = XN.InnerText;
                         try
                         {
-                            // If Globals.csb throws on text it cannot read, the colour falls back
+                            // If Globals.ParseColor throws on text it cannot read, the colour falls back
                             // to its default.
-                            SetBackgroundColor( Globals.csb( sTmp ) );
+                            SetBackgroundColor( Globals.ParseColor( sTmp ) );
                         }
                         catch( Exception )
                         {
@@ -790,7 +790,7 @@ namespace Button_Shop
                         sTmp = XN.InnerText;
                         try
                         {
-                            SetPreviewBackgroundColor( Globals.csb( sTmp ) );
+                            SetPreviewBackgroundColor( Globals.ParseColor( sTmp ) );
                         }
                         catch( Exception )
                         {
@@ -820,7 +820,7 @@ namespace Button_Shop
 						sTmp = XN.InnerText;
 						try
 						{
-							SetSaveBackgroundColor( Globals.csb( sTmp ) );
+							SetSaveBackgroundColor( Globals.ParseColor( sTmp ) );
 						}
 						catch( Exception )
 						{

@@ -14,9 +14,9 @@ namespace Button_Shop
 	{
 		public const string FormText = "Web Button Designer";
 
-		// byt feeds Appearance.DefaultWidth and bys DefaultHeight (see ButtonTemplate: 150 x 35).
-		public const int byt = 150;
-		public const int bys = 35;
+		// DefaultButtonWidth feeds Appearance.DefaultWidth and DefaultButtonHeight DefaultHeight (see ButtonTemplate: 150 x 35).
+		public const int DefaultButtonWidth = 150;
+		public const int DefaultButtonHeight = 35;
 		// Exports a new configuration allows before a licence is needed.
 		public const int bzc = 30;
 		// The lowest key value ValidateLicenseKey accepts.
@@ -215,30 +215,30 @@ namespace Button_Shop
 		/// <summary>
 		/// The row name of a template folder: the last part of its path.
 		/// </summary>
-		public static string bzj(string folder)
+		public static string FolderName(string folder)
 		{
 			folder = folder.TrimEnd('\\', '/');
 			return folder.Substring(folder.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 		}
 
-		// Saved values. Each pair must stay matched: bze(Color)/csb, bze(string)/bzd(string),
-		// bzd(Bitmap)/crz and bzh/bzi.
-		public static string bze(Color color)
+		// Saved values. Each pair must stay matched: FormatColor/ParseColor, EscapeText/UnescapeText,
+		// EncodeBitmap/DecodeBitmap and bzh/bzi.
+		public static string FormatColor(Color color)
 		{
 			return XmlSettingsStore.FormatColor(color);
 		}
 
-		public static Color csb(string text)
+		public static Color ParseColor(string text)
 		{
 			return XmlSettingsStore.ParseColor(text);
 		}
 
-		public static string bze(string text)
+		public static string EscapeText(string text)
 		{
 			return Uri.EscapeDataString(text ?? string.Empty);
 		}
 
-		public static string bzd(string text)
+		public static string UnescapeText(string text)
 		{
 			return Uri.UnescapeDataString(text ?? string.Empty);
 		}
@@ -246,7 +246,7 @@ namespace Button_Shop
 		/// <summary>
 		/// A bitmap as base64 PNG text, or an empty string for null.
 		/// </summary>
-		public static string bzd(Bitmap bitmap)
+		public static string EncodeBitmap(Bitmap bitmap)
 		{
 			if (bitmap == null)
 			{
@@ -259,7 +259,7 @@ namespace Button_Shop
 			}
 		}
 
-		public static Bitmap crz(string text)
+		public static Bitmap DecodeBitmap(string text)
 		{
 			if (text == null || text.Length == 0)
 			{
@@ -281,12 +281,12 @@ namespace Button_Shop
 		// The registration values are stored the same way as other text.
 		public static string bzh(string text)
 		{
-			return bze(text);
+			return EscapeText(text);
 		}
 
 		public static string bzi(string text)
 		{
-			return bzd(text);
+			return UnescapeText(text);
 		}
 	}
 }
