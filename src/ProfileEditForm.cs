@@ -25,16 +25,16 @@ public sealed class ProfileEditForm : Form
 	private LabelControl labelControl2;
 	private LabelControl labelControl1;
 
-	private DocumentModel _hInne;
+	private DocumentModel _model;
 
 	/// <summary>
 	/// The model is read on Load and on OK. GetSession() and GetIdentifiers() on it must not return
 	/// null.
 	/// </summary>
-	public ProfileEditForm(DocumentModel h)
+	public ProfileEditForm(DocumentModel model)
 	{
 		InitializeComponent();
-		_hInne = h;
+		_model = model;
 	}
 
 	protected override void Dispose(bool disposing)
@@ -82,7 +82,7 @@ public sealed class ProfileEditForm : Form
 		this.btn_OK.Size = new System.Drawing.Size(78, 23);
 		this.btn_OK.TabIndex = 69;
 		this.btn_OK.Text = "OK";
-		this.btn_OK.Click += new System.EventHandler(this.OK_bieganie);
+		this.btn_OK.Click += new System.EventHandler(this.btn_OK_Click);
 		// 
 		// btn_Anuluj
 		// 
@@ -93,7 +93,7 @@ public sealed class ProfileEditForm : Form
 		this.btn_Anuluj.Size = new System.Drawing.Size(78, 23);
 		this.btn_Anuluj.TabIndex = 70;
 		this.btn_Anuluj.Text = "Anuluj";
-		this.btn_Anuluj.Click += new System.EventHandler(this.btn_OK_Click_1);
+		this.btn_Anuluj.Click += new System.EventHandler(this.btn_Anuluj_Click);
 		// 
 		// pictureBox1
 		// 
@@ -168,7 +168,7 @@ public sealed class ProfileEditForm : Form
 		this.txt_NrWewnetrzny.Name = "txt_NrWewnetrzny";
 		this.txt_NrWewnetrzny.Size = new System.Drawing.Size(291, 20);
 		this.txt_NrWewnetrzny.TabIndex = 6;
-		this.txt_NrWewnetrzny.EditValueChanging += new ChangingEventHandler(this.btn_Anuluj_Click_1);
+		this.txt_NrWewnetrzny.EditValueChanging += new ChangingEventHandler(this.txt_NrWewnetrzny_EditValueChanging);
 		// 
 		// txt_EAN
 		// 
@@ -177,7 +177,7 @@ public sealed class ProfileEditForm : Form
 		this.txt_EAN.Name = "txt_EAN";
 		this.txt_EAN.Size = new System.Drawing.Size(291, 20);
 		this.txt_EAN.TabIndex = 5;
-		this.txt_EAN.EditValueChanging += new ChangingEventHandler(this.rowRegisterNumber_EditValueChanging);
+		this.txt_EAN.EditValueChanging += new ChangingEventHandler(this.txt_EAN_EditValueChanging);
 		// 
 		// txt_KodAlternatywny
 		// 
@@ -259,40 +259,40 @@ public sealed class ProfileEditForm : Form
 	/// </summary>
 	private void frm_IdentyfikujTowarInnySzczegoly_Load(Object sender, EventArgs e)
 	{
-		if (_hInne.GetSession().GetIdentifiers().GetAlternativeCode() != null)
+		if (_model.GetSession().GetIdentifiers().GetAlternativeCode() != null)
 		{
 			txt_KodAlternatywny.Enabled = true;
-			txt_KodAlternatywny.Text = _hInne.GetSession().GetIdentifiers().GetAlternativeCode().GetValue();
+			txt_KodAlternatywny.Text = _model.GetSession().GetIdentifiers().GetAlternativeCode().GetValue();
 		}
 		else
 		{
 			txt_KodAlternatywny.Enabled = false;
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetBarcode() != null)
+		if (_model.GetSession().GetIdentifiers().GetBarcode() != null)
 		{
 			txt_EAN.Enabled = true;
-			txt_EAN.Text = _hInne.GetSession().GetIdentifiers().GetBarcode().GetValue();
+			txt_EAN.Text = _model.GetSession().GetIdentifiers().GetBarcode().GetValue();
 		}
 		else
 		{
 			txt_EAN.Enabled = false;
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetInternalNumber() != null)
+		if (_model.GetSession().GetIdentifiers().GetInternalNumber() != null)
 		{
 			txt_NrWewnetrzny.Enabled = true;
-			txt_NrWewnetrzny.Text = _hInne.GetSession().GetIdentifiers().GetInternalNumber().GetValue();
+			txt_NrWewnetrzny.Text = _model.GetSession().GetIdentifiers().GetInternalNumber().GetValue();
 		}
 		else
 		{
 			txt_NrWewnetrzny.Enabled = false;
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetSerialNumber() != null)
+		if (_model.GetSession().GetIdentifiers().GetSerialNumber() != null)
 		{
 			txt_NumerSeryjny.Enabled = true;
-			txt_NumerSeryjny.Text = _hInne.GetSession().GetIdentifiers().GetSerialNumber().GetValue();
+			txt_NumerSeryjny.Text = _model.GetSession().GetIdentifiers().GetSerialNumber().GetValue();
 		}
 		else
 		{
@@ -308,7 +308,7 @@ public sealed class ProfileEditForm : Form
 	/// Every identifier that exists is checked for an empty field, then validated, and only then
 	/// written back. Any failure shows a message and returns with the dialog still open.
 	/// </summary>
-	private void OK_bieganie(Object sender, EventArgs e)
+	private void btn_OK_Click(Object sender, EventArgs e)
 	{
 		string orgKodAlter = String.Empty;
 		string orgEAN = String.Empty;
@@ -317,45 +317,45 @@ public sealed class ProfileEditForm : Form
 
 		// The stored value is kept in orgKodAlter and put back when a check fails, so a refused
 		// OK leaves every identifier as it was.
-		if (_hInne.GetSession().GetIdentifiers().GetAlternativeCode() != null)
+		if (_model.GetSession().GetIdentifiers().GetAlternativeCode() != null)
 		{
-			orgKodAlter = _hInne.GetSession().GetIdentifiers().GetAlternativeCode().GetValue();
+			orgKodAlter = _model.GetSession().GetIdentifiers().GetAlternativeCode().GetValue();
 
 			if (txt_KodAlternatywny.Text.Length == 0)
 			{
-				_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(orgKodAlter);
+				_model.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(orgKodAlter);
 				XtraMessageBox.Show("Pole Kod Alternatywny nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetBarcode() != null)
+		if (_model.GetSession().GetIdentifiers().GetBarcode() != null)
 		{
-			orgEAN = _hInne.GetSession().GetIdentifiers().GetBarcode().GetValue();
+			orgEAN = _model.GetSession().GetIdentifiers().GetBarcode().GetValue();
 			if (txt_EAN.Text.Length == 0)
 			{
-				_hInne.GetSession().GetIdentifiers().GetBarcode().SetValue(orgEAN);
+				_model.GetSession().GetIdentifiers().GetBarcode().SetValue(orgEAN);
 				XtraMessageBox.Show("Pole Kod Kreskowy (EAN) nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
-		if (_hInne.GetSession().GetIdentifiers().GetInternalNumber() != null)
+		if (_model.GetSession().GetIdentifiers().GetInternalNumber() != null)
 		{
-			orgRef = _hInne.GetSession().GetIdentifiers().GetInternalNumber().GetValue();
+			orgRef = _model.GetSession().GetIdentifiers().GetInternalNumber().GetValue();
 			if (txt_NrWewnetrzny.Text.Length == 0)
 			{
-				_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetValue(orgRef);
+				_model.GetSession().GetIdentifiers().GetInternalNumber().SetValue(orgRef);
 				XtraMessageBox.Show("Pole Numer wewnętrzny nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetSerialNumber() != null)
+		if (_model.GetSession().GetIdentifiers().GetSerialNumber() != null)
 		{
-			orgSn = _hInne.GetSession().GetIdentifiers().GetSerialNumber().GetValue();
+			orgSn = _model.GetSession().GetIdentifiers().GetSerialNumber().GetValue();
 			if (txt_NumerSeryjny.Text.Length == 0)
 			{
-				_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetValue(orgSn);
+				_model.GetSession().GetIdentifiers().GetSerialNumber().SetValue(orgSn);
 				XtraMessageBox.Show("Pole Numer Seryjny nie może być puste", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
@@ -363,58 +363,58 @@ public sealed class ProfileEditForm : Form
 
 		// Validation runs only after all four empty checks have passed. The rule comes from the
 		// session's code validator.
-		if (_hInne.GetSession().GetIdentifiers().GetAlternativeCode() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_KodAlternatywny.Text))
+		if (_model.GetSession().GetIdentifiers().GetAlternativeCode() != null && !_model.GetSession().GetCodeValidator().IsValid(txt_KodAlternatywny.Text))
 		{
-			_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(orgKodAlter);
+			_model.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(orgKodAlter);
 			XtraMessageBox.Show("Wprowadzony kod '" + txt_KodAlternatywny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetBarcode() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_EAN.Text))
+		if (_model.GetSession().GetIdentifiers().GetBarcode() != null && !_model.GetSession().GetCodeValidator().IsValid(txt_EAN.Text))
 		{
-			_hInne.GetSession().GetIdentifiers().GetBarcode().SetValue(orgEAN);
+			_model.GetSession().GetIdentifiers().GetBarcode().SetValue(orgEAN);
 			XtraMessageBox.Show("Wprowadzony kod '" + txt_EAN.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetInternalNumber() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_NrWewnetrzny.Text))
+		if (_model.GetSession().GetIdentifiers().GetInternalNumber() != null && !_model.GetSession().GetCodeValidator().IsValid(txt_NrWewnetrzny.Text))
 		{
-			_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetValue(orgRef);
+			_model.GetSession().GetIdentifiers().GetInternalNumber().SetValue(orgRef);
 			XtraMessageBox.Show("Wprowadzony kod '" + txt_NrWewnetrzny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetSerialNumber() != null && !_hInne.GetSession().GetCodeValidator().IsValid(txt_NumerSeryjny.Text))
+		if (_model.GetSession().GetIdentifiers().GetSerialNumber() != null && !_model.GetSession().GetCodeValidator().IsValid(txt_NumerSeryjny.Text))
 		{
-			_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetValue(orgSn);
+			_model.GetSession().GetIdentifiers().GetSerialNumber().SetValue(orgSn);
 			XtraMessageBox.Show("Wprowadzony kod '" + txt_NumerSeryjny.Text + "' jest niepoprawny.\n" + "Jeśli pomimo walidacji chcesz użyć takiego kodu wyłącz tę opcję za pomocą pinezki.", Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 
 		// Write-back happens only after every check has passed. SetChanged(true) marks the
 		// identifier even when the text equals the old value.
-		if (_hInne.GetSession().GetIdentifiers().GetAlternativeCode() != null)
+		if (_model.GetSession().GetIdentifiers().GetAlternativeCode() != null)
 		{
-			_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(txt_KodAlternatywny.Text);
-			_hInne.GetSession().GetIdentifiers().GetAlternativeCode().SetChanged(true);
+			_model.GetSession().GetIdentifiers().GetAlternativeCode().SetValue(txt_KodAlternatywny.Text);
+			_model.GetSession().GetIdentifiers().GetAlternativeCode().SetChanged(true);
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetBarcode() != null)
+		if (_model.GetSession().GetIdentifiers().GetBarcode() != null)
 		{
-			_hInne.GetSession().GetIdentifiers().GetBarcode().SetValue(txt_EAN.Text);
-			_hInne.GetSession().GetIdentifiers().GetBarcode().SetChanged(true);
+			_model.GetSession().GetIdentifiers().GetBarcode().SetValue(txt_EAN.Text);
+			_model.GetSession().GetIdentifiers().GetBarcode().SetChanged(true);
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetInternalNumber() != null)
+		if (_model.GetSession().GetIdentifiers().GetInternalNumber() != null)
 		{
-			_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetValue(txt_NrWewnetrzny.Text);
-			_hInne.GetSession().GetIdentifiers().GetInternalNumber().SetChanged(true);
+			_model.GetSession().GetIdentifiers().GetInternalNumber().SetValue(txt_NrWewnetrzny.Text);
+			_model.GetSession().GetIdentifiers().GetInternalNumber().SetChanged(true);
 		}
 
-		if (_hInne.GetSession().GetIdentifiers().GetSerialNumber() != null)
+		if (_model.GetSession().GetIdentifiers().GetSerialNumber() != null)
 		{
-			_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetValue(txt_NumerSeryjny.Text);
-			_hInne.GetSession().GetIdentifiers().GetSerialNumber().SetChanged(true);
+			_model.GetSession().GetIdentifiers().GetSerialNumber().SetValue(txt_NumerSeryjny.Text);
+			_model.GetSession().GetIdentifiers().GetSerialNumber().SetChanged(true);
 		}
 
 		// DialogResult is set before Close so the caller receives OK. The cancel button has
@@ -426,7 +426,7 @@ public sealed class ProfileEditForm : Form
 	/// <summary>
 	/// The cancel button is wired to this handler, so cancelling leaves the identifiers untouched.
 	/// </summary>
-	private void btn_OK_Click_1(Object sender, EventArgs e)
+	private void btn_Anuluj_Click(Object sender, EventArgs e)
 	{
 		this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		this.Close();
@@ -438,10 +438,10 @@ public sealed class ProfileEditForm : Form
 	/// </summary>
 	private void txt_KodAlternatywny_EditValueChanging(Object sender, ChangingEventArgs e)
 	{
-		string S = Button_Shop.Globals.FilterInput((string)e.NewValue);
-		if (S.CompareTo(e.NewValue) != 0)
+		string filtered = Button_Shop.Globals.FilterInput((string)e.NewValue);
+		if (filtered.CompareTo(e.NewValue) != 0)
 		{
-			((CancelEventArgs)e).Cancel = true;
+			e.Cancel = true;
 		}
 	}
 
@@ -450,34 +450,34 @@ public sealed class ProfileEditForm : Form
 	/// </summary>
 	private void txt_NumerSeryjny_EditValueChanging(Object sender, ChangingEventArgs e)
 	{
-		string S = Button_Shop.Globals.FilterInput((string)e.NewValue);
-		if (S.CompareTo(e.NewValue) != 0)
+		string filtered = Button_Shop.Globals.FilterInput((string)e.NewValue);
+		if (filtered.CompareTo(e.NewValue) != 0)
 		{
-			((CancelEventArgs)e).Cancel = true;
+			e.Cancel = true;
 		}
 	}
 
 	/// <summary>
 	/// The internal-number field is wired to this handler. It uses the same cancel-on-filter rule.
 	/// </summary>
-	private void btn_Anuluj_Click_1(Object sender, ChangingEventArgs e)
+	private void txt_NrWewnetrzny_EditValueChanging(Object sender, ChangingEventArgs e)
 	{
-		string S = Button_Shop.Globals.FilterInput((string)e.NewValue);
-		if (S.CompareTo(e.NewValue) != 0)
+		string filtered = Button_Shop.Globals.FilterInput((string)e.NewValue);
+		if (filtered.CompareTo(e.NewValue) != 0)
 		{
-			((CancelEventArgs)e).Cancel = true;
+			e.Cancel = true;
 		}
 	}
 
 	/// <summary>
 	/// The barcode field is wired to this handler. It uses the same cancel-on-filter rule.
 	/// </summary>
-	private void rowRegisterNumber_EditValueChanging(Object sender, ChangingEventArgs e)
+	private void txt_EAN_EditValueChanging(Object sender, ChangingEventArgs e)
 	{
-		string S = Button_Shop.Globals.FilterInput((string)e.NewValue);
-		if (S.CompareTo(e.NewValue) != 0)
+		string filtered = Button_Shop.Globals.FilterInput((string)e.NewValue);
+		if (filtered.CompareTo(e.NewValue) != 0)
 		{
-			((CancelEventArgs)e).Cancel = true;
+			e.Cancel = true;
 		}
 	}
 
