@@ -26,7 +26,7 @@ public sealed class FileNameDialog : Form
 	private DevExpress.XtraEditors.GroupControl groupControl1;
 	private DevExpress.XtraEditors.TextEdit txtLayoutName;
 	private DevExpress.Utils.ToolTipController toolTipController1;
-	private DocumentModel mainForm;
+	private DocumentModel document;
 	public string FileName;
 	public string folderPath;
 	#endregion //Instance Declarations
@@ -37,14 +37,14 @@ public sealed class FileNameDialog : Form
 	/// strCurrentName fills the text box when the form loads. strlayoutDir is the folder checked
 	/// for an existing file with the typed name.
 	/// </summary>
-	public FileNameDialog(DocumentModel mainformObject, string strCurrentName, string strlayoutDir)
+	public FileNameDialog(DocumentModel document, string strCurrentName, string strlayoutDir)
 	{
 		//
 		// Required for Windows Form Designer support
 		//
 		InitializeComponent();
 
-		this.mainForm = mainformObject;
+		this.document = document;
 		this.FileName = strCurrentName;
 		this.folderPath = strlayoutDir;
 	} //FileNameDialog
@@ -230,7 +230,7 @@ public sealed class FileNameDialog : Form
 
 		// Asks before replacing a file that already exists under the new name. Answering No leaves
 		// the dialog open so another name can be typed.
-		if (System.IO.File.Exists(this.mainForm.FindPageFile(this.folderPath, txtLayoutName.Text)))
+		if (System.IO.File.Exists(this.document.FindPageFile(this.folderPath, txtLayoutName.Text)))
 		{
 			if (System.Windows.Forms.MessageBox.Show("A layout file already exists with the current name. Do you want to overwrite it?", Button_Shop.Globals.FormText, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
 			{
