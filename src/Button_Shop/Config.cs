@@ -1065,9 +1065,9 @@ namespace Button_Shop
 
 
 		// Set the status of the first run of this program (Set = First Run, Reset = not first Run)
-        public void SetFirstRun( bool bTmp )
+        public void SetFirstRun( bool bValue )
 		{
-            bFirstRun = bTmp;
+            bFirstRun = bValue;
 		}
 
 
@@ -1079,9 +1079,9 @@ namespace Button_Shop
 
 
         // Set the status of the complete first button image click during this run
-        public void SetFirstButtonImageClick( bool bTmp )
+        public void SetFirstButtonImageClick( bool bValue )
         {
-            bFirstButtonImageClick = bTmp;
+            bFirstButtonImageClick = bValue;
         }
 
 
@@ -1093,9 +1093,9 @@ namespace Button_Shop
 
 
         // Set the status that a custom configuration folder has been setup
-        public void SetCustomConfigurationFolder( bool bTmp )
+        public void SetCustomConfigurationFolder( bool bValue )
         {
-            bCustomConfigurationFolder = bTmp;
+            bCustomConfigurationFolder = bValue;
         }
 
 
@@ -1107,9 +1107,9 @@ namespace Button_Shop
 
 
 		// Set the configuration folder
-        public void SetConfigurationFolder( string sTmp )
+        public void SetConfigurationFolder( string sValue )
 		{
-			sConfigurationFolder = sTmp;
+			sConfigurationFolder = sValue;
 		}
 
 
@@ -1121,13 +1121,13 @@ namespace Button_Shop
 
 
         // Set the application path (full path with file name)
-        public void SetApplicationPath( string sTmp )
+        public void SetApplicationPath( string sValue )
         {	
             // Store the application file name
-            SetApplicationFilename( sTmp );
+            SetApplicationFilename( sValue );
 
             // Store the application Path
-            sApplicationPath = sTmp;
+            sApplicationPath = sValue;
             try
             {
                 // The folder gets a fixed suffix appended. If GetDirectoryName throws, for example
@@ -1174,9 +1174,9 @@ namespace Button_Shop
 
 
         // Set the custom textures path
-        public void SetCustomTexturesPath( string sTmp )
+        public void SetCustomTexturesPath( string sValue )
         {
-            sCustomTexturesPath = sTmp;
+            sCustomTexturesPath = sValue;
         }
 
 
@@ -1188,9 +1188,9 @@ namespace Button_Shop
 
 
         // Set the custom icon path
-        public void SetCustomIconPath( string sTmp )
+        public void SetCustomIconPath( string sValue )
         {
-            sCustomIconPath = sTmp;
+            sCustomIconPath = sValue;
         }
 
 
@@ -1202,9 +1202,9 @@ namespace Button_Shop
 
 
         // Set the last used image path
-        public void SetLastUsedImagePath( string sTmp )
+        public void SetLastUsedImagePath( string sValue )
         {
-            sLastUsedImagePath = sTmp;
+            sLastUsedImagePath = sValue;
         }
 
 
@@ -1216,9 +1216,9 @@ namespace Button_Shop
 
 
         // Set the last used template path
-        public void SetLastUsedTemplatePath( string sTmp )
+        public void SetLastUsedTemplatePath( string sValue )
         {
-            sLastUsedTemplatePath = sTmp;
+            sLastUsedTemplatePath = sValue;
         }
 
 
@@ -1230,9 +1230,9 @@ namespace Button_Shop
 
 
         // Set the last used image file format
-        public void SetLastUsedImageFormat( int iTmp )
+        public void SetLastUsedImageFormat( int iValue )
         {
-            iLastUsedImageFormat = iTmp;
+            iLastUsedImageFormat = iValue;
         }
 
 
@@ -1244,9 +1244,9 @@ namespace Button_Shop
 
 
         // Set the last used pulsing image file format
-        public void SetLastUsedPulsingImageFormat( int iTmp )
+        public void SetLastUsedPulsingImageFormat( int iValue )
         {
-            iLastUsedPulsingImageFormat = iTmp;
+            iLastUsedPulsingImageFormat = iValue;
         }
 
 
@@ -1258,9 +1258,9 @@ namespace Button_Shop
 
 
         // Set the last used save button images file format
-        public void SetLastUsedSaveButtonsImageFormat( int iTmp )
+        public void SetLastUsedSaveButtonsImageFormat( int iValue )
         {
-            iLastUsedSaveButtonsImageFormat = iTmp;
+            iLastUsedSaveButtonsImageFormat = iValue;
         }
 
     
@@ -1272,9 +1272,9 @@ namespace Button_Shop
 
 
         // Set the last used save button folder
-        public void SetLastUsedSaveButtonFolder( string sTmp )
+        public void SetLastUsedSaveButtonFolder( string sValue )
         {
-            sLastUsedSaveButtonFolder = sTmp;
+            sLastUsedSaveButtonFolder = sValue;
         }
 
 
@@ -1286,9 +1286,9 @@ namespace Button_Shop
 
 
         // Set the last used save button auto overwrite state
-        public void SetLastUsedSaveButtonOverwrite( bool bTmp )
+        public void SetLastUsedSaveButtonOverwrite( bool bValue )
         {
-            bLastUsedSaveButtonOverwrite = bTmp;
+            bLastUsedSaveButtonOverwrite = bValue;
         }
 
 
@@ -1300,9 +1300,9 @@ namespace Button_Shop
 
 
         // Set the last used save button style
-        public void SetLastUsedSaveButtonStyle( int iTmp )
+        public void SetLastUsedSaveButtonStyle( int iValue )
         {
-            iLastUsedSaveButtonStyle = iTmp;
+            iLastUsedSaveButtonStyle = iValue;
         }
 
 
@@ -1314,9 +1314,9 @@ namespace Button_Shop
 
 
 		// Set the application executeable path with executeable file name
-        public void SetApplicationFilename( string sTmp )
+        public void SetApplicationFilename( string sValue )
 		{
-			sApplicationFilename = sTmp;
+			sApplicationFilename = sValue;
 		}
 
 
@@ -1328,13 +1328,13 @@ namespace Button_Shop
 
 
 		// Set the user application data path
-        public void SetUserAppDataPath( string sTmp )
+        public void SetUserAppDataPath( string sValue )
 		{
-            string sTmpDir;
+            string sFolder;
 
 			// Every file name and folder below is derived from this base path. Changing the base
 			// moves all of them together.
-			sUserAppDataPath = sTmp;
+			sUserAppDataPath = sValue;
             sConfigFilename = sUserAppDataPath + ResourceStrings.pk(-1027709184);
             sDockLayoutFilename = sUserAppDataPath + ResourceStrings.pk(-1027709138);
             sLogFilename = sUserAppDataPath + ResourceStrings.pk(-1027709128);
@@ -1343,29 +1343,29 @@ namespace Button_Shop
             sTexturesPath = sUserAppDataPath + ResourceStrings.pk(-1027709081);
 
             // Create the path as we need it later!
-            sTmpDir = this.GetTemplatesPath();
+            sFolder = this.GetTemplatesPath();
             // Folders are created only when the base path was not empty, that is, when the result
             // differs from the bare suffix. Creation errors are ignored, so the folder may still
             // be missing afterwards.
-            if( ( ( sTmpDir.Length != 0 ) && ( sTmpDir.CompareTo( ResourceStrings.pk(-1027709113) ) != 0 ) ) &&
-                ( !Directory.Exists( sTmpDir ) ) )
+            if( ( ( sFolder.Length != 0 ) && ( sFolder.CompareTo( ResourceStrings.pk(-1027709113) ) != 0 ) ) &&
+                ( !Directory.Exists( sFolder ) ) )
             {
                 try
                 {
-                    Directory.CreateDirectory( sTmpDir );
+                    Directory.CreateDirectory( sFolder );
                 }
                 catch( Exception )
                 {
                 }
             }
-            sTmpDir = this.GetTexturesPath();
+            sFolder = this.GetTexturesPath();
             // The icons folder is derived above but is not created here.
-            if( ( ( sTmpDir.Length != 0 ) && ( sTmpDir.CompareTo( ResourceStrings.pk(-1027709081) ) != 0 ) ) &&
-                ( !Directory.Exists( sTmpDir ) ) )
+            if( ( ( sFolder.Length != 0 ) && ( sFolder.CompareTo( ResourceStrings.pk(-1027709081) ) != 0 ) ) &&
+                ( !Directory.Exists( sFolder ) ) )
             {
                 try
                 {
-                    Directory.CreateDirectory( sTmpDir );
+                    Directory.CreateDirectory( sFolder );
                 }
                 catch( Exception )
                 {
@@ -1438,9 +1438,9 @@ namespace Button_Shop
 
 
 		// Set the window width
-        public void SetWindowWidth( int iTmp )
+        public void SetWindowWidth( int iValue )
 		{
-			iWindowWidth = iTmp;
+			iWindowWidth = iValue;
 		}
 
 
@@ -1452,9 +1452,9 @@ namespace Button_Shop
 
 
         // Set the window height
-        public void SetWindowHeight( int iTmp )
+        public void SetWindowHeight( int iValue )
         {
-            iWindowHeight = iTmp;
+            iWindowHeight = iValue;
         }
 
 
@@ -1466,9 +1466,9 @@ namespace Button_Shop
 
 
 		// Set the window position x
-        public void SetWindowPositionX( int iTmp )
+        public void SetWindowPositionX( int iValue )
 		{
-			iWindowPositionX = iTmp;
+			iWindowPositionX = iValue;
 		}
 
 
@@ -1480,9 +1480,9 @@ namespace Button_Shop
 
 
 		// Set the window position y
-        public void SetWindowPositionY( int iTmp )
+        public void SetWindowPositionY( int iValue )
 		{
-			iWindowPositionY = iTmp;
+			iWindowPositionY = iValue;
 		}
 
 
@@ -1494,9 +1494,9 @@ namespace Button_Shop
 
 
         // Set the window fullscreen
-        public void SetWindowFullscreen( bool bTmp )
+        public void SetWindowFullscreen( bool bValue )
         {
-            bWindowFullscreen = bTmp;
+            bWindowFullscreen = bValue;
         }
 
 
@@ -1508,9 +1508,9 @@ namespace Button_Shop
 
 
         // Set the Gui Skin
-        public void SetGuiSkinName( string sTmp )
+        public void SetGuiSkinName( string sValue )
         {
-            sGuiSkinName = sTmp;
+            sGuiSkinName = sValue;
         }
 
 
@@ -1522,9 +1522,9 @@ namespace Button_Shop
 
 
         // Set the Load Template Single Click
-        public void SetLoadTemplateSingleClick( bool bTmp )
+        public void SetLoadTemplateSingleClick( bool bValue )
         {
-            bLoadTemplateSingleClick = bTmp;
+            bLoadTemplateSingleClick = bValue;
         }
 
 
@@ -1536,9 +1536,9 @@ namespace Button_Shop
 
 
         // Set the JPEG compression setting
-        public void SetJpegCompression( int iTmp )
+        public void SetJpegCompression( int iValue )
         {
-            iJPEGCompression = iTmp;
+            iJPEGCompression = iValue;
         }
 
 
@@ -1550,9 +1550,9 @@ namespace Button_Shop
 
 
         // Set the Background Color
-        public void SetBackgroundColor( Color cTmp )
+        public void SetBackgroundColor( Color cValue )
         {
-            cBackgroundColor = cTmp;
+            cBackgroundColor = cValue;
         }
 
 
@@ -1564,9 +1564,9 @@ namespace Button_Shop
 
 
         // Set the Preview Background Color
-        public void SetPreviewBackgroundColor( Color cTmp )
+        public void SetPreviewBackgroundColor( Color cValue )
         {
-            cPreviewBackgroundColor = cTmp;
+            cPreviewBackgroundColor = cValue;
         }
 
 
@@ -1578,9 +1578,9 @@ namespace Button_Shop
 
 
         // Set the Save Transparent Color State
-        public void SetSaveTransparentColor( bool bTmp )
+        public void SetSaveTransparentColor( bool bValue )
         {
-            bSaveTransparentColor = bTmp;
+            bSaveTransparentColor = bValue;
         }
 
 
@@ -1592,9 +1592,9 @@ namespace Button_Shop
 
 
         // Set the Save Background Color
-        public void SetSaveBackgroundColor( Color cTmp )
+        public void SetSaveBackgroundColor( Color cValue )
         {
-            cSaveBackgroundColor = cTmp;
+            cSaveBackgroundColor = cValue;
         }
 
 
@@ -1606,9 +1606,9 @@ namespace Button_Shop
 
 
         // Set the number of Pulsing Animation Frames
-        public void SetPulsingAnimationFrames( int iTmp )
+        public void SetPulsingAnimationFrames( int iValue )
         {
-            iPulsingAnimationFrames = iTmp;
+            iPulsingAnimationFrames = iValue;
         }
 
 
@@ -1620,9 +1620,9 @@ namespace Button_Shop
 
 
         // Set the Ask Keep State Checkbox State (asking is skipped if checkbox has been set)
-        public void SetCustomAskKeepSettings( bool bTmp )
+        public void SetCustomAskKeepSettings( bool bValue )
         {
-            bCustomAskKeepSettings = bTmp;
+            bCustomAskKeepSettings = bValue;
         }
 
 
@@ -1634,9 +1634,9 @@ namespace Button_Shop
 
 
         // Set the Keep Settings at Program Start State
-        public void SetCustomKeepSettings( bool bTmp )
+        public void SetCustomKeepSettings( bool bValue )
         {
-            bCustomKeepSettings = bTmp;
+            bCustomKeepSettings = bValue;
         }
 
 
@@ -1648,9 +1648,9 @@ namespace Button_Shop
 
 
         // Set the Ask to Load Project/Settings from last time State
-        public void SetLoadProjectAskLoad( bool bTmp )
+        public void SetLoadProjectAskLoad( bool bValue )
         {
-            bLoadProjectAskLoad = bTmp;
+            bLoadProjectAskLoad = bValue;
         }
 
 
@@ -1662,9 +1662,9 @@ namespace Button_Shop
 
 
         // Set the Load Project/Settings from last time State
-        public void SetLoadProjectLoad( bool bTmp )
+        public void SetLoadProjectLoad( bool bValue )
         {
-            bLoadProjectLoad = bTmp;
+            bLoadProjectLoad = bValue;
         }
 
 
@@ -1676,9 +1676,9 @@ namespace Button_Shop
 
 
         // Set the CreateButtonImage
-        public void SetCreateButtonImage( string sTmp )
+        public void SetCreateButtonImage( string sValue )
         {
-            sCreateButtonImage = sTmp;
+            sCreateButtonImage = sValue;
         }
 
 
@@ -1690,9 +1690,9 @@ namespace Button_Shop
 
 
         // Set the CreateLinkUrl
-        public void SetCreateLinkUrl( string sTmp )
+        public void SetCreateLinkUrl( string sValue )
         {
-            sCreateLinkUrl = sTmp;
+            sCreateLinkUrl = sValue;
         }
 
 
@@ -1704,9 +1704,9 @@ namespace Button_Shop
 
 
         // Set the CreateMouseOverImage
-        public void SetCreateMouseOverImage( string sTmp )
+        public void SetCreateMouseOverImage( string sValue )
         {
-            sCreateMouseOverImage = sTmp;
+            sCreateMouseOverImage = sValue;
         }
 
 
@@ -1718,9 +1718,9 @@ namespace Button_Shop
 
 
         // Set the CreateMouseDownImage
-        public void SetCreateMouseDownImage( string sTmp )
+        public void SetCreateMouseDownImage( string sValue )
         {
-            sCreateMouseDownImage = sTmp;
+            sCreateMouseDownImage = sValue;
         }
 
 
@@ -1732,9 +1732,9 @@ namespace Button_Shop
 
 
         // Set the CreateUseLink State
-        public void SetCreateUseLink( bool bTmp )
+        public void SetCreateUseLink( bool bValue )
         {
-            bCreateUseLink = bTmp;
+            bCreateUseLink = bValue;
         }
 
 
@@ -1746,9 +1746,9 @@ namespace Button_Shop
 
 
         // Set the CreateUseMouseOverImage State
-        public void SetCreateUseMouseOverImage( bool bTmp )
+        public void SetCreateUseMouseOverImage( bool bValue )
         {
-            bCreateUseMouseOverImage = bTmp;
+            bCreateUseMouseOverImage = bValue;
         }
 
 
@@ -1760,9 +1760,9 @@ namespace Button_Shop
 
 
         // Set the CreateUseMouseDownImage State
-        public void SetCreateUseMouseDownImage( bool bTmp )
+        public void SetCreateUseMouseDownImage( bool bValue )
         {
-            bCreateUseMouseDownImage = bTmp;
+            bCreateUseMouseDownImage = bValue;
         }
 
 
@@ -1774,9 +1774,9 @@ namespace Button_Shop
 
 
         // Set the CreateHtmlCode State
-        public void SetCreateHtmlCode( Globals.HTML_CODE eTmp )
+        public void SetCreateHtmlCode( Globals.HTML_CODE eValue )
         {
-            eCreateHtmlCode = eTmp;
+            eCreateHtmlCode = eValue;
         }
 
 
@@ -1788,9 +1788,9 @@ namespace Button_Shop
 
 
         // Set the CreateHtmlPath State
-        public void SetCreateHtmlPath( Globals.HTML_PATH eTmp )
+        public void SetCreateHtmlPath( Globals.HTML_PATH eValue )
         {
-            eCreateHtmlPath = eTmp;
+            eCreateHtmlPath = eValue;
         }
 
 
@@ -1802,9 +1802,9 @@ namespace Button_Shop
 
 
         // Set the mouse over filename suffix
-        public void SetFilenameSuffixOver( string sTmp )
+        public void SetFilenameSuffixOver( string sValue )
         {
-            sFilenameSuffixOver = sTmp;
+            sFilenameSuffixOver = sValue;
         }
 
 
@@ -1816,9 +1816,9 @@ namespace Button_Shop
 
 
         // Set the mouse down filename suffix
-        public void SetFilenameSuffixDown( string sTmp )
+        public void SetFilenameSuffixDown( string sValue )
         {
-            sFilenameSuffixDown = sTmp;
+            sFilenameSuffixDown = sValue;
         }
 
 
@@ -1830,9 +1830,9 @@ namespace Button_Shop
 
 
         // Set the disabled filename suffix
-        public void SetFilenameSuffixDisabled( string sTmp )
+        public void SetFilenameSuffixDisabled( string sValue )
         {
-            sFilenameSuffixDisabled = sTmp;
+            sFilenameSuffixDisabled = sValue;
         }
     }
 }
