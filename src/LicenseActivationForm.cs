@@ -100,7 +100,7 @@ public sealed class LicenseActivationForm : Form {
         toolTipController.SetSuperTip(headerBackground, null);
         headerBackground.TabIndex = 37;
         headerPicture.BackColor = System.Drawing.Color.White;
-        headerPicture.Image = (System.Drawing.Image)(ImageResources.GetBitmap72());
+        headerPicture.Image = ImageResources.GetBitmap72();
         headerPicture.Location = new System.Drawing.Point(16, 16);
         headerPicture.Name = ResourceStrings.pk((-1027699860));
         headerPicture.Size = new System.Drawing.Size(48, 48);
