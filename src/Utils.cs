@@ -37,20 +37,20 @@ using System.Drawing.Imaging;
         /// may be finalized already; the Bitmap's own finalizer releases both.
         /// </summary>
         ~FastBitmap() {
-            Dispose2(false);
+            Dispose(false);
         } //~FastBitmap
 
         public void Dispose() {
             GC.SuppressFinalize(this);
-            Dispose2(true);
+            Dispose(true);
         } //Dispose
 
-        protected void Dispose2 (bool disposing) {
+        protected void Dispose (bool disposing) {
             if (disposing) {
                 Unlock();
                 Bitmap.Dispose();
             } //if
-        } //Dispose2
+        } //Dispose
 
         public object Clone() {
             FastBitmap bitmap = new FastBitmap();
@@ -240,10 +240,10 @@ using System.Drawing.Imaging;
         /// <summary>
         /// Both save and load write this header first, so they address the same section.
         /// </summary>
-        public void WriteHeader (XmlSettingsStore iniFile) {
-            iniFile.BeginSection(ResourceStrings.pk(-1027683191));
-            iniFile.EndSection(ResourceStrings.pk(-1027683178));
-            iniFile.StartElement(ResourceStrings.pk(-1027683191));
+        public void WriteHeader (XmlSettingsStore store) {
+            store.BeginSection(ResourceStrings.pk(-1027683191));
+            store.EndSection(ResourceStrings.pk(-1027683178));
+            store.StartElement(ResourceStrings.pk(-1027683191));
         } //WriteHeader
 
         /// <summary>
@@ -251,18 +251,18 @@ using System.Drawing.Imaging;
         /// was.
         /// </summary>
         public bool TrySave (string path) {
-            XmlSettingsStore iniFile = null;
+            XmlSettingsStore store = null;
             bool success = false;
 
             try {
-                iniFile = new XmlSettingsStore(path);
-                this.WriteHeader(iniFile);
+                store = new XmlSettingsStore(path);
+                this.WriteHeader(store);
 
-                iniFile.LoadFromPendingXml();
-                iniFile.WriteValue(ResourceStrings.pk(-1027683178), GetValue(), string.Empty);
+                store.LoadFromPendingXml();
+                store.WriteValue(ResourceStrings.pk(-1027683178), GetValue(), string.Empty);
 
-                iniFile.TrySave();
-                iniFile = null;
+                store.TrySave();
+                store = null;
                 success = true;
             } catch (Exception)
             { //just let it fail silently... you'll be fine
@@ -273,21 +273,21 @@ using System.Drawing.Imaging;
 
         public bool TryLoad (string path) {
             bool success = false;
-            XmlSettingsStore iniFile = null;
+            XmlSettingsStore store = null;
 
             // Cleared first, so after a failed load the value is empty rather than the previous
             // one.
             Reset();
 
             try {
-                iniFile = new XmlSettingsStore(path);
-                this.WriteHeader(iniFile);
-                iniFile.TryLoad();
+                store = new XmlSettingsStore(path);
+                this.WriteHeader(store);
+                store.TryLoad();
 
                 // The cast expects ReadValue to return a string.
-                SetValue((string) iniFile.ReadValue(ResourceStrings.pk(-1027683178), string.Empty));
+                SetValue((string) store.ReadValue(ResourceStrings.pk(-1027683178), string.Empty));
 
-                iniFile   = null;
+                store = null;
                 success = true;
             } catch (Exception) 
             { //just let it fail silently... you'll be fine
