@@ -31,20 +31,20 @@ using System.Runtime.InteropServices;
                 g.DrawImage(image, rct);
             } //using
 
-            BitmapData batmapData32 = null;
+            BitmapData bitmapData32 = null;
             try {
-                batmapData32 = bitmap32.LockBits(rct, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                bitmapData32 = bitmap32.LockBits(rct, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
 
                 if (!_SinglePass) {
-                    ProcessPixels(batmapData32, bitmapWidth, bitmapHeight);
+                    ProcessPixels(bitmapData32, bitmapWidth, bitmapHeight);
                 } //if
 
                 // The palette is built after the first pass because it comes from the colours
                 // gathered there. Palette returns a copy, so the result has to be assigned back.
                 destination.Palette = this.ConfigurePalette (destination.Palette);
-                this.CopyIndexedPixels(batmapData32, destination, bitmapWidth, bitmapHeight, rct);
+                this.CopyIndexedPixels(bitmapData32, destination, bitmapWidth, bitmapHeight, rct);
             } finally {
-                bitmap32.UnlockBits(batmapData32);
+                bitmap32.UnlockBits(bitmapData32);
                 bitmap32.Dispose();
             } //try
 
@@ -98,7 +98,7 @@ using System.Runtime.InteropServices;
 
                 for (int line = 0; line < height; line++) {
                     pSrc = (PixelUnion*) src;
-                    pDst = (byte*) dst;
+                    pDst = dst;
 
                     for (int pix = 0; pix < width; pix++)
                     {
@@ -128,7 +128,7 @@ using System.Runtime.InteropServices;
 		} //TransformPixel
 
 		protected virtual unsafe byte GetPaletteIndex (PixelUnion* pixel) {
-			return (byte) 0;
+			return 0;
 		} //GetPaletteIndex
 
 		protected abstract ColorPalette ConfigurePalette (ColorPalette palette);
