@@ -69,7 +69,7 @@ public sealed class ButtonRenderer
 		GraphicsPath graphicsPath = null;
 		// CornerSize is read as a percent of half the shorter side. The Rectangle kind ignores it
 		// and always gets square corners.
-		float percent = (float)this.GetSettings().CornerSize();
+		float percent = this.GetSettings().CornerSize();
 		switch (this.GetSettings().ShapeKind())
 		{
 		case Globals.ShapeType.RoundedTop:
@@ -99,7 +99,7 @@ public sealed class ButtonRenderer
 		// The radius is a percent of half the shorter side. A 100 x 40 area at 50 percent gives 20
 		// * 0.5 = 10, so each corner arc sits in a 20 x 20 box. Zero or negative values give a
 		// plain rectangle.
-		float radius = (float)Math.Min(area.Width, area.Height) / 2f;
+		float radius = Math.Min(area.Width, area.Height) / 2f;
 		radius *= percent / 100f;
 		GraphicsPath result;
 		if (radius <= 0f)
@@ -148,17 +148,17 @@ public sealed class ButtonRenderer
 		GraphicsPath graphicsPath = new GraphicsPath();
 		// The vertices sit at the middle of each side, taken clockwise from the left. Coordinates
 		// are truncated to whole pixels, so a fractional area snaps to integers.
-		graphicsPath.AddLine(new Point((int)area.Left, (int)area.Top + Globals.PercentOf((int)area.Height, (double)50)), new Point((int)area.Left + Globals.PercentOf((int)area.Width, (double)50), (int)area.Top));
-		graphicsPath.AddLine(graphicsPath.GetLastPoint(), (PointF)new Point((int)area.Right, (int)area.Top + Globals.PercentOf((int)area.Height, (double)50)));
-		graphicsPath.AddLine(graphicsPath.GetLastPoint(), (PointF)new Point((int)area.Left + Globals.PercentOf((int)area.Width, (double)50), (int)area.Bottom));
-		graphicsPath.AddLine(graphicsPath.GetLastPoint(), (PointF)new Point((int)area.Left, (int)area.Top + Globals.PercentOf((int)area.Height, (double)50)));
+		graphicsPath.AddLine(new Point((int)area.Left, (int)area.Top + Globals.PercentOf((int)area.Height, 50.0)), new Point((int)area.Left + Globals.PercentOf((int)area.Width, 50.0), (int)area.Top));
+		graphicsPath.AddLine(graphicsPath.GetLastPoint(), new Point((int)area.Right, (int)area.Top + Globals.PercentOf((int)area.Height, 50.0)));
+		graphicsPath.AddLine(graphicsPath.GetLastPoint(), new Point((int)area.Left + Globals.PercentOf((int)area.Width, 50.0), (int)area.Bottom));
+		graphicsPath.AddLine(graphicsPath.GetLastPoint(), new Point((int)area.Left, (int)area.Top + Globals.PercentOf((int)area.Height, 50.0)));
 		graphicsPath.CloseFigure();
 		return graphicsPath;
 	}
 
 	private GraphicsPath CreateTopRoundedPath(RectangleF area, float percent)
 	{
-		float radius = (float)Math.Min(area.Width, area.Height) / 2f;
+		float radius = Math.Min(area.Width, area.Height) / 2f;
 		radius *= percent / 100f;
 		GraphicsPath result;
 		if (radius <= 0f)
@@ -185,7 +185,7 @@ public sealed class ButtonRenderer
 
 	private GraphicsPath CreateBottomRoundedPath(RectangleF area, float percent)
 	{
-		float radius = (float)Math.Min(area.Width, area.Height) / 2f;
+		float radius = Math.Min(area.Width, area.Height) / 2f;
 		radius *= percent / 100f;
 		GraphicsPath result;
 		if (radius <= 0f)
@@ -437,10 +437,10 @@ public sealed class ButtonRenderer
 
 	/// <summary>
 	/// Clears graphics to backColor and draws the button centered in width x height. All geometry
-	/// and brushes are prepared first, growing DirtyBounds, and are painted only when fillImage is
-	/// set. fillText adds the corner badge.
+	/// and brushes are prepared first, growing DirtyBounds, and are painted only when paint is
+	/// set. watermark adds the corner badge.
 	/// </summary>
-	public void DrawButton(int width, int height, System.Drawing.Graphics graphics, System.Drawing.Color backColor, bool fillImage, bool fillText)
+	public void DrawButton(int width, int height, System.Drawing.Graphics graphics, System.Drawing.Color backColor, bool paint, bool watermark)
 	{
 		Rectangle iconBounds = default(Rectangle);
 		Rectangle overlayBounds = default(Rectangle);
@@ -493,7 +493,7 @@ public sealed class ButtonRenderer
 		// 201 and a size of 120 put X at 40.
 		Rectangle bounds = new Rectangle((width - this.GetSettings().DefaultHeight()) / 2, (height - this.GetSettings().DefaultWidth()) / 2, this.GetSettings().DefaultHeight(), this.GetSettings().DefaultWidth());
 		Rectangle gradientBounds = default(Rectangle);
-		GraphicsPath shapePath = this.CreateShapePath((RectangleF)bounds);
+		GraphicsPath shapePath = this.CreateShapePath(bounds);
 		LinearGradientBrush backgroundBrush = null;
 		TextureBrush imageBrush = null;
 		Blend blend = null;
@@ -597,7 +597,7 @@ public sealed class ButtonRenderer
 			}
 		}
 		// DirtyBounds restarts at the shape on each call. It then grows to take in every layer
-		// prepared below, whether or not fillImage lets that layer be drawn.
+		// prepared below, whether or not paint lets that layer be drawn.
 		this.DirtyBounds = bounds;
 		Rectangle shadowBounds = default(Rectangle);
 		GraphicsPath shadowPath = null;
@@ -609,7 +609,7 @@ public sealed class ButtonRenderer
 			// It is built only when there is no glow and no selection, the same test used when
 			// painting.
 			shadowBounds.Offset(this.GetSettings().BorderRadius(), this.GetSettings().BorderStrokeWidth());
-			shadowPath = this.CreateShapePath((RectangleF)shadowBounds);
+			shadowPath = this.CreateShapePath(shadowBounds);
 			shadowBrush = new PathGradientBrush(shadowPath);
 			shadowBrush.WrapMode = WrapMode.Clamp;
 			ColorBlend colorBlend = new ColorBlend(3);
@@ -657,7 +657,7 @@ public sealed class ButtonRenderer
 			// The glow is the shape inflated by ShadowDepth, colored at the center and transparent
 			// at the outline. Checked buttons use the gray average of SelectedColor.
 			glowBounds.Inflate(this.GetSettings().ShadowDepth(), this.GetSettings().ShadowDepth());
-			glowPath = this.CreateShapePath((RectangleF)glowBounds);
+			glowPath = this.CreateShapePath(glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
 			if (!this.GetSettings().IsChecked())
 			{
@@ -683,7 +683,7 @@ public sealed class ButtonRenderer
 			// The path is inset by half the pen width, so the stroke's outer edge lands on the
 			// shape's edge. FocusWidth 6 insets by 3, while odd widths leave half a pixel outside.
 			focusBounds.Inflate(-(this.GetSettings().FocusWidth() / 2), -(this.GetSettings().FocusWidth() / 2));
-			focusPath = this.CreateShapePath((RectangleF)focusBounds);
+			focusPath = this.CreateShapePath(focusBounds);
 			this.ExpandBounds(focusBounds);
 		}
 		Rectangle outlineBounds = default(Rectangle);
@@ -695,7 +695,7 @@ public sealed class ButtonRenderer
 			// another half outward. DirtyBounds therefore takes one more half width plus a pixel:
 			// GradientAngle 8 puts the path 4 out and adds 5 more.
 			outlineBounds.Inflate(this.GetSettings().GradientAngle() / 2, this.GetSettings().GradientAngle() / 2);
-			outlinePath = this.CreateShapePath((RectangleF)outlineBounds);
+			outlinePath = this.CreateShapePath(outlineBounds);
 			this.ExpandBounds(outlineBounds);
 			this.DirtyBounds.Inflate(this.GetSettings().GradientAngle() / 2 + 1, this.GetSettings().GradientAngle() / 2 + 1);
 		}
@@ -710,7 +710,7 @@ public sealed class ButtonRenderer
 				// Toggles shrink the effect inside the shape by TextBorderWidth on each side.
 				effectBounds.Inflate(-this.GetSettings().TextBorderWidth(), -this.GetSettings().TextBorderWidth());
 			}
-			effectPath = this.CreateShapePath((RectangleF)effectBounds);
+			effectPath = this.CreateShapePath(effectBounds);
 			if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
 			{
 				radialBrush = new PathGradientBrush(effectPath);
@@ -783,7 +783,7 @@ public sealed class ButtonRenderer
 		Rectangle glossBounds = bounds;
 		if (this.GetSettings().ShowFocus())
 		{
-			glossPath = this.CreateShapePath((RectangleF)glossBounds);
+			glossPath = this.CreateShapePath(glossBounds);
 			int glossAlpha = this.GetSettings().AnimationDuration() * 255 / 100;
 			// The gloss centers at AnimationSteps percent across and AnimationDelay percent down,
 			// fading to transparent at the outline. For example, bounds (40, 30, 120, 40) with 30
@@ -1118,9 +1118,9 @@ public sealed class ButtonRenderer
 		}
 		// This adds a five pixel margin on every side once all layers are included.
 		this.DirtyBounds.Inflate(5, 5);
-		// Without fillImage the surface is only cleared. DirtyBounds, the measured size and
+		// Without paint the surface is only cleared. DirtyBounds, the measured size and
 		// CachedShadow are still updated.
-		if (fillImage)
+		if (paint)
 		{
 			// Layers are painted back to front: shadow, glow, hover fill, background, gloss, fill
 			// effect, focus stroke, hover stroke, icon shadow, icon, overlay, text shadow, text
@@ -1222,7 +1222,7 @@ public sealed class ButtonRenderer
 					graphics.FillPath(textBrush, textPath);
 				}
 			}
-			if (fillText)
+			if (watermark)
 			{
 				// The badge covers the top right quarter of the shape. For example, bounds (40,
 				// 30, 120, 40) gives (100, 30, 60, 20).
