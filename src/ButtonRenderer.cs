@@ -12,9 +12,9 @@ public sealed class ButtonRenderer
 
 	private Globals.ButtonStyle style;
 
-	private StyledItem layout;
+	private StyledItem item;
 
-	private StyleSheet layers;
+	private StyleSheet styleSheet;
 
 	public Rectangle DirtyBounds;
 
@@ -22,15 +22,15 @@ public sealed class ButtonRenderer
 
 	public ButtonRenderer(DocumentModel document)
 	{
-		// The layout must be set before the settings, which come from that layout's GetPrimary().
-		// The layout is then added to the new style sheet.
+		// The item must be set before the settings, which come from that item's GetPrimary().
+		// The item is then added to the new style sheet.
 		this.document = document;
 		this.SetStyle(Globals.ButtonStyle.Default);
 		this.DirtyBounds = default(Rectangle);
-		this.SetLayout(new StyledItem());
-		this.SetSettings(this.GetLayout().GetPrimary());
-		this.SetLayers(new StyleSheet());
-		this.GetLayers().GetItems().Add(this.GetLayout());
+		this.SetItem(new StyledItem());
+		this.SetSettings(this.GetItem().GetPrimary());
+		this.SetStyleSheet(new StyleSheet());
+		this.GetStyleSheet().GetItems().Add(this.GetItem());
 	}
 
 	/// <summary>
@@ -1252,24 +1252,24 @@ public sealed class ButtonRenderer
 		this.style = value;
 	}
 
-	public StyledItem GetLayout()
+	public StyledItem GetItem()
 	{
-		return this.layout;
+		return this.item;
 	}
 
-	public void SetLayout(StyledItem value)
+	public void SetItem(StyledItem value)
 	{
-		this.layout = value;
+		this.item = value;
 	}
 
-	public StyleSheet GetLayers()
+	public StyleSheet GetStyleSheet()
 	{
-		return this.layers;
+		return this.styleSheet;
 	}
 
-	public void SetLayers(StyleSheet value)
+	public void SetStyleSheet(StyleSheet value)
 	{
-		this.layers = value;
+		this.styleSheet = value;
 	}
 
 	// The identifier codes and their validator belong to the session, so a new session starts

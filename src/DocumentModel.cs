@@ -458,10 +458,10 @@ public sealed class DocumentModel
                     imported = true;
                     GetSession().SetSettings(new Appearance());
                     GetSession().GetSettings().LoadFile(file);
-                    GetSession().SetLayout(new StyledItem(GetSession().GetSettings(), null, null, null));
-                    GetSession().SetLayers(new StyleSheet());
-                    GetSession().GetLayers().GetItems().Add(GetSession().GetLayout());
-                    GetSession().GetLayers().SaveToFile(Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file)
+                    GetSession().SetItem(new StyledItem(GetSession().GetSettings(), null, null, null));
+                    GetSession().SetStyleSheet(new StyleSheet());
+                    GetSession().GetStyleSheet().GetItems().Add(GetSession().GetItem());
+                    GetSession().GetStyleSheet().SaveToFile(Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file)
                     + ResourceStrings.GetString(-1027695759), GetSession().GetSettings().IsVisible());
                     File.Move(file, Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file)
                     + ResourceStrings.GetString(-1027695740));
@@ -2283,7 +2283,7 @@ public sealed class DocumentModel
         }
         GetItemImages().ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
         GetItemImages().ImageSize = new Size(Globals.ItemThumbnailWidth, Globals.ItemThumbnailHeight);
-        foreach (StyledItem item in GetSession().GetLayers().GetItems())
+        foreach (StyledItem item in GetSession().GetStyleSheet().GetItems())
         {
             if (item.GetPrimary() != null)
             {
@@ -2392,13 +2392,13 @@ public sealed class DocumentModel
         switch (style)
         {
             case Globals.ButtonStyle.Hover:
-                settings = GetSession().GetLayout().GetSecondary();
+                settings = GetSession().GetItem().GetSecondary();
                 break;
             case Globals.ButtonStyle.Pressed:
-                settings = GetSession().GetLayout().GetTertiary();
+                settings = GetSession().GetItem().GetTertiary();
                 break;
             case Globals.ButtonStyle.Active:
-                settings = GetSession().GetLayout().GetQuaternary();
+                settings = GetSession().GetItem().GetQuaternary();
                 break;
         }
         switch (style)

@@ -644,10 +644,10 @@ public sealed partial class ImageEditorForm : RibbonForm {
         if (File.Exists(documentPath)) {
             StyleSheet page = new StyleSheet();
             page.LoadFromFile(documentPath);
-            document.GetSession().SetLayers(page);
+            document.GetSession().SetStyleSheet(page);
         }
         LoadFolders();
-        SelectItem(Math.Max(0, document.GetSession().GetLayers().GetItems().IndexOf(document.GetSession().GetLayout())));
+        SelectItem(Math.Max(0, document.GetSession().GetStyleSheet().GetItems().IndexOf(document.GetSession().GetItem())));
     }
 
     private void LoadFolders() {
@@ -685,9 +685,9 @@ public sealed partial class ImageEditorForm : RibbonForm {
     // As ListingState.LoadItem selects a button: its default state becomes the current settings.
     private void SelectItem(int index) {
         ButtonRenderer session = document.GetSession();
-        session.SetLayout(index < session.GetLayers().GetItems().Count ? (StyledItem)session.GetLayers().GetItems()[index] : new StyledItem());
+        session.SetItem(index < session.GetStyleSheet().GetItems().Count ? (StyledItem)session.GetStyleSheet().GetItems()[index] : new StyledItem());
         session.SetStyle(Globals.ButtonStyle.Default);
-        session.SetSettings(session.GetLayout().GetPart(session.GetStyle()));
+        session.SetSettings(session.GetItem().GetPart(session.GetStyle()));
         RefreshView();
     }
 
@@ -765,7 +765,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     // The page's buttons listed, then the current one shown.
     private void RefreshView() {
         document.RebuildItemThumbnails();
-        selectedIndex = document.GetSession().GetLayers().GetItems().IndexOf(document.GetSession().GetLayout());
+        selectedIndex = document.GetSession().GetStyleSheet().GetItems().IndexOf(document.GetSession().GetItem());
         suppressEvents = true;
         imageListBoxControl3.Items.Clear();
         imageListBoxControl3.ImageList = document.GetItemImages();
@@ -817,7 +817,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
 
     private void imageListBoxControl1_SelectedIndexChanged(object sender, EventArgs e) {
         if (imageListBoxControl1.SelectedIndex >= 0) {
-            document.GetSession().SetLayers((StyleSheet)document.GetPages()[imageListBoxControl1.SelectedIndex]);
+            document.GetSession().SetStyleSheet((StyleSheet)document.GetPages()[imageListBoxControl1.SelectedIndex]);
             undoState.Reset();
             SelectItem(0);
         }
@@ -849,12 +849,12 @@ public sealed partial class ImageEditorForm : RibbonForm {
     private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e) {
         ArrayList names = new ArrayList();
         foreach (string line in memoEdit1.Text.Split('\r', '\n')) {
-            if (line.Trim().Length != 0 && document.GetSession().GetLayers().IsNameAvailable(line.Trim()) && !names.Contains(line.Trim())) {
+            if (line.Trim().Length != 0 && document.GetSession().GetStyleSheet().IsNameAvailable(line.Trim()) && !names.Contains(line.Trim())) {
                 names.Add(line.Trim());
             }
         }
         SaveUndo();
-        document.GetSession().GetLayers().AddNamedCopies(names, document.GetSession().GetLayout());
+        document.GetSession().GetStyleSheet().AddNamedCopies(names, document.GetSession().GetItem());
         memoEdit1.Text = string.Empty;
         RefreshView();
     }
@@ -862,7 +862,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     // RefreshView has set each button's sort keys; Name sorts by the button's name.
     private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e) {
         SaveUndo();
-        document.GetSession().GetLayers().SortItems(Globals.SortOrder.Name);
+        document.GetSession().GetStyleSheet().SortItems(Globals.SortOrder.Name);
         RefreshView();
     }
 
@@ -907,7 +907,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     // A missing state starts as a copy of the default one, named with the suffix the settings
     // keep for it; each click then nudges it further, and it becomes the current settings.
     private void DeriveState_ItemClick(object sender, ItemClickEventArgs e) {
-        StyledItem layout = document.GetSession().GetLayout();
+        StyledItem layout = document.GetSession().GetItem();
         Globals.ButtonStyle style = e.Item == barButtonItem8 ? Globals.ButtonStyle.Hover : e.Item == barButtonItem9 ? Globals.ButtonStyle.Pressed : Globals.ButtonStyle.Active;
         SaveUndo();
         if (layout.GetPart(style) == null) {
@@ -931,7 +931,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
 
     // A page not saved yet gets a name in the current template folder.
     private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e) {
-        StyleSheet page = document.GetSession().GetLayers();
+        StyleSheet page = document.GetSession().GetStyleSheet();
         string filename = page.GetFilePath();
         if (filename.Length == 0) {
             using (FileNameDialog dialog = new FileNameDialog(document, page.GetTitle(), CurrentFolder())) {
@@ -996,7 +996,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
 
     // The export shortens the list it gets to the licence's limit, so it gets a copy of the page's.
     private void barButtonItem17_ItemClick(object sender, ItemClickEventArgs e) {
-        OpenDialog(new ExportForm2(document, new ArrayList(document.GetSession().GetLayers().GetItems())));
+        OpenDialog(new ExportForm2(document, new ArrayList(document.GetSession().GetStyleSheet().GetItems())));
     }
 
     private void barButtonItem18_ItemClick(object sender, ItemClickEventArgs e) {

@@ -28,7 +28,7 @@ private void Form_Load(object sender,EventArgs args){LoadImages();((DevExpress.X
 /// A null selection means a warning was already shown, so the dialog stays open. OK is set and the
 /// form closed only after ApplyAttributes returns.
 /// </summary>
-private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=null;selection=GetSelectedIndices();if(selection!=null){model.GetSession().GetLayers().ApplyAttributes(selection,model.GetSession().GetLayout(),option1,option2,option3,option4,option5,option6,option7,option8,option9,option10,option11,option12,option13,option14,option15,option16,option17,option18,option19,option20,option21);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
+private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=null;selection=GetSelectedIndices();if(selection!=null){model.GetSession().GetStyleSheet().ApplyAttributes(selection,model.GetSession().GetItem(),option1,option2,option3,option4,option5,option6,option7,option8,option9,option10,option11,option12,option13,option14,option15,option16,option17,option18,option19,option20,option21);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
 private void btnCancel_Click(object sender,EventArgs args){DialogResult=System.Windows.Forms.DialogResult.Cancel;Close();}
 /// <summary>
 /// Item i pairs label GetItemLabels()[i] with image i. The label list therefore needs at least as

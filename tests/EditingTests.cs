@@ -56,7 +56,7 @@ public class EditingTests
     public void PageValuesFromSettingsForm2ReachTheStyleSheetAndTheExportedPage()
     {
         DocumentModel model = TestSupport.NewModel();
-        StyleSheet page = model.GetSession().GetLayers();
+        StyleSheet page = model.GetSession().GetStyleSheet();
         Color color = Color.FromArgb(1, 2, 3);
         using (var form = new SettingsForm2(model))
         {
@@ -84,7 +84,7 @@ public class EditingTests
     public void SettingsForm2CancelKeepsThePageAndItsTreeEditsTheItemsItShows()
     {
         DocumentModel model = TestSupport.NewModel();
-        StyleSheet page = model.GetSession().GetLayers();
+        StyleSheet page = model.GetSession().GetStyleSheet();
         ArrayList items = page.GetItems();
         // An item without a primary entry has no tree node, so the tree's first node is items[1].
         StyledItem hidden = new StyledItem();
@@ -118,8 +118,8 @@ public class EditingTests
     public void ImagePickerCopiesTheChosenGroupToTheSelectedItemsOnly()
     {
         DocumentModel model = TestSupport.NewModel();
-        ArrayList items = model.GetSession().GetLayers().GetItems();
-        Appearance source = model.GetSession().GetLayout().GetPrimary();
+        ArrayList items = model.GetSession().GetStyleSheet().GetItems();
+        Appearance source = model.GetSession().GetItem().GetPrimary();
         for (int i = 0; i < 3; i++) items.Add(new StyledItem());
         // A group-20 value and a value outside it that differs, so a wrong-index copy would show.
         source.SecondaryGradientDirection(Globals.GRADIENT_DIRECTION.DIAGONALLEFT);
@@ -157,8 +157,8 @@ public class EditingTests
         var item = new StyledItem();
         item.SetSecondary(new Appearance());
         item.GetSecondary().GlowColor(Color.Blue);
-        session.GetLayers().GetItems().Add(item);
-        session.GetLayers().GetItems().Add(new StyledItem());
+        session.GetStyleSheet().GetItems().Add(item);
+        session.GetStyleSheet().GetItems().Add(new StyledItem());
         session.SetStyle(Globals.ButtonStyle.Hover);
 
         var state = new ListingState();
@@ -166,16 +166,16 @@ public class EditingTests
         // Later edits to the session must not reach the snapshot.
         item.GetSecondary().GlowColor(Color.Green);
         session.SetStyle(Globals.ButtonStyle.Default);
-        session.SetLayers(new StyleSheet());
+        session.SetStyleSheet(new StyleSheet());
 
         int selected = -1;
         state.LoadItem(model, ref selected);
         Assert.Equal(1, selected);
         Assert.Equal(Globals.ButtonStyle.Hover, session.GetStyle());
-        Assert.Equal(3, session.GetLayers().GetItems().Count);
-        Assert.NotSame(state.GetSection(), session.GetLayers());
-        Assert.Same(session.GetLayers().GetItems()[1], session.GetLayout());
-        Assert.Same(session.GetLayout().GetSecondary(), session.GetSettings());
+        Assert.Equal(3, session.GetStyleSheet().GetItems().Count);
+        Assert.NotSame(state.GetSection(), session.GetStyleSheet());
+        Assert.Same(session.GetStyleSheet().GetItems()[1], session.GetItem());
+        Assert.Same(session.GetItem().GetSecondary(), session.GetSettings());
         Assert.Equal(Color.Blue, session.GetSettings().GlowColor());
     }
 }

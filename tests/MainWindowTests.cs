@@ -82,7 +82,7 @@ public class MainWindowTests
 
     static ArrayList Items(DocumentModel model)
     {
-        return model.GetSession().GetLayers().GetItems();
+        return model.GetSession().GetStyleSheet().GetItems();
     }
 
     internal static string NewImage(string filename, Color color)
@@ -131,7 +131,7 @@ public class MainWindowTests
         Assert.False(Get<Timer>(form, "timer1").Enabled);
 
         list.SelectedIndex = 1;
-        Assert.Same(pulsing, model.GetSession().GetLayout());
+        Assert.Same(pulsing, model.GetSession().GetItem());
         Assert.Same(pulsing.GetPrimary(), model.GetSession().GetSettings());
         Assert.Equal(Globals.ButtonStyle.Default, model.GetSession().GetStyle());
         Assert.True(Get<Timer>(form, "timer1").Enabled);
@@ -147,7 +147,7 @@ public class MainWindowTests
     {
         DocumentModel model = TestSupport.NewModel();
         ImageEditorForm form = Open(model);
-        StyledItem current = model.GetSession().GetLayout();
+        StyledItem current = model.GetSession().GetItem();
         current.GetPrimary().CornerRadius(7);
         Click(form, "barButtonItem8");
         string taken = current.GetPrimary().Name();
@@ -171,7 +171,7 @@ public class MainWindowTests
         Click(form, "barButtonItem2");
         string[] texts = Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()).ToArray();
         Assert.Equal(texts.OrderBy(t => t, StringComparer.CurrentCulture), texts);
-        Assert.Same(current, model.GetSession().GetLayout());
+        Assert.Same(current, model.GetSession().GetItem());
         Assert.Equal(Items(model).IndexOf(current), Get<ImageListBoxControl>(form, "imageListBoxControl3").SelectedIndex);
         Items(model).Sort(new ItemComparer(false, Globals.SortOrder.Name));
         Assert.Equal(Enumerable.Reverse(texts), Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
@@ -208,7 +208,7 @@ public class MainWindowTests
     {
         DocumentModel model = TestSupport.NewModel();
         ImageEditorForm form = Open(model);
-        StyledItem button = model.GetSession().GetLayout();
+        StyledItem button = model.GetSession().GetItem();
         Appearance settings = model.GetSession().GetSettings();
         ImageList thumbnails = Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList;
         // A typed caption counts once, on Return, so Undo brings the whole old one back.
@@ -257,7 +257,7 @@ public class MainWindowTests
 
         // Hover starts from such a default state and looks different; its editors show it.
         Click(form, "barButtonItem8");
-        StyledItem current = model.GetSession().GetLayout();
+        StyledItem current = model.GetSession().GetItem();
         Assert.True(Differ(model.RenderItem(current.GetPrimary(), null, Color.White, false), model.RenderItem(current.GetSecondary(), null, Color.White, false)));
         Assert.Equal(current.GetSecondary().OutlineColor(), Editor(form, "Colour 2").EditValue);
 
@@ -300,7 +300,7 @@ public class MainWindowTests
     {
         DocumentModel model = TestSupport.NewModel();
         ImageEditorForm form = Open(model);
-        StyledItem button = model.GetSession().GetLayout();
+        StyledItem button = model.GetSession().GetItem();
         Click(form, "barButtonItem8");
         Appearance hover = button.GetSecondary();
         Assert.Equal(button.GetPrimary().Name() + model.GetConfig().GetFilenameSuffixOver(), hover.Name());
@@ -316,7 +316,7 @@ public class MainWindowTests
         Assert.EndsWith(model.GetConfig().GetFilenameSuffixDisabled(), button.GetQuaternary().Name());
 
         Click(form, "barButtonItem3");
-        StyledItem restored = model.GetSession().GetLayout();
+        StyledItem restored = model.GetSession().GetItem();
         Assert.Null(restored.GetQuaternary());
         Assert.NotNull(restored.GetSecondary());
         Assert.Same(restored, Items(model)[0]);
@@ -340,8 +340,8 @@ public class MainWindowTests
 
         // The document lists the files as the folder search gives them (ending "\\/" and the name).
         pages.SelectedIndex = model.GetPages().Cast<StyleSheet>().ToList().FindIndex(p => p.GetItems().Count == 3);
-        Assert.Same(model.GetPages()[pages.SelectedIndex], model.GetSession().GetLayers());
-        Assert.Same(Items(model)[0], model.GetSession().GetLayout());
+        Assert.Same(model.GetPages()[pages.SelectedIndex], model.GetSession().GetStyleSheet());
+        Assert.Same(Items(model)[0], model.GetSession().GetItem());
         Assert.Equal(3, model.GetItemLabels().Count);
 
         // The move menu lists the same folders; its entry for another folder moves the page there.
@@ -365,7 +365,7 @@ public class MainWindowTests
         string file = NewPage(model, Listed, -1027695747, 1);
         ImageEditorForm form = new ImageEditorForm(model, file);
         form.Show();
-        Assert.Equal(file, model.GetSession().GetLayers().GetFilePath());
+        Assert.Equal(file, model.GetSession().GetStyleSheet().GetFilePath());
         // The page template is a hidden string, so the stand-in's token cannot be parsed: the
         // save reports the error, logs it and leaves the file as it was.
         string before = File.ReadAllText(file);
@@ -377,7 +377,7 @@ public class MainWindowTests
         // A new page under an existing page's name: the name dialog asks before overwriting, and No keeps it open.
         File.WriteAllText(model.FindPageFile(Listed, "Home"), before);
         Get<ComboBoxEdit>(form, "comboBoxEdit1").SelectedItem = Listed;
-        model.GetSession().GetLayers().SetFilePath(string.Empty);
+        model.GetSession().GetStyleSheet().SetFilePath(string.Empty);
         string question = null;
         ClickModal(form, "barButtonItem11", dialog =>
         {
@@ -391,7 +391,7 @@ public class MainWindowTests
             Get<SimpleButton>(dialog, "btnCancel").PerformClick();
         });
         Assert.Contains("overwrite", question);
-        Assert.Equal(string.Empty, model.GetSession().GetLayers().GetFilePath());
+        Assert.Equal(string.Empty, model.GetSession().GetStyleSheet().GetFilePath());
         form.Close();
     }
 

@@ -27,25 +27,25 @@ namespace Button_Shop
 		public void LoadFrom(DocumentModel e, int @as)
 		{
 			SetKind(e.GetSession().GetStyle());
-			SetSection(e.GetSession().GetLayers().Clone2());
+			SetSection(e.GetSession().GetStyleSheet().Clone2());
 			SetIndex(@as);
 		}
 		
 		public void LoadItem(DocumentModel e, ref int @as)
 		{
 			e.GetSession().SetStyle(GetKind());
-			e.GetSession().SetLayers(GetSection().Clone2());
+			e.GetSession().SetStyleSheet(GetSection().Clone2());
 			
-			if(e.GetSession().GetLayers().GetItems().Count != 0)
+			if(e.GetSession().GetStyleSheet().GetItems().Count != 0)
 			{
-				e.GetSession().SetLayout((StyledItem)e.GetSession().GetLayers().GetItems()[GetIndex()]);
+				e.GetSession().SetItem((StyledItem)e.GetSession().GetStyleSheet().GetItems()[GetIndex()]);
 			}
 			else
 			{
-				e.GetSession().SetLayout(new StyledItem());
+				e.GetSession().SetItem(new StyledItem());
 			}
 			
-			e.GetSession().SetSettings(e.GetSession().GetLayout().GetPart(e.GetSession().GetStyle()));
+			e.GetSession().SetSettings(e.GetSession().GetItem().GetPart(e.GetSession().GetStyle()));
 			
 			// Button Selection Index
 			@as = GetIndex();
