@@ -1227,7 +1227,7 @@ public sealed class ButtonRenderer
 				// The badge covers the top right quarter of the shape. For example, bounds (40,
 				// 30, 120, 40) gives (100, 30, 60, 20).
 				Rectangle rect = new Rectangle(bounds.X + bounds.Width / 2, bounds.Y, bounds.Width / 2, bounds.Height / 2);
-				graphics.DrawImage(ImageResources.GetBitmap47(), rect);
+				graphics.DrawImage(ImageResources.GetNotebook_16x16(), rect);
 			}
 		}
 	}

@@ -847,14 +847,14 @@ public sealed class DocumentModel
             else
             {
                 page.Footer = ResourceStrings.GetString(-1027696068);
-                page.RightOffset = ImageResources.GetBitmap15().Width + 2;
+                page.RightOffset = ImageResources.GetCancel2_16x16().Width + 2;
                 page.BottomOffset = 7;
 
 
                 try
                 {
                     // GDI+ saves to the path as given, so it takes the platform's separator.
-                    ImageResources.GetBitmap15().Save((exportFolder + page.Footer).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
+                    ImageResources.GetCancel2_16x16().Save((exportFolder + page.Footer).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
                 }
                 catch (Exception xcp)
                 { }
@@ -912,7 +912,7 @@ public sealed class DocumentModel
     public string BuildPageHtml(StyleSheet page, string folderName,
                System.Collections.ArrayList exportedFiles)
     {
-        string content = ImageResources.GetText();
+        string content = ImageResources.GetTemplate();
         string normalImages = string.Empty;
         string hoverImages = string.Empty;
         string disabledImages = string.Empty;
@@ -1242,10 +1242,10 @@ public sealed class DocumentModel
                 switch (page.GetAlignment())
                 {
                     case Globals.Placement.Vertical:
-                        arrowImage = ImageResources.GetBitmap16();
+                        arrowImage = ImageResources.GetCamera_16x16();
                         break;
                     default:
-                        arrowImage = ImageResources.GetBitmap14();
+                        arrowImage = ImageResources.GetCancel_16x16();
                         break;
                 }
             }

@@ -113,7 +113,7 @@ public sealed class FileNameDialog : Form
 		// pictureBox1
 		// 
 		this.pictureBox1.BackColor = System.Drawing.Color.White;
-		this.pictureBox1.Image = ((System.Drawing.Image)(ImageResources.GetBitmap57()));
+		this.pictureBox1.Image = ((System.Drawing.Image)(ImageResources.GetSetup_16x16()));
 		this.pictureBox1.Location = new System.Drawing.Point(16, 15);
 		this.pictureBox1.Name = "pictureBox1";
 		this.pictureBox1.Size = new System.Drawing.Size(48, 48);

@@ -25,117 +25,117 @@ internal sealed class ImageResources {
         resourceCulture = value;
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap01() {
+    internal static global::System.Drawing.Bitmap GetAccept_16x16() {
         object obj = GetResourceManager().GetObject("accept_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap02() {
+    internal static global::System.Drawing.Bitmap GetAccept2_16x16() {
         object obj = GetResourceManager().GetObject("accept2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap03() {
+    internal static global::System.Drawing.Bitmap GetArrowBlueDown_16x16() {
         object obj = GetResourceManager().GetObject("arrow_blue_down_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap04() {
+    internal static global::System.Drawing.Bitmap GetArrowBlueLeft_16x16() {
         object obj = GetResourceManager().GetObject("arrow_blue_left_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap05() {
+    internal static global::System.Drawing.Bitmap GetArrowBlueRight_16x16() {
         object obj = GetResourceManager().GetObject("arrow_blue_right_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap06() {
+    internal static global::System.Drawing.Bitmap GetArrowBlueUp_16x16() {
         object obj = GetResourceManager().GetObject("arrow_blue_up_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap07() {
+    internal static global::System.Drawing.Bitmap GetArrowGreenDown_16x16() {
         object obj = GetResourceManager().GetObject("arrow_green_down_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap08() {
+    internal static global::System.Drawing.Bitmap GetArrowGreenLeft_16x16() {
         object obj = GetResourceManager().GetObject("arrow_green_left_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap09() {
+    internal static global::System.Drawing.Bitmap GetArrowGreenRight_16x16() {
         object obj = GetResourceManager().GetObject("arrow_green_right_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap10() {
+    internal static global::System.Drawing.Bitmap GetArrowGreenUp_16x16() {
         object obj = GetResourceManager().GetObject("arrow_green_up_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap11() {
+    internal static global::System.Drawing.Bitmap GetBarchart_16x16() {
         object obj = GetResourceManager().GetObject("barchart_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap12() {
+    internal static global::System.Drawing.Bitmap GetBricks_16x16() {
         object obj = GetResourceManager().GetObject("bricks_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap13() {
+    internal static global::System.Drawing.Bitmap GetBugs_16x16() {
         object obj = GetResourceManager().GetObject("bugs_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap14() {
+    internal static global::System.Drawing.Bitmap GetCancel_16x16() {
         object obj = GetResourceManager().GetObject("cancel_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap15() {
+    internal static global::System.Drawing.Bitmap GetCancel2_16x16() {
         object obj = GetResourceManager().GetObject("cancel2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap16() {
+    internal static global::System.Drawing.Bitmap GetCamera_16x16() {
         object obj = GetResourceManager().GetObject("camera_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap17() {
+    internal static global::System.Drawing.Bitmap GetCdDvd_16x16() {
         object obj = GetResourceManager().GetObject("cd_dvd_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap18() {
+    internal static global::System.Drawing.Bitmap GetCdTable_16x16() {
         object obj = GetResourceManager().GetObject("cd_table_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap19() {
+    internal static global::System.Drawing.Bitmap GetChartDisk_16x16() {
         object obj = GetResourceManager().GetObject("chart_disk_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap20() {
+    internal static global::System.Drawing.Bitmap GetClearall_16x16() {
         object obj = GetResourceManager().GetObject("clearall_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap21() {
+    internal static global::System.Drawing.Bitmap GetClearfilter_16x16() {
         object obj = GetResourceManager().GetObject("clearfilter_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap22() {
+    internal static global::System.Drawing.Bitmap GetClose2_16x16() {
         object obj = GetResourceManager().GetObject("close2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap23() {
+    internal static global::System.Drawing.Bitmap GetCoins_16x16() {
         object obj = GetResourceManager().GetObject("coins_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
@@ -145,211 +145,211 @@ internal sealed class ImageResources {
         return ((byte[])(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap24() {
+    internal static global::System.Drawing.Bitmap GetCustomer_16x16() {
         object obj = GetResourceManager().GetObject("customer_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap25() {
+    internal static global::System.Drawing.Bitmap GetDelete2_16x16() {
         object obj = GetResourceManager().GetObject("delete2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap26() {
+    internal static global::System.Drawing.Bitmap GetDisk_16x16() {
         object obj = GetResourceManager().GetObject("disk_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap27() {
+    internal static global::System.Drawing.Bitmap GetDiskSave_16x16() {
         object obj = GetResourceManager().GetObject("disk_save_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap28() {
+    internal static global::System.Drawing.Bitmap GetEdit_16x16() {
         object obj = GetResourceManager().GetObject("edit_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap29() {
+    internal static global::System.Drawing.Bitmap GetEnvelope_16x16() {
         object obj = GetResourceManager().GetObject("envelope_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap30() {
+    internal static global::System.Drawing.Bitmap GetExcel_16x16() {
         object obj = GetResourceManager().GetObject("excel_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap31() {
+    internal static global::System.Drawing.Bitmap GetExport_16x16() {
         object obj = GetResourceManager().GetObject("export_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap32() {
+    internal static global::System.Drawing.Bitmap GetFind_16x16() {
         object obj = GetResourceManager().GetObject("find_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap33() {
+    internal static global::System.Drawing.Bitmap GetFolder_16x16() {
         object obj = GetResourceManager().GetObject("folder_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap34() {
+    internal static global::System.Drawing.Bitmap GetHufftree2() {
         object obj = GetResourceManager().GetObject("hufftree2", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap35() {
+    internal static global::System.Drawing.Bitmap GetHufftree3() {
         object obj = GetResourceManager().GetObject("hufftree3", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap36() {
+    internal static global::System.Drawing.Bitmap GetHufftree4() {
         object obj = GetResourceManager().GetObject("hufftree4", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap37() {
+    internal static global::System.Drawing.Bitmap GetHufftree5() {
         object obj = GetResourceManager().GetObject("hufftree5", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap38() {
+    internal static global::System.Drawing.Bitmap GetHufftree6() {
         object obj = GetResourceManager().GetObject("hufftree6", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap39() {
+    internal static global::System.Drawing.Bitmap GetHufftree7() {
         object obj = GetResourceManager().GetObject("hufftree7", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap40() {
+    internal static global::System.Drawing.Bitmap GetHufftree8() {
         object obj = GetResourceManager().GetObject("hufftree8", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap41() {
+    internal static global::System.Drawing.Bitmap GetHufftree9() {
         object obj = GetResourceManager().GetObject("hufftree9", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Icon GetIcon() {
+    internal static global::System.Drawing.Icon GetEditorIcon() {
         object obj = GetResourceManager().GetObject("EditorIcon", resourceCulture);
         return ((global::System.Drawing.Icon)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap42() {
+    internal static global::System.Drawing.Bitmap GetImages_16x16() {
         object obj = GetResourceManager().GetObject("images_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap43() {
+    internal static global::System.Drawing.Bitmap GetInfo_16x16() {
         object obj = GetResourceManager().GetObject("info_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap44() {
+    internal static global::System.Drawing.Bitmap GetMessage_16x16() {
         object obj = GetResourceManager().GetObject("message_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap45() {
+    internal static global::System.Drawing.Bitmap GetMessage2_16x16() {
         object obj = GetResourceManager().GetObject("message2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap46() {
+    internal static global::System.Drawing.Bitmap GetNew2_16x16() {
         object obj = GetResourceManager().GetObject("new2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap47() {
+    internal static global::System.Drawing.Bitmap GetNotebook_16x16() {
         object obj = GetResourceManager().GetObject("notebook_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap48() {
+    internal static global::System.Drawing.Bitmap GetOpen_16x16() {
         object obj = GetResourceManager().GetObject("open_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap49() {
+    internal static global::System.Drawing.Bitmap GetPageEdit_16x16() {
         object obj = GetResourceManager().GetObject("page_edit_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap50() {
+    internal static global::System.Drawing.Bitmap GetPageExcel_16x16() {
         object obj = GetResourceManager().GetObject("page_excel_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap51() {
+    internal static global::System.Drawing.Bitmap GetPageWhiteText_16x16() {
         object obj = GetResourceManager().GetObject("page_white_text_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap52() {
+    internal static global::System.Drawing.Bitmap GetPhone_16x16() {
         object obj = GetResourceManager().GetObject("phone_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap53() {
+    internal static global::System.Drawing.Bitmap GetPkg_16x16() {
         object obj = GetResourceManager().GetObject("pkg_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static string GetText() {
+    internal static string GetTemplate() {
         return GetResourceManager().GetString("Template", resourceCulture);
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap54() {
+    internal static global::System.Drawing.Bitmap GetPreview_16x16() {
         object obj = GetResourceManager().GetObject("preview_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap55() {
+    internal static global::System.Drawing.Bitmap GetPrint_16x16() {
         object obj = GetResourceManager().GetObject("print_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap56() {
+    internal static global::System.Drawing.Bitmap GetSaveall_16x16() {
         object obj = GetResourceManager().GetObject("saveall_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap57() {
+    internal static global::System.Drawing.Bitmap GetSetup_16x16() {
         object obj = GetResourceManager().GetObject("setup_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap58() {
+    internal static global::System.Drawing.Bitmap GetShowPageMargins_16x16() {
         object obj = GetResourceManager().GetObject("showPageMargins_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap59() {
+    internal static global::System.Drawing.Bitmap GetShowProps2_16x16() {
         object obj = GetResourceManager().GetObject("showProps2_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap60() {
+    internal static global::System.Drawing.Bitmap GetTextbox_16x16() {
         object obj = GetResourceManager().GetObject("textbox_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap61() {
+    internal static global::System.Drawing.Bitmap GetVcard_16x16() {
         object obj = GetResourceManager().GetObject("vcard_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap62() {
+    internal static global::System.Drawing.Bitmap GetWatermark_16x16() {
         object obj = GetResourceManager().GetObject("watermark_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-    internal static global::System.Drawing.Bitmap GetBitmap63() {
+    internal static global::System.Drawing.Bitmap GetWindowEdit_16x16() {
         object obj = GetResourceManager().GetObject("window_edit_16x16", resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }

@@ -82,7 +82,7 @@ public sealed class ItemManagerForm : Form {
         nameColumn.Text = ResourceStrings.pk((-1027733626));
         nameColumn.Width = 250;
         headerPicture.BackColor = System.Drawing.Color.White;
-        headerPicture.Image = (System.Drawing.Image)(ImageResources.GetBitmap57());
+        headerPicture.Image = (System.Drawing.Image)(ImageResources.GetSetup_16x16());
         headerPicture.Location = new System.Drawing.Point(16, 15);
         headerPicture.Name = ResourceStrings.pk((-1027699860));
         headerPicture.Size = new System.Drawing.Size(48, 48);

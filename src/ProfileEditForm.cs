@@ -98,7 +98,7 @@ public sealed class ProfileEditForm : Form
 		// pictureBox1
 		// 
 		this.pictureBox1.BackColor = System.Drawing.Color.White;
-		this.pictureBox1.Image = ((System.Drawing.Image)(ImageResources.GetBitmap59()));
+		this.pictureBox1.Image = ((System.Drawing.Image)(ImageResources.GetShowProps2_16x16()));
 		this.pictureBox1.Location = new System.Drawing.Point(16, 15);
 		this.pictureBox1.Name = "pictureBox1";
 		this.pictureBox1.Size = new System.Drawing.Size(48, 48);

@@ -312,7 +312,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetCustomer_16x16())), null)
             });
         this.secondaryColorEdit.Size = new System.Drawing.Size(100, 20);
         this.secondaryColorEdit.TabIndex = 6;
@@ -368,7 +368,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetCustomer_16x16())), null)
             });
         this.primaryColorEdit.Size = new System.Drawing.Size(100, 20);
         this.primaryColorEdit.TabIndex = 3;
@@ -450,7 +450,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetCustomer_16x16())), null)
             });
         this.displayColorEdit.Size = new System.Drawing.Size(85, 20);
         this.displayColorEdit.TabIndex = 11;

@@ -321,7 +321,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // pictureHeader
         // 
         this.pictureHeader.BackColor = System.Drawing.Color.White;
-        this.pictureHeader.Image = ImageResources.GetBitmap53();
+        this.pictureHeader.Image = ImageResources.GetPkg_16x16();
         this.pictureHeader.Location = new System.Drawing.Point(16, 15);
         this.pictureHeader.Name = ResourceStrings.Get(-1027699860);
         this.pictureHeader.Size = new System.Drawing.Size(48, 48);
@@ -420,7 +420,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnMoveDown
         // 
         this.btnMoveDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnMoveDown.Image = ImageResources.GetBitmap06();
+        this.btnMoveDown.Image = ImageResources.GetArrowBlueUp_16x16();
         this.btnMoveDown.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnMoveDown.Location = new System.Drawing.Point(397, 147);
         this.btnMoveDown.Name = ResourceStrings.Get(-1027700088);
@@ -437,7 +437,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnMoveUp
         // 
         this.btnMoveUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnMoveUp.Image = ImageResources.GetBitmap11();
+        this.btnMoveUp.Image = ImageResources.GetBarchart_16x16();
         this.btnMoveUp.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnMoveUp.Location = new System.Drawing.Point(397, 116);
         this.btnMoveUp.Name = ResourceStrings.Get(-1027700003);
@@ -454,7 +454,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnAddDefault
         // 
         this.btnAddDefault.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnAddDefault.Image = ImageResources.GetBitmap21();
+        this.btnAddDefault.Image = ImageResources.GetClearfilter_16x16();
         this.btnAddDefault.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnAddDefault.Location = new System.Drawing.Point(397, 85);
         this.btnAddDefault.Name = ResourceStrings.Get(-1027700460);
@@ -488,7 +488,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnAdd
         // 
         this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnAdd.Image = ImageResources.GetBitmap01();
+        this.btnAdd.Image = ImageResources.GetAccept_16x16();
         this.btnAdd.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnAdd.Location = new System.Drawing.Point(397, 23);
         this.btnAdd.Name = ResourceStrings.Get(-1027700292);
@@ -917,7 +917,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitleBackground.Name = ResourceStrings.Get(-1027702007);
         this.colorTitleBackground.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTitleBackground.Size = new System.Drawing.Size(96, 20);
         this.colorTitleBackground.TabIndex = 13;
         this.colorTitleBackground.ToolTip = ResourceStrings.Get(-1027701997);
@@ -940,7 +940,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.Name = ResourceStrings.Get(-1027701842);
         this.colorTitle.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTitle.Size = new System.Drawing.Size(100, 20);
         this.colorTitle.TabIndex = 12;
         this.colorTitle.ToolTip = ResourceStrings.Get(-1027701997);
@@ -991,7 +991,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkUnderline
         // 
-        this.checkUnderline.Image = ImageResources.GetBitmap35();
+        this.checkUnderline.Image = ImageResources.GetHufftree3();
         this.checkUnderline.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkUnderline.Location = new System.Drawing.Point(131, 29);
         this.checkUnderline.Name = ResourceStrings.Get(-1027702211);
@@ -1000,7 +1000,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkItalic
         // 
-        this.checkItalic.Image = ImageResources.GetBitmap34();
+        this.checkItalic.Image = ImageResources.GetHufftree2();
         this.checkItalic.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkItalic.Location = new System.Drawing.Point(102, 29);
         this.checkItalic.Name = ResourceStrings.Get(-1027702206);
@@ -1009,7 +1009,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkBold
         // 
-        this.checkBold.Image = ImageResources.GetBitmap33();
+        this.checkBold.Image = ImageResources.GetFolder_16x16();
         this.checkBold.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkBold.Location = new System.Drawing.Point(73, 29);
         this.checkBold.Name = ResourceStrings.Get(-1027702164);
@@ -1031,7 +1031,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorFont.Name = ResourceStrings.Get(-1027702122);
         this.colorFont.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorFont.Size = new System.Drawing.Size(71, 20);
         this.colorFont.TabIndex = 19;
         this.colorFont.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1093,7 +1093,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorShadow.Name = ResourceStrings.Get(-1027702452);
         this.colorShadow.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorShadow.Size = new System.Drawing.Size(71, 20);
         this.colorShadow.TabIndex = 13;
         this.colorShadow.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1108,7 +1108,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorBackground.Name = ResourceStrings.Get(-1027702448);
         this.colorBackground.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorBackground.Size = new System.Drawing.Size(136, 20);
         this.colorBackground.TabIndex = 12;
         this.colorBackground.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1154,7 +1154,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkTextUnderline
         // 
-        this.checkTextUnderline.Image = ImageResources.GetBitmap35();
+        this.checkTextUnderline.Image = ImageResources.GetHufftree3();
         this.checkTextUnderline.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkTextUnderline.Location = new System.Drawing.Point(131, 29);
         this.checkTextUnderline.Name = ResourceStrings.Get(-1027702291);
@@ -1163,7 +1163,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkTextItalic
         // 
-        this.checkTextItalic.Image = ImageResources.GetBitmap34();
+        this.checkTextItalic.Image = ImageResources.GetHufftree2();
         this.checkTextItalic.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkTextItalic.Location = new System.Drawing.Point(102, 29);
         this.checkTextItalic.Name = ResourceStrings.Get(-1027702287);
@@ -1172,7 +1172,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkTextBold
         // 
-        this.checkTextBold.Image = ImageResources.GetBitmap33();
+        this.checkTextBold.Image = ImageResources.GetFolder_16x16();
         this.checkTextBold.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkTextBold.Location = new System.Drawing.Point(73, 29);
         this.checkTextBold.Name = ResourceStrings.Get(-1027702762);
@@ -1194,7 +1194,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorText.Name = ResourceStrings.Get(-1027702711);
         this.colorText.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorText.Size = new System.Drawing.Size(71, 20);
         this.colorText.TabIndex = 33;
         this.colorText.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1256,7 +1256,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTextShadow.Name = ResourceStrings.Get(-1027702569);
         this.colorTextShadow.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTextShadow.Size = new System.Drawing.Size(71, 20);
         this.colorTextShadow.TabIndex = 27;
         this.colorTextShadow.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1271,7 +1271,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTextBackground.Name = ResourceStrings.Get(-1027702538);
         this.colorTextBackground.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTextBackground.Size = new System.Drawing.Size(136, 20);
         this.colorTextBackground.TabIndex = 26;
         this.colorTextBackground.ToolTip = ResourceStrings.Get(-1027701997);
