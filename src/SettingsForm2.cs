@@ -321,7 +321,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // pictureHeader
         // 
         this.pictureHeader.BackColor = System.Drawing.Color.White;
-        this.pictureHeader.Image = ImageResources.GetBitmap53();
+        this.pictureHeader.Image = ImageResources.GetPkg_16x16();
         this.pictureHeader.Location = new System.Drawing.Point(16, 15);
         this.pictureHeader.Name = ResourceStrings.Get(-1027699860);
         this.pictureHeader.Size = new System.Drawing.Size(48, 48);
@@ -420,7 +420,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnMoveDown
         // 
         this.btnMoveDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnMoveDown.Image = ImageResources.GetBitmap06();
+        this.btnMoveDown.Image = ImageResources.GetArrowBlueUp_16x16();
         this.btnMoveDown.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnMoveDown.Location = new System.Drawing.Point(397, 147);
         this.btnMoveDown.Name = ResourceStrings.Get(-1027700088);
@@ -437,7 +437,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnMoveUp
         // 
         this.btnMoveUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnMoveUp.Image = ImageResources.GetBitmap11();
+        this.btnMoveUp.Image = ImageResources.GetBarchart_16x16();
         this.btnMoveUp.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnMoveUp.Location = new System.Drawing.Point(397, 116);
         this.btnMoveUp.Name = ResourceStrings.Get(-1027700003);
@@ -454,7 +454,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnAddDefault
         // 
         this.btnAddDefault.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnAddDefault.Image = ImageResources.GetBitmap21();
+        this.btnAddDefault.Image = ImageResources.GetClearfilter_16x16();
         this.btnAddDefault.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnAddDefault.Location = new System.Drawing.Point(397, 85);
         this.btnAddDefault.Name = ResourceStrings.Get(-1027700460);
@@ -488,7 +488,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // btnAdd
         // 
         this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnAdd.Image = ImageResources.GetBitmap01();
+        this.btnAdd.Image = ImageResources.GetAccept_16x16();
         this.btnAdd.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.btnAdd.Location = new System.Drawing.Point(397, 23);
         this.btnAdd.Name = ResourceStrings.Get(-1027700292);
@@ -917,7 +917,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitleBackground.Name = ResourceStrings.Get(-1027702007);
         this.colorTitleBackground.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTitleBackground.Size = new System.Drawing.Size(96, 20);
         this.colorTitleBackground.TabIndex = 13;
         this.colorTitleBackground.ToolTip = ResourceStrings.Get(-1027701997);
@@ -940,7 +940,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.Name = ResourceStrings.Get(-1027701842);
         this.colorTitle.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTitle.Size = new System.Drawing.Size(100, 20);
         this.colorTitle.TabIndex = 12;
         this.colorTitle.ToolTip = ResourceStrings.Get(-1027701997);
@@ -991,7 +991,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkUnderline
         // 
-        this.checkUnderline.Image = ImageResources.GetBitmap35();
+        this.checkUnderline.Image = ImageResources.GetHufftree3();
         this.checkUnderline.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkUnderline.Location = new System.Drawing.Point(131, 29);
         this.checkUnderline.Name = ResourceStrings.Get(-1027702211);
@@ -1000,7 +1000,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkItalic
         // 
-        this.checkItalic.Image = ImageResources.GetBitmap34();
+        this.checkItalic.Image = ImageResources.GetHufftree2();
         this.checkItalic.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkItalic.Location = new System.Drawing.Point(102, 29);
         this.checkItalic.Name = ResourceStrings.Get(-1027702206);
@@ -1009,7 +1009,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkBold
         // 
-        this.checkBold.Image = ImageResources.GetBitmap33();
+        this.checkBold.Image = ImageResources.GetFolder_16x16();
         this.checkBold.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkBold.Location = new System.Drawing.Point(73, 29);
         this.checkBold.Name = ResourceStrings.Get(-1027702164);
@@ -1031,7 +1031,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorFont.Name = ResourceStrings.Get(-1027702122);
         this.colorFont.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorFont.Size = new System.Drawing.Size(71, 20);
         this.colorFont.TabIndex = 19;
         this.colorFont.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1093,7 +1093,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorShadow.Name = ResourceStrings.Get(-1027702452);
         this.colorShadow.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorShadow.Size = new System.Drawing.Size(71, 20);
         this.colorShadow.TabIndex = 13;
         this.colorShadow.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1108,7 +1108,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorBackground.Name = ResourceStrings.Get(-1027702448);
         this.colorBackground.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorBackground.Size = new System.Drawing.Size(136, 20);
         this.colorBackground.TabIndex = 12;
         this.colorBackground.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1154,7 +1154,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkTextUnderline
         // 
-        this.checkTextUnderline.Image = ImageResources.GetBitmap35();
+        this.checkTextUnderline.Image = ImageResources.GetHufftree3();
         this.checkTextUnderline.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkTextUnderline.Location = new System.Drawing.Point(131, 29);
         this.checkTextUnderline.Name = ResourceStrings.Get(-1027702291);
@@ -1163,7 +1163,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkTextItalic
         // 
-        this.checkTextItalic.Image = ImageResources.GetBitmap34();
+        this.checkTextItalic.Image = ImageResources.GetHufftree2();
         this.checkTextItalic.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkTextItalic.Location = new System.Drawing.Point(102, 29);
         this.checkTextItalic.Name = ResourceStrings.Get(-1027702287);
@@ -1172,7 +1172,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // 
         // checkTextBold
         // 
-        this.checkTextBold.Image = ImageResources.GetBitmap33();
+        this.checkTextBold.Image = ImageResources.GetFolder_16x16();
         this.checkTextBold.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
         this.checkTextBold.Location = new System.Drawing.Point(73, 29);
         this.checkTextBold.Name = ResourceStrings.Get(-1027702762);
@@ -1194,7 +1194,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorText.Name = ResourceStrings.Get(-1027702711);
         this.colorText.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorText.Size = new System.Drawing.Size(71, 20);
         this.colorText.TabIndex = 33;
         this.colorText.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1256,7 +1256,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTextShadow.Name = ResourceStrings.Get(-1027702569);
         this.colorTextShadow.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTextShadow.Size = new System.Drawing.Size(71, 20);
         this.colorTextShadow.TabIndex = 27;
         this.colorTextShadow.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1271,7 +1271,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTextBackground.Name = ResourceStrings.Get(-1027702538);
         this.colorTextBackground.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetBitmap24(), (DevExpress.Utils.SuperToolTip)null)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), (DevExpress.Utils.SuperToolTip)null)});
         this.colorTextBackground.Size = new System.Drawing.Size(136, 20);
         this.colorTextBackground.TabIndex = 26;
         this.colorTextBackground.ToolTip = ResourceStrings.Get(-1027701997);
@@ -1439,7 +1439,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
 
         // Only Vertical maps to the second placement item. Any other value shows the first.
-        switch (this.appform.GetSession().GetLayers().GetAlignment())
+        switch (this.appform.GetSession().GetStyleSheet().GetAlignment())
         {
             case Button_Shop.Globals.Placement.Vertical:
                 this.comboPlacement.SelectedItem = ResourceStrings.Get(-1027700795);
@@ -1450,39 +1450,39 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFile.Text = this.appform.GetSession().GetLayers().GetHeaderText();
+        this.textDestinationFile.Text = this.appform.GetSession().GetStyleSheet().GetHeaderText();
         // The stored index must lie within 0 to 3 to select one of the four image types.
-        this.comboImageType.SelectedIndex = this.appform.GetSession().GetLayers().GetSecondaryBorderWidth();
-        this.spinImageQuality.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderWidth();
-        this.textHtmlFile.Text = this.appform.GetSession().GetLayers().GetPrimaryFontName();
-        this.textPhpFile.Text = this.appform.GetSession().GetLayers().GetSecondaryFontName();
-        this.textAspFile.Text = this.appform.GetSession().GetLayers().GetTertiaryFontName();
-        this.checkPhp.Checked = this.appform.GetSession().GetLayers().GetShowBorders();
-        this.checkAsp.Checked = this.appform.GetSession().GetLayers().GetShowShadows();
+        this.comboImageType.SelectedIndex = this.appform.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
+        this.spinImageQuality.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
+        this.textHtmlFile.Text = this.appform.GetSession().GetStyleSheet().GetPrimaryFontName();
+        this.textPhpFile.Text = this.appform.GetSession().GetStyleSheet().GetSecondaryFontName();
+        this.textAspFile.Text = this.appform.GetSession().GetStyleSheet().GetTertiaryFontName();
+        this.checkPhp.Checked = this.appform.GetSession().GetStyleSheet().GetShowBorders();
+        this.checkAsp.Checked = this.appform.GetSession().GetStyleSheet().GetShowShadows();
         this.textPhpFile.Enabled = this.checkPhp.Checked;
         this.textAspFile.Enabled = this.checkAsp.Checked;
-        this.spinBorder.EditValue = this.appform.GetSession().GetLayers().GetPrimaryMargin();
-        this.colorTitleBackground.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBackColor();
-        this.spinRadius.EditValue = this.appform.GetSession().GetLayers().GetSecondaryMargin();
-        this.colorTitle.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderColor();
-        this.spinTitleHeight.EditValue = this.appform.GetSession().GetLayers().GetTertiaryMargin();
-        this.spinTitleFontSize.EditValue = this.appform.GetSession().GetLayers().GetQuaternaryMargin();
-        this.comboFont.SelectedItem = this.appform.GetSession().GetLayers().GetPrimaryFormat();
-        this.spinFontSize.EditValue = this.appform.GetSession().GetLayers().GetPrimaryFontSize();
-        this.checkBold.Checked = this.appform.GetSession().GetLayers().GetBoldPrimary();
-        this.checkItalic.Checked = this.appform.GetSession().GetLayers().GetItalicPrimary();
-        this.checkUnderline.Checked = this.appform.GetSession().GetLayers().GetUnderlinePrimary();
-        this.colorFont.EditValue = this.appform.GetSession().GetLayers().GetPrimaryTextColor();
-        this.colorBackground.EditValue = this.appform.GetSession().GetLayers().GetHoverBackColor();
-        this.colorShadow.EditValue = this.appform.GetSession().GetLayers().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.appform.GetSession().GetLayers().GetSecondaryFormat();
-        this.spinTextFont.EditValue = this.appform.GetSession().GetLayers().GetSecondaryFontSize();
-        this.checkTextBold.Checked = this.appform.GetSession().GetLayers().GetBoldSecondary();
-        this.checkTextItalic.Checked = this.appform.GetSession().GetLayers().GetItalicSecondary();
-        this.checkTextUnderline.Checked = this.appform.GetSession().GetLayers().GetUnderlineSecondary();
-        this.colorText.EditValue = this.appform.GetSession().GetLayers().GetSecondaryTextColor();
-        this.colorTextBackground.EditValue = this.appform.GetSession().GetLayers().GetSecondaryBackColor();
-        this.colorTextShadow.EditValue = this.appform.GetSession().GetLayers().GetSecondaryBorderColor();
+        this.spinBorder.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryMargin();
+        this.colorTitleBackground.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryBackColor();
+        this.spinRadius.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryMargin();
+        this.colorTitle.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryBorderColor();
+        this.spinTitleHeight.EditValue = this.appform.GetSession().GetStyleSheet().GetTertiaryMargin();
+        this.spinTitleFontSize.EditValue = this.appform.GetSession().GetStyleSheet().GetQuaternaryMargin();
+        this.comboFont.SelectedItem = this.appform.GetSession().GetStyleSheet().GetPrimaryFormat();
+        this.spinFontSize.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryFontSize();
+        this.checkBold.Checked = this.appform.GetSession().GetStyleSheet().GetBoldPrimary();
+        this.checkItalic.Checked = this.appform.GetSession().GetStyleSheet().GetItalicPrimary();
+        this.checkUnderline.Checked = this.appform.GetSession().GetStyleSheet().GetUnderlinePrimary();
+        this.colorFont.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryTextColor();
+        this.colorBackground.EditValue = this.appform.GetSession().GetStyleSheet().GetHoverBackColor();
+        this.colorShadow.EditValue = this.appform.GetSession().GetStyleSheet().GetPressedBackColor();
+        this.comboTextFont.SelectedItem = this.appform.GetSession().GetStyleSheet().GetSecondaryFormat();
+        this.spinTextFont.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryFontSize();
+        this.checkTextBold.Checked = this.appform.GetSession().GetStyleSheet().GetBoldSecondary();
+        this.checkTextItalic.Checked = this.appform.GetSession().GetStyleSheet().GetItalicSecondary();
+        this.checkTextUnderline.Checked = this.appform.GetSession().GetStyleSheet().GetUnderlineSecondary();
+        this.colorText.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryTextColor();
+        this.colorTextBackground.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryBackColor();
+        this.colorTextShadow.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryBorderColor();
         // The log option always starts checked and is not read back from the page.
         this.checkWriteLogFile.Checked = true;
     }
@@ -1779,7 +1779,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The image kind is taken from the box position, not stored text. See toImageEnum for the
         // index order.
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        this.appform.ExportPage(this.appform.GetSession().GetLayers(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
+        this.appform.ExportPage(this.appform.GetSession().GetStyleSheet(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
 
         XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
@@ -1830,7 +1830,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
         // The preview export always passes false for the log flag, whatever the checkbox says.
-        this.appform.ExportPage(this.appform.GetSession().GetLayers(), tempPath, imageKind, false);
+        this.appform.ExportPage(this.appform.GetSession().GetStyleSheet(), tempPath, imageKind, false);
 
         // Shows the exported page file from the temp folder in the embedded browser.
         this.webBrowser1.Url = new Uri(tempPath + ResourceStrings.Get(-1027701698));
@@ -1979,7 +1979,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // ignoring input.
         this.updating = false;
 
-        foreach (StyledItem project in this.appform.GetSession().GetLayers().GetItems())
+        foreach (StyledItem project in this.appform.GetSession().GetStyleSheet().GetItems())
         {
             // Items without a primary entry get no tree node.
             if (project.GetPrimary() != null)
@@ -2118,7 +2118,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
             // Removing the item from the page list and the root node from the tree together keeps
             // the tree and the page in step.
-            this.appform.GetSession().GetLayers().GetItems().Remove(project);
+            this.appform.GetSession().GetStyleSheet().GetItems().Remove(project);
             project.ResetParts();
             project = null;
             this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
@@ -2159,13 +2159,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (language == null && project != null)
         {
             // Index 0 cannot move up, and -1 means the item is not in the list.
-            index = this.appform.GetSession().GetLayers().GetItems().IndexOf(project);
+            index = this.appform.GetSession().GetStyleSheet().GetItems().IndexOf(project);
             if (index != -1 && index != 0)
             {
-                this.appform.GetSession().GetLayers().GetItems().Remove(project);
+                this.appform.GetSession().GetStyleSheet().GetItems().Remove(project);
                 // Inserting at index - 1 after the removal places the item one slot earlier.
                 // Example: [A, B, C] with C at 2 becomes [A, B] and then [A, C, B].
-                this.appform.GetSession().GetLayers().GetItems().Insert(index - 1, project);
+                this.appform.GetSession().GetStyleSheet().GetItems().Insert(index - 1, project);
                 // The tree is rebuilt from the model so node indexes match the new order.
                 this.RefreshTreeView();
             }
@@ -2204,14 +2204,14 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (language == null && project != null)
         {
-            index = this.appform.GetSession().GetLayers().GetItems().IndexOf(project);
+            index = this.appform.GetSession().GetStyleSheet().GetItems().IndexOf(project);
             // The last position cannot move down.
-            if (index != -1 && index != this.appform.GetSession().GetLayers().GetItems().Count - 1)
+            if (index != -1 && index != this.appform.GetSession().GetStyleSheet().GetItems().Count - 1)
             {
-                this.appform.GetSession().GetLayers().GetItems().Remove(project);
+                this.appform.GetSession().GetStyleSheet().GetItems().Remove(project);
                 // After the removal, index + 1 is one slot later in the original order. Example:
                 // [A, B, C] with A at 0 becomes [B, C] and then [B, A, C].
-                this.appform.GetSession().GetLayers().GetItems().Insert(index + 1, project);
+                this.appform.GetSession().GetStyleSheet().GetItems().Insert(index + 1, project);
                 this.RefreshTreeView();
             }
             return;
@@ -2462,50 +2462,50 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (model == ResourceStrings.Get(-1027700795))
         {
-            this.appform.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Vertical);
+            this.appform.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Vertical);
         }
         else
         {
-            this.appform.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
+            this.appform.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.appform.GetSession().GetLayers().SetHeaderText(this.textDestinationFile.Text);
-        this.appform.GetSession().GetLayers().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
+        this.appform.GetSession().GetStyleSheet().SetHeaderText(this.textDestinationFile.Text);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
-        this.appform.GetSession().GetLayers().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
-        this.appform.GetSession().GetLayers().SetPrimaryFontName(this.textHtmlFile.Text);
-        this.appform.GetSession().GetLayers().SetSecondaryFontName(this.textPhpFile.Text);
-        this.appform.GetSession().GetLayers().SetTertiaryFontName(this.textAspFile.Text);
-        this.appform.GetSession().GetLayers().SetShowBorders(this.checkPhp.Checked);
-        this.appform.GetSession().GetLayers().SetShowShadows(this.checkAsp.Checked);
-        this.appform.GetSession().GetLayers().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryFontName(this.textHtmlFile.Text);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryFontName(this.textPhpFile.Text);
+        this.appform.GetSession().GetStyleSheet().SetTertiaryFontName(this.textAspFile.Text);
+        this.appform.GetSession().GetStyleSheet().SetShowBorders(this.checkPhp.Checked);
+        this.appform.GetSession().GetStyleSheet().SetShowShadows(this.checkAsp.Checked);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.
-        this.appform.GetSession().GetLayers().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
-        this.appform.GetSession().GetLayers().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
-        this.appform.GetSession().GetLayers().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
-        this.appform.GetSession().GetLayers().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.appform.GetSession().GetLayers().SetPrimaryFormat((String)this.comboFont.SelectedItem);
-        this.appform.GetSession().GetLayers().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
-        this.appform.GetSession().GetLayers().SetBoldPrimary(this.checkBold.Checked);
-        this.appform.GetSession().GetLayers().SetItalicPrimary(this.checkItalic.Checked);
-        this.appform.GetSession().GetLayers().SetUnderlinePrimary(this.checkUnderline.Checked);
-        this.appform.GetSession().GetLayers().SetPrimaryTextColor((Color)this.colorFont.EditValue);
-        this.appform.GetSession().GetLayers().SetHoverBackColor((Color)this.colorBackground.EditValue);
-        this.appform.GetSession().GetLayers().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
-        this.appform.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
-        this.appform.GetSession().GetLayers().SetBoldSecondary(this.checkTextBold.Checked);
-        this.appform.GetSession().GetLayers().SetItalicSecondary(this.checkTextItalic.Checked);
-        this.appform.GetSession().GetLayers().SetUnderlineSecondary(this.checkTextUnderline.Checked);
-        this.appform.GetSession().GetLayers().SetSecondaryTextColor((Color)this.colorText.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryFormat((String)this.comboFont.SelectedItem);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetBoldPrimary(this.checkBold.Checked);
+        this.appform.GetSession().GetStyleSheet().SetItalicPrimary(this.checkItalic.Checked);
+        this.appform.GetSession().GetStyleSheet().SetUnderlinePrimary(this.checkUnderline.Checked);
+        this.appform.GetSession().GetStyleSheet().SetPrimaryTextColor((Color)this.colorFont.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetHoverBackColor((Color)this.colorBackground.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetPressedBackColor((Color)this.colorShadow.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetBoldSecondary(this.checkTextBold.Checked);
+        this.appform.GetSession().GetStyleSheet().SetItalicSecondary(this.checkTextItalic.Checked);
+        this.appform.GetSession().GetStyleSheet().SetUnderlineSecondary(this.checkTextUnderline.Checked);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryTextColor((Color)this.colorText.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
+        this.appform.GetSession().GetStyleSheet().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
     }
 
 
