@@ -18,34 +18,34 @@ public sealed class SettingsForm : System.Windows.Forms.Form
     private System.Windows.Forms.Label titleLabel;
     private System.Windows.Forms.Label descriptionLabel;
     private System.Windows.Forms.Label headerLabel;
-    private DevExpress.XtraEditors.GroupControl percentGroup;
-    private DevExpress.XtraEditors.SpinEdit percentSpinEdit;
-    private DevExpress.XtraEditors.LabelControl percentLabel;
+    private DevExpress.XtraEditors.GroupControl jpegCompressionGroup;
+    private DevExpress.XtraEditors.SpinEdit jpegCompressionSpinEdit;
+    private DevExpress.XtraEditors.LabelControl jpegCompressionLabel;
     private DevExpress.XtraEditors.GroupControl appearanceGroup;
-    private DevExpress.XtraEditors.ColorEdit primaryColorEdit;
-    private DevExpress.XtraEditors.LabelControl primaryColorLabel;
-    private DevExpress.XtraEditors.GroupControl sizeGroup;
-    private DevExpress.XtraEditors.SpinEdit sizeSpinEdit;
-    private DevExpress.XtraEditors.LabelControl sizeLabel;
-    private DevExpress.XtraEditors.GroupControl displayGroup;
-    private DevExpress.XtraEditors.ColorEdit displayColorEdit;
-    private DevExpress.XtraEditors.LabelControl displayColorLabel;
-    private DevExpress.XtraEditors.CheckEdit displayCheckEdit;
+    private DevExpress.XtraEditors.ColorEdit backgroundColorEdit;
+    private DevExpress.XtraEditors.LabelControl backgroundColorLabel;
+    private DevExpress.XtraEditors.GroupControl animationFramesGroup;
+    private DevExpress.XtraEditors.SpinEdit animationFramesSpinEdit;
+    private DevExpress.XtraEditors.LabelControl animationFramesLabel;
+    private DevExpress.XtraEditors.GroupControl saveColorGroup;
+    private DevExpress.XtraEditors.ColorEdit saveBackgroundColorEdit;
+    private DevExpress.XtraEditors.LabelControl saveBackgroundColorLabel;
+    private DevExpress.XtraEditors.CheckEdit saveTransparentCheckEdit;
     private DevExpress.XtraEditors.SimpleButton okButton;
     private DevExpress.XtraEditors.SimpleButton cancelButton;
     private DevExpress.XtraEditors.SimpleButton linkButton;
     private DevExpress.XtraEditors.ComboBoxEdit skinComboBox;
     private DevExpress.XtraEditors.LabelControl skinLabel;
     private DevExpress.Utils.ToolTipController toolTipController;
-    private DevExpress.XtraEditors.CheckEdit optionCheckEdit;
-    private DevExpress.XtraEditors.GroupControl optionsGroup;
-    private DevExpress.XtraEditors.CheckEdit dependentOptionCheckEdit;
+    private DevExpress.XtraEditors.CheckEdit askKeepSettingsCheckEdit;
+    private DevExpress.XtraEditors.GroupControl keepSettingsGroup;
+    private DevExpress.XtraEditors.CheckEdit keepSettingsCheckEdit;
     private DevExpress.XtraTab.XtraTabControl tabControl;
     private DevExpress.XtraTab.XtraTabPage displayTabPage;
     private DevExpress.XtraTab.XtraTabPage generalTabPage;
-    private DevExpress.XtraEditors.GroupControl modeGroup;
-    private DevExpress.XtraEditors.LabelControl modeLabel;
-    private DevExpress.XtraEditors.RadioGroup modeRadioGroup;
+    private DevExpress.XtraEditors.GroupControl templateClickGroup;
+    private DevExpress.XtraEditors.LabelControl templateClickLabel;
+    private DevExpress.XtraEditors.RadioGroup templateClickRadioGroup;
     private DevExpress.XtraEditors.GroupControl folderGroup;
     private DevExpress.XtraEditors.LabelControl folderLabel;
     private DevExpress.XtraEditors.ButtonEdit folderButtonEdit;
@@ -54,18 +54,18 @@ public sealed class SettingsForm : System.Windows.Forms.Form
     private DevExpress.XtraTab.XtraTabPage appearanceTabPage;
     private DevExpress.XtraEditors.GroupControl helpGroup;
     private DevExpress.XtraEditors.SimpleButton showHelpButton;
-    private DevExpress.XtraEditors.GroupControl extraOptionsGroup;
-    private DevExpress.XtraEditors.CheckEdit dependentExtraOptionCheckEdit;
-    private DevExpress.XtraEditors.CheckEdit extraOptionCheckEdit;
-    private DevExpress.XtraEditors.GroupControl valuesGroup;
-    private DevExpress.XtraEditors.TextEdit thirdValueEdit;
-    private DevExpress.XtraEditors.LabelControl thirdValueLabel;
-    private DevExpress.XtraEditors.TextEdit secondValueEdit;
-    private DevExpress.XtraEditors.LabelControl secondValueLabel;
-    private DevExpress.XtraEditors.LabelControl firstValueLabel;
-    private DevExpress.XtraEditors.TextEdit firstValueEdit;
-    private DevExpress.XtraEditors.ColorEdit secondaryColorEdit;
-    private DevExpress.XtraEditors.LabelControl secondaryColorLabel;
+    private DevExpress.XtraEditors.GroupControl loadProjectGroup;
+    private DevExpress.XtraEditors.CheckEdit loadProjectCheckEdit;
+    private DevExpress.XtraEditors.CheckEdit askLoadProjectCheckEdit;
+    private DevExpress.XtraEditors.GroupControl suffixGroup;
+    private DevExpress.XtraEditors.TextEdit disabledSuffixEdit;
+    private DevExpress.XtraEditors.LabelControl disabledSuffixLabel;
+    private DevExpress.XtraEditors.TextEdit downSuffixEdit;
+    private DevExpress.XtraEditors.LabelControl downSuffixLabel;
+    private DevExpress.XtraEditors.LabelControl overSuffixLabel;
+    private DevExpress.XtraEditors.TextEdit overSuffixEdit;
+    private DevExpress.XtraEditors.ColorEdit previewBackgroundColorEdit;
+    private DevExpress.XtraEditors.LabelControl previewBackgroundColorLabel;
     DocumentModel model;
     public bool HelpShown;
 
@@ -111,46 +111,46 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.descriptionLabel = new System.Windows.Forms.Label();
         this.headerLabel = new System.Windows.Forms.Label();
         this.logoPictureBox = new System.Windows.Forms.PictureBox();
-        this.percentGroup = new DevExpress.XtraEditors.GroupControl();
-        this.percentSpinEdit = new DevExpress.XtraEditors.SpinEdit();
+        this.jpegCompressionGroup = new DevExpress.XtraEditors.GroupControl();
+        this.jpegCompressionSpinEdit = new DevExpress.XtraEditors.SpinEdit();
         this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
         this.appearanceGroup = new DevExpress.XtraEditors.GroupControl();
-        this.secondaryColorEdit = new DevExpress.XtraEditors.ColorEdit();
-        this.secondaryColorLabel = new DevExpress.XtraEditors.LabelControl();
+        this.previewBackgroundColorEdit = new DevExpress.XtraEditors.ColorEdit();
+        this.previewBackgroundColorLabel = new DevExpress.XtraEditors.LabelControl();
         this.skinComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
         this.skinLabel = new DevExpress.XtraEditors.LabelControl();
-        this.primaryColorEdit = new DevExpress.XtraEditors.ColorEdit();
-        this.primaryColorLabel = new DevExpress.XtraEditors.LabelControl();
-        this.sizeGroup = new DevExpress.XtraEditors.GroupControl();
-        this.sizeSpinEdit = new DevExpress.XtraEditors.SpinEdit();
-        this.sizeLabel = new DevExpress.XtraEditors.LabelControl();
-        this.displayGroup = new DevExpress.XtraEditors.GroupControl();
-        this.displayColorEdit = new DevExpress.XtraEditors.ColorEdit();
-        this.displayColorLabel = new DevExpress.XtraEditors.LabelControl();
-        this.displayCheckEdit = new DevExpress.XtraEditors.CheckEdit();
-        this.optionsGroup = new DevExpress.XtraEditors.GroupControl();
-        this.dependentOptionCheckEdit = new DevExpress.XtraEditors.CheckEdit();
-        this.optionCheckEdit = new DevExpress.XtraEditors.CheckEdit();
-        this.modeGroup = new DevExpress.XtraEditors.GroupControl();
-        this.modeLabel = new DevExpress.XtraEditors.LabelControl();
-        this.modeRadioGroup = new DevExpress.XtraEditors.RadioGroup();
+        this.backgroundColorEdit = new DevExpress.XtraEditors.ColorEdit();
+        this.backgroundColorLabel = new DevExpress.XtraEditors.LabelControl();
+        this.animationFramesGroup = new DevExpress.XtraEditors.GroupControl();
+        this.animationFramesSpinEdit = new DevExpress.XtraEditors.SpinEdit();
+        this.animationFramesLabel = new DevExpress.XtraEditors.LabelControl();
+        this.saveColorGroup = new DevExpress.XtraEditors.GroupControl();
+        this.saveBackgroundColorEdit = new DevExpress.XtraEditors.ColorEdit();
+        this.saveBackgroundColorLabel = new DevExpress.XtraEditors.LabelControl();
+        this.saveTransparentCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+        this.keepSettingsGroup = new DevExpress.XtraEditors.GroupControl();
+        this.keepSettingsCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+        this.askKeepSettingsCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+        this.templateClickGroup = new DevExpress.XtraEditors.GroupControl();
+        this.templateClickLabel = new DevExpress.XtraEditors.LabelControl();
+        this.templateClickRadioGroup = new DevExpress.XtraEditors.RadioGroup();
         this.folderGroup = new DevExpress.XtraEditors.GroupControl();
         this.folderLabel = new DevExpress.XtraEditors.LabelControl();
         this.folderButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
         this.useFolderCheckEdit = new DevExpress.XtraEditors.CheckEdit();
         this.helpGroup = new DevExpress.XtraEditors.GroupControl();
         this.showHelpButton = new DevExpress.XtraEditors.SimpleButton();
-        this.extraOptionsGroup = new DevExpress.XtraEditors.GroupControl();
-        this.dependentExtraOptionCheckEdit = new DevExpress.XtraEditors.CheckEdit();
-        this.extraOptionCheckEdit = new DevExpress.XtraEditors.CheckEdit();
-        this.valuesGroup = new DevExpress.XtraEditors.GroupControl();
-        this.thirdValueEdit = new DevExpress.XtraEditors.TextEdit();
-        this.thirdValueLabel = new DevExpress.XtraEditors.LabelControl();
-        this.secondValueEdit = new DevExpress.XtraEditors.TextEdit();
-        this.secondValueLabel = new DevExpress.XtraEditors.LabelControl();
-        this.firstValueLabel = new DevExpress.XtraEditors.LabelControl();
-        this.firstValueEdit = new DevExpress.XtraEditors.TextEdit();
-        this.percentLabel = new DevExpress.XtraEditors.LabelControl();
+        this.loadProjectGroup = new DevExpress.XtraEditors.GroupControl();
+        this.loadProjectCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+        this.askLoadProjectCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+        this.suffixGroup = new DevExpress.XtraEditors.GroupControl();
+        this.disabledSuffixEdit = new DevExpress.XtraEditors.TextEdit();
+        this.disabledSuffixLabel = new DevExpress.XtraEditors.LabelControl();
+        this.downSuffixEdit = new DevExpress.XtraEditors.TextEdit();
+        this.downSuffixLabel = new DevExpress.XtraEditors.LabelControl();
+        this.overSuffixLabel = new DevExpress.XtraEditors.LabelControl();
+        this.overSuffixEdit = new DevExpress.XtraEditors.TextEdit();
+        this.jpegCompressionLabel = new DevExpress.XtraEditors.LabelControl();
         this.okButton = new DevExpress.XtraEditors.SimpleButton();
         this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
         this.linkButton = new DevExpress.XtraEditors.SimpleButton();
@@ -160,43 +160,43 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.appearanceTabPage = new DevExpress.XtraTab.XtraTabPage();
         this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
         ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.percentGroup)).BeginInit();
-        this.percentGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.percentSpinEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.jpegCompressionGroup)).BeginInit();
+        this.jpegCompressionGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.jpegCompressionSpinEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.appearanceGroup)).BeginInit();
         this.appearanceGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.secondaryColorEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.previewBackgroundColorEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.skinComboBox.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.primaryColorEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.sizeGroup)).BeginInit();
-        this.sizeGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.sizeSpinEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.displayGroup)).BeginInit();
-        this.displayGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.displayColorEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.displayCheckEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.optionsGroup)).BeginInit();
-        this.optionsGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.dependentOptionCheckEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.optionCheckEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.modeGroup)).BeginInit();
-        this.modeGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.modeRadioGroup.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.backgroundColorEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.animationFramesGroup)).BeginInit();
+        this.animationFramesGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.animationFramesSpinEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.saveColorGroup)).BeginInit();
+        this.saveColorGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.saveBackgroundColorEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.saveTransparentCheckEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.keepSettingsGroup)).BeginInit();
+        this.keepSettingsGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.keepSettingsCheckEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.askKeepSettingsCheckEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.templateClickGroup)).BeginInit();
+        this.templateClickGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.templateClickRadioGroup.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.folderGroup)).BeginInit();
         this.folderGroup.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.folderButtonEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.useFolderCheckEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.helpGroup)).BeginInit();
         this.helpGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.extraOptionsGroup)).BeginInit();
-        this.extraOptionsGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.dependentExtraOptionCheckEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.extraOptionCheckEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.valuesGroup)).BeginInit();
-        this.valuesGroup.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.thirdValueEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.secondValueEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.firstValueEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.loadProjectGroup)).BeginInit();
+        this.loadProjectGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.loadProjectCheckEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.askLoadProjectCheckEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.suffixGroup)).BeginInit();
+        this.suffixGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.disabledSuffixEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.downSuffixEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.overSuffixEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
         this.tabControl.SuspendLayout();
         this.generalTabPage.SuspendLayout();
@@ -249,37 +249,37 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.logoPictureBox.TabIndex = 60;
         this.logoPictureBox.TabStop = false;
         //
-        // percentGroup
+        // jpegCompressionGroup
         //
-        this.percentGroup.Controls.Add(this.percentSpinEdit);
-        this.percentGroup.Controls.Add(this.percentLabel);
-        this.percentGroup.Location = new System.Drawing.Point(3, 3);
-        this.percentGroup.Name = ResourceStrings.pk(-1027688598);
-        this.percentGroup.Size = new System.Drawing.Size(326, 48);
-        this.toolTipController.SetSuperTip(this.percentGroup, null);
-        this.percentGroup.TabIndex = 0;
-        this.percentGroup.Text = ResourceStrings.pk(-1027688587);
+        this.jpegCompressionGroup.Controls.Add(this.jpegCompressionSpinEdit);
+        this.jpegCompressionGroup.Controls.Add(this.jpegCompressionLabel);
+        this.jpegCompressionGroup.Location = new System.Drawing.Point(3, 3);
+        this.jpegCompressionGroup.Name = ResourceStrings.pk(-1027688598);
+        this.jpegCompressionGroup.Size = new System.Drawing.Size(326, 48);
+        this.toolTipController.SetSuperTip(this.jpegCompressionGroup, null);
+        this.jpegCompressionGroup.TabIndex = 0;
+        this.jpegCompressionGroup.Text = ResourceStrings.pk(-1027688587);
         //
-        // percentSpinEdit
+        // jpegCompressionSpinEdit
         //
-        this.percentSpinEdit.EditValue = new decimal(new int[] { 0, 0, 0, 0});
-        this.percentSpinEdit.Location = new System.Drawing.Point(236, 23);
-        this.percentSpinEdit.Name = ResourceStrings.pk(-1027688538);
-        this.percentSpinEdit.Properties.Buttons.AddRange(
+        this.jpegCompressionSpinEdit.EditValue = new decimal(new int[] { 0, 0, 0, 0});
+        this.jpegCompressionSpinEdit.Location = new System.Drawing.Point(236, 23);
+        this.jpegCompressionSpinEdit.Name = ResourceStrings.pk(-1027688538);
+        this.jpegCompressionSpinEdit.Properties.Buttons.AddRange(
             new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton()
             });
-        this.percentSpinEdit.Properties.IsFloatValue = false;
-        this.percentSpinEdit.Properties.Mask.EditMask = ResourceStrings.pk(-1027688528);
-        this.percentSpinEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
-        this.percentSpinEdit.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0});
-        this.percentSpinEdit.Size = new System.Drawing.Size(85, 20);
-        this.percentSpinEdit.TabIndex = 1;
-        this.percentSpinEdit.ToolTip = ResourceStrings.pk(-1027688503);
-        this.percentSpinEdit.ToolTipController = this.toolTipController;
-        this.percentSpinEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.percentSpinEdit.ToolTipTitle = ResourceStrings.pk(-1027688899);
+        this.jpegCompressionSpinEdit.Properties.IsFloatValue = false;
+        this.jpegCompressionSpinEdit.Properties.Mask.EditMask = ResourceStrings.pk(-1027688528);
+        this.jpegCompressionSpinEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
+        this.jpegCompressionSpinEdit.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0});
+        this.jpegCompressionSpinEdit.Size = new System.Drawing.Size(85, 20);
+        this.jpegCompressionSpinEdit.TabIndex = 1;
+        this.jpegCompressionSpinEdit.ToolTip = ResourceStrings.pk(-1027688503);
+        this.jpegCompressionSpinEdit.ToolTipController = this.toolTipController;
+        this.jpegCompressionSpinEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.jpegCompressionSpinEdit.ToolTipTitle = ResourceStrings.pk(-1027688899);
         //
         // toolTipController
         //
@@ -289,12 +289,12 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         //
         // appearanceGroup
         //
-        this.appearanceGroup.Controls.Add(this.secondaryColorEdit);
-        this.appearanceGroup.Controls.Add(this.secondaryColorLabel);
+        this.appearanceGroup.Controls.Add(this.previewBackgroundColorEdit);
+        this.appearanceGroup.Controls.Add(this.previewBackgroundColorLabel);
         this.appearanceGroup.Controls.Add(this.skinComboBox);
         this.appearanceGroup.Controls.Add(this.skinLabel);
-        this.appearanceGroup.Controls.Add(this.primaryColorEdit);
-        this.appearanceGroup.Controls.Add(this.primaryColorLabel);
+        this.appearanceGroup.Controls.Add(this.backgroundColorEdit);
+        this.appearanceGroup.Controls.Add(this.backgroundColorLabel);
         this.appearanceGroup.Location = new System.Drawing.Point(3, 3);
         this.appearanceGroup.Name = ResourceStrings.pk(-1027688888);
         this.appearanceGroup.Size = new System.Drawing.Size(326, 100);
@@ -302,34 +302,34 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.appearanceGroup.TabIndex = 2;
         this.appearanceGroup.Text = ResourceStrings.pk(-1027688873);
         //
-        // secondaryColorEdit
+        // previewBackgroundColorEdit
         //
-        this.secondaryColorEdit.EditValue = System.Drawing.Color.Empty;
-        this.secondaryColorEdit.Location = new System.Drawing.Point(221, 49);
-        this.secondaryColorEdit.Name = ResourceStrings.pk(-1027688855);
-        this.secondaryColorEdit.Properties.Buttons.AddRange(
+        this.previewBackgroundColorEdit.EditValue = System.Drawing.Color.Empty;
+        this.previewBackgroundColorEdit.Location = new System.Drawing.Point(221, 49);
+        this.previewBackgroundColorEdit.Name = ResourceStrings.pk(-1027688855);
+        this.previewBackgroundColorEdit.Properties.Buttons.AddRange(
             new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
                     DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
             });
-        this.secondaryColorEdit.Size = new System.Drawing.Size(100, 20);
-        this.secondaryColorEdit.TabIndex = 6;
-        this.secondaryColorEdit.ToolTip = ResourceStrings.pk(-1027688822);
-        this.secondaryColorEdit.ToolTipController = this.toolTipController;
-        this.secondaryColorEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.secondaryColorEdit.ToolTipTitle = ResourceStrings.pk(-1027688756);
-        this.secondaryColorEdit.ButtonClick +=
-            new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnSecondaryColorButtonClick);
+        this.previewBackgroundColorEdit.Size = new System.Drawing.Size(100, 20);
+        this.previewBackgroundColorEdit.TabIndex = 6;
+        this.previewBackgroundColorEdit.ToolTip = ResourceStrings.pk(-1027688822);
+        this.previewBackgroundColorEdit.ToolTipController = this.toolTipController;
+        this.previewBackgroundColorEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.previewBackgroundColorEdit.ToolTipTitle = ResourceStrings.pk(-1027688756);
+        this.previewBackgroundColorEdit.ButtonClick +=
+            new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnPreviewBackgroundColorButtonClick);
         //
-        // secondaryColorLabel
+        // previewBackgroundColorLabel
         //
-        this.secondaryColorLabel.Location = new System.Drawing.Point(5, 52);
-        this.secondaryColorLabel.Name = ResourceStrings.pk(-1027688722);
-        this.secondaryColorLabel.Size = new System.Drawing.Size(152, 13);
-        this.secondaryColorLabel.TabIndex = 5;
-        this.secondaryColorLabel.Text = ResourceStrings.pk(-1027688710);
+        this.previewBackgroundColorLabel.Location = new System.Drawing.Point(5, 52);
+        this.previewBackgroundColorLabel.Name = ResourceStrings.pk(-1027688722);
+        this.previewBackgroundColorLabel.Size = new System.Drawing.Size(152, 13);
+        this.previewBackgroundColorLabel.TabIndex = 5;
+        this.previewBackgroundColorLabel.Text = ResourceStrings.pk(-1027688710);
         //
         // skinComboBox
         //
@@ -358,197 +358,197 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.skinLabel.TabIndex = 3;
         this.skinLabel.Text = ResourceStrings.pk(-1027689097);
         //
-        // primaryColorEdit
+        // backgroundColorEdit
         //
-        this.primaryColorEdit.EditValue = System.Drawing.Color.Empty;
-        this.primaryColorEdit.Location = new System.Drawing.Point(221, 23);
-        this.primaryColorEdit.Name = ResourceStrings.pk(-1027702007);
-        this.primaryColorEdit.Properties.Buttons.AddRange(
+        this.backgroundColorEdit.EditValue = System.Drawing.Color.Empty;
+        this.backgroundColorEdit.Location = new System.Drawing.Point(221, 23);
+        this.backgroundColorEdit.Name = ResourceStrings.pk(-1027702007);
+        this.backgroundColorEdit.Properties.Buttons.AddRange(
             new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
                     DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
             });
-        this.primaryColorEdit.Size = new System.Drawing.Size(100, 20);
-        this.primaryColorEdit.TabIndex = 3;
-        this.primaryColorEdit.ToolTip = ResourceStrings.pk(-1027688822);
-        this.primaryColorEdit.ToolTipController = this.toolTipController;
-        this.primaryColorEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.primaryColorEdit.ToolTipTitle = ResourceStrings.pk(-1027688756);
-        this.primaryColorEdit.ButtonClick +=
-            new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnPrimaryColorButtonClick);
+        this.backgroundColorEdit.Size = new System.Drawing.Size(100, 20);
+        this.backgroundColorEdit.TabIndex = 3;
+        this.backgroundColorEdit.ToolTip = ResourceStrings.pk(-1027688822);
+        this.backgroundColorEdit.ToolTipController = this.toolTipController;
+        this.backgroundColorEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.backgroundColorEdit.ToolTipTitle = ResourceStrings.pk(-1027688756);
+        this.backgroundColorEdit.ButtonClick +=
+            new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnBackgroundColorButtonClick);
         //
-        // primaryColorLabel
+        // backgroundColorLabel
         //
-        this.primaryColorLabel.Location = new System.Drawing.Point(5, 26);
-        this.primaryColorLabel.Name = ResourceStrings.pk(-1027694541);
-        this.primaryColorLabel.Size = new System.Drawing.Size(153, 13);
-        this.primaryColorLabel.TabIndex = 0;
-        this.primaryColorLabel.Text = ResourceStrings.pk(-1027689069);
+        this.backgroundColorLabel.Location = new System.Drawing.Point(5, 26);
+        this.backgroundColorLabel.Name = ResourceStrings.pk(-1027694541);
+        this.backgroundColorLabel.Size = new System.Drawing.Size(153, 13);
+        this.backgroundColorLabel.TabIndex = 0;
+        this.backgroundColorLabel.Text = ResourceStrings.pk(-1027689069);
         //
-        // sizeGroup
+        // animationFramesGroup
         //
-        this.sizeGroup.Controls.Add(this.sizeSpinEdit);
-        this.sizeGroup.Controls.Add(this.sizeLabel);
-        this.sizeGroup.Location = new System.Drawing.Point(3, 57);
-        this.sizeGroup.Name = ResourceStrings.pk(-1027689012);
-        this.sizeGroup.Size = new System.Drawing.Size(326, 48);
-        this.toolTipController.SetSuperTip(this.sizeGroup, null);
-        this.sizeGroup.TabIndex = 7;
-        this.sizeGroup.Text = ResourceStrings.pk(-1027688997);
+        this.animationFramesGroup.Controls.Add(this.animationFramesSpinEdit);
+        this.animationFramesGroup.Controls.Add(this.animationFramesLabel);
+        this.animationFramesGroup.Location = new System.Drawing.Point(3, 57);
+        this.animationFramesGroup.Name = ResourceStrings.pk(-1027689012);
+        this.animationFramesGroup.Size = new System.Drawing.Size(326, 48);
+        this.toolTipController.SetSuperTip(this.animationFramesGroup, null);
+        this.animationFramesGroup.TabIndex = 7;
+        this.animationFramesGroup.Text = ResourceStrings.pk(-1027688997);
         //
-        // sizeSpinEdit
+        // animationFramesSpinEdit
         //
-        this.sizeSpinEdit.EditValue = new decimal(new int[] { 6, 0, 0, 0});
-        this.sizeSpinEdit.Location = new System.Drawing.Point(236, 23);
-        this.sizeSpinEdit.Name = ResourceStrings.pk(-1027688989);
-        this.sizeSpinEdit.Properties.Buttons.AddRange(
+        this.animationFramesSpinEdit.EditValue = new decimal(new int[] { 6, 0, 0, 0});
+        this.animationFramesSpinEdit.Location = new System.Drawing.Point(236, 23);
+        this.animationFramesSpinEdit.Name = ResourceStrings.pk(-1027688989);
+        this.animationFramesSpinEdit.Properties.Buttons.AddRange(
             new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton()
             });
-        this.sizeSpinEdit.Properties.Increment = new decimal(new int[] { 2, 0, 0, 0});
-        this.sizeSpinEdit.Properties.IsFloatValue = false;
-        this.sizeSpinEdit.Properties.Mask.EditMask = ResourceStrings.pk(-1027698827);
-        this.sizeSpinEdit.Properties.MaxValue = new decimal(new int[] { 28, 0, 0, 0});
-        this.sizeSpinEdit.Properties.MinValue = new decimal(new int[] { 6, 0, 0, 0});
-        this.sizeSpinEdit.Size = new System.Drawing.Size(85, 20);
-        this.sizeSpinEdit.TabIndex = 8;
-        this.sizeSpinEdit.ToolTip = ResourceStrings.pk(-1027689463);
-        this.sizeSpinEdit.ToolTipController = this.toolTipController;
-        this.sizeSpinEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.sizeSpinEdit.ToolTipTitle = ResourceStrings.pk(-1027689395);
+        this.animationFramesSpinEdit.Properties.Increment = new decimal(new int[] { 2, 0, 0, 0});
+        this.animationFramesSpinEdit.Properties.IsFloatValue = false;
+        this.animationFramesSpinEdit.Properties.Mask.EditMask = ResourceStrings.pk(-1027698827);
+        this.animationFramesSpinEdit.Properties.MaxValue = new decimal(new int[] { 28, 0, 0, 0});
+        this.animationFramesSpinEdit.Properties.MinValue = new decimal(new int[] { 6, 0, 0, 0});
+        this.animationFramesSpinEdit.Size = new System.Drawing.Size(85, 20);
+        this.animationFramesSpinEdit.TabIndex = 8;
+        this.animationFramesSpinEdit.ToolTip = ResourceStrings.pk(-1027689463);
+        this.animationFramesSpinEdit.ToolTipController = this.toolTipController;
+        this.animationFramesSpinEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.animationFramesSpinEdit.ToolTipTitle = ResourceStrings.pk(-1027689395);
         //
-        // sizeLabel
+        // animationFramesLabel
         //
-        this.sizeLabel.Location = new System.Drawing.Point(5, 26);
-        this.sizeLabel.Name = ResourceStrings.pk(-1027687619);
-        this.sizeLabel.Size = new System.Drawing.Size(150, 13);
-        this.sizeLabel.TabIndex = 0;
-        this.sizeLabel.Text = ResourceStrings.pk(-1027689364);
+        this.animationFramesLabel.Location = new System.Drawing.Point(5, 26);
+        this.animationFramesLabel.Name = ResourceStrings.pk(-1027687619);
+        this.animationFramesLabel.Size = new System.Drawing.Size(150, 13);
+        this.animationFramesLabel.TabIndex = 0;
+        this.animationFramesLabel.Text = ResourceStrings.pk(-1027689364);
         //
-        // displayGroup
+        // saveColorGroup
         //
-        this.displayGroup.Controls.Add(this.displayColorEdit);
-        this.displayGroup.Controls.Add(this.displayColorLabel);
-        this.displayGroup.Controls.Add(this.displayCheckEdit);
-        this.displayGroup.Location = new System.Drawing.Point(3, 111);
-        this.displayGroup.Name = ResourceStrings.pk(-1027689335);
-        this.displayGroup.Size = new System.Drawing.Size(326, 72);
-        this.toolTipController.SetSuperTip(this.displayGroup, null);
-        this.displayGroup.TabIndex = 9;
-        this.displayGroup.Text = ResourceStrings.pk(-1027689327);
+        this.saveColorGroup.Controls.Add(this.saveBackgroundColorEdit);
+        this.saveColorGroup.Controls.Add(this.saveBackgroundColorLabel);
+        this.saveColorGroup.Controls.Add(this.saveTransparentCheckEdit);
+        this.saveColorGroup.Location = new System.Drawing.Point(3, 111);
+        this.saveColorGroup.Name = ResourceStrings.pk(-1027689335);
+        this.saveColorGroup.Size = new System.Drawing.Size(326, 72);
+        this.toolTipController.SetSuperTip(this.saveColorGroup, null);
+        this.saveColorGroup.TabIndex = 9;
+        this.saveColorGroup.Text = ResourceStrings.pk(-1027689327);
         //
-        // displayColorEdit
+        // saveBackgroundColorEdit
         //
-        this.displayColorEdit.EditValue = System.Drawing.Color.Empty;
-        this.displayColorEdit.Location = new System.Drawing.Point(236, 47);
-        this.displayColorEdit.Name = ResourceStrings.pk(-1027689283);
-        this.displayColorEdit.Properties.Buttons.AddRange(
+        this.saveBackgroundColorEdit.EditValue = System.Drawing.Color.Empty;
+        this.saveBackgroundColorEdit.Location = new System.Drawing.Point(236, 47);
+        this.saveBackgroundColorEdit.Name = ResourceStrings.pk(-1027689283);
+        this.saveBackgroundColorEdit.Properties.Buttons.AddRange(
             new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
                     DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetBitmap24())), null)
             });
-        this.displayColorEdit.Size = new System.Drawing.Size(85, 20);
-        this.displayColorEdit.TabIndex = 11;
-        this.displayColorEdit.ToolTip = ResourceStrings.pk(-1027701997);
-        this.displayColorEdit.ToolTipController = this.toolTipController;
-        this.displayColorEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.displayColorEdit.ToolTipTitle = ResourceStrings.pk(-1027701923);
-        this.displayColorEdit.ButtonClick +=
-            new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnDisplayColorButtonClick);
+        this.saveBackgroundColorEdit.Size = new System.Drawing.Size(85, 20);
+        this.saveBackgroundColorEdit.TabIndex = 11;
+        this.saveBackgroundColorEdit.ToolTip = ResourceStrings.pk(-1027701997);
+        this.saveBackgroundColorEdit.ToolTipController = this.toolTipController;
+        this.saveBackgroundColorEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.saveBackgroundColorEdit.ToolTipTitle = ResourceStrings.pk(-1027701923);
+        this.saveBackgroundColorEdit.ButtonClick +=
+            new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnSaveBackgroundColorButtonClick);
         //
-        // displayColorLabel
+        // saveBackgroundColorLabel
         //
-        this.displayColorLabel.Location = new System.Drawing.Point(5, 50);
-        this.displayColorLabel.Name = ResourceStrings.pk(-1027687958);
-        this.displayColorLabel.Size = new System.Drawing.Size(194, 13);
-        this.displayColorLabel.TabIndex = 1;
-        this.displayColorLabel.Text = ResourceStrings.pk(-1027689254);
+        this.saveBackgroundColorLabel.Location = new System.Drawing.Point(5, 50);
+        this.saveBackgroundColorLabel.Name = ResourceStrings.pk(-1027687958);
+        this.saveBackgroundColorLabel.Size = new System.Drawing.Size(194, 13);
+        this.saveBackgroundColorLabel.TabIndex = 1;
+        this.saveBackgroundColorLabel.Text = ResourceStrings.pk(-1027689254);
         //
-        // displayCheckEdit
+        // saveTransparentCheckEdit
         //
-        this.displayCheckEdit.Location = new System.Drawing.Point(5, 23);
-        this.displayCheckEdit.Name = ResourceStrings.pk(-1027683569);
-        this.displayCheckEdit.Properties.Caption = ResourceStrings.pk(-1027683561);
-        this.displayCheckEdit.Size = new System.Drawing.Size(311, 18);
-        this.displayCheckEdit.TabIndex = 10;
-        this.displayCheckEdit.ToolTip = ResourceStrings.pk(-1027683498);
-        this.displayCheckEdit.ToolTipController = this.toolTipController;
-        this.displayCheckEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.displayCheckEdit.ToolTipTitle = ResourceStrings.pk(-1027683422);
+        this.saveTransparentCheckEdit.Location = new System.Drawing.Point(5, 23);
+        this.saveTransparentCheckEdit.Name = ResourceStrings.pk(-1027683569);
+        this.saveTransparentCheckEdit.Properties.Caption = ResourceStrings.pk(-1027683561);
+        this.saveTransparentCheckEdit.Size = new System.Drawing.Size(311, 18);
+        this.saveTransparentCheckEdit.TabIndex = 10;
+        this.saveTransparentCheckEdit.ToolTip = ResourceStrings.pk(-1027683498);
+        this.saveTransparentCheckEdit.ToolTipController = this.toolTipController;
+        this.saveTransparentCheckEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.saveTransparentCheckEdit.ToolTipTitle = ResourceStrings.pk(-1027683422);
         //
-        // optionsGroup
+        // keepSettingsGroup
         //
-        this.optionsGroup.Controls.Add(this.dependentOptionCheckEdit);
-        this.optionsGroup.Controls.Add(this.optionCheckEdit);
-        this.optionsGroup.Location = new System.Drawing.Point(3, 3);
-        this.optionsGroup.Name = ResourceStrings.pk(-1027683389);
-        this.optionsGroup.Size = new System.Drawing.Size(326, 73);
-        this.toolTipController.SetSuperTip(this.optionsGroup, null);
-        this.optionsGroup.TabIndex = 61;
-        this.optionsGroup.Text = ResourceStrings.pk(-1027683354);
+        this.keepSettingsGroup.Controls.Add(this.keepSettingsCheckEdit);
+        this.keepSettingsGroup.Controls.Add(this.askKeepSettingsCheckEdit);
+        this.keepSettingsGroup.Location = new System.Drawing.Point(3, 3);
+        this.keepSettingsGroup.Name = ResourceStrings.pk(-1027683389);
+        this.keepSettingsGroup.Size = new System.Drawing.Size(326, 73);
+        this.toolTipController.SetSuperTip(this.keepSettingsGroup, null);
+        this.keepSettingsGroup.TabIndex = 61;
+        this.keepSettingsGroup.Text = ResourceStrings.pk(-1027683354);
         //
-        // dependentOptionCheckEdit
+        // keepSettingsCheckEdit
         //
-        this.dependentOptionCheckEdit.Location = new System.Drawing.Point(5, 47);
-        this.dependentOptionCheckEdit.Name = ResourceStrings.pk(-1027683832);
-        this.dependentOptionCheckEdit.Properties.Caption = ResourceStrings.pk(-1027683796);
-        this.dependentOptionCheckEdit.Size = new System.Drawing.Size(294, 18);
-        this.dependentOptionCheckEdit.TabIndex = 6;
-        this.dependentOptionCheckEdit.ToolTip = ResourceStrings.pk(-1027683757);
-        this.dependentOptionCheckEdit.ToolTipController = this.toolTipController;
-        this.dependentOptionCheckEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.dependentOptionCheckEdit.ToolTipTitle = ResourceStrings.pk(-1027683651);
+        this.keepSettingsCheckEdit.Location = new System.Drawing.Point(5, 47);
+        this.keepSettingsCheckEdit.Name = ResourceStrings.pk(-1027683832);
+        this.keepSettingsCheckEdit.Properties.Caption = ResourceStrings.pk(-1027683796);
+        this.keepSettingsCheckEdit.Size = new System.Drawing.Size(294, 18);
+        this.keepSettingsCheckEdit.TabIndex = 6;
+        this.keepSettingsCheckEdit.ToolTip = ResourceStrings.pk(-1027683757);
+        this.keepSettingsCheckEdit.ToolTipController = this.toolTipController;
+        this.keepSettingsCheckEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.keepSettingsCheckEdit.ToolTipTitle = ResourceStrings.pk(-1027683651);
         //
-        // optionCheckEdit
+        // askKeepSettingsCheckEdit
         //
-        this.optionCheckEdit.Location = new System.Drawing.Point(5, 23);
-        this.optionCheckEdit.Name = ResourceStrings.pk(-1027683621);
-        this.optionCheckEdit.Properties.Caption = ResourceStrings.pk(-1027683590);
-        this.optionCheckEdit.Size = new System.Drawing.Size(316, 18);
-        this.optionCheckEdit.TabIndex = 5;
-        this.optionCheckEdit.ToolTip = ResourceStrings.pk(-1027684040);
-        this.optionCheckEdit.ToolTipController = this.toolTipController;
-        this.optionCheckEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-        this.optionCheckEdit.ToolTipTitle = ResourceStrings.pk(-1027683892);
-        this.optionCheckEdit.CheckedChanged +=
-            new System.EventHandler(this.OnOptionChanged);
+        this.askKeepSettingsCheckEdit.Location = new System.Drawing.Point(5, 23);
+        this.askKeepSettingsCheckEdit.Name = ResourceStrings.pk(-1027683621);
+        this.askKeepSettingsCheckEdit.Properties.Caption = ResourceStrings.pk(-1027683590);
+        this.askKeepSettingsCheckEdit.Size = new System.Drawing.Size(316, 18);
+        this.askKeepSettingsCheckEdit.TabIndex = 5;
+        this.askKeepSettingsCheckEdit.ToolTip = ResourceStrings.pk(-1027684040);
+        this.askKeepSettingsCheckEdit.ToolTipController = this.toolTipController;
+        this.askKeepSettingsCheckEdit.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
+        this.askKeepSettingsCheckEdit.ToolTipTitle = ResourceStrings.pk(-1027683892);
+        this.askKeepSettingsCheckEdit.CheckedChanged +=
+            new System.EventHandler(this.OnAskKeepSettingsChanged);
         //
-        // modeGroup
+        // templateClickGroup
         //
-        this.modeGroup.Controls.Add(this.modeLabel);
-        this.modeGroup.Controls.Add(this.modeRadioGroup);
-        this.modeGroup.Location = new System.Drawing.Point(3, 82);
-        this.modeGroup.Name = ResourceStrings.pk(-1027683862);
-        this.modeGroup.Size = new System.Drawing.Size(326, 53);
-        this.toolTipController.SetSuperTip(this.modeGroup, null);
-        this.modeGroup.TabIndex = 62;
-        this.modeGroup.Text = ResourceStrings.pk(-1027683850);
+        this.templateClickGroup.Controls.Add(this.templateClickLabel);
+        this.templateClickGroup.Controls.Add(this.templateClickRadioGroup);
+        this.templateClickGroup.Location = new System.Drawing.Point(3, 82);
+        this.templateClickGroup.Name = ResourceStrings.pk(-1027683862);
+        this.templateClickGroup.Size = new System.Drawing.Size(326, 53);
+        this.toolTipController.SetSuperTip(this.templateClickGroup, null);
+        this.templateClickGroup.TabIndex = 62;
+        this.templateClickGroup.Text = ResourceStrings.pk(-1027683850);
         //
-        // modeLabel
+        // templateClickLabel
         //
-        this.modeLabel.Location = new System.Drawing.Point(5, 28);
-        this.modeLabel.Name = ResourceStrings.pk(-1027684350);
-        this.modeLabel.Size = new System.Drawing.Size(87, 13);
-        this.modeLabel.TabIndex = 1;
-        this.modeLabel.Text = ResourceStrings.pk(-1027684311);
+        this.templateClickLabel.Location = new System.Drawing.Point(5, 28);
+        this.templateClickLabel.Name = ResourceStrings.pk(-1027684350);
+        this.templateClickLabel.Size = new System.Drawing.Size(87, 13);
+        this.templateClickLabel.TabIndex = 1;
+        this.templateClickLabel.Text = ResourceStrings.pk(-1027684311);
         //
-        // modeRadioGroup
+        // templateClickRadioGroup
         //
-        this.modeRadioGroup.Location = new System.Drawing.Point(98, 23);
-        this.modeRadioGroup.Name = ResourceStrings.pk(-1027684303);
-        this.modeRadioGroup.Properties.Items.AddRange(
+        this.templateClickRadioGroup.Location = new System.Drawing.Point(98, 23);
+        this.templateClickRadioGroup.Name = ResourceStrings.pk(-1027684303);
+        this.templateClickRadioGroup.Properties.Items.AddRange(
             new DevExpress.XtraEditors.Controls.RadioGroupItem[]
             {
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(null, ResourceStrings.pk(-1027684270)),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(null, ResourceStrings.pk(-1027684255))
             });
-        this.modeRadioGroup.Size = new System.Drawing.Size(223, 25);
-        this.modeRadioGroup.TabIndex = 0;
+        this.templateClickRadioGroup.Size = new System.Drawing.Size(223, 25);
+        this.templateClickRadioGroup.TabIndex = 0;
         //
         // folderGroup
         //
@@ -614,103 +614,103 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.showHelpButton.Click +=
             new System.EventHandler(this.OnShowHelpClick);
         //
-        // extraOptionsGroup
+        // loadProjectGroup
         //
-        this.extraOptionsGroup.Controls.Add(this.dependentExtraOptionCheckEdit);
-        this.extraOptionsGroup.Controls.Add(this.extraOptionCheckEdit);
-        this.extraOptionsGroup.Location = new System.Drawing.Point(3, 169);
-        this.extraOptionsGroup.Name = ResourceStrings.pk(-1027682448);
-        this.extraOptionsGroup.Size = new System.Drawing.Size(326, 73);
-        this.toolTipController.SetSuperTip(this.extraOptionsGroup, null);
-        this.extraOptionsGroup.TabIndex = 62;
-        this.extraOptionsGroup.Text = ResourceStrings.pk(-1027682405);
+        this.loadProjectGroup.Controls.Add(this.loadProjectCheckEdit);
+        this.loadProjectGroup.Controls.Add(this.askLoadProjectCheckEdit);
+        this.loadProjectGroup.Location = new System.Drawing.Point(3, 169);
+        this.loadProjectGroup.Name = ResourceStrings.pk(-1027682448);
+        this.loadProjectGroup.Size = new System.Drawing.Size(326, 73);
+        this.toolTipController.SetSuperTip(this.loadProjectGroup, null);
+        this.loadProjectGroup.TabIndex = 62;
+        this.loadProjectGroup.Text = ResourceStrings.pk(-1027682405);
         //
-        // dependentExtraOptionCheckEdit
+        // loadProjectCheckEdit
         //
-        this.dependentExtraOptionCheckEdit.Location = new System.Drawing.Point(5, 47);
-        this.dependentExtraOptionCheckEdit.Name = ResourceStrings.pk(-1027682384);
-        this.dependentExtraOptionCheckEdit.Properties.Caption = ResourceStrings.pk(-1027682343);
-        this.dependentExtraOptionCheckEdit.Size = new System.Drawing.Size(294, 18);
-        this.dependentExtraOptionCheckEdit.TabIndex = 6;
-        this.dependentExtraOptionCheckEdit.ToolTipController = this.toolTipController;
+        this.loadProjectCheckEdit.Location = new System.Drawing.Point(5, 47);
+        this.loadProjectCheckEdit.Name = ResourceStrings.pk(-1027682384);
+        this.loadProjectCheckEdit.Properties.Caption = ResourceStrings.pk(-1027682343);
+        this.loadProjectCheckEdit.Size = new System.Drawing.Size(294, 18);
+        this.loadProjectCheckEdit.TabIndex = 6;
+        this.loadProjectCheckEdit.ToolTipController = this.toolTipController;
         //
-        // extraOptionCheckEdit
+        // askLoadProjectCheckEdit
         //
-        this.extraOptionCheckEdit.Location = new System.Drawing.Point(5, 23);
-        this.extraOptionCheckEdit.Name = ResourceStrings.pk(-1027682807);
-        this.extraOptionCheckEdit.Properties.Caption = ResourceStrings.pk(-1027682771);
-        this.extraOptionCheckEdit.Size = new System.Drawing.Size(316, 18);
-        this.extraOptionCheckEdit.TabIndex = 5;
-        this.extraOptionCheckEdit.ToolTipController = this.toolTipController;
-        this.extraOptionCheckEdit.CheckedChanged += new System.EventHandler(this.OnExtraOptionChanged);
+        this.askLoadProjectCheckEdit.Location = new System.Drawing.Point(5, 23);
+        this.askLoadProjectCheckEdit.Name = ResourceStrings.pk(-1027682807);
+        this.askLoadProjectCheckEdit.Properties.Caption = ResourceStrings.pk(-1027682771);
+        this.askLoadProjectCheckEdit.Size = new System.Drawing.Size(316, 18);
+        this.askLoadProjectCheckEdit.TabIndex = 5;
+        this.askLoadProjectCheckEdit.ToolTipController = this.toolTipController;
+        this.askLoadProjectCheckEdit.CheckedChanged += new System.EventHandler(this.OnAskLoadProjectChanged);
         //
-        // valuesGroup
+        // suffixGroup
         //
-        this.valuesGroup.Controls.Add(this.thirdValueEdit);
-        this.valuesGroup.Controls.Add(this.thirdValueLabel);
-        this.valuesGroup.Controls.Add(this.secondValueEdit);
-        this.valuesGroup.Controls.Add(this.secondValueLabel);
-        this.valuesGroup.Controls.Add(this.firstValueLabel);
-        this.valuesGroup.Controls.Add(this.firstValueEdit);
-        this.valuesGroup.Location = new System.Drawing.Point(3, 189);
-        this.valuesGroup.Name = ResourceStrings.pk(-1027682732);
-        this.valuesGroup.Size = new System.Drawing.Size(326, 52);
-        this.toolTipController.SetSuperTip(this.valuesGroup, null);
-        this.valuesGroup.TabIndex = 12;
-        this.valuesGroup.Text = ResourceStrings.pk(-1027682720);
+        this.suffixGroup.Controls.Add(this.disabledSuffixEdit);
+        this.suffixGroup.Controls.Add(this.disabledSuffixLabel);
+        this.suffixGroup.Controls.Add(this.downSuffixEdit);
+        this.suffixGroup.Controls.Add(this.downSuffixLabel);
+        this.suffixGroup.Controls.Add(this.overSuffixLabel);
+        this.suffixGroup.Controls.Add(this.overSuffixEdit);
+        this.suffixGroup.Location = new System.Drawing.Point(3, 189);
+        this.suffixGroup.Name = ResourceStrings.pk(-1027682732);
+        this.suffixGroup.Size = new System.Drawing.Size(326, 52);
+        this.toolTipController.SetSuperTip(this.suffixGroup, null);
+        this.suffixGroup.TabIndex = 12;
+        this.suffixGroup.Text = ResourceStrings.pk(-1027682720);
         //
-        // thirdValueEdit
+        // disabledSuffixEdit
         //
-        this.thirdValueEdit.Location = new System.Drawing.Point(259, 23);
-        this.thirdValueEdit.Name = ResourceStrings.pk(-1027682678);
-        this.thirdValueEdit.Size = new System.Drawing.Size(62, 20);
-        this.thirdValueEdit.TabIndex = 15;
+        this.disabledSuffixEdit.Location = new System.Drawing.Point(259, 23);
+        this.disabledSuffixEdit.Name = ResourceStrings.pk(-1027682678);
+        this.disabledSuffixEdit.Size = new System.Drawing.Size(62, 20);
+        this.disabledSuffixEdit.TabIndex = 15;
         //
-        // thirdValueLabel
+        // disabledSuffixLabel
         //
-        this.thirdValueLabel.Location = new System.Drawing.Point(209, 26);
-        this.thirdValueLabel.Name = ResourceStrings.pk(-1027682646);
-        this.thirdValueLabel.Size = new System.Drawing.Size(44, 13);
-        this.thirdValueLabel.TabIndex = 4;
-        this.thirdValueLabel.Text = ResourceStrings.pk(-1027687946);
+        this.disabledSuffixLabel.Location = new System.Drawing.Point(209, 26);
+        this.disabledSuffixLabel.Name = ResourceStrings.pk(-1027682646);
+        this.disabledSuffixLabel.Size = new System.Drawing.Size(44, 13);
+        this.disabledSuffixLabel.TabIndex = 4;
+        this.disabledSuffixLabel.Text = ResourceStrings.pk(-1027687946);
         //
-        // secondValueEdit
+        // downSuffixEdit
         //
-        this.secondValueEdit.Location = new System.Drawing.Point(140, 23);
-        this.secondValueEdit.Name = ResourceStrings.pk(-1027682634);
-        this.secondValueEdit.Size = new System.Drawing.Size(63, 20);
-        this.secondValueEdit.TabIndex = 14;
+        this.downSuffixEdit.Location = new System.Drawing.Point(140, 23);
+        this.downSuffixEdit.Name = ResourceStrings.pk(-1027682634);
+        this.downSuffixEdit.Size = new System.Drawing.Size(63, 20);
+        this.downSuffixEdit.TabIndex = 14;
         //
-        // secondValueLabel
+        // downSuffixLabel
         //
-        this.secondValueLabel.Location = new System.Drawing.Point(103, 26);
-        this.secondValueLabel.Name = ResourceStrings.pk(-1027682598);
-        this.secondValueLabel.Size = new System.Drawing.Size(31, 13);
-        this.secondValueLabel.TabIndex = 2;
-        this.secondValueLabel.Text = ResourceStrings.pk(-1027682586);
+        this.downSuffixLabel.Location = new System.Drawing.Point(103, 26);
+        this.downSuffixLabel.Name = ResourceStrings.pk(-1027682598);
+        this.downSuffixLabel.Size = new System.Drawing.Size(31, 13);
+        this.downSuffixLabel.TabIndex = 2;
+        this.downSuffixLabel.Text = ResourceStrings.pk(-1027682586);
         //
-        // firstValueLabel
+        // overSuffixLabel
         //
-        this.firstValueLabel.Location = new System.Drawing.Point(0, 26);
-        this.firstValueLabel.Name = ResourceStrings.pk(-1027682566);
-        this.firstValueLabel.Size = new System.Drawing.Size(28, 13);
-        this.firstValueLabel.TabIndex = 1;
-        this.firstValueLabel.Text = ResourceStrings.pk(-1027683066);
+        this.overSuffixLabel.Location = new System.Drawing.Point(0, 26);
+        this.overSuffixLabel.Name = ResourceStrings.pk(-1027682566);
+        this.overSuffixLabel.Size = new System.Drawing.Size(28, 13);
+        this.overSuffixLabel.TabIndex = 1;
+        this.overSuffixLabel.Text = ResourceStrings.pk(-1027683066);
         //
-        // firstValueEdit
+        // overSuffixEdit
         //
-        this.firstValueEdit.Location = new System.Drawing.Point(34, 23);
-        this.firstValueEdit.Name = ResourceStrings.pk(-1027683046);
-        this.firstValueEdit.Size = new System.Drawing.Size(63, 20);
-        this.firstValueEdit.TabIndex = 13;
+        this.overSuffixEdit.Location = new System.Drawing.Point(34, 23);
+        this.overSuffixEdit.Name = ResourceStrings.pk(-1027683046);
+        this.overSuffixEdit.Size = new System.Drawing.Size(63, 20);
+        this.overSuffixEdit.TabIndex = 13;
         //
-        // percentLabel
+        // jpegCompressionLabel
         //
-        this.percentLabel.Location = new System.Drawing.Point(5, 26);
-        this.percentLabel.Name = ResourceStrings.pk(-1027692768);
-        this.percentLabel.Size = new System.Drawing.Size(63, 13);
-        this.percentLabel.TabIndex = 0;
-        this.percentLabel.Text = ResourceStrings.pk(-1027683010);
+        this.jpegCompressionLabel.Location = new System.Drawing.Point(5, 26);
+        this.jpegCompressionLabel.Name = ResourceStrings.pk(-1027692768);
+        this.jpegCompressionLabel.Size = new System.Drawing.Size(63, 13);
+        this.jpegCompressionLabel.TabIndex = 0;
+        this.jpegCompressionLabel.Text = ResourceStrings.pk(-1027683010);
         //
         // okButton
         //
@@ -782,25 +782,25 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // generalTabPage
         //
         this.generalTabPage.Controls.Add(this.folderGroup);
-        this.generalTabPage.Controls.Add(this.modeGroup);
-        this.generalTabPage.Controls.Add(this.optionsGroup);
+        this.generalTabPage.Controls.Add(this.templateClickGroup);
+        this.generalTabPage.Controls.Add(this.keepSettingsGroup);
         this.generalTabPage.Name = ResourceStrings.pk(-1027699250);
         this.generalTabPage.Size = new System.Drawing.Size(332, 254);
         this.generalTabPage.Text = ResourceStrings.pk(-1027699237);
         //
         // displayTabPage
         //
-        this.displayTabPage.Controls.Add(this.valuesGroup);
-        this.displayTabPage.Controls.Add(this.percentGroup);
-        this.displayTabPage.Controls.Add(this.sizeGroup);
-        this.displayTabPage.Controls.Add(this.displayGroup);
+        this.displayTabPage.Controls.Add(this.suffixGroup);
+        this.displayTabPage.Controls.Add(this.jpegCompressionGroup);
+        this.displayTabPage.Controls.Add(this.animationFramesGroup);
+        this.displayTabPage.Controls.Add(this.saveColorGroup);
         this.displayTabPage.Name = ResourceStrings.pk(-1027682938);
         this.displayTabPage.Size = new System.Drawing.Size(332, 254);
         this.displayTabPage.Text = ResourceStrings.pk(-1027689327);
         //
         // appearanceTabPage
         //
-        this.appearanceTabPage.Controls.Add(this.extraOptionsGroup);
+        this.appearanceTabPage.Controls.Add(this.loadProjectGroup);
         this.appearanceTabPage.Controls.Add(this.helpGroup);
         this.appearanceTabPage.Controls.Add(this.appearanceGroup);
         this.appearanceTabPage.Name = ResourceStrings.pk(-1027682926);
@@ -833,33 +833,33 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.Load +=
             new System.EventHandler(this.OnFormLoad);
         ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.percentGroup)).EndInit();
-        this.percentGroup.ResumeLayout(false);
-        this.percentGroup.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.percentSpinEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.jpegCompressionGroup)).EndInit();
+        this.jpegCompressionGroup.ResumeLayout(false);
+        this.jpegCompressionGroup.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.jpegCompressionSpinEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.appearanceGroup)).EndInit();
         this.appearanceGroup.ResumeLayout(false);
         this.appearanceGroup.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.secondaryColorEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.previewBackgroundColorEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.skinComboBox.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.primaryColorEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.sizeGroup)).EndInit();
-        this.sizeGroup.ResumeLayout(false);
-        this.sizeGroup.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.sizeSpinEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.displayGroup)).EndInit();
-        this.displayGroup.ResumeLayout(false);
-        this.displayGroup.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.displayColorEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.displayCheckEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.optionsGroup)).EndInit();
-        this.optionsGroup.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.dependentOptionCheckEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.optionCheckEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.modeGroup)).EndInit();
-        this.modeGroup.ResumeLayout(false);
-        this.modeGroup.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.modeRadioGroup.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.backgroundColorEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.animationFramesGroup)).EndInit();
+        this.animationFramesGroup.ResumeLayout(false);
+        this.animationFramesGroup.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.animationFramesSpinEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.saveColorGroup)).EndInit();
+        this.saveColorGroup.ResumeLayout(false);
+        this.saveColorGroup.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.saveBackgroundColorEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.saveTransparentCheckEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.keepSettingsGroup)).EndInit();
+        this.keepSettingsGroup.ResumeLayout(false);
+        ((System.ComponentModel.ISupportInitialize)(this.keepSettingsCheckEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.askKeepSettingsCheckEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.templateClickGroup)).EndInit();
+        this.templateClickGroup.ResumeLayout(false);
+        this.templateClickGroup.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.templateClickRadioGroup.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.folderGroup)).EndInit();
         this.folderGroup.ResumeLayout(false);
         this.folderGroup.PerformLayout();
@@ -867,16 +867,16 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         ((System.ComponentModel.ISupportInitialize)(this.useFolderCheckEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.helpGroup)).EndInit();
         this.helpGroup.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.extraOptionsGroup)).EndInit();
-        this.extraOptionsGroup.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.dependentExtraOptionCheckEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.extraOptionCheckEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.valuesGroup)).EndInit();
-        this.valuesGroup.ResumeLayout(false);
-        this.valuesGroup.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.thirdValueEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.secondValueEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.firstValueEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.loadProjectGroup)).EndInit();
+        this.loadProjectGroup.ResumeLayout(false);
+        ((System.ComponentModel.ISupportInitialize)(this.loadProjectCheckEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.askLoadProjectCheckEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.suffixGroup)).EndInit();
+        this.suffixGroup.ResumeLayout(false);
+        this.suffixGroup.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.disabledSuffixEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.downSuffixEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.overSuffixEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
         this.tabControl.ResumeLayout(false);
         this.generalTabPage.ResumeLayout(false);
@@ -902,31 +902,31 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // selection also raises SelectedIndexChanged, so the stored skin is applied during load.
         this.skinComboBox.SelectedItem = this.model.GetConfig()
             .GetGuiSkinName();
-        // The percent editor allows 0 to 100 whole numbers. If reading or assigning the stored
+        // The compression editor allows 0 to 100 whole numbers. If reading or assigning the stored
         // value throws, the editor falls back to 90.
         try
         {
-            this.percentSpinEdit.Value = (decimal) this.model.GetConfig().GetJpegCompression();
+            this.jpegCompressionSpinEdit.Value = (decimal) this.model.GetConfig().GetJpegCompression();
         }
         catch (Exception)
         {
-            this.percentSpinEdit.Value = new decimal(90);
+            this.jpegCompressionSpinEdit.Value = new decimal(90);
         }
-        this.primaryColorEdit.EditValue = this.model.GetConfig().GetBackgroundColor();
-        this.secondaryColorEdit.EditValue = this.model.GetConfig().GetPreviewBackgroundColor();
-        this.displayColorEdit.EditValue = this.model.GetConfig().GetSaveBackgroundColor();
-        this.displayCheckEdit.Checked = this.model.GetConfig().GetSaveTransparentColor();
-        this.optionCheckEdit.Checked = this.model.GetConfig().GetCustomAskKeepSettings();
-        this.dependentOptionCheckEdit.Checked = this.model.GetConfig().GetCustomKeepSettings();
-        this.extraOptionCheckEdit.Checked = this.model.GetConfig().GetLoadProjectAskLoad();
-        this.dependentExtraOptionCheckEdit.Checked = this.model.GetConfig().GetLoadProjectLoad();
+        this.backgroundColorEdit.EditValue = this.model.GetConfig().GetBackgroundColor();
+        this.previewBackgroundColorEdit.EditValue = this.model.GetConfig().GetPreviewBackgroundColor();
+        this.saveBackgroundColorEdit.EditValue = this.model.GetConfig().GetSaveBackgroundColor();
+        this.saveTransparentCheckEdit.Checked = this.model.GetConfig().GetSaveTransparentColor();
+        this.askKeepSettingsCheckEdit.Checked = this.model.GetConfig().GetCustomAskKeepSettings();
+        this.keepSettingsCheckEdit.Checked = this.model.GetConfig().GetCustomKeepSettings();
+        this.askLoadProjectCheckEdit.Checked = this.model.GetConfig().GetLoadProjectAskLoad();
+        this.loadProjectCheckEdit.Checked = this.model.GetConfig().GetLoadProjectLoad();
         // Setting Checked raises OnUseFolderChanged. The block below sets the folder editor's
         // enabled state again from the stored flag.
         this.useFolderCheckEdit.Checked = this.model.GetConfig().GetCustomConfigurationFolder();
         this.folderButtonEdit.Text = this.model.GetConfig().GetConfigurationFolder();
-        this.firstValueEdit.Text = this.model.GetConfig().GetFilenameSuffixOver();
-        this.secondValueEdit.Text = this.model.GetConfig().GetFilenameSuffixDown();
-        this.thirdValueEdit.Text = this.model.GetConfig().GetFilenameSuffixDisabled();
+        this.overSuffixEdit.Text = this.model.GetConfig().GetFilenameSuffixOver();
+        this.downSuffixEdit.Text = this.model.GetConfig().GetFilenameSuffixDown();
+        this.disabledSuffixEdit.Text = this.model.GetConfig().GetFilenameSuffixDisabled();
         if (this.model.GetConfig().GetCustomConfigurationFolder())
         {
             this.folderButtonEdit.Enabled = true;
@@ -940,22 +940,22 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // back with the same mapping.
         if (this.model.GetConfig().GetLoadTemplateSingleClick())
         {
-            this.modeRadioGroup.SelectedIndex = 0;
+            this.templateClickRadioGroup.SelectedIndex = 0;
         }
         else
         {
-            this.modeRadioGroup.SelectedIndex = 1;
+            this.templateClickRadioGroup.SelectedIndex = 1;
         }
 
-        // The size editor allows 6 to 28 in steps of 2, for example 6, 8, 10 and so on. A failure
+        // The frames editor allows 6 to 28 in steps of 2, for example 6, 8, 10 and so on. A failure
         // here falls back to 14.
         try
         {
-            this.sizeSpinEdit.Value = (decimal) this.model.GetConfig().GetPulsingAnimationFrames();
+            this.animationFramesSpinEdit.Value = (decimal) this.model.GetConfig().GetPulsingAnimationFrames();
         }
         catch (Exception)
         {
-            this.sizeSpinEdit.Value = new decimal(14);
+            this.animationFramesSpinEdit.Value = new decimal(14);
         }
     }
 
@@ -1007,45 +1007,45 @@ public sealed class SettingsForm : System.Windows.Forms.Form
                 (string)
                 this.skinComboBox.SelectedItem);
             this.model.GetConfig()
-                .SetJpegCompression((int) this.percentSpinEdit.Value);
+                .SetJpegCompression((int) this.jpegCompressionSpinEdit.Value);
             // These casts expect each color editor's EditValue to hold a Color. Any other value
             // type throws here.
             this.model.GetConfig()
                 .SetBackgroundColor(
                 (Color)
-                this.primaryColorEdit.EditValue);
+                this.backgroundColorEdit.EditValue);
             this.model.GetConfig()
                 .SetPreviewBackgroundColor(
                 (Color)
-                this.secondaryColorEdit.EditValue);
+                this.previewBackgroundColorEdit.EditValue);
             this.model.GetConfig()
                 .SetSaveBackgroundColor(
                 (Color)
-                this.displayColorEdit.EditValue);
+                this.saveBackgroundColorEdit.EditValue);
             this.model.GetConfig()
-                .SetSaveTransparentColor(this.displayCheckEdit.Checked);
+                .SetSaveTransparentColor(this.saveTransparentCheckEdit.Checked);
             this.model.GetConfig()
-                .SetPulsingAnimationFrames((int) this.sizeSpinEdit.Value);
+                .SetPulsingAnimationFrames((int) this.animationFramesSpinEdit.Value);
             this.model.GetConfig()
-                .SetCustomAskKeepSettings(this.optionCheckEdit.Checked);
+                .SetCustomAskKeepSettings(this.askKeepSettingsCheckEdit.Checked);
             this.model.GetConfig()
-                .SetCustomKeepSettings(this.dependentOptionCheckEdit.Checked);
+                .SetCustomKeepSettings(this.keepSettingsCheckEdit.Checked);
             this.model.GetConfig()
-                .SetLoadProjectAskLoad(this.extraOptionCheckEdit.Checked);
+                .SetLoadProjectAskLoad(this.askLoadProjectCheckEdit.Checked);
             this.model.GetConfig()
-                .SetLoadProjectLoad(this.dependentExtraOptionCheckEdit.Checked);
+                .SetLoadProjectLoad(this.loadProjectCheckEdit.Checked);
             this.model.GetConfig()
-                .SetLoadTemplateSingleClick(this.modeRadioGroup.SelectedIndex == 0);
+                .SetLoadTemplateSingleClick(this.templateClickRadioGroup.SelectedIndex == 0);
             this.model.GetConfig()
                 .SetCustomConfigurationFolder(this.useFolderCheckEdit.Checked);
             this.model.GetConfig()
                 .SetConfigurationFolder(this.folderButtonEdit.Text);
             this.model.GetConfig()
-                .SetFilenameSuffixOver(this.firstValueEdit.Text);
+                .SetFilenameSuffixOver(this.overSuffixEdit.Text);
             this.model.GetConfig()
-                .SetFilenameSuffixDown(this.secondValueEdit.Text);
+                .SetFilenameSuffixDown(this.downSuffixEdit.Text);
             this.model.GetConfig()
-                .SetFilenameSuffixDisabled(this.thirdValueEdit.Text);
+                .SetFilenameSuffixDisabled(this.disabledSuffixEdit.Text);
             // This runs after every setting has been written, so it sees the new values.
             this.model.SetConfigPath(
                 this.model.GetConfig().GetConfigFilename());
@@ -1092,7 +1092,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         UserLookAndFeel.Default.SetSkinStyle((string) this.skinComboBox.SelectedItem);
     }
 
-    private void OnDisplayColorButtonClick(
+    private void OnSaveBackgroundColorButtonClick(
         object sender,
         ButtonPressedEventArgs e)
     {
@@ -1102,17 +1102,17 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         {
             Color color = this.model.PickColor(
                 (Color)
-                this.displayColorEdit.EditValue);
+                this.saveBackgroundColorEdit.EditValue);
             // A Transparent result is taken as "no colour chosen", and the current value is kept.
             if (color != Color.Transparent)
             {
-                this.displayColorEdit.EditValue =
+                this.saveBackgroundColorEdit.EditValue =
                     color;
             }
         }
     }
 
-    private void OnPrimaryColorButtonClick(
+    private void OnBackgroundColorButtonClick(
         object sender,
         ButtonPressedEventArgs e)
     {
@@ -1121,28 +1121,28 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         {
             Color color = this.model.PickColor(
                 (Color)
-                this.primaryColorEdit.EditValue);
+                this.backgroundColorEdit.EditValue);
             if (color != Color.Transparent)
             {
-                this.primaryColorEdit.EditValue =
+                this.backgroundColorEdit.EditValue =
                     color;
             }
         }
     }
 
-    private void OnOptionChanged(
+    private void OnAskKeepSettingsChanged(
         object sender,
         System.EventArgs e)
     {
         // The dependent option can be changed only while the main option is unchecked. Its checked
         // state is kept when it is disabled.
-        if (!this.optionCheckEdit.Checked)
+        if (!this.askKeepSettingsCheckEdit.Checked)
         {
-            this.dependentOptionCheckEdit.Enabled = true;
+            this.keepSettingsCheckEdit.Enabled = true;
         }
         else
         {
-            this.dependentOptionCheckEdit.Enabled = false;
+            this.keepSettingsCheckEdit.Enabled = false;
         }
     }
 
@@ -1194,23 +1194,23 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         this.HelpShown = true;
     }
 
-    private void OnExtraOptionChanged(
+    private void OnAskLoadProjectChanged(
         object sender,
         System.EventArgs e)
     {
         // The dependent extra option is enabled only while the extra option is unchecked. Its
         // checked state is not cleared.
-        if (!this.extraOptionCheckEdit.Checked)
+        if (!this.askLoadProjectCheckEdit.Checked)
         {
-            this.dependentExtraOptionCheckEdit.Enabled = true;
+            this.loadProjectCheckEdit.Enabled = true;
         }
         else
         {
-            this.dependentExtraOptionCheckEdit.Enabled = false;
+            this.loadProjectCheckEdit.Enabled = false;
         }
     }
 
-    private void OnSecondaryColorButtonClick(
+    private void OnPreviewBackgroundColorButtonClick(
         object sender,
         ButtonPressedEventArgs e)
     {
@@ -1219,10 +1219,10 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         {
             Color color = this.model.PickColor(
                 (Color)
-                this.secondaryColorEdit.EditValue);
+                this.previewBackgroundColorEdit.EditValue);
             if (color != Color.Transparent)
             {
-                this.secondaryColorEdit.EditValue =
+                this.previewBackgroundColorEdit.EditValue =
                     color;
             }
         }

@@ -23,12 +23,12 @@ public class EditingTests
         using (var form = new SettingsForm(model))
         {
             form.Show();
-            Get<ColorEdit>(form, "primaryColorEdit").EditValue = color;
-            Get<SpinEdit>(form, "percentSpinEdit").Value = 55;
-            Get<SpinEdit>(form, "sizeSpinEdit").Value = 20;
-            Get<CheckEdit>(form, "displayCheckEdit").Checked = false;
-            Get<CheckEdit>(form, "extraOptionCheckEdit").Checked = false;
-            Get<RadioGroup>(form, "modeRadioGroup").SelectedIndex = 0;
+            Get<ColorEdit>(form, "backgroundColorEdit").EditValue = color;
+            Get<SpinEdit>(form, "jpegCompressionSpinEdit").Value = 55;
+            Get<SpinEdit>(form, "animationFramesSpinEdit").Value = 20;
+            Get<CheckEdit>(form, "saveTransparentCheckEdit").Checked = false;
+            Get<CheckEdit>(form, "askLoadProjectCheckEdit").Checked = false;
+            Get<RadioGroup>(form, "templateClickRadioGroup").SelectedIndex = 0;
             Get<SimpleButton>(form, "okButton").PerformClick();
             Assert.Equal(DialogResult.OK, form.DialogResult);
         }
@@ -43,12 +43,12 @@ public class EditingTests
         using (var form = new SettingsForm(model))
         {
             form.Show();
-            Assert.Equal(color.ToArgb(), ((Color)Get<ColorEdit>(form, "primaryColorEdit").EditValue).ToArgb());
-            Assert.Equal(55m, Get<SpinEdit>(form, "percentSpinEdit").Value);
-            Assert.Equal(20m, Get<SpinEdit>(form, "sizeSpinEdit").Value);
-            Assert.False(Get<CheckEdit>(form, "displayCheckEdit").Checked);
-            Assert.False(Get<CheckEdit>(form, "extraOptionCheckEdit").Checked);
-            Assert.Equal(0, Get<RadioGroup>(form, "modeRadioGroup").SelectedIndex);
+            Assert.Equal(color.ToArgb(), ((Color)Get<ColorEdit>(form, "backgroundColorEdit").EditValue).ToArgb());
+            Assert.Equal(55m, Get<SpinEdit>(form, "jpegCompressionSpinEdit").Value);
+            Assert.Equal(20m, Get<SpinEdit>(form, "animationFramesSpinEdit").Value);
+            Assert.False(Get<CheckEdit>(form, "saveTransparentCheckEdit").Checked);
+            Assert.False(Get<CheckEdit>(form, "askLoadProjectCheckEdit").Checked);
+            Assert.Equal(0, Get<RadioGroup>(form, "templateClickRadioGroup").SelectedIndex);
         }
     }
 
