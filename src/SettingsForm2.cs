@@ -20,16 +20,16 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// <summary>
     /// The class constructor.
     /// </summary>
-    /// <param name="appform">A reference to the document model object.</param>
+    /// <param name="model">A reference to the document model object.</param>
     //-------------------------------------------------------------------
-    public SettingsForm2( DocumentModel appform )
+    public SettingsForm2( DocumentModel model )
     {
         // Required designer variable.
         InitializeComponent();
 
         // The reference is stored after InitializeComponent. It is first used in Form1_Load, which
         // runs later.
-        this.appform = appform;
+        this.model = model;
     }
 
     //-------------------------------------------------------------------
@@ -148,7 +148,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.CheckEdit checkWriteLogFile;
 
     // A reference to the document model object.
-    private DocumentModel appform;
+    private DocumentModel model;
     // 'true' while the controls are being filled from the selected item.
     private bool updating;
     // A reference to the currently selected item.
@@ -1439,7 +1439,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
 
         // Only Vertical maps to the second placement item. Any other value shows the first.
-        switch (this.appform.GetSession().GetLayers().GetAlignment())
+        switch (this.model.GetSession().GetLayers().GetAlignment())
         {
             case Button_Shop.Globals.Placement.Vertical:
                 this.comboPlacement.SelectedItem = ResourceStrings.Get(-1027700795);
@@ -1450,39 +1450,39 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFile.Text = this.appform.GetSession().GetLayers().GetHeaderText();
+        this.textDestinationFile.Text = this.model.GetSession().GetLayers().GetHeaderText();
         // The stored index must lie within 0 to 3 to select one of the four image types.
-        this.comboImageType.SelectedIndex = this.appform.GetSession().GetLayers().GetSecondaryBorderWidth();
-        this.spinImageQuality.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderWidth();
-        this.textHtmlFile.Text = this.appform.GetSession().GetLayers().GetPrimaryFontName();
-        this.textPhpFile.Text = this.appform.GetSession().GetLayers().GetSecondaryFontName();
-        this.textAspFile.Text = this.appform.GetSession().GetLayers().GetTertiaryFontName();
-        this.checkPhp.Checked = this.appform.GetSession().GetLayers().GetShowBorders();
-        this.checkAsp.Checked = this.appform.GetSession().GetLayers().GetShowShadows();
+        this.comboImageType.SelectedIndex = this.model.GetSession().GetLayers().GetSecondaryBorderWidth();
+        this.spinImageQuality.EditValue = this.model.GetSession().GetLayers().GetPrimaryBorderWidth();
+        this.textHtmlFile.Text = this.model.GetSession().GetLayers().GetPrimaryFontName();
+        this.textPhpFile.Text = this.model.GetSession().GetLayers().GetSecondaryFontName();
+        this.textAspFile.Text = this.model.GetSession().GetLayers().GetTertiaryFontName();
+        this.checkPhp.Checked = this.model.GetSession().GetLayers().GetShowBorders();
+        this.checkAsp.Checked = this.model.GetSession().GetLayers().GetShowShadows();
         this.textPhpFile.Enabled = this.checkPhp.Checked;
         this.textAspFile.Enabled = this.checkAsp.Checked;
-        this.spinBorder.EditValue = this.appform.GetSession().GetLayers().GetPrimaryMargin();
-        this.colorTitleBackground.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBackColor();
-        this.spinRadius.EditValue = this.appform.GetSession().GetLayers().GetSecondaryMargin();
-        this.colorTitle.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderColor();
-        this.spinTitleHeight.EditValue = this.appform.GetSession().GetLayers().GetTertiaryMargin();
-        this.spinTitleFontSize.EditValue = this.appform.GetSession().GetLayers().GetQuaternaryMargin();
-        this.comboFont.SelectedItem = this.appform.GetSession().GetLayers().GetPrimaryFormat();
-        this.spinFontSize.EditValue = this.appform.GetSession().GetLayers().GetPrimaryFontSize();
-        this.checkBold.Checked = this.appform.GetSession().GetLayers().GetBoldPrimary();
-        this.checkItalic.Checked = this.appform.GetSession().GetLayers().GetItalicPrimary();
-        this.checkUnderline.Checked = this.appform.GetSession().GetLayers().GetUnderlinePrimary();
-        this.colorFont.EditValue = this.appform.GetSession().GetLayers().GetPrimaryTextColor();
-        this.colorBackground.EditValue = this.appform.GetSession().GetLayers().GetHoverBackColor();
-        this.colorShadow.EditValue = this.appform.GetSession().GetLayers().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.appform.GetSession().GetLayers().GetSecondaryFormat();
-        this.spinTextFont.EditValue = this.appform.GetSession().GetLayers().GetSecondaryFontSize();
-        this.checkTextBold.Checked = this.appform.GetSession().GetLayers().GetBoldSecondary();
-        this.checkTextItalic.Checked = this.appform.GetSession().GetLayers().GetItalicSecondary();
-        this.checkTextUnderline.Checked = this.appform.GetSession().GetLayers().GetUnderlineSecondary();
-        this.colorText.EditValue = this.appform.GetSession().GetLayers().GetSecondaryTextColor();
-        this.colorTextBackground.EditValue = this.appform.GetSession().GetLayers().GetSecondaryBackColor();
-        this.colorTextShadow.EditValue = this.appform.GetSession().GetLayers().GetSecondaryBorderColor();
+        this.spinBorder.EditValue = this.model.GetSession().GetLayers().GetPrimaryMargin();
+        this.colorTitleBackground.EditValue = this.model.GetSession().GetLayers().GetPrimaryBackColor();
+        this.spinRadius.EditValue = this.model.GetSession().GetLayers().GetSecondaryMargin();
+        this.colorTitle.EditValue = this.model.GetSession().GetLayers().GetPrimaryBorderColor();
+        this.spinTitleHeight.EditValue = this.model.GetSession().GetLayers().GetTertiaryMargin();
+        this.spinTitleFontSize.EditValue = this.model.GetSession().GetLayers().GetQuaternaryMargin();
+        this.comboFont.SelectedItem = this.model.GetSession().GetLayers().GetPrimaryFormat();
+        this.spinFontSize.EditValue = this.model.GetSession().GetLayers().GetPrimaryFontSize();
+        this.checkBold.Checked = this.model.GetSession().GetLayers().GetBoldPrimary();
+        this.checkItalic.Checked = this.model.GetSession().GetLayers().GetItalicPrimary();
+        this.checkUnderline.Checked = this.model.GetSession().GetLayers().GetUnderlinePrimary();
+        this.colorFont.EditValue = this.model.GetSession().GetLayers().GetPrimaryTextColor();
+        this.colorBackground.EditValue = this.model.GetSession().GetLayers().GetHoverBackColor();
+        this.colorShadow.EditValue = this.model.GetSession().GetLayers().GetPressedBackColor();
+        this.comboTextFont.SelectedItem = this.model.GetSession().GetLayers().GetSecondaryFormat();
+        this.spinTextFont.EditValue = this.model.GetSession().GetLayers().GetSecondaryFontSize();
+        this.checkTextBold.Checked = this.model.GetSession().GetLayers().GetBoldSecondary();
+        this.checkTextItalic.Checked = this.model.GetSession().GetLayers().GetItalicSecondary();
+        this.checkTextUnderline.Checked = this.model.GetSession().GetLayers().GetUnderlineSecondary();
+        this.colorText.EditValue = this.model.GetSession().GetLayers().GetSecondaryTextColor();
+        this.colorTextBackground.EditValue = this.model.GetSession().GetLayers().GetSecondaryBackColor();
+        this.colorTextShadow.EditValue = this.model.GetSession().GetLayers().GetSecondaryBorderColor();
         // The log option always starts checked and is not read back from the page.
         this.checkWriteLogFile.Checked = true;
     }
@@ -1779,7 +1779,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The image kind is taken from the box position, not stored text. See toImageEnum for the
         // index order.
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        this.appform.ExportPage(this.appform.GetSession().GetLayers(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
+        this.model.ExportPage(this.model.GetSession().GetLayers(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
 
         XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
@@ -1830,7 +1830,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
         // The preview export always passes false for the log flag, whatever the checkbox says.
-        this.appform.ExportPage(this.appform.GetSession().GetLayers(), tempPath, imageKind, false);
+        this.model.ExportPage(this.model.GetSession().GetLayers(), tempPath, imageKind, false);
 
         // Shows the exported page file from the temp folder in the embedded browser.
         this.webBrowser1.Url = new Uri(tempPath + ResourceStrings.Get(-1027701698));
@@ -1979,7 +1979,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // ignoring input.
         this.updating = false;
 
-        foreach (StyledItem project in this.appform.GetSession().GetLayers().GetItems())
+        foreach (StyledItem project in this.model.GetSession().GetLayers().GetItems())
         {
             // Items without a primary entry get no tree node.
             if (project.GetPrimary() != null)
@@ -2118,7 +2118,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
             // Removing the item from the page list and the root node from the tree together keeps
             // the tree and the page in step.
-            this.appform.GetSession().GetLayers().GetItems().Remove(project);
+            this.model.GetSession().GetLayers().GetItems().Remove(project);
             project.ResetParts();
             project = null;
             this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
@@ -2159,13 +2159,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (language == null && project != null)
         {
             // Index 0 cannot move up, and -1 means the item is not in the list.
-            index = this.appform.GetSession().GetLayers().GetItems().IndexOf(project);
+            index = this.model.GetSession().GetLayers().GetItems().IndexOf(project);
             if (index != -1 && index != 0)
             {
-                this.appform.GetSession().GetLayers().GetItems().Remove(project);
+                this.model.GetSession().GetLayers().GetItems().Remove(project);
                 // Inserting at index - 1 after the removal places the item one slot earlier.
                 // Example: [A, B, C] with C at 2 becomes [A, B] and then [A, C, B].
-                this.appform.GetSession().GetLayers().GetItems().Insert(index - 1, project);
+                this.model.GetSession().GetLayers().GetItems().Insert(index - 1, project);
                 // The tree is rebuilt from the model so node indexes match the new order.
                 this.RefreshTreeView();
             }
@@ -2204,14 +2204,14 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (language == null && project != null)
         {
-            index = this.appform.GetSession().GetLayers().GetItems().IndexOf(project);
+            index = this.model.GetSession().GetLayers().GetItems().IndexOf(project);
             // The last position cannot move down.
-            if (index != -1 && index != this.appform.GetSession().GetLayers().GetItems().Count - 1)
+            if (index != -1 && index != this.model.GetSession().GetLayers().GetItems().Count - 1)
             {
-                this.appform.GetSession().GetLayers().GetItems().Remove(project);
+                this.model.GetSession().GetLayers().GetItems().Remove(project);
                 // After the removal, index + 1 is one slot later in the original order. Example:
                 // [A, B, C] with A at 0 becomes [B, C] and then [B, A, C].
-                this.appform.GetSession().GetLayers().GetItems().Insert(index + 1, project);
+                this.model.GetSession().GetLayers().GetItems().Insert(index + 1, project);
                 this.RefreshTreeView();
             }
             return;
@@ -2348,7 +2348,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // drop-down, which the editor handles itself.
         if (e.Button.Index == 1)
         {
-            Color color = this.appform.PickColor((Color)this.colorTitle.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTitle.EditValue);
             // Transparent from PickColor is taken as no choice, and the current color is kept.
             if (color != Color.Transparent)
             {
@@ -2362,7 +2362,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorTitleBackground.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTitleBackground.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorTitleBackground.EditValue = color;
@@ -2375,7 +2375,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorBackground.EditValue);
+            Color color = this.model.PickColor((Color)this.colorBackground.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorBackground.EditValue = color;
@@ -2388,7 +2388,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorFont.EditValue);
+            Color color = this.model.PickColor((Color)this.colorFont.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorFont.EditValue = color;
@@ -2401,7 +2401,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorShadow.EditValue);
+            Color color = this.model.PickColor((Color)this.colorShadow.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorShadow.EditValue = color;
@@ -2414,7 +2414,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorTextBackground.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTextBackground.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorTextBackground.EditValue = color;
@@ -2427,7 +2427,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorText.EditValue);
+            Color color = this.model.PickColor((Color)this.colorText.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorText.EditValue = color;
@@ -2440,7 +2440,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorTextShadow.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTextShadow.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorTextShadow.EditValue = color;
@@ -2458,54 +2458,54 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private void transferForm()
     {
         // Any value other than the vertical item, including null, is saved as Horizontal.
-        String model = (String)this.comboPlacement.SelectedItem;
+        String placement = (String)this.comboPlacement.SelectedItem;
 
-        if (model == ResourceStrings.Get(-1027700795))
+        if (placement == ResourceStrings.Get(-1027700795))
         {
-            this.appform.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Vertical);
+            this.model.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Vertical);
         }
         else
         {
-            this.appform.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
+            this.model.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.appform.GetSession().GetLayers().SetHeaderText(this.textDestinationFile.Text);
-        this.appform.GetSession().GetLayers().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
+        this.model.GetSession().GetLayers().SetHeaderText(this.textDestinationFile.Text);
+        this.model.GetSession().GetLayers().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
-        this.appform.GetSession().GetLayers().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
-        this.appform.GetSession().GetLayers().SetPrimaryFontName(this.textHtmlFile.Text);
-        this.appform.GetSession().GetLayers().SetSecondaryFontName(this.textPhpFile.Text);
-        this.appform.GetSession().GetLayers().SetTertiaryFontName(this.textAspFile.Text);
-        this.appform.GetSession().GetLayers().SetShowBorders(this.checkPhp.Checked);
-        this.appform.GetSession().GetLayers().SetShowShadows(this.checkAsp.Checked);
-        this.appform.GetSession().GetLayers().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
+        this.model.GetSession().GetLayers().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
+        this.model.GetSession().GetLayers().SetPrimaryFontName(this.textHtmlFile.Text);
+        this.model.GetSession().GetLayers().SetSecondaryFontName(this.textPhpFile.Text);
+        this.model.GetSession().GetLayers().SetTertiaryFontName(this.textAspFile.Text);
+        this.model.GetSession().GetLayers().SetShowBorders(this.checkPhp.Checked);
+        this.model.GetSession().GetLayers().SetShowShadows(this.checkAsp.Checked);
+        this.model.GetSession().GetLayers().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.
-        this.appform.GetSession().GetLayers().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
-        this.appform.GetSession().GetLayers().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
-        this.appform.GetSession().GetLayers().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
-        this.appform.GetSession().GetLayers().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
+        this.model.GetSession().GetLayers().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
+        this.model.GetSession().GetLayers().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
+        this.model.GetSession().GetLayers().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
+        this.model.GetSession().GetLayers().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
+        this.model.GetSession().GetLayers().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.appform.GetSession().GetLayers().SetPrimaryFormat((String)this.comboFont.SelectedItem);
-        this.appform.GetSession().GetLayers().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
-        this.appform.GetSession().GetLayers().SetBoldPrimary(this.checkBold.Checked);
-        this.appform.GetSession().GetLayers().SetItalicPrimary(this.checkItalic.Checked);
-        this.appform.GetSession().GetLayers().SetUnderlinePrimary(this.checkUnderline.Checked);
-        this.appform.GetSession().GetLayers().SetPrimaryTextColor((Color)this.colorFont.EditValue);
-        this.appform.GetSession().GetLayers().SetHoverBackColor((Color)this.colorBackground.EditValue);
-        this.appform.GetSession().GetLayers().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
-        this.appform.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
-        this.appform.GetSession().GetLayers().SetBoldSecondary(this.checkTextBold.Checked);
-        this.appform.GetSession().GetLayers().SetItalicSecondary(this.checkTextItalic.Checked);
-        this.appform.GetSession().GetLayers().SetUnderlineSecondary(this.checkTextUnderline.Checked);
-        this.appform.GetSession().GetLayers().SetSecondaryTextColor((Color)this.colorText.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
+        this.model.GetSession().GetLayers().SetPrimaryFormat((String)this.comboFont.SelectedItem);
+        this.model.GetSession().GetLayers().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
+        this.model.GetSession().GetLayers().SetBoldPrimary(this.checkBold.Checked);
+        this.model.GetSession().GetLayers().SetItalicPrimary(this.checkItalic.Checked);
+        this.model.GetSession().GetLayers().SetUnderlinePrimary(this.checkUnderline.Checked);
+        this.model.GetSession().GetLayers().SetPrimaryTextColor((Color)this.colorFont.EditValue);
+        this.model.GetSession().GetLayers().SetHoverBackColor((Color)this.colorBackground.EditValue);
+        this.model.GetSession().GetLayers().SetPressedBackColor((Color)this.colorShadow.EditValue);
+        this.model.GetSession().GetLayers().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
+        this.model.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
+        this.model.GetSession().GetLayers().SetBoldSecondary(this.checkTextBold.Checked);
+        this.model.GetSession().GetLayers().SetItalicSecondary(this.checkTextItalic.Checked);
+        this.model.GetSession().GetLayers().SetUnderlineSecondary(this.checkTextUnderline.Checked);
+        this.model.GetSession().GetLayers().SetSecondaryTextColor((Color)this.colorText.EditValue);
+        this.model.GetSession().GetLayers().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
+        this.model.GetSession().GetLayers().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
     }
 
 
