@@ -62,7 +62,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private System.Windows.Forms.Label labelHeaderText;
     private System.Windows.Forms.Label labelHeaderBack;
     private DevExpress.XtraEditors.SimpleButton btnCancel;
-    private System.Windows.Forms.TreeView treeViewLanguages;
+    private System.Windows.Forms.TreeView treeViewItems;
     private DevExpress.XtraEditors.GroupControl groupItems;
     private DevExpress.XtraEditors.TextEdit textCaption;
     private DevExpress.XtraEditors.TextEdit textDescription;
@@ -186,7 +186,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelHeaderText = new System.Windows.Forms.Label();
         this.labelHeaderBack = new System.Windows.Forms.Label();
         this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-        this.treeViewLanguages = new System.Windows.Forms.TreeView();
+        this.treeViewItems = new System.Windows.Forms.TreeView();
         this.imageListTree = new System.Windows.Forms.ImageList(this.components);
         this.groupItems = new DevExpress.XtraEditors.GroupControl();
         this.btnMoveDown = new DevExpress.XtraEditors.SimpleButton();
@@ -372,21 +372,21 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.btnCancel.Text = ResourceStrings.Get(-1027700198);
         this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
         // 
-        // treeViewLanguages
+        // treeViewItems
         // 
-        this.treeViewLanguages.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.treeViewLanguages.HideSelection = false;
-        this.treeViewLanguages.ImageIndex = 0;
-        this.treeViewLanguages.ImageList = this.imageListTree;
-        this.treeViewLanguages.LabelEdit = true;
-        this.treeViewLanguages.Location = new System.Drawing.Point(5, 23);
-        this.treeViewLanguages.Name = ResourceStrings.Get(-1027700178);
-        this.treeViewLanguages.SelectedImageIndex = 0;
-        this.treeViewLanguages.Size = new System.Drawing.Size(386, 162);
-        this.treeViewLanguages.TabIndex = 66;
-        this.treeViewLanguages.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_AfterLabelEdit);
-        this.treeViewLanguages.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
-        this.treeViewLanguages.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_BeforeLabelEdit);
+        this.treeViewItems.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.treeViewItems.HideSelection = false;
+        this.treeViewItems.ImageIndex = 0;
+        this.treeViewItems.ImageList = this.imageListTree;
+        this.treeViewItems.LabelEdit = true;
+        this.treeViewItems.Location = new System.Drawing.Point(5, 23);
+        this.treeViewItems.Name = ResourceStrings.Get(-1027700178);
+        this.treeViewItems.SelectedImageIndex = 0;
+        this.treeViewItems.Size = new System.Drawing.Size(386, 162);
+        this.treeViewItems.TabIndex = 66;
+        this.treeViewItems.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_AfterLabelEdit);
+        this.treeViewItems.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+        this.treeViewItems.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_BeforeLabelEdit);
         // 
         // imageListTree
         // 
@@ -410,7 +410,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupItems.Controls.Add(this.textDescription);
         this.groupItems.Controls.Add(this.labelDescription);
         this.groupItems.Controls.Add(this.labelCaption);
-        this.groupItems.Controls.Add(this.treeViewLanguages);
+        this.groupItems.Controls.Add(this.treeViewItems);
         this.groupItems.Location = new System.Drawing.Point(12, 83);
         this.groupItems.Name = ResourceStrings.Get(-1027700114);
         this.groupItems.Size = new System.Drawing.Size(427, 242);
@@ -432,7 +432,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipMoveDown.Items.Add(toolTipItemMoveDown);
         this.btnMoveDown.SuperTip = superToolTipMoveDown;
         this.btnMoveDown.TabIndex = 82;
-        this.btnMoveDown.Click += new System.EventHandler(this.btnMoveLanguageDown_Click);
+        this.btnMoveDown.Click += new System.EventHandler(this.btnMoveDown_Click);
         // 
         // btnMoveUp
         // 
@@ -449,7 +449,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipMoveUp.Items.Add(toolTipItemMoveUp);
         this.btnMoveUp.SuperTip = superToolTipMoveUp;
         this.btnMoveUp.TabIndex = 81;
-        this.btnMoveUp.Click += new System.EventHandler(this.btnMoveLanguageUp_Click);
+        this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
         // 
         // btnAddDefault
         // 
@@ -466,7 +466,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipAddDefault.Items.Add(toolTipItemAddDefault);
         this.btnAddDefault.SuperTip = superToolTipAddDefault;
         this.btnAddDefault.TabIndex = 80;
-        this.btnAddDefault.Click += new System.EventHandler(this.btnAddLanguage_Click);
+        this.btnAddDefault.Click += new System.EventHandler(this.btnAddDefault_Click);
         // 
         // btnDelete
         // 
@@ -483,7 +483,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipDelete.Items.Add(toolTipItemDelete);
         this.btnDelete.SuperTip = superToolTipDelete;
         this.btnDelete.TabIndex = 79;
-        this.btnDelete.Click += new System.EventHandler(this.btnDeleteLanguage_Click);
+        this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
         // 
         // btnAdd
         // 
@@ -1431,11 +1431,11 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // This default is replaced below by the index stored in the page.
         this.comboImageType.SelectedIndex = 1;
         this.RefreshTreeView();
-        if (this.treeViewLanguages.Nodes.Count >= 1)
+        if (this.treeViewItems.Nodes.Count >= 1)
         {
             // Selecting the first node raises treeView_AfterSelect, which fills the detail boxes
             // for that item.
-            this.treeViewLanguages.SelectedNode = this.treeViewLanguages.Nodes[0];
+            this.treeViewItems.SelectedNode = this.treeViewItems.Nodes[0];
         }
 
         // Only Vertical maps to the second placement item. Any other value shows the first.
@@ -1509,7 +1509,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// <param name="children">The children items at this level.</param>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void AddLanguagesToTree( TreeNode rootItem, ArrayList children )
+    private void AddEntriesToTree( TreeNode rootItem, ArrayList children )
     {
         TreeNode newItem = null;
 
@@ -1527,7 +1527,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             {
                 // The last node in rootItem.Nodes is the one just added, so the recursion attaches
                 // grandchildren under the right parent.
-                this.AddLanguagesToTree(rootItem.Nodes[rootItem.Nodes.Count - 1], child.GetChildren());
+                this.AddEntriesToTree(rootItem.Nodes[rootItem.Nodes.Count - 1], child.GetChildren());
             }
         }
     }
@@ -1540,20 +1540,20 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void treeView_AfterLabelEdit( object sender, NodeLabelEditEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
         if (e.Node == null || this.updating)
         {
             return;
         }
 
-        this.FindNode( e.Node, ref project, ref languages, ref language, ref container );
+        this.FindNode( e.Node, ref item, ref children, ref entry, ref container );
 
         // Label edits on a top-level node find no entry and are not stored in the model.
-        if (language == null)
+        if (entry == null)
         {
             return;
         }
@@ -1564,17 +1564,17 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             return;
         }
-        language.SetName(e.Label);
+        entry.SetName(e.Label);
 
-        if (language.GetName() == null)
+        if (entry.GetName() == null)
         {
-            language.SetName(String.Empty);
+            entry.SetName(String.Empty);
         }
 
         // Keeps the caption box in step with a rename made directly in the tree.
-        if (e.Node == this.treeViewLanguages.SelectedNode)
+        if (e.Node == this.treeViewItems.SelectedNode)
         {
-            this.textCaption.Text = language.GetName();
+            this.textCaption.Text = entry.GetName();
         }
     }
     //-------------------------------------------------------------------
@@ -1586,12 +1586,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void treeView_AfterSelect( object sender, TreeViewEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null)
+        if (this.treeViewItems.SelectedNode == null)
         {
             this.currentNode = null;
             return;
@@ -1599,23 +1599,23 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // currentNode is kept so textCaption_EditValueChanging can update the visible label as the
         // caption is typed.
-        this.currentNode = this.treeViewLanguages.SelectedNode;
+        this.currentNode = this.treeViewItems.SelectedNode;
 
-        this.FindNode( this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container );
+        this.FindNode( this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container );
 
         // A top-level item has no entry of its own. Its description, target and source are read
         // from its primary entry, and the caption box is disabled because its name is not edited
         // here.
-        if (language == null)
+        if (entry == null)
         {
             // The updating flag makes the EditValueChanging and SelectedIndexChanged handlers
             // ignore these programmatic writes. Without it, filling the boxes would write the
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = project.GetPrimary().SecondaryText();
-            this.textTarget.Text = project.GetPrimary().AccessibleName();
-            this.comboSource.SelectedItem = project.GetPrimary().TooltipText();
+            this.textDescription.Text = item.GetPrimary().SecondaryText();
+            this.textTarget.Text = item.GetPrimary().AccessibleName();
+            this.comboSource.SelectedItem = item.GetPrimary().TooltipText();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1625,15 +1625,15 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
 
         this.updating = true;
-        this.textCaption.Text = language.GetName();
-        this.textDescription.Text = language.GetDescription();
-        this.textTarget.Text = language.GetTarget();
-        this.comboSource.SelectedItem = language.GetSource();
+        this.textCaption.Text = entry.GetName();
+        this.textDescription.Text = entry.GetDescription();
+        this.textTarget.Text = entry.GetTarget();
+        this.comboSource.SelectedItem = entry.GetSource();
         this.updating = false;
 
         // Default entries are shown read-only. Every detail box is disabled, matching the rename
         // block in treeView_BeforeLabelEdit.
-        if (language.IsDefaultFlag() == true)
+        if (entry.IsDefaultFlag() == true)
         {
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = false;
@@ -1656,21 +1656,21 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void treeView_BeforeLabelEdit( object sender, NodeLabelEditEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
         if (e.Node == null || this.updating)
         {
             return;
         }
 
-        this.FindNode( e.Node, ref project, ref languages, ref language, ref container );
+        this.FindNode( e.Node, ref item, ref children, ref entry, ref container );
 
         // Renaming is refused only for default entries. Top-level nodes and ordinary entries may
         // enter label edit.
-        if (language != null && language.IsDefaultFlag() == true)
+        if (entry != null && entry.IsDefaultFlag() == true)
         {
             e.CancelEdit = true;
         }
@@ -1680,13 +1680,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// Finds the item and entry that belong to a tree node.
     /// </summary>
     /// <param name="treeNode">The current treeview node selected.</param>
-    /// <param name="project">The item that will be returned.</param>
-    /// <param name="languages">The children of the found entry or item.</param>
-    /// <param name="language">The entry found, or null for a top level item.</param>
+    /// <param name="item">The item that will be returned.</param>
+    /// <param name="children">The children of the found entry or item.</param>
+    /// <param name="entry">The entry found, or null for a top level item.</param>
     /// <param name="container">The list that holds the found entry.</param>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void FindNode( TreeNode treeNode, ref StyledItem project, ref ArrayList languages, ref EntryNode language, ref ArrayList container )
+    private void FindNode( TreeNode treeNode, ref StyledItem item, ref ArrayList children, ref EntryNode entry, ref ArrayList container )
     {
         // Walks from the node up to its top-level ancestor, collecting each node's index. After
         // the reverse, path[0] is the top-level index and each later entry is a child index one
@@ -1706,29 +1706,29 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // The top-level node holds its page item, as RefreshTreeView put it there, since items
         // without a primary entry have no node and the indexes need not match.
-        project = (StyledItem)baseNode.Tag;
+        item = (StyledItem)baseNode.Tag;
 
         // A path of length 1 is a top-level item. There is no entry and no holding list, so
-        // language and container come back null and languages holds the item's children.
+        // entry and container come back null and children holds the item's children.
         if (path.Count == 0 || path.Count == 1)
         {
-            languages = project.GetChildren();
+            children = item.GetChildren();
             container = null;
-            language = null;
+            entry = null;
             return;
         }
 
-        languages = project.GetChildren();
-        // Descends one level per path entry. For path [2, 0, 3] the loop ends with language set to
+        children = item.GetChildren();
+        // Descends one level per path entry. For path [2, 0, 3] the loop ends with entry set to
         // items[2].children[0].children[3], container set to items[2].children[0].children, and
-        // languages set to that entry's own children.
+        // children set to that entry's own children.
         for (int index = 1; index < path.Count; index++)
         {
             // Throws if a path index is past the end of the model list. This happens only when the
             // tree and the model have drifted apart.
-            language = (EntryNode)languages[(int)path[index]];
-            container = languages;
-            languages = ((EntryNode)languages[(int)path[index]]).GetChildren();
+            entry = (EntryNode)children[(int)path[index]];
+            container = children;
+            children = ((EntryNode)children[(int)path[index]]).GetChildren();
         }
     }
 
@@ -1844,26 +1844,26 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void textCaption_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
-        if (language == null)
+        if (entry == null)
         {
             return;
         }
 
         // The name is written on every keystroke, before the edit commits, and the tree label is
         // updated to match. A top-level node is skipped because it has no entry here.
-        language.SetName((String)e.NewValue);
+        entry.SetName((String)e.NewValue);
 
         if (this.currentNode != null)
         {
@@ -1878,26 +1878,26 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void textMessage_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // With no entry selected, the value belongs to the top-level item's primary entry.
-        if (language == null)
+        if (entry == null)
         {
-            project.GetPrimary().SecondaryText((String)e.NewValue);
+            item.GetPrimary().SecondaryText((String)e.NewValue);
             return;
         }
 
-        language.SetDescription((String)e.NewValue);
+        entry.SetDescription((String)e.NewValue);
     }
     //-------------------------------------------------------------------
     /// <summary>
@@ -1907,26 +1907,26 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void textTarget_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // With no entry selected, the value belongs to the top-level item's primary entry.
-        if (language == null)
+        if (entry == null)
         {
-            project.GetPrimary().AccessibleName((String)e.NewValue);
+            item.GetPrimary().AccessibleName((String)e.NewValue);
             return;
         }
 
-        language.SetTarget((String)e.NewValue);
+        entry.SetTarget((String)e.NewValue);
     }
     //-------------------------------------------------------------------
     /// <summary>
@@ -1936,28 +1936,28 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void comboFormat_SelectedIndexChanged( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // With no entry selected, the source belongs to the top-level item's primary entry.
-        if (language == null)
+        if (entry == null)
         {
             // The cast needs SelectedItem to be a string or null. Every item added in Form1_Load
             // is a string.
-            project.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
+            item.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
             return;
         }
 
-        language.SetSource((String)this.comboSource.SelectedItem);
+        entry.SetSource((String)this.comboSource.SelectedItem);
     }
 
 
@@ -1974,29 +1974,29 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // The tree is rebuilt from scratch, so any selection and expand state is replaced by
         // ExpandAll below.
-        this.treeViewLanguages.Nodes.Clear();
+        this.treeViewItems.Nodes.Clear();
         // Clears the flag in case a fill was interrupted. Otherwise the edit handlers would keep
         // ignoring input.
         this.updating = false;
 
-        foreach (StyledItem project in this.model.GetSession().GetLayers().GetItems())
+        foreach (StyledItem item in this.model.GetSession().GetLayers().GetItems())
         {
             // Items without a primary entry get no tree node.
-            if (project.GetPrimary() != null)
+            if (item.GetPrimary() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = project.GetPrimary().FontName();
+                newItem.Text = item.GetPrimary().FontName();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
-                newItem.Tag = project;
-                this.treeViewLanguages.Nodes.Add(newItem);
+                newItem.Tag = item;
+                this.treeViewItems.Nodes.Add(newItem);
 
-                children = project.GetChildren();
-                this.AddLanguagesToTree(this.treeViewLanguages.Nodes[this.treeViewLanguages.Nodes.Count - 1], children);
+                children = item.GetChildren();
+                this.AddEntriesToTree(this.treeViewItems.Nodes[this.treeViewItems.Nodes.Count - 1], children);
             }
         }
 
-        this.treeViewLanguages.ExpandAll();
+        this.treeViewItems.ExpandAll();
     }
 
     //-------------------------------------------------------------------
@@ -2007,11 +2007,11 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void btnAddItem_Click( object sender, System.EventArgs e )
     {
-        TreeNode selectedNode = this.treeViewLanguages.SelectedNode;
+        TreeNode selectedNode = this.treeViewItems.SelectedNode;
         TreeNode newNode = new TreeNode();
-        StyledItem project = null;
-        EntryNode language = null;
-        EntryNode newLanguage = new EntryNode();
+        StyledItem item = null;
+        EntryNode entry = null;
+        EntryNode newEntry = new EntryNode();
         ArrayList items = null;
         ArrayList parentItems = null;
 
@@ -2022,19 +2022,19 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With nothing selected there is no parent to add to, and nothing happens.
         if (selectedNode != null )
         {
-            this.FindNode( selectedNode, ref project, ref items, ref language, ref parentItems );
+            this.FindNode( selectedNode, ref item, ref items, ref entry, ref parentItems );
 
-            newLanguage.SetName(String.Empty);
-            newLanguage.SetTarget(String.Empty);
-            newLanguage.SetDescription(String.Empty);
-            newLanguage.SetSource(String.Empty);
-            newLanguage.SetComment(String.Empty);
-            newLanguage.SetIsDefault(false);
+            newEntry.SetName(String.Empty);
+            newEntry.SetTarget(String.Empty);
+            newEntry.SetDescription(String.Empty);
+            newEntry.SetSource(String.Empty);
+            newEntry.SetComment(String.Empty);
+            newEntry.SetIsDefault(false);
 
             // items holds the children of the selected node, so the new entry becomes its last
             // child. This matches the tree node appended below, which keeps positions aligned for
             // FindNode.
-            items.Add( newLanguage );
+            items.Add( newEntry );
             // This overwrites the caption text assigned above, so the new node always starts
             // unnamed.
             newNode.Text = String.Empty;
@@ -2052,13 +2052,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnAddLanguage_Click( object sender, System.EventArgs e )
+    private void btnAddDefault_Click( object sender, System.EventArgs e )
     {
-        TreeNode selectedNode = this.treeViewLanguages.SelectedNode;
+        TreeNode selectedNode = this.treeViewItems.SelectedNode;
         TreeNode newNode = new TreeNode();
-        StyledItem project = null;
-        EntryNode language = null;
-        EntryNode newLanguage = new EntryNode();
+        StyledItem item = null;
+        EntryNode entry = null;
+        EntryNode newEntry = new EntryNode();
         ArrayList items = null;
         ArrayList parentItems = null;
 
@@ -2068,19 +2068,19 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (selectedNode != null )
         {
-            this.FindNode( selectedNode, ref project, ref items, ref language, ref parentItems );
+            this.FindNode( selectedNode, ref item, ref items, ref entry, ref parentItems );
 
-            newLanguage.SetName(ResourceStrings.Get(-1027701296));
-            newLanguage.SetTarget(String.Empty);
-            newLanguage.SetDescription(String.Empty);
-            newLanguage.SetSource(String.Empty);
-            newLanguage.SetComment(String.Empty);
+            newEntry.SetName(ResourceStrings.Get(-1027701296));
+            newEntry.SetTarget(String.Empty);
+            newEntry.SetDescription(String.Empty);
+            newEntry.SetSource(String.Empty);
+            newEntry.SetComment(String.Empty);
             // Marking the entry as default makes it read-only and blocks renaming in the tree.
-            newLanguage.SetIsDefault(true);
+            newEntry.SetIsDefault(true);
 
             // The entry is appended as the last child, as is its tree node, so model and tree
             // positions stay aligned.
-            items.Add( newLanguage );
+            items.Add( newEntry );
             newNode.Text = ResourceStrings.Get(-1027701296);
 
             selectedNode.Nodes.Add(newNode);
@@ -2093,23 +2093,23 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnDeleteLanguage_Click( object sender, System.EventArgs e )
+    private void btnDelete_Click( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // A top-level item is removed from the page after the user confirms. Its whole subtree
         // goes with it.
-        if (language == null)
+        if (entry == null)
         {
             if (XtraMessageBox.Show(ResourceStrings.Get(-1027701274), Button_Shop.Globals.FormText, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
@@ -2118,10 +2118,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
             // Removing the item from the page list and the root node from the tree together keeps
             // the tree and the page in step.
-            this.model.GetSession().GetLayers().GetItems().Remove(project);
-            project.ResetParts();
-            project = null;
-            this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
+            this.model.GetSession().GetLayers().GetItems().Remove(item);
+            item.ResetParts();
+            item = null;
+            this.treeViewItems.Nodes.Remove(this.treeViewItems.SelectedNode);
             return;
         }
 
@@ -2129,10 +2129,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // the list that holds the selected entry.
         if (container != null)
         {
-            container.Remove(language);
-            language.Reset();
-            language = null;
-            this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
+            container.Remove(entry);
+            entry.Reset();
+            entry = null;
+            this.treeViewItems.Nodes.Remove(this.treeViewItems.SelectedNode);
         }
     }
     //-------------------------------------------------------------------
@@ -2141,43 +2141,43 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnMoveLanguageUp_Click( object sender, System.EventArgs e )
+    private void btnMoveUp_Click( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
         int index = 0;
 
-        if (this.treeViewLanguages.SelectedNode == null)
+        if (this.treeViewItems.SelectedNode == null)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
-        if (language == null && project != null)
+        if (entry == null && item != null)
         {
             // Index 0 cannot move up, and -1 means the item is not in the list.
-            index = this.model.GetSession().GetLayers().GetItems().IndexOf(project);
+            index = this.model.GetSession().GetLayers().GetItems().IndexOf(item);
             if (index != -1 && index != 0)
             {
-                this.model.GetSession().GetLayers().GetItems().Remove(project);
+                this.model.GetSession().GetLayers().GetItems().Remove(item);
                 // Inserting at index - 1 after the removal places the item one slot earlier.
                 // Example: [A, B, C] with C at 2 becomes [A, B] and then [A, C, B].
-                this.model.GetSession().GetLayers().GetItems().Insert(index - 1, project);
+                this.model.GetSession().GetLayers().GetItems().Insert(index - 1, item);
                 // The tree is rebuilt from the model so node indexes match the new order.
                 this.RefreshTreeView();
             }
             return;
         }
 
-        // container is non-null here because language is non-null, so the selection is an entry.
-        index = container.IndexOf(language);
+        // container is non-null here because entry is non-null, so the selection is an entry.
+        index = container.IndexOf(entry);
         if (index != -1 && index != 0)
         {
-            container.Remove(language);
-            container.Insert(index - 1, language);
+            container.Remove(entry);
+            container.Insert(index - 1, entry);
             this.RefreshTreeView();
         }
     }
@@ -2187,42 +2187,42 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnMoveLanguageDown_Click( object sender, System.EventArgs e )
+    private void btnMoveDown_Click( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
         int index = 0;
 
-        if (this.treeViewLanguages.SelectedNode == null)
+        if (this.treeViewItems.SelectedNode == null)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
-        if (language == null && project != null)
+        if (entry == null && item != null)
         {
-            index = this.model.GetSession().GetLayers().GetItems().IndexOf(project);
+            index = this.model.GetSession().GetLayers().GetItems().IndexOf(item);
             // The last position cannot move down.
             if (index != -1 && index != this.model.GetSession().GetLayers().GetItems().Count - 1)
             {
-                this.model.GetSession().GetLayers().GetItems().Remove(project);
+                this.model.GetSession().GetLayers().GetItems().Remove(item);
                 // After the removal, index + 1 is one slot later in the original order. Example:
                 // [A, B, C] with A at 0 becomes [B, C] and then [B, A, C].
-                this.model.GetSession().GetLayers().GetItems().Insert(index + 1, project);
+                this.model.GetSession().GetLayers().GetItems().Insert(index + 1, item);
                 this.RefreshTreeView();
             }
             return;
         }
 
-        index = container.IndexOf(language);
+        index = container.IndexOf(entry);
         // The last entry in its list cannot move down.
         if (index != -1 && index != container.Count - 1)
         {
-            container.Remove(language);
-            container.Insert(index + 1, language);
+            container.Remove(entry);
+            container.Insert(index + 1, entry);
             this.RefreshTreeView();
         }
     }

@@ -99,7 +99,7 @@ public class EditingTests
         using (var form = new SettingsForm2(model))
         {
             form.Show();
-            TreeView tree = Get<TreeView>(form, "treeViewLanguages");
+            TreeView tree = Get<TreeView>(form, "treeViewItems");
             // A label edit cancelled or left unchanged (Windows then gives no label) keeps the name.
             typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(tree, new object[] { new NodeLabelEditEventArgs(tree.Nodes[0].Nodes[0]) });
