@@ -27,8 +27,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // Required designer variable.
         InitializeComponent();
 
-        // The reference is stored after InitializeComponent. It is first used in Form1_Load, which
-        // runs later.
+        // The reference is stored after InitializeComponent. It is first used in
+        // SettingsForm2_Load, which runs later.
         this.model = model;
     }
 
@@ -95,7 +95,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.ColorEdit colorShadow;
     private DevExpress.XtraEditors.ColorEdit colorBackground;
     private DevExpress.XtraEditors.ComboBoxEdit comboImageType;
-    private DevExpress.XtraEditors.ButtonEdit textDestinationFile;
+    private DevExpress.XtraEditors.ButtonEdit textDestinationFolder;
     private DevExpress.XtraEditors.SimpleButton btnFinish;
     private DevExpress.XtraEditors.SpinEdit spinRadius;
     private DevExpress.XtraEditors.SpinEdit spinBorder;
@@ -218,7 +218,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput = new DevExpress.XtraEditors.GroupControl();
         this.checkWriteLogFile = new DevExpress.XtraEditors.CheckEdit();
         this.comboImageType = new DevExpress.XtraEditors.ComboBoxEdit();
-        this.textDestinationFile = new DevExpress.XtraEditors.ButtonEdit();
+        this.textDestinationFolder = new DevExpress.XtraEditors.ButtonEdit();
         this.labelImageType = new DevExpress.XtraEditors.LabelControl();
         this.labelFolder = new DevExpress.XtraEditors.LabelControl();
         this.btnFinish = new DevExpress.XtraEditors.SimpleButton();
@@ -292,7 +292,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboImageType.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFile.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFolder.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupAppearance)).BeginInit();
         this.groupAppearance.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
@@ -500,7 +500,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipAdd.Items.Add(toolTipItemAdd);
         this.btnAdd.SuperTip = superToolTipAdd;
         this.btnAdd.TabIndex = 78;
-        this.btnAdd.Click += new System.EventHandler(this.btnAddItem_Click);
+        this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
         // 
         // comboSource
         // 
@@ -512,7 +512,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboSource.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.comboSource.Size = new System.Drawing.Size(144, 20);
         this.comboSource.TabIndex = 76;
-        this.comboSource.SelectedIndexChanged += new System.EventHandler(this.comboFormat_SelectedIndexChanged);
+        this.comboSource.SelectedIndexChanged += new System.EventHandler(this.comboSource_SelectedIndexChanged);
         // 
         // textTarget
         // 
@@ -557,7 +557,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textDescription.Name = ResourceStrings.Get(-1027700614);
         this.textDescription.Size = new System.Drawing.Size(194, 20);
         this.textDescription.TabIndex = 69;
-        this.textDescription.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.textMessage_EditValueChanging);
+        this.textDescription.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.textDescription_EditValueChanging);
         // 
         // labelDescription
         // 
@@ -635,7 +635,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textAspFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.textAspFile.Size = new System.Drawing.Size(223, 20);
         this.textAspFile.TabIndex = 5;
-        this.textAspFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetErrorASPFile_Click);
+        this.textAspFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textAspFile_ButtonClick);
         // 
         // spinImageQuality
         // 
@@ -662,7 +662,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textPhpFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.textPhpFile.Size = new System.Drawing.Size(223, 20);
         this.textPhpFile.TabIndex = 4;
-        this.textPhpFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetErrorPHPFile_Click);
+        this.textPhpFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textPhpFile_ButtonClick);
         // 
         // labelQuality
         // 
@@ -684,7 +684,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textHtmlFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.textHtmlFile.Size = new System.Drawing.Size(223, 20);
         this.textHtmlFile.TabIndex = 3;
-        this.textHtmlFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetErrorHTMLFile_Click);
+        this.textHtmlFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textHtmlFile_ButtonClick);
         // 
         // checkAsp
         // 
@@ -693,7 +693,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkAsp.Properties.Caption = ResourceStrings.Get(-1027698690);
         this.checkAsp.Size = new System.Drawing.Size(138, 19);
         this.checkAsp.TabIndex = 2;
-        this.checkAsp.CheckedChanged += new System.EventHandler(this.checkASP_CheckedChanged);
+        this.checkAsp.CheckedChanged += new System.EventHandler(this.checkAsp_CheckedChanged);
         // 
         // comboPlacement
         // 
@@ -713,7 +713,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkPhp.Properties.Caption = ResourceStrings.Get(-1027699145);
         this.checkPhp.Size = new System.Drawing.Size(124, 19);
         this.checkPhp.TabIndex = 1;
-        this.checkPhp.CheckedChanged += new System.EventHandler(this.checkPHP_CheckedChanged);
+        this.checkPhp.CheckedChanged += new System.EventHandler(this.checkPhp_CheckedChanged);
         // 
         // labelPlacement
         // 
@@ -728,7 +728,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
         this.groupOutput.Controls.Add(this.checkWriteLogFile);
         this.groupOutput.Controls.Add(this.comboImageType);
-        this.groupOutput.Controls.Add(this.textDestinationFile);
+        this.groupOutput.Controls.Add(this.textDestinationFolder);
         this.groupOutput.Controls.Add(this.labelImageType);
         this.groupOutput.Controls.Add(this.labelFolder);
         this.groupOutput.Location = new System.Drawing.Point(12, 473);
@@ -758,17 +758,17 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboImageType.Size = new System.Drawing.Size(97, 20);
         this.comboImageType.TabIndex = 4;
         // 
-        // textDestinationFile
+        // textDestinationFolder
         // 
-        this.textDestinationFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.textDestinationFile.Location = new System.Drawing.Point(45, 23);
-        this.textDestinationFile.Name = ResourceStrings.Get(-1027698966);
-        this.textDestinationFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.textDestinationFolder.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.textDestinationFolder.Location = new System.Drawing.Point(45, 23);
+        this.textDestinationFolder.Name = ResourceStrings.Get(-1027698966);
+        this.textDestinationFolder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-        this.textDestinationFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.textDestinationFile.Size = new System.Drawing.Size(395, 20);
-        this.textDestinationFile.TabIndex = 3;
-        this.textDestinationFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetFolder_Click);
+        this.textDestinationFolder.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.textDestinationFolder.Size = new System.Drawing.Size(395, 20);
+        this.textDestinationFolder.TabIndex = 3;
+        this.textDestinationFolder.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textDestinationFolder_ButtonClick);
         // 
         // labelImageType
         // 
@@ -923,7 +923,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitleBackground.ToolTip = ResourceStrings.Get(-1027701997);
         this.colorTitleBackground.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Hand;
         this.colorTitleBackground.ToolTipTitle = ResourceStrings.Get(-1027701923);
-        this.colorTitleBackground.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorErrorTitleBG_ButtonClick);
+        this.colorTitleBackground.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorTitleBackground_ButtonClick);
         // 
         // labelTitleColor
         // 
@@ -946,7 +946,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.ToolTip = ResourceStrings.Get(-1027701997);
         this.colorTitle.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Hand;
         this.colorTitle.ToolTipTitle = ResourceStrings.Get(-1027701923);
-        this.colorTitle.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorErrorTitle_ButtonClick);
+        this.colorTitle.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorTitle_ButtonClick);
         // 
         // spinTitleHeight
         // 
@@ -1328,7 +1328,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.Name = ResourceStrings.Get(-1027700869);
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = ResourceStrings.Get(-1027699809);
-        this.Load += new System.EventHandler(this.Form1_Load);
+        this.Load += new System.EventHandler(this.SettingsForm2_Load);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         ((System.ComponentModel.ISupportInitialize)(this.pictureHeader)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupItems)).EndInit();
@@ -1355,7 +1355,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboImageType.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFile.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFolder.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupAppearance)).EndInit();
         this.groupAppearance.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
@@ -1396,7 +1396,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void Form1_Load( object sender, EventArgs e ) 
+    private void SettingsForm2_Load( object sender, EventArgs e ) 
     {
         // Both font boxes list the installed font families by name. The text font list is copied
         // from the first, so both hold identical items.
@@ -1409,7 +1409,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboTextFont.Properties.Items.AddRange(this.comboFont.Properties.Items);
         this.comboSource.Properties.Items.Clear();
         // The first source choice is an empty string. Entries created with an empty source, as
-        // btnAddItem_Click does, match it when selected.
+        // btnAdd_Click does, match it when selected.
         this.comboSource.Properties.Items.Add(String.Empty);
         this.comboSource.Properties.Items.Add(ResourceStrings.Get(-1027700858));
         this.comboSource.Properties.Items.Add(ResourceStrings.Get(-1027700837));
@@ -1450,7 +1450,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFile.Text = this.model.GetSession().GetLayers().GetHeaderText();
+        this.textDestinationFolder.Text = this.model.GetSession().GetLayers().GetHeaderText();
         // The stored index must lie within 0 to 3 to select one of the four image types.
         this.comboImageType.SelectedIndex = this.model.GetSession().GetLayers().GetSecondaryBorderWidth();
         this.spinImageQuality.EditValue = this.model.GetSession().GetLayers().GetPrimaryBorderWidth();
@@ -1741,7 +1741,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetFolder_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textDestinationFolder_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // The folder box has only one button, at index 0.
         if (e.Button.Index == 0)
@@ -1752,7 +1752,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             if (this.choosefolderdialog.ShowDialog() == DialogResult.OK)
             {
                 // Cancelling the dialog keeps the previous folder.
-                this.textDestinationFile.Text = this.choosefolderdialog.SelectedPath;
+                this.textDestinationFolder.Text = this.choosefolderdialog.SelectedPath;
             }
         }
     }
@@ -1767,7 +1767,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         Button_Shop.Globals.ImageKind imageKind = Button_Shop.Globals.ImageKind.Gif;
 
         // An empty folder stops the export before any form values are copied to the page.
-        if (this.textDestinationFile.Text.Length == 0)
+        if (this.textDestinationFolder.Text.Length == 0)
         {
             XtraMessageBox.Show(ResourceStrings.Get(-1027701194), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
@@ -1779,7 +1779,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The image kind is taken from the box position, not stored text. See toImageEnum for the
         // index order.
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        this.model.ExportPage(this.model.GetSession().GetLayers(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
+        this.model.ExportPage(this.model.GetSession().GetLayers(), this.textDestinationFolder.Text, imageKind, this.checkWriteLogFile.Checked);
 
         XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
@@ -1876,7 +1876,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void textMessage_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
+    private void textDescription_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
         StyledItem item = null;
         ArrayList children = null;
@@ -1934,7 +1934,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void comboFormat_SelectedIndexChanged( object sender, System.EventArgs e )
+    private void comboSource_SelectedIndexChanged( object sender, System.EventArgs e )
     {
         StyledItem item = null;
         ArrayList children = null;
@@ -1951,8 +1951,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the source belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            // The cast needs SelectedItem to be a string or null. Every item added in Form1_Load
-            // is a string.
+            // The cast needs SelectedItem to be a string or null. Every item added in
+            // SettingsForm2_Load is a string.
             item.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
             return;
         }
@@ -2005,7 +2005,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnAddItem_Click( object sender, System.EventArgs e )
+    private void btnAdd_Click( object sender, System.EventArgs e )
     {
         TreeNode selectedNode = this.treeViewItems.SelectedNode;
         TreeNode newNode = new TreeNode();
@@ -2233,7 +2233,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetErrorPHPFile_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textPhpFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 is the second, right-arrow button and restores
         // the default file name.
@@ -2261,7 +2261,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetErrorHTMLFile_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textHtmlFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 restores the default file name.
         if (e.Button.Index == 0)
@@ -2286,7 +2286,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetErrorASPFile_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textAspFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 restores the default file name.
         if (e.Button.Index == 0)
@@ -2312,7 +2312,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void checkPHP_CheckedChanged( object sender, EventArgs e )
+    private void checkPhp_CheckedChanged( object sender, EventArgs e )
     {
         // The event fires only when Checked actually changes, so the load sets the box's state
         // itself.
@@ -2324,7 +2324,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void checkASP_CheckedChanged( object sender, EventArgs e )
+    private void checkAsp_CheckedChanged( object sender, EventArgs e )
     {
         this.textAspFile.Enabled = this.checkAsp.Checked;
     }
@@ -2342,7 +2342,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.Close();
     }
 
-    private void colorErrorTitle_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+    private void colorTitle_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
     {
         // Button index 1 is the glyph button added second in the designer. Index 0 is the
         // drop-down, which the editor handles itself.
@@ -2357,7 +2357,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
     }
 
-    private void colorErrorTitleBG_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+    private void colorTitleBackground_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
     {
         if (e.Button.Index == 1)
         {
@@ -2469,7 +2469,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             this.model.GetSession().GetLayers().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.model.GetSession().GetLayers().SetHeaderText(this.textDestinationFile.Text);
+        this.model.GetSession().GetLayers().SetHeaderText(this.textDestinationFolder.Text);
         this.model.GetSession().GetLayers().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
