@@ -906,7 +906,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // value throws, the editor falls back to 90.
         try
         {
-            this.jpegCompressionSpinEdit.Value = (decimal) this.model.GetConfig().GetJpegCompression();
+            this.jpegCompressionSpinEdit.Value = this.model.GetConfig().GetJpegCompression();
         }
         catch (Exception)
         {
@@ -951,7 +951,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // here falls back to 14.
         try
         {
-            this.animationFramesSpinEdit.Value = (decimal) this.model.GetConfig().GetPulsingAnimationFrames();
+            this.animationFramesSpinEdit.Value = this.model.GetConfig().GetPulsingAnimationFrames();
         }
         catch (Exception)
         {
