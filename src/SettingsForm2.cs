@@ -121,7 +121,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.LabelControl labelTextStyle;
     private DevExpress.XtraEditors.ColorEdit colorText;
     private DevExpress.XtraEditors.LabelControl labelTextColor;
-    private DevExpress.XtraEditors.SpinEdit spinTextFont;
+    private DevExpress.XtraEditors.SpinEdit spinTextFontSize;
     private DevExpress.XtraEditors.LabelControl labelTextFontSize;
     private DevExpress.XtraEditors.ComboBoxEdit comboTextFont;
     private DevExpress.XtraEditors.LabelControl labelTextFont;
@@ -259,7 +259,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelTextStyle = new DevExpress.XtraEditors.LabelControl();
         this.colorText = new DevExpress.XtraEditors.ColorEdit();
         this.labelTextColor = new DevExpress.XtraEditors.LabelControl();
-        this.spinTextFont = new DevExpress.XtraEditors.SpinEdit();
+        this.spinTextFontSize = new DevExpress.XtraEditors.SpinEdit();
         this.labelTextFontSize = new DevExpress.XtraEditors.LabelControl();
         this.comboTextFont = new DevExpress.XtraEditors.ComboBoxEdit();
         this.labelTextFont = new DevExpress.XtraEditors.LabelControl();
@@ -312,7 +312,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         ((System.ComponentModel.ISupportInitialize)(this.colorBackground.Properties)).BeginInit();
         this.tabPageText.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.colorText.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.spinTextFont.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.spinTextFontSize.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboTextFont.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextShadow.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextBackground.Properties)).BeginInit();
@@ -1140,7 +1140,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.tabPageText.Controls.Add(this.labelTextStyle);
         this.tabPageText.Controls.Add(this.colorText);
         this.tabPageText.Controls.Add(this.labelTextColor);
-        this.tabPageText.Controls.Add(this.spinTextFont);
+        this.tabPageText.Controls.Add(this.spinTextFontSize);
         this.tabPageText.Controls.Add(this.labelTextFontSize);
         this.tabPageText.Controls.Add(this.comboTextFont);
         this.tabPageText.Controls.Add(this.labelTextFont);
@@ -1210,18 +1210,18 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelTextColor.TabIndex = 32;
         this.labelTextColor.Text = ResourceStrings.Get(-1027702071);
         // 
-        // spinTextFont
+        // spinTextFontSize
         // 
-        this.spinTextFont.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
-        this.spinTextFont.Location = new System.Drawing.Point(309, 3);
-        this.spinTextFont.Name = ResourceStrings.Get(-1027702670);
-        this.spinTextFont.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.spinTextFontSize.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
+        this.spinTextFontSize.Location = new System.Drawing.Point(309, 3);
+        this.spinTextFontSize.Name = ResourceStrings.Get(-1027702670);
+        this.spinTextFontSize.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-        this.spinTextFont.Properties.IsFloatValue = false;
-        this.spinTextFont.Properties.Mask.EditMask = ResourceStrings.Get(-1027698827);
-        this.spinTextFont.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0 });
-        this.spinTextFont.Size = new System.Drawing.Size(71, 20);
-        this.spinTextFont.TabIndex = 31;
+        this.spinTextFontSize.Properties.IsFloatValue = false;
+        this.spinTextFontSize.Properties.Mask.EditMask = ResourceStrings.Get(-1027698827);
+        this.spinTextFontSize.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0 });
+        this.spinTextFontSize.Size = new System.Drawing.Size(71, 20);
+        this.spinTextFontSize.TabIndex = 31;
         // 
         // labelTextFontSize
         // 
@@ -1378,7 +1378,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.tabPageText.ResumeLayout(false);
         this.tabPageText.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.colorText.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.spinTextFont.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.spinTextFontSize.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboTextFont.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextShadow.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextBackground.Properties)).EndInit();
@@ -1476,7 +1476,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorBackground.EditValue = this.model.GetSession().GetLayers().GetHoverBackColor();
         this.colorShadow.EditValue = this.model.GetSession().GetLayers().GetPressedBackColor();
         this.comboTextFont.SelectedItem = this.model.GetSession().GetLayers().GetSecondaryFormat();
-        this.spinTextFont.EditValue = this.model.GetSession().GetLayers().GetSecondaryFontSize();
+        this.spinTextFontSize.EditValue = this.model.GetSession().GetLayers().GetSecondaryFontSize();
         this.checkTextBold.Checked = this.model.GetSession().GetLayers().GetBoldSecondary();
         this.checkTextItalic.Checked = this.model.GetSession().GetLayers().GetItalicSecondary();
         this.checkTextUnderline.Checked = this.model.GetSession().GetLayers().GetUnderlineSecondary();
@@ -2499,7 +2499,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.model.GetSession().GetLayers().SetHoverBackColor((Color)this.colorBackground.EditValue);
         this.model.GetSession().GetLayers().SetPressedBackColor((Color)this.colorShadow.EditValue);
         this.model.GetSession().GetLayers().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
-        this.model.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
+        this.model.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFontSize.EditValue);
         this.model.GetSession().GetLayers().SetBoldSecondary(this.checkTextBold.Checked);
         this.model.GetSession().GetLayers().SetItalicSecondary(this.checkTextItalic.Checked);
         this.model.GetSession().GetLayers().SetUnderlineSecondary(this.checkTextUnderline.Checked);
