@@ -20,16 +20,16 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// <summary>
     /// The class constructor.
     /// </summary>
-    /// <param name="appform">A reference to the document model object.</param>
+    /// <param name="model">A reference to the document model object.</param>
     //-------------------------------------------------------------------
-    public SettingsForm2( DocumentModel appform )
+    public SettingsForm2( DocumentModel model )
     {
         // Required designer variable.
         InitializeComponent();
 
-        // The reference is stored after InitializeComponent. It is first used in Form1_Load, which
-        // runs later.
-        this.appform = appform;
+        // The reference is stored after InitializeComponent. It is first used in
+        // SettingsForm2_Load, which runs later.
+        this.model = model;
     }
 
     //-------------------------------------------------------------------
@@ -62,7 +62,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private System.Windows.Forms.Label labelHeaderText;
     private System.Windows.Forms.Label labelHeaderBack;
     private DevExpress.XtraEditors.SimpleButton btnCancel;
-    private System.Windows.Forms.TreeView treeViewLanguages;
+    private System.Windows.Forms.TreeView treeViewItems;
     private DevExpress.XtraEditors.GroupControl groupItems;
     private DevExpress.XtraEditors.TextEdit textCaption;
     private DevExpress.XtraEditors.TextEdit textDescription;
@@ -95,7 +95,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.ColorEdit colorShadow;
     private DevExpress.XtraEditors.ColorEdit colorBackground;
     private DevExpress.XtraEditors.ComboBoxEdit comboImageType;
-    private DevExpress.XtraEditors.ButtonEdit textDestinationFile;
+    private DevExpress.XtraEditors.ButtonEdit textDestinationFolder;
     private DevExpress.XtraEditors.SimpleButton btnFinish;
     private DevExpress.XtraEditors.SpinEdit spinRadius;
     private DevExpress.XtraEditors.SpinEdit spinBorder;
@@ -121,7 +121,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.LabelControl labelTextStyle;
     private DevExpress.XtraEditors.ColorEdit colorText;
     private DevExpress.XtraEditors.LabelControl labelTextColor;
-    private DevExpress.XtraEditors.SpinEdit spinTextFont;
+    private DevExpress.XtraEditors.SpinEdit spinTextFontSize;
     private DevExpress.XtraEditors.LabelControl labelTextFontSize;
     private DevExpress.XtraEditors.ComboBoxEdit comboTextFont;
     private DevExpress.XtraEditors.LabelControl labelTextFont;
@@ -148,7 +148,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.CheckEdit checkWriteLogFile;
 
     // A reference to the document model object.
-    private DocumentModel appform;
+    private DocumentModel model;
     // 'true' while the controls are being filled from the selected item.
     private bool updating;
     // A reference to the currently selected item.
@@ -186,7 +186,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelHeaderText = new System.Windows.Forms.Label();
         this.labelHeaderBack = new System.Windows.Forms.Label();
         this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-        this.treeViewLanguages = new System.Windows.Forms.TreeView();
+        this.treeViewItems = new System.Windows.Forms.TreeView();
         this.imageListTree = new System.Windows.Forms.ImageList(this.components);
         this.groupItems = new DevExpress.XtraEditors.GroupControl();
         this.btnMoveDown = new DevExpress.XtraEditors.SimpleButton();
@@ -218,7 +218,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput = new DevExpress.XtraEditors.GroupControl();
         this.checkWriteLogFile = new DevExpress.XtraEditors.CheckEdit();
         this.comboImageType = new DevExpress.XtraEditors.ComboBoxEdit();
-        this.textDestinationFile = new DevExpress.XtraEditors.ButtonEdit();
+        this.textDestinationFolder = new DevExpress.XtraEditors.ButtonEdit();
         this.labelImageType = new DevExpress.XtraEditors.LabelControl();
         this.labelFolder = new DevExpress.XtraEditors.LabelControl();
         this.btnFinish = new DevExpress.XtraEditors.SimpleButton();
@@ -259,7 +259,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelTextStyle = new DevExpress.XtraEditors.LabelControl();
         this.colorText = new DevExpress.XtraEditors.ColorEdit();
         this.labelTextColor = new DevExpress.XtraEditors.LabelControl();
-        this.spinTextFont = new DevExpress.XtraEditors.SpinEdit();
+        this.spinTextFontSize = new DevExpress.XtraEditors.SpinEdit();
         this.labelTextFontSize = new DevExpress.XtraEditors.LabelControl();
         this.comboTextFont = new DevExpress.XtraEditors.ComboBoxEdit();
         this.labelTextFont = new DevExpress.XtraEditors.LabelControl();
@@ -292,7 +292,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboImageType.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFile.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFolder.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupAppearance)).BeginInit();
         this.groupAppearance.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
@@ -312,7 +312,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         ((System.ComponentModel.ISupportInitialize)(this.colorBackground.Properties)).BeginInit();
         this.tabPageText.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.colorText.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.spinTextFont.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.spinTextFontSize.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboTextFont.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextShadow.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextBackground.Properties)).BeginInit();
@@ -372,21 +372,21 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.btnCancel.Text = ResourceStrings.Get(-1027700198);
         this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
         // 
-        // treeViewLanguages
+        // treeViewItems
         // 
-        this.treeViewLanguages.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.treeViewLanguages.HideSelection = false;
-        this.treeViewLanguages.ImageIndex = 0;
-        this.treeViewLanguages.ImageList = this.imageListTree;
-        this.treeViewLanguages.LabelEdit = true;
-        this.treeViewLanguages.Location = new System.Drawing.Point(5, 23);
-        this.treeViewLanguages.Name = ResourceStrings.Get(-1027700178);
-        this.treeViewLanguages.SelectedImageIndex = 0;
-        this.treeViewLanguages.Size = new System.Drawing.Size(386, 162);
-        this.treeViewLanguages.TabIndex = 66;
-        this.treeViewLanguages.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_AfterLabelEdit);
-        this.treeViewLanguages.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
-        this.treeViewLanguages.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_BeforeLabelEdit);
+        this.treeViewItems.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.treeViewItems.HideSelection = false;
+        this.treeViewItems.ImageIndex = 0;
+        this.treeViewItems.ImageList = this.imageListTree;
+        this.treeViewItems.LabelEdit = true;
+        this.treeViewItems.Location = new System.Drawing.Point(5, 23);
+        this.treeViewItems.Name = ResourceStrings.Get(-1027700178);
+        this.treeViewItems.SelectedImageIndex = 0;
+        this.treeViewItems.Size = new System.Drawing.Size(386, 162);
+        this.treeViewItems.TabIndex = 66;
+        this.treeViewItems.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_AfterLabelEdit);
+        this.treeViewItems.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+        this.treeViewItems.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_BeforeLabelEdit);
         // 
         // imageListTree
         // 
@@ -410,7 +410,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupItems.Controls.Add(this.textDescription);
         this.groupItems.Controls.Add(this.labelDescription);
         this.groupItems.Controls.Add(this.labelCaption);
-        this.groupItems.Controls.Add(this.treeViewLanguages);
+        this.groupItems.Controls.Add(this.treeViewItems);
         this.groupItems.Location = new System.Drawing.Point(12, 83);
         this.groupItems.Name = ResourceStrings.Get(-1027700114);
         this.groupItems.Size = new System.Drawing.Size(427, 242);
@@ -432,7 +432,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipMoveDown.Items.Add(toolTipItemMoveDown);
         this.btnMoveDown.SuperTip = superToolTipMoveDown;
         this.btnMoveDown.TabIndex = 82;
-        this.btnMoveDown.Click += new System.EventHandler(this.btnMoveLanguageDown_Click);
+        this.btnMoveDown.Click += new System.EventHandler(this.btnMoveDown_Click);
         // 
         // btnMoveUp
         // 
@@ -449,7 +449,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipMoveUp.Items.Add(toolTipItemMoveUp);
         this.btnMoveUp.SuperTip = superToolTipMoveUp;
         this.btnMoveUp.TabIndex = 81;
-        this.btnMoveUp.Click += new System.EventHandler(this.btnMoveLanguageUp_Click);
+        this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
         // 
         // btnAddDefault
         // 
@@ -466,7 +466,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipAddDefault.Items.Add(toolTipItemAddDefault);
         this.btnAddDefault.SuperTip = superToolTipAddDefault;
         this.btnAddDefault.TabIndex = 80;
-        this.btnAddDefault.Click += new System.EventHandler(this.btnAddLanguage_Click);
+        this.btnAddDefault.Click += new System.EventHandler(this.btnAddDefault_Click);
         // 
         // btnDelete
         // 
@@ -483,7 +483,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipDelete.Items.Add(toolTipItemDelete);
         this.btnDelete.SuperTip = superToolTipDelete;
         this.btnDelete.TabIndex = 79;
-        this.btnDelete.Click += new System.EventHandler(this.btnDeleteLanguage_Click);
+        this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
         // 
         // btnAdd
         // 
@@ -500,7 +500,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         superToolTipAdd.Items.Add(toolTipItemAdd);
         this.btnAdd.SuperTip = superToolTipAdd;
         this.btnAdd.TabIndex = 78;
-        this.btnAdd.Click += new System.EventHandler(this.btnAddItem_Click);
+        this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
         // 
         // comboSource
         // 
@@ -512,7 +512,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboSource.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.comboSource.Size = new System.Drawing.Size(144, 20);
         this.comboSource.TabIndex = 76;
-        this.comboSource.SelectedIndexChanged += new System.EventHandler(this.comboFormat_SelectedIndexChanged);
+        this.comboSource.SelectedIndexChanged += new System.EventHandler(this.comboSource_SelectedIndexChanged);
         // 
         // textTarget
         // 
@@ -557,7 +557,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textDescription.Name = ResourceStrings.Get(-1027700614);
         this.textDescription.Size = new System.Drawing.Size(194, 20);
         this.textDescription.TabIndex = 69;
-        this.textDescription.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.textMessage_EditValueChanging);
+        this.textDescription.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.textDescription_EditValueChanging);
         // 
         // labelDescription
         // 
@@ -635,7 +635,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textAspFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.textAspFile.Size = new System.Drawing.Size(223, 20);
         this.textAspFile.TabIndex = 5;
-        this.textAspFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetErrorASPFile_Click);
+        this.textAspFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textAspFile_ButtonClick);
         // 
         // spinImageQuality
         // 
@@ -662,7 +662,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textPhpFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.textPhpFile.Size = new System.Drawing.Size(223, 20);
         this.textPhpFile.TabIndex = 4;
-        this.textPhpFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetErrorPHPFile_Click);
+        this.textPhpFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textPhpFile_ButtonClick);
         // 
         // labelQuality
         // 
@@ -684,7 +684,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.textHtmlFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.textHtmlFile.Size = new System.Drawing.Size(223, 20);
         this.textHtmlFile.TabIndex = 3;
-        this.textHtmlFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetErrorHTMLFile_Click);
+        this.textHtmlFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textHtmlFile_ButtonClick);
         // 
         // checkAsp
         // 
@@ -693,7 +693,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkAsp.Properties.Caption = ResourceStrings.Get(-1027698690);
         this.checkAsp.Size = new System.Drawing.Size(138, 19);
         this.checkAsp.TabIndex = 2;
-        this.checkAsp.CheckedChanged += new System.EventHandler(this.checkASP_CheckedChanged);
+        this.checkAsp.CheckedChanged += new System.EventHandler(this.checkAsp_CheckedChanged);
         // 
         // comboPlacement
         // 
@@ -713,7 +713,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkPhp.Properties.Caption = ResourceStrings.Get(-1027699145);
         this.checkPhp.Size = new System.Drawing.Size(124, 19);
         this.checkPhp.TabIndex = 1;
-        this.checkPhp.CheckedChanged += new System.EventHandler(this.checkPHP_CheckedChanged);
+        this.checkPhp.CheckedChanged += new System.EventHandler(this.checkPhp_CheckedChanged);
         // 
         // labelPlacement
         // 
@@ -728,7 +728,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
         this.groupOutput.Controls.Add(this.checkWriteLogFile);
         this.groupOutput.Controls.Add(this.comboImageType);
-        this.groupOutput.Controls.Add(this.textDestinationFile);
+        this.groupOutput.Controls.Add(this.textDestinationFolder);
         this.groupOutput.Controls.Add(this.labelImageType);
         this.groupOutput.Controls.Add(this.labelFolder);
         this.groupOutput.Location = new System.Drawing.Point(12, 473);
@@ -758,17 +758,17 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboImageType.Size = new System.Drawing.Size(97, 20);
         this.comboImageType.TabIndex = 4;
         // 
-        // textDestinationFile
+        // textDestinationFolder
         // 
-        this.textDestinationFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.textDestinationFile.Location = new System.Drawing.Point(45, 23);
-        this.textDestinationFile.Name = ResourceStrings.Get(-1027698966);
-        this.textDestinationFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.textDestinationFolder.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.textDestinationFolder.Location = new System.Drawing.Point(45, 23);
+        this.textDestinationFolder.Name = ResourceStrings.Get(-1027698966);
+        this.textDestinationFolder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-        this.textDestinationFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.textDestinationFile.Size = new System.Drawing.Size(395, 20);
-        this.textDestinationFile.TabIndex = 3;
-        this.textDestinationFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnSetFolder_Click);
+        this.textDestinationFolder.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.textDestinationFolder.Size = new System.Drawing.Size(395, 20);
+        this.textDestinationFolder.TabIndex = 3;
+        this.textDestinationFolder.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textDestinationFolder_ButtonClick);
         // 
         // labelImageType
         // 
@@ -923,7 +923,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitleBackground.ToolTip = ResourceStrings.Get(-1027701997);
         this.colorTitleBackground.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Hand;
         this.colorTitleBackground.ToolTipTitle = ResourceStrings.Get(-1027701923);
-        this.colorTitleBackground.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorErrorTitleBG_ButtonClick);
+        this.colorTitleBackground.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorTitleBackground_ButtonClick);
         // 
         // labelTitleColor
         // 
@@ -946,7 +946,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.ToolTip = ResourceStrings.Get(-1027701997);
         this.colorTitle.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Hand;
         this.colorTitle.ToolTipTitle = ResourceStrings.Get(-1027701923);
-        this.colorTitle.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorErrorTitle_ButtonClick);
+        this.colorTitle.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.colorTitle_ButtonClick);
         // 
         // spinTitleHeight
         // 
@@ -1140,7 +1140,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.tabPageText.Controls.Add(this.labelTextStyle);
         this.tabPageText.Controls.Add(this.colorText);
         this.tabPageText.Controls.Add(this.labelTextColor);
-        this.tabPageText.Controls.Add(this.spinTextFont);
+        this.tabPageText.Controls.Add(this.spinTextFontSize);
         this.tabPageText.Controls.Add(this.labelTextFontSize);
         this.tabPageText.Controls.Add(this.comboTextFont);
         this.tabPageText.Controls.Add(this.labelTextFont);
@@ -1210,18 +1210,18 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelTextColor.TabIndex = 32;
         this.labelTextColor.Text = ResourceStrings.Get(-1027702071);
         // 
-        // spinTextFont
+        // spinTextFontSize
         // 
-        this.spinTextFont.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
-        this.spinTextFont.Location = new System.Drawing.Point(309, 3);
-        this.spinTextFont.Name = ResourceStrings.Get(-1027702670);
-        this.spinTextFont.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.spinTextFontSize.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
+        this.spinTextFontSize.Location = new System.Drawing.Point(309, 3);
+        this.spinTextFontSize.Name = ResourceStrings.Get(-1027702670);
+        this.spinTextFontSize.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-        this.spinTextFont.Properties.IsFloatValue = false;
-        this.spinTextFont.Properties.Mask.EditMask = ResourceStrings.Get(-1027698827);
-        this.spinTextFont.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0 });
-        this.spinTextFont.Size = new System.Drawing.Size(71, 20);
-        this.spinTextFont.TabIndex = 31;
+        this.spinTextFontSize.Properties.IsFloatValue = false;
+        this.spinTextFontSize.Properties.Mask.EditMask = ResourceStrings.Get(-1027698827);
+        this.spinTextFontSize.Properties.MaxValue = new decimal(new int[] { 100, 0, 0, 0 });
+        this.spinTextFontSize.Size = new System.Drawing.Size(71, 20);
+        this.spinTextFontSize.TabIndex = 31;
         // 
         // labelTextFontSize
         // 
@@ -1328,7 +1328,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.Name = ResourceStrings.Get(-1027700869);
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = ResourceStrings.Get(-1027699809);
-        this.Load += new System.EventHandler(this.Form1_Load);
+        this.Load += new System.EventHandler(this.SettingsForm2_Load);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         ((System.ComponentModel.ISupportInitialize)(this.pictureHeader)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupItems)).EndInit();
@@ -1355,7 +1355,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboImageType.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFile.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textDestinationFolder.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupAppearance)).EndInit();
         this.groupAppearance.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
@@ -1378,7 +1378,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.tabPageText.ResumeLayout(false);
         this.tabPageText.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.colorText.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.spinTextFont.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.spinTextFontSize.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboTextFont.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextShadow.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.colorTextBackground.Properties)).EndInit();
@@ -1396,7 +1396,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void Form1_Load( object sender, EventArgs e ) 
+    private void SettingsForm2_Load( object sender, EventArgs e ) 
     {
         // Both font boxes list the installed font families by name. The text font list is copied
         // from the first, so both hold identical items.
@@ -1409,7 +1409,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboTextFont.Properties.Items.AddRange(this.comboFont.Properties.Items);
         this.comboSource.Properties.Items.Clear();
         // The first source choice is an empty string. Entries created with an empty source, as
-        // btnAddItem_Click does, match it when selected.
+        // btnAdd_Click does, match it when selected.
         this.comboSource.Properties.Items.Add(String.Empty);
         this.comboSource.Properties.Items.Add(ResourceStrings.Get(-1027700858));
         this.comboSource.Properties.Items.Add(ResourceStrings.Get(-1027700837));
@@ -1431,15 +1431,15 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // This default is replaced below by the index stored in the page.
         this.comboImageType.SelectedIndex = 1;
         this.RefreshTreeView();
-        if (this.treeViewLanguages.Nodes.Count >= 1)
+        if (this.treeViewItems.Nodes.Count >= 1)
         {
             // Selecting the first node raises treeView_AfterSelect, which fills the detail boxes
             // for that item.
-            this.treeViewLanguages.SelectedNode = this.treeViewLanguages.Nodes[0];
+            this.treeViewItems.SelectedNode = this.treeViewItems.Nodes[0];
         }
 
         // Only Vertical maps to the second placement item. Any other value shows the first.
-        switch (this.appform.GetSession().GetStyleSheet().GetAlignment())
+        switch (this.model.GetSession().GetStyleSheet().GetAlignment())
         {
             case Button_Shop.Globals.Placement.Vertical:
                 this.comboPlacement.SelectedItem = ResourceStrings.Get(-1027700795);
@@ -1450,39 +1450,39 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFile.Text = this.appform.GetSession().GetStyleSheet().GetHeaderText();
+        this.textDestinationFolder.Text = this.model.GetSession().GetStyleSheet().GetHeaderText();
         // The stored index must lie within 0 to 3 to select one of the four image types.
-        this.comboImageType.SelectedIndex = this.appform.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
-        this.spinImageQuality.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
-        this.textHtmlFile.Text = this.appform.GetSession().GetStyleSheet().GetPrimaryFontName();
-        this.textPhpFile.Text = this.appform.GetSession().GetStyleSheet().GetSecondaryFontName();
-        this.textAspFile.Text = this.appform.GetSession().GetStyleSheet().GetTertiaryFontName();
-        this.checkPhp.Checked = this.appform.GetSession().GetStyleSheet().GetShowBorders();
-        this.checkAsp.Checked = this.appform.GetSession().GetStyleSheet().GetShowShadows();
+        this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
+        this.spinImageQuality.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
+        this.textHtmlFile.Text = this.model.GetSession().GetStyleSheet().GetPrimaryFontName();
+        this.textPhpFile.Text = this.model.GetSession().GetStyleSheet().GetSecondaryFontName();
+        this.textAspFile.Text = this.model.GetSession().GetStyleSheet().GetTertiaryFontName();
+        this.checkPhp.Checked = this.model.GetSession().GetStyleSheet().GetShowBorders();
+        this.checkAsp.Checked = this.model.GetSession().GetStyleSheet().GetShowShadows();
         this.textPhpFile.Enabled = this.checkPhp.Checked;
         this.textAspFile.Enabled = this.checkAsp.Checked;
-        this.spinBorder.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryMargin();
-        this.colorTitleBackground.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryBackColor();
-        this.spinRadius.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryMargin();
-        this.colorTitle.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryBorderColor();
-        this.spinTitleHeight.EditValue = this.appform.GetSession().GetStyleSheet().GetTertiaryMargin();
-        this.spinTitleFontSize.EditValue = this.appform.GetSession().GetStyleSheet().GetQuaternaryMargin();
-        this.comboFont.SelectedItem = this.appform.GetSession().GetStyleSheet().GetPrimaryFormat();
-        this.spinFontSize.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryFontSize();
-        this.checkBold.Checked = this.appform.GetSession().GetStyleSheet().GetBoldPrimary();
-        this.checkItalic.Checked = this.appform.GetSession().GetStyleSheet().GetItalicPrimary();
-        this.checkUnderline.Checked = this.appform.GetSession().GetStyleSheet().GetUnderlinePrimary();
-        this.colorFont.EditValue = this.appform.GetSession().GetStyleSheet().GetPrimaryTextColor();
-        this.colorBackground.EditValue = this.appform.GetSession().GetStyleSheet().GetHoverBackColor();
-        this.colorShadow.EditValue = this.appform.GetSession().GetStyleSheet().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.appform.GetSession().GetStyleSheet().GetSecondaryFormat();
-        this.spinTextFont.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryFontSize();
-        this.checkTextBold.Checked = this.appform.GetSession().GetStyleSheet().GetBoldSecondary();
-        this.checkTextItalic.Checked = this.appform.GetSession().GetStyleSheet().GetItalicSecondary();
-        this.checkTextUnderline.Checked = this.appform.GetSession().GetStyleSheet().GetUnderlineSecondary();
-        this.colorText.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryTextColor();
-        this.colorTextBackground.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryBackColor();
-        this.colorTextShadow.EditValue = this.appform.GetSession().GetStyleSheet().GetSecondaryBorderColor();
+        this.spinBorder.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryMargin();
+        this.colorTitleBackground.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBackColor();
+        this.spinRadius.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryMargin();
+        this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderColor();
+        this.spinTitleHeight.EditValue = this.model.GetSession().GetStyleSheet().GetTertiaryMargin();
+        this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetQuaternaryMargin();
+        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetPrimaryFormat();
+        this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryFontSize();
+        this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldPrimary();
+        this.checkItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicPrimary();
+        this.checkUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderlinePrimary();
+        this.colorFont.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryTextColor();
+        this.colorBackground.EditValue = this.model.GetSession().GetStyleSheet().GetHoverBackColor();
+        this.colorShadow.EditValue = this.model.GetSession().GetStyleSheet().GetPressedBackColor();
+        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetSecondaryFormat();
+        this.spinTextFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryFontSize();
+        this.checkTextBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldSecondary();
+        this.checkTextItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicSecondary();
+        this.checkTextUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderlineSecondary();
+        this.colorText.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryTextColor();
+        this.colorTextBackground.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryBackColor();
+        this.colorTextShadow.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryBorderColor();
         // The log option always starts checked and is not read back from the page.
         this.checkWriteLogFile.Checked = true;
     }
@@ -1509,7 +1509,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// <param name="children">The children items at this level.</param>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void AddLanguagesToTree( TreeNode rootItem, ArrayList children )
+    private void AddEntriesToTree( TreeNode rootItem, ArrayList children )
     {
         TreeNode newItem = null;
 
@@ -1527,7 +1527,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             {
                 // The last node in rootItem.Nodes is the one just added, so the recursion attaches
                 // grandchildren under the right parent.
-                this.AddLanguagesToTree(rootItem.Nodes[rootItem.Nodes.Count - 1], child.GetChildren());
+                this.AddEntriesToTree(rootItem.Nodes[rootItem.Nodes.Count - 1], child.GetChildren());
             }
         }
     }
@@ -1540,20 +1540,20 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void treeView_AfterLabelEdit( object sender, NodeLabelEditEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
         if (e.Node == null || this.updating)
         {
             return;
         }
 
-        this.FindNode( e.Node, ref project, ref languages, ref language, ref container );
+        this.FindNode( e.Node, ref item, ref children, ref entry, ref container );
 
         // Label edits on a top-level node find no entry and are not stored in the model.
-        if (language == null)
+        if (entry == null)
         {
             return;
         }
@@ -1564,17 +1564,17 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             return;
         }
-        language.SetName(e.Label);
+        entry.SetName(e.Label);
 
-        if (language.GetName() == null)
+        if (entry.GetName() == null)
         {
-            language.SetName(String.Empty);
+            entry.SetName(String.Empty);
         }
 
         // Keeps the caption box in step with a rename made directly in the tree.
-        if (e.Node == this.treeViewLanguages.SelectedNode)
+        if (e.Node == this.treeViewItems.SelectedNode)
         {
-            this.textCaption.Text = language.GetName();
+            this.textCaption.Text = entry.GetName();
         }
     }
     //-------------------------------------------------------------------
@@ -1586,12 +1586,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void treeView_AfterSelect( object sender, TreeViewEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null)
+        if (this.treeViewItems.SelectedNode == null)
         {
             this.currentNode = null;
             return;
@@ -1599,23 +1599,23 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // currentNode is kept so textCaption_EditValueChanging can update the visible label as the
         // caption is typed.
-        this.currentNode = this.treeViewLanguages.SelectedNode;
+        this.currentNode = this.treeViewItems.SelectedNode;
 
-        this.FindNode( this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container );
+        this.FindNode( this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container );
 
         // A top-level item has no entry of its own. Its description, target and source are read
         // from its primary entry, and the caption box is disabled because its name is not edited
         // here.
-        if (language == null)
+        if (entry == null)
         {
             // The updating flag makes the EditValueChanging and SelectedIndexChanged handlers
             // ignore these programmatic writes. Without it, filling the boxes would write the
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = project.GetPrimary().SecondaryText();
-            this.textTarget.Text = project.GetPrimary().AccessibleName();
-            this.comboSource.SelectedItem = project.GetPrimary().TooltipText();
+            this.textDescription.Text = item.GetPrimary().SecondaryText();
+            this.textTarget.Text = item.GetPrimary().AccessibleName();
+            this.comboSource.SelectedItem = item.GetPrimary().TooltipText();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1625,15 +1625,15 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
 
         this.updating = true;
-        this.textCaption.Text = language.GetName();
-        this.textDescription.Text = language.GetDescription();
-        this.textTarget.Text = language.GetTarget();
-        this.comboSource.SelectedItem = language.GetSource();
+        this.textCaption.Text = entry.GetName();
+        this.textDescription.Text = entry.GetDescription();
+        this.textTarget.Text = entry.GetTarget();
+        this.comboSource.SelectedItem = entry.GetSource();
         this.updating = false;
 
         // Default entries are shown read-only. Every detail box is disabled, matching the rename
         // block in treeView_BeforeLabelEdit.
-        if (language.IsDefaultFlag() == true)
+        if (entry.IsDefaultFlag() == true)
         {
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = false;
@@ -1656,21 +1656,21 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void treeView_BeforeLabelEdit( object sender, NodeLabelEditEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
         if (e.Node == null || this.updating)
         {
             return;
         }
 
-        this.FindNode( e.Node, ref project, ref languages, ref language, ref container );
+        this.FindNode( e.Node, ref item, ref children, ref entry, ref container );
 
         // Renaming is refused only for default entries. Top-level nodes and ordinary entries may
         // enter label edit.
-        if (language != null && language.IsDefaultFlag() == true)
+        if (entry != null && entry.IsDefaultFlag() == true)
         {
             e.CancelEdit = true;
         }
@@ -1680,13 +1680,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// Finds the item and entry that belong to a tree node.
     /// </summary>
     /// <param name="treeNode">The current treeview node selected.</param>
-    /// <param name="project">The item that will be returned.</param>
-    /// <param name="languages">The children of the found entry or item.</param>
-    /// <param name="language">The entry found, or null for a top level item.</param>
+    /// <param name="item">The item that will be returned.</param>
+    /// <param name="children">The children of the found entry or item.</param>
+    /// <param name="entry">The entry found, or null for a top level item.</param>
     /// <param name="container">The list that holds the found entry.</param>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void FindNode( TreeNode treeNode, ref StyledItem project, ref ArrayList languages, ref EntryNode language, ref ArrayList container )
+    private void FindNode( TreeNode treeNode, ref StyledItem item, ref ArrayList children, ref EntryNode entry, ref ArrayList container )
     {
         // Walks from the node up to its top-level ancestor, collecting each node's index. After
         // the reverse, path[0] is the top-level index and each later entry is a child index one
@@ -1706,29 +1706,29 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // The top-level node holds its page item, as RefreshTreeView put it there, since items
         // without a primary entry have no node and the indexes need not match.
-        project = (StyledItem)baseNode.Tag;
+        item = (StyledItem)baseNode.Tag;
 
         // A path of length 1 is a top-level item. There is no entry and no holding list, so
-        // language and container come back null and languages holds the item's children.
+        // entry and container come back null and children holds the item's children.
         if (path.Count == 0 || path.Count == 1)
         {
-            languages = project.GetChildren();
+            children = item.GetChildren();
             container = null;
-            language = null;
+            entry = null;
             return;
         }
 
-        languages = project.GetChildren();
-        // Descends one level per path entry. For path [2, 0, 3] the loop ends with language set to
+        children = item.GetChildren();
+        // Descends one level per path entry. For path [2, 0, 3] the loop ends with entry set to
         // items[2].children[0].children[3], container set to items[2].children[0].children, and
-        // languages set to that entry's own children.
+        // children set to that entry's own children.
         for (int index = 1; index < path.Count; index++)
         {
             // Throws if a path index is past the end of the model list. This happens only when the
             // tree and the model have drifted apart.
-            language = (EntryNode)languages[(int)path[index]];
-            container = languages;
-            languages = ((EntryNode)languages[(int)path[index]]).GetChildren();
+            entry = (EntryNode)children[(int)path[index]];
+            container = children;
+            children = ((EntryNode)children[(int)path[index]]).GetChildren();
         }
     }
 
@@ -1741,7 +1741,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetFolder_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textDestinationFolder_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // The folder box has only one button, at index 0.
         if (e.Button.Index == 0)
@@ -1752,7 +1752,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             if (this.choosefolderdialog.ShowDialog() == DialogResult.OK)
             {
                 // Cancelling the dialog keeps the previous folder.
-                this.textDestinationFile.Text = this.choosefolderdialog.SelectedPath;
+                this.textDestinationFolder.Text = this.choosefolderdialog.SelectedPath;
             }
         }
     }
@@ -1767,7 +1767,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         Button_Shop.Globals.ImageKind imageKind = Button_Shop.Globals.ImageKind.Gif;
 
         // An empty folder stops the export before any form values are copied to the page.
-        if (this.textDestinationFile.Text.Length == 0)
+        if (this.textDestinationFolder.Text.Length == 0)
         {
             XtraMessageBox.Show(ResourceStrings.Get(-1027701194), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
@@ -1779,7 +1779,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The image kind is taken from the box position, not stored text. See toImageEnum for the
         // index order.
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        this.appform.ExportPage(this.appform.GetSession().GetStyleSheet(), this.textDestinationFile.Text, imageKind, this.checkWriteLogFile.Checked);
+        this.model.ExportPage(this.model.GetSession().GetStyleSheet(), this.textDestinationFolder.Text, imageKind, this.checkWriteLogFile.Checked);
 
         XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
@@ -1830,7 +1830,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
         // The preview export always passes false for the log flag, whatever the checkbox says.
-        this.appform.ExportPage(this.appform.GetSession().GetStyleSheet(), tempPath, imageKind, false);
+        this.model.ExportPage(this.model.GetSession().GetStyleSheet(), tempPath, imageKind, false);
 
         // Shows the exported page file from the temp folder in the embedded browser.
         this.webBrowser1.Url = new Uri(tempPath + ResourceStrings.Get(-1027701698));
@@ -1844,26 +1844,26 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void textCaption_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
-        if (language == null)
+        if (entry == null)
         {
             return;
         }
 
         // The name is written on every keystroke, before the edit commits, and the tree label is
         // updated to match. A top-level node is skipped because it has no entry here.
-        language.SetName((String)e.NewValue);
+        entry.SetName((String)e.NewValue);
 
         if (this.currentNode != null)
         {
@@ -1876,28 +1876,28 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void textMessage_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
+    private void textDescription_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // With no entry selected, the value belongs to the top-level item's primary entry.
-        if (language == null)
+        if (entry == null)
         {
-            project.GetPrimary().SecondaryText((String)e.NewValue);
+            item.GetPrimary().SecondaryText((String)e.NewValue);
             return;
         }
 
-        language.SetDescription((String)e.NewValue);
+        entry.SetDescription((String)e.NewValue);
     }
     //-------------------------------------------------------------------
     /// <summary>
@@ -1907,26 +1907,26 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     //-------------------------------------------------------------------
     private void textTarget_EditValueChanging( object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // With no entry selected, the value belongs to the top-level item's primary entry.
-        if (language == null)
+        if (entry == null)
         {
-            project.GetPrimary().AccessibleName((String)e.NewValue);
+            item.GetPrimary().AccessibleName((String)e.NewValue);
             return;
         }
 
-        language.SetTarget((String)e.NewValue);
+        entry.SetTarget((String)e.NewValue);
     }
     //-------------------------------------------------------------------
     /// <summary>
@@ -1934,30 +1934,30 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void comboFormat_SelectedIndexChanged( object sender, System.EventArgs e )
+    private void comboSource_SelectedIndexChanged( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // With no entry selected, the source belongs to the top-level item's primary entry.
-        if (language == null)
+        if (entry == null)
         {
-            // The cast needs SelectedItem to be a string or null. Every item added in Form1_Load
-            // is a string.
-            project.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
+            // The cast needs SelectedItem to be a string or null. Every item added in
+            // SettingsForm2_Load is a string.
+            item.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
             return;
         }
 
-        language.SetSource((String)this.comboSource.SelectedItem);
+        entry.SetSource((String)this.comboSource.SelectedItem);
     }
 
 
@@ -1974,29 +1974,29 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // The tree is rebuilt from scratch, so any selection and expand state is replaced by
         // ExpandAll below.
-        this.treeViewLanguages.Nodes.Clear();
+        this.treeViewItems.Nodes.Clear();
         // Clears the flag in case a fill was interrupted. Otherwise the edit handlers would keep
         // ignoring input.
         this.updating = false;
 
-        foreach (StyledItem project in this.appform.GetSession().GetStyleSheet().GetItems())
+        foreach (StyledItem item in this.model.GetSession().GetStyleSheet().GetItems())
         {
             // Items without a primary entry get no tree node.
-            if (project.GetPrimary() != null)
+            if (item.GetPrimary() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = project.GetPrimary().FontName();
+                newItem.Text = item.GetPrimary().FontName();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
-                newItem.Tag = project;
-                this.treeViewLanguages.Nodes.Add(newItem);
+                newItem.Tag = item;
+                this.treeViewItems.Nodes.Add(newItem);
 
-                children = project.GetChildren();
-                this.AddLanguagesToTree(this.treeViewLanguages.Nodes[this.treeViewLanguages.Nodes.Count - 1], children);
+                children = item.GetChildren();
+                this.AddEntriesToTree(this.treeViewItems.Nodes[this.treeViewItems.Nodes.Count - 1], children);
             }
         }
 
-        this.treeViewLanguages.ExpandAll();
+        this.treeViewItems.ExpandAll();
     }
 
     //-------------------------------------------------------------------
@@ -2005,13 +2005,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnAddItem_Click( object sender, System.EventArgs e )
+    private void btnAdd_Click( object sender, System.EventArgs e )
     {
-        TreeNode selectedNode = this.treeViewLanguages.SelectedNode;
+        TreeNode selectedNode = this.treeViewItems.SelectedNode;
         TreeNode newNode = new TreeNode();
-        StyledItem project = null;
-        EntryNode language = null;
-        EntryNode newLanguage = new EntryNode();
+        StyledItem item = null;
+        EntryNode entry = null;
+        EntryNode newEntry = new EntryNode();
         ArrayList items = null;
         ArrayList parentItems = null;
 
@@ -2022,19 +2022,19 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With nothing selected there is no parent to add to, and nothing happens.
         if (selectedNode != null )
         {
-            this.FindNode( selectedNode, ref project, ref items, ref language, ref parentItems );
+            this.FindNode( selectedNode, ref item, ref items, ref entry, ref parentItems );
 
-            newLanguage.SetName(String.Empty);
-            newLanguage.SetTarget(String.Empty);
-            newLanguage.SetDescription(String.Empty);
-            newLanguage.SetSource(String.Empty);
-            newLanguage.SetComment(String.Empty);
-            newLanguage.SetIsDefault(false);
+            newEntry.SetName(String.Empty);
+            newEntry.SetTarget(String.Empty);
+            newEntry.SetDescription(String.Empty);
+            newEntry.SetSource(String.Empty);
+            newEntry.SetComment(String.Empty);
+            newEntry.SetIsDefault(false);
 
             // items holds the children of the selected node, so the new entry becomes its last
             // child. This matches the tree node appended below, which keeps positions aligned for
             // FindNode.
-            items.Add( newLanguage );
+            items.Add( newEntry );
             // This overwrites the caption text assigned above, so the new node always starts
             // unnamed.
             newNode.Text = String.Empty;
@@ -2052,13 +2052,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnAddLanguage_Click( object sender, System.EventArgs e )
+    private void btnAddDefault_Click( object sender, System.EventArgs e )
     {
-        TreeNode selectedNode = this.treeViewLanguages.SelectedNode;
+        TreeNode selectedNode = this.treeViewItems.SelectedNode;
         TreeNode newNode = new TreeNode();
-        StyledItem project = null;
-        EntryNode language = null;
-        EntryNode newLanguage = new EntryNode();
+        StyledItem item = null;
+        EntryNode entry = null;
+        EntryNode newEntry = new EntryNode();
         ArrayList items = null;
         ArrayList parentItems = null;
 
@@ -2068,19 +2068,19 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (selectedNode != null )
         {
-            this.FindNode( selectedNode, ref project, ref items, ref language, ref parentItems );
+            this.FindNode( selectedNode, ref item, ref items, ref entry, ref parentItems );
 
-            newLanguage.SetName(ResourceStrings.Get(-1027701296));
-            newLanguage.SetTarget(String.Empty);
-            newLanguage.SetDescription(String.Empty);
-            newLanguage.SetSource(String.Empty);
-            newLanguage.SetComment(String.Empty);
+            newEntry.SetName(ResourceStrings.Get(-1027701296));
+            newEntry.SetTarget(String.Empty);
+            newEntry.SetDescription(String.Empty);
+            newEntry.SetSource(String.Empty);
+            newEntry.SetComment(String.Empty);
             // Marking the entry as default makes it read-only and blocks renaming in the tree.
-            newLanguage.SetIsDefault(true);
+            newEntry.SetIsDefault(true);
 
             // The entry is appended as the last child, as is its tree node, so model and tree
             // positions stay aligned.
-            items.Add( newLanguage );
+            items.Add( newEntry );
             newNode.Text = ResourceStrings.Get(-1027701296);
 
             selectedNode.Nodes.Add(newNode);
@@ -2093,23 +2093,23 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnDeleteLanguage_Click( object sender, System.EventArgs e )
+    private void btnDelete_Click( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
 
-        if (this.treeViewLanguages.SelectedNode == null || this.updating)
+        if (this.treeViewItems.SelectedNode == null || this.updating)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
         // A top-level item is removed from the page after the user confirms. Its whole subtree
         // goes with it.
-        if (language == null)
+        if (entry == null)
         {
             if (XtraMessageBox.Show(ResourceStrings.Get(-1027701274), Button_Shop.Globals.FormText, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
@@ -2118,10 +2118,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
             // Removing the item from the page list and the root node from the tree together keeps
             // the tree and the page in step.
-            this.appform.GetSession().GetStyleSheet().GetItems().Remove(project);
-            project.ResetParts();
-            project = null;
-            this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
+            this.model.GetSession().GetStyleSheet().GetItems().Remove(item);
+            item.ResetParts();
+            item = null;
+            this.treeViewItems.Nodes.Remove(this.treeViewItems.SelectedNode);
             return;
         }
 
@@ -2129,10 +2129,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // the list that holds the selected entry.
         if (container != null)
         {
-            container.Remove(language);
-            language.Reset();
-            language = null;
-            this.treeViewLanguages.Nodes.Remove(this.treeViewLanguages.SelectedNode);
+            container.Remove(entry);
+            entry.Reset();
+            entry = null;
+            this.treeViewItems.Nodes.Remove(this.treeViewItems.SelectedNode);
         }
     }
     //-------------------------------------------------------------------
@@ -2141,43 +2141,43 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnMoveLanguageUp_Click( object sender, System.EventArgs e )
+    private void btnMoveUp_Click( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
         int index = 0;
 
-        if (this.treeViewLanguages.SelectedNode == null)
+        if (this.treeViewItems.SelectedNode == null)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
-        if (language == null && project != null)
+        if (entry == null && item != null)
         {
             // Index 0 cannot move up, and -1 means the item is not in the list.
-            index = this.appform.GetSession().GetStyleSheet().GetItems().IndexOf(project);
+            index = this.model.GetSession().GetStyleSheet().GetItems().IndexOf(item);
             if (index != -1 && index != 0)
             {
-                this.appform.GetSession().GetStyleSheet().GetItems().Remove(project);
+                this.model.GetSession().GetStyleSheet().GetItems().Remove(item);
                 // Inserting at index - 1 after the removal places the item one slot earlier.
                 // Example: [A, B, C] with C at 2 becomes [A, B] and then [A, C, B].
-                this.appform.GetSession().GetStyleSheet().GetItems().Insert(index - 1, project);
+                this.model.GetSession().GetStyleSheet().GetItems().Insert(index - 1, item);
                 // The tree is rebuilt from the model so node indexes match the new order.
                 this.RefreshTreeView();
             }
             return;
         }
 
-        // container is non-null here because language is non-null, so the selection is an entry.
-        index = container.IndexOf(language);
+        // container is non-null here because entry is non-null, so the selection is an entry.
+        index = container.IndexOf(entry);
         if (index != -1 && index != 0)
         {
-            container.Remove(language);
-            container.Insert(index - 1, language);
+            container.Remove(entry);
+            container.Insert(index - 1, entry);
             this.RefreshTreeView();
         }
     }
@@ -2187,42 +2187,42 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnMoveLanguageDown_Click( object sender, System.EventArgs e )
+    private void btnMoveDown_Click( object sender, System.EventArgs e )
     {
-        StyledItem project = null;
-        ArrayList languages = null;
+        StyledItem item = null;
+        ArrayList children = null;
         ArrayList container = null;
-        EntryNode language = null;
+        EntryNode entry = null;
         int index = 0;
 
-        if (this.treeViewLanguages.SelectedNode == null)
+        if (this.treeViewItems.SelectedNode == null)
         {
             return;
         }
 
-        this.FindNode(this.treeViewLanguages.SelectedNode, ref project, ref languages, ref language, ref container);
+        this.FindNode(this.treeViewItems.SelectedNode, ref item, ref children, ref entry, ref container);
 
-        if (language == null && project != null)
+        if (entry == null && item != null)
         {
-            index = this.appform.GetSession().GetStyleSheet().GetItems().IndexOf(project);
+            index = this.model.GetSession().GetStyleSheet().GetItems().IndexOf(item);
             // The last position cannot move down.
-            if (index != -1 && index != this.appform.GetSession().GetStyleSheet().GetItems().Count - 1)
+            if (index != -1 && index != this.model.GetSession().GetStyleSheet().GetItems().Count - 1)
             {
-                this.appform.GetSession().GetStyleSheet().GetItems().Remove(project);
+                this.model.GetSession().GetStyleSheet().GetItems().Remove(item);
                 // After the removal, index + 1 is one slot later in the original order. Example:
                 // [A, B, C] with A at 0 becomes [B, C] and then [B, A, C].
-                this.appform.GetSession().GetStyleSheet().GetItems().Insert(index + 1, project);
+                this.model.GetSession().GetStyleSheet().GetItems().Insert(index + 1, item);
                 this.RefreshTreeView();
             }
             return;
         }
 
-        index = container.IndexOf(language);
+        index = container.IndexOf(entry);
         // The last entry in its list cannot move down.
         if (index != -1 && index != container.Count - 1)
         {
-            container.Remove(language);
-            container.Insert(index + 1, language);
+            container.Remove(entry);
+            container.Insert(index + 1, entry);
             this.RefreshTreeView();
         }
     }
@@ -2233,7 +2233,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetErrorPHPFile_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textPhpFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 is the second, right-arrow button and restores
         // the default file name.
@@ -2261,7 +2261,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetErrorHTMLFile_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textHtmlFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 restores the default file name.
         if (e.Button.Index == 0)
@@ -2286,7 +2286,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnSetErrorASPFile_Click( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textAspFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 restores the default file name.
         if (e.Button.Index == 0)
@@ -2312,7 +2312,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void checkPHP_CheckedChanged( object sender, EventArgs e )
+    private void checkPhp_CheckedChanged( object sender, EventArgs e )
     {
         // The event fires only when Checked actually changes, so the load sets the box's state
         // itself.
@@ -2324,7 +2324,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void checkASP_CheckedChanged( object sender, EventArgs e )
+    private void checkAsp_CheckedChanged( object sender, EventArgs e )
     {
         this.textAspFile.Enabled = this.checkAsp.Checked;
     }
@@ -2342,13 +2342,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.Close();
     }
 
-    private void colorErrorTitle_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+    private void colorTitle_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
     {
         // Button index 1 is the glyph button added second in the designer. Index 0 is the
         // drop-down, which the editor handles itself.
         if (e.Button.Index == 1)
         {
-            Color color = this.appform.PickColor((Color)this.colorTitle.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTitle.EditValue);
             // Transparent from PickColor is taken as no choice, and the current color is kept.
             if (color != Color.Transparent)
             {
@@ -2357,12 +2357,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         }
     }
 
-    private void colorErrorTitleBG_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+    private void colorTitleBackground_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
     {
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorTitleBackground.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTitleBackground.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorTitleBackground.EditValue = color;
@@ -2375,7 +2375,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorBackground.EditValue);
+            Color color = this.model.PickColor((Color)this.colorBackground.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorBackground.EditValue = color;
@@ -2388,7 +2388,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorFont.EditValue);
+            Color color = this.model.PickColor((Color)this.colorFont.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorFont.EditValue = color;
@@ -2401,7 +2401,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorShadow.EditValue);
+            Color color = this.model.PickColor((Color)this.colorShadow.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorShadow.EditValue = color;
@@ -2414,7 +2414,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorTextBackground.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTextBackground.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorTextBackground.EditValue = color;
@@ -2427,7 +2427,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorText.EditValue);
+            Color color = this.model.PickColor((Color)this.colorText.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorText.EditValue = color;
@@ -2440,7 +2440,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         if (e.Button.Index == 1)
         {
             // Transparent from PickColor is taken as no choice, and the current color is kept.
-            Color color = this.appform.PickColor((Color)this.colorTextShadow.EditValue);
+            Color color = this.model.PickColor((Color)this.colorTextShadow.EditValue);
             if (color != Color.Transparent)
             {
                 this.colorTextShadow.EditValue = color;
@@ -2458,54 +2458,54 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private void transferForm()
     {
         // Any value other than the vertical item, including null, is saved as Horizontal.
-        String model = (String)this.comboPlacement.SelectedItem;
+        String placement = (String)this.comboPlacement.SelectedItem;
 
-        if (model == ResourceStrings.Get(-1027700795))
+        if (placement == ResourceStrings.Get(-1027700795))
         {
-            this.appform.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Vertical);
+            this.model.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Vertical);
         }
         else
         {
-            this.appform.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
+            this.model.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.appform.GetSession().GetStyleSheet().SetHeaderText(this.textDestinationFile.Text);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
+        this.model.GetSession().GetStyleSheet().SetHeaderText(this.textDestinationFolder.Text);
+        this.model.GetSession().GetStyleSheet().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
-        this.appform.GetSession().GetStyleSheet().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetPrimaryFontName(this.textHtmlFile.Text);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryFontName(this.textPhpFile.Text);
-        this.appform.GetSession().GetStyleSheet().SetTertiaryFontName(this.textAspFile.Text);
-        this.appform.GetSession().GetStyleSheet().SetShowBorders(this.checkPhp.Checked);
-        this.appform.GetSession().GetStyleSheet().SetShowShadows(this.checkAsp.Checked);
-        this.appform.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
+        this.model.GetSession().GetStyleSheet().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
+        this.model.GetSession().GetStyleSheet().SetPrimaryFontName(this.textHtmlFile.Text);
+        this.model.GetSession().GetStyleSheet().SetSecondaryFontName(this.textPhpFile.Text);
+        this.model.GetSession().GetStyleSheet().SetTertiaryFontName(this.textAspFile.Text);
+        this.model.GetSession().GetStyleSheet().SetShowBorders(this.checkPhp.Checked);
+        this.model.GetSession().GetStyleSheet().SetShowShadows(this.checkAsp.Checked);
+        this.model.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.
-        this.appform.GetSession().GetStyleSheet().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
+        this.model.GetSession().GetStyleSheet().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
+        this.model.GetSession().GetStyleSheet().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.appform.GetSession().GetStyleSheet().SetPrimaryFormat((String)this.comboFont.SelectedItem);
-        this.appform.GetSession().GetStyleSheet().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetBoldPrimary(this.checkBold.Checked);
-        this.appform.GetSession().GetStyleSheet().SetItalicPrimary(this.checkItalic.Checked);
-        this.appform.GetSession().GetStyleSheet().SetUnderlinePrimary(this.checkUnderline.Checked);
-        this.appform.GetSession().GetStyleSheet().SetPrimaryTextColor((Color)this.colorFont.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetHoverBackColor((Color)this.colorBackground.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetBoldSecondary(this.checkTextBold.Checked);
-        this.appform.GetSession().GetStyleSheet().SetItalicSecondary(this.checkTextItalic.Checked);
-        this.appform.GetSession().GetStyleSheet().SetUnderlineSecondary(this.checkTextUnderline.Checked);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryTextColor((Color)this.colorText.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
-        this.appform.GetSession().GetStyleSheet().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
+        this.model.GetSession().GetStyleSheet().SetPrimaryFormat((String)this.comboFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetBoldPrimary(this.checkBold.Checked);
+        this.model.GetSession().GetStyleSheet().SetItalicPrimary(this.checkItalic.Checked);
+        this.model.GetSession().GetStyleSheet().SetUnderlinePrimary(this.checkUnderline.Checked);
+        this.model.GetSession().GetStyleSheet().SetPrimaryTextColor((Color)this.colorFont.EditValue);
+        this.model.GetSession().GetStyleSheet().SetHoverBackColor((Color)this.colorBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetPressedBackColor((Color)this.colorShadow.EditValue);
+        this.model.GetSession().GetStyleSheet().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetSecondaryFontSize((int)(decimal)this.spinTextFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetBoldSecondary(this.checkTextBold.Checked);
+        this.model.GetSession().GetStyleSheet().SetItalicSecondary(this.checkTextItalic.Checked);
+        this.model.GetSession().GetStyleSheet().SetUnderlineSecondary(this.checkTextUnderline.Checked);
+        this.model.GetSession().GetStyleSheet().SetSecondaryTextColor((Color)this.colorText.EditValue);
+        this.model.GetSession().GetStyleSheet().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
     }
 
 
