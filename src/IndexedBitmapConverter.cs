@@ -18,7 +18,7 @@ public IndexedBitmapConverter(IPaletteProvider graphics, PixelFilterBase present
 /// source must be 16, 24 or 32 bits per pixel. It is locked read-write because the pixel filter
 /// receives pointers into its rows.
 /// </summary>
-public Bitmap ConvertToIndexedFormat(Bitmap bmp, PixelFormat indexfmt){DateTime startTime = DateTime.Now;
+public Bitmap ConvertToIndexedFormat(Bitmap bmp, PixelFormat indexfmt){
 if ((indexfmt & PixelFormat.Indexed) != PixelFormat.Indexed){throw new Exception("Ungültiges indexfmt-Argument");}Bitmap rslt = new Bitmap(bmp.Width, bmp.Height, indexfmt);
 // The cache maps raw source pixel values to palette indices and is rebuilt per call, since the
 // palette can differ each time. The 1 bpp palette comes from a temporary bitmap and is set to
@@ -27,11 +27,11 @@ colorCache = new Dictionary<uint, byte>();ColorPalette palette;switch (indexfmt)
 using (Bitmap img = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format1bppIndexed)){palette = img.Palette;
 }palette.Entries[0] = Color.FromArgb(255, 0, 0, 0);palette.Entries[1] = Color.FromArgb(255, 255, 255, 255);break;case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
 palette = paletteProvider.calculatePallet(bmp, 16, 4);break;case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:
-palette = paletteProvider.calculatePallet(bmp, 256, 8);break;default:throw new Exception("Ungültiges indexfmt-Argument");}DateTime palletFinishTime = DateTime.Now;
+palette = paletteProvider.calculatePallet(bmp, 256, 8);break;default:throw new Exception("Ungültiges indexfmt-Argument");}
 System.Drawing.Imaging.BitmapData bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadWrite, bmp.PixelFormat);
 System.Drawing.Imaging.BitmapData rsltData = rslt.LockBits(new Rectangle(0, 0, rslt.Width, rslt.Height), ImageLockMode.WriteOnly, rslt.PixelFormat);
 try{unsafe{uint* pSourceCurrentDisp = (uint*)bmpData.Scan0.ToPointer();byte* pDestCurrentDisp = (byte*)rsltData.Scan0.ToPointer();int width = bmp.Width; int height = bmp.Height; byte bpp = (byte)Image.GetPixelFormatSize(bmp.PixelFormat);
-byte r = 0; byte g = 0; byte b = 0; uint pixel = 0;rslt.Palette = palette; DateTime copyStartTime = System.DateTime.Now;
+byte r = 0; byte g = 0; byte b = 0; uint pixel = 0;rslt.Palette = palette;
 // Rows are reached through Stride, which can exceed width times bytes per pixel because of row
 // padding.
 for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceCurrentDisp + (y * bmpData.Stride);byte* pDestCurrent = (byte*)pDestCurrentDisp + (y * rsltData.Stride);for (int x = 0; x < width; x++){retrievePixel(pSourceCurrent, bpp, x, ref r, ref g, ref b, ref pixel);byte index = 0;
@@ -43,8 +43,8 @@ byte pix = (byte)(128 >> (x & 7));if (index == 1){*pDestCurrent = (byte)(*pDestC
 case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
 *pDestCurrent = (byte)(*pDestCurrent | (byte)(index << (((x - 1) & 1) << 2)));pDestCurrent += (x & 1);break;
 case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:
-*pDestCurrent = index;pDestCurrent++;break;}if (pixelFilter != null){pixelFilter.DiffuseError(pSourceCurrent, x, y, bpp, bmpData.Stride, width, height, palette.Entries[index]);}}}DateTime copyFinishTime = DateTime.Now; 
-copyFinishTime.Subtract(copyStartTime); copyStartTime.Subtract(palletFinishTime); palletFinishTime.Subtract(startTime);}}finally{if (bmp != null){bmp.UnlockBits(bmpData);}if (rslt != null)
+*pDestCurrent = index;pDestCurrent++;break;}if (pixelFilter != null){pixelFilter.DiffuseError(pSourceCurrent, x, y, bpp, bmpData.Stride, width, height, palette.Entries[index]);}}}
+}}finally{if (bmp != null){bmp.UnlockBits(bmpData);}if (rslt != null)
 {rslt.UnlockBits(rsltData);}}return rslt;}private int getNearestColorKeyFromPallet(byte r, byte g, byte b, Color[] pall){int delta;int diffrnc = 195075 + 1; int retCode = 0;
 for (int i = 0; i < pall.Length; i++){int dR = r - pall[i].R; int dG = g - pall[i].G; int dB = b - pall[i].B;delta = dR * dR + dG * dG + dB * dB;if (delta < diffrnc){diffrnc = delta; retCode = i;}}return retCode;}
 /// <summary>
