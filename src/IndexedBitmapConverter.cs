@@ -26,8 +26,8 @@ if ((indexfmt & PixelFormat.Indexed) != PixelFormat.Indexed){throw new Exception
 colorCache = new Dictionary<uint, byte>();ColorPalette palette;switch (indexfmt){case System.Drawing.Imaging.PixelFormat.Format1bppIndexed:
 using (Bitmap img = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format1bppIndexed)){palette = img.Palette;
 }palette.Entries[0] = Color.FromArgb(255, 0, 0, 0);palette.Entries[1] = Color.FromArgb(255, 255, 255, 255);break;case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
-palette = paletteProvider.calculatePallet(bmp, 16, 4);break;case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:
-palette = paletteProvider.calculatePallet(bmp, 256, 8);break;default:throw new Exception("Ungültiges indexfmt-Argument");}
+palette = paletteProvider.calculatePalette(bmp, 16, 4);break;case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:
+palette = paletteProvider.calculatePalette(bmp, 256, 8);break;default:throw new Exception("Ungültiges indexfmt-Argument");}
 System.Drawing.Imaging.BitmapData bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadWrite, bmp.PixelFormat);
 System.Drawing.Imaging.BitmapData rsltData = rslt.LockBits(new Rectangle(0, 0, rslt.Width, rslt.Height), ImageLockMode.WriteOnly, rslt.PixelFormat);
 try{unsafe{uint* pSourceCurrentDisp = (uint*)bmpData.Scan0.ToPointer();byte* pDestCurrentDisp = (byte*)rsltData.Scan0.ToPointer();int width = bmp.Width; int height = bmp.Height; byte bpp = (byte)Image.GetPixelFormatSize(bmp.PixelFormat);
@@ -37,7 +37,7 @@ byte r = 0; byte g = 0; byte b = 0; uint pixel = 0;rslt.Palette = palette;
 for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceCurrentDisp + (y * bmpData.Stride);byte* pDestCurrent = (byte*)pDestCurrentDisp + (y * rsltData.Stride);for (int x = 0; x < width; x++){retrievePixel(pSourceCurrent, bpp, x, ref r, ref g, ref b, ref pixel);byte index = 0;
 // For 32 bpp the key includes the alpha byte, so pixels that differ only in alpha get separate
 // entries.
-if (!colorCache.TryGetValue(pixel, out index)){index = (byte)getNearestColorKeyFromPallet(r, g, b, palette.Entries);colorCache.Add(pixel, index);}switch (indexfmt){
+if (!colorCache.TryGetValue(pixel, out index)){index = (byte)getNearestColorKeyFromPalette(r, g, b, palette.Entries);colorCache.Add(pixel, index);}switch (indexfmt){
 case System.Drawing.Imaging.PixelFormat.Format1bppIndexed:
 byte pix = (byte)(128 >> (x & 7));if (index == 1){*pDestCurrent = (byte)(*pDestCurrent | pix);}else{*pDestCurrent = (byte)(*pDestCurrent & (pix ^ 255));}pDestCurrent += ((x & 7) == 7 ? 1 : 0);break;
 case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
@@ -45,8 +45,8 @@ case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
 case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:
 *pDestCurrent = index;pDestCurrent++;break;}if (pixelFilter != null){pixelFilter.DiffuseError(pSourceCurrent, x, y, bpp, bmpData.Stride, width, height, palette.Entries[index]);}}}
 }}finally{if (bmp != null){bmp.UnlockBits(bmpData);}if (rslt != null)
-{rslt.UnlockBits(rsltData);}}return rslt;}private int getNearestColorKeyFromPallet(byte r, byte g, byte b, Color[] pall){int delta;int diffrnc = 195075 + 1; int retCode = 0;
-for (int i = 0; i < pall.Length; i++){int dR = r - pall[i].R; int dG = g - pall[i].G; int dB = b - pall[i].B;delta = dR * dR + dG * dG + dB * dB;if (delta < diffrnc){diffrnc = delta; retCode = i;}}return retCode;}
+{rslt.UnlockBits(rsltData);}}return rslt;}private int getNearestColorKeyFromPalette(byte r, byte g, byte b, Color[] palette){int delta;int diffrnc = 195075 + 1; int retCode = 0;
+for (int i = 0; i < palette.Length; i++){int dR = r - palette[i].R; int dG = g - palette[i].G; int dB = b - palette[i].B;delta = dR * dR + dG * dG + dB * dB;if (delta < diffrnc){diffrnc = delta; retCode = i;}}return retCode;}
 /// <summary>
 /// 16 bpp is read as 5-5-5 with bit 15 ignored. Each field moves to the top of a byte, so 31
 /// becomes 248. The 24 and 32 bpp formats store blue, green, red.

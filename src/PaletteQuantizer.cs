@@ -24,7 +24,7 @@ public unsafe interface PixelFilterBase
 /// </summary>
 public interface IPaletteProvider
 {
-    ColorPalette calculatePallet(Bitmap bmp, int colors, int bits);
+    ColorPalette calculatePalette(Bitmap bmp, int colors, int bits);
 }
 
 /// <summary>
@@ -33,7 +33,7 @@ public interface IPaletteProvider
 /// </summary>
 public sealed class PaletteQuantizer : IPaletteProvider
 {
-    public unsafe ColorPalette calculatePallet(Bitmap bmp, int colors, int bits)
+    public unsafe ColorPalette calculatePalette(Bitmap bmp, int colors, int bits)
     {
         PaletteReducer.ColorTree tree = new PaletteReducer.ColorTree(8);
         Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
