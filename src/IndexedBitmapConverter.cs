@@ -11,8 +11,8 @@ public IndexedBitmapConverter() : this(new PaletteQuantizer(), new ErrorDiffusio
 /// <summary>
 /// A null palette provider is rejected. A null pixel filter only turns dithering off.
 /// </summary>
-public IndexedBitmapConverter(IPaletteProvider graphics, PixelFilterBase presentation){if (graphics == null)
-{throw new Exception("_graphics darf nicht null sein!");}paletteProvider = graphics; pixelFilter = presentation;}
+public IndexedBitmapConverter(IPaletteProvider provider, PixelFilterBase filter){if (provider == null)
+{throw new Exception("_graphics darf nicht null sein!");}paletteProvider = provider; pixelFilter = filter;}
 /// <summary>
 /// Only 1, 4 and 8 bpp indexed targets are accepted, and the result has the source's size. The
 /// source must be 16, 24 or 32 bits per pixel. It is locked read-write because the pixel filter
@@ -45,8 +45,8 @@ case System.Drawing.Imaging.PixelFormat.Format4bppIndexed:
 case System.Drawing.Imaging.PixelFormat.Format8bppIndexed:
 *pDestCurrent = index;pDestCurrent++;break;}if (pixelFilter != null){pixelFilter.DiffuseError(pSourceCurrent, x, y, bpp, bmpData.Stride, width, height, palette.Entries[index]);}}}
 }}finally{if (bmp != null){bmp.UnlockBits(bmpData);}if (rslt != null)
-{rslt.UnlockBits(rsltData);}}return rslt;}private int getNearestColorKeyFromPalette(byte r, byte g, byte b, Color[] palette){int delta;int diffrnc = 195075 + 1; int retCode = 0;
-for (int i = 0; i < palette.Length; i++){int dR = r - palette[i].R; int dG = g - palette[i].G; int dB = b - palette[i].B;delta = dR * dR + dG * dG + dB * dB;if (delta < diffrnc){diffrnc = delta; retCode = i;}}return retCode;}
+{rslt.UnlockBits(rsltData);}}return rslt;}private int getNearestColorKeyFromPalette(byte r, byte g, byte b, Color[] palette){int delta;int smallestDelta = 195075 + 1; int nearest = 0;
+for (int i = 0; i < palette.Length; i++){int dR = r - palette[i].R; int dG = g - palette[i].G; int dB = b - palette[i].B;delta = dR * dR + dG * dG + dB * dB;if (delta < smallestDelta){smallestDelta = delta; nearest = i;}}return nearest;}
 /// <summary>
 /// 16 bpp is read as 5-5-5 with bit 15 ignored. Each field moves to the top of a byte, so 31
 /// becomes 248. The 24 and 32 bpp formats store blue, green, red.
