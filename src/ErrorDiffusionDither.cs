@@ -117,7 +117,7 @@ public sealed class ErrorDiffusionDither : PixelFilterBase
                 {
                     // 24 bit pixels are 3 bytes in blue, green, red order, so the blue error is
                     // applied first.
-                    scan = (byte*)((IntPtr)ptr + ((x + 1) * 3));
+                    scan = ptr + ((x + 1) * 3);
                     *scan = ProcessColorPlusMinus(*scan, (cb * 7) >> 4); scan++;
                     *scan = ProcessColorPlusMinus(*scan, (cg * 7) >> 4); scan++;
                     *scan = ProcessColorPlusMinus(*scan, (cr * 7) >> 4);
@@ -126,19 +126,19 @@ public sealed class ErrorDiffusionDither : PixelFilterBase
                 {
                     if (x - 1 >= 0)
                     {
-                        scan = ((byte*)((IntPtr)ptr + ((x - 1) * 3))) + rowsize_in_bytes;
+                        scan = (ptr + ((x - 1) * 3)) + rowsize_in_bytes;
                         *scan = ProcessColorPlusMinus(*scan, (cb * 3) >> 4); scan++;
                         *scan = ProcessColorPlusMinus(*scan, (cg * 3) >> 4); scan++;
                         *scan = ProcessColorPlusMinus(*scan, (cr * 3) >> 4);
                     }
-                    scan = (byte*)((IntPtr)ptr + (x * 3)) + rowsize_in_bytes;
+                    scan = (ptr + (x * 3)) + rowsize_in_bytes;
                     *scan = ProcessColorPlusMinus(*scan, (cb * 5) >> 4); scan++;
                     *scan = ProcessColorPlusMinus(*scan, (cg * 5) >> 4); scan++;
                     *scan = ProcessColorPlusMinus(*scan, (cr * 5) >> 4);
 
                     if (x + 1 < width)
                     {
-                        scan = ((byte*)((IntPtr)ptr + ((x + 1) * 3))) + rowsize_in_bytes;
+                        scan = (ptr + ((x + 1) * 3)) + rowsize_in_bytes;
                         *scan = ProcessColorPlusMinus(*scan, (cb) >> 4); scan++;
                         *scan = ProcessColorPlusMinus(*scan, (cg) >> 4); scan++;
                         *scan = ProcessColorPlusMinus(*scan, (cr) >> 4);
@@ -211,10 +211,10 @@ public sealed class ErrorDiffusionDither : PixelFilterBase
                 r = (byte)((*(ushort*)scan & BITMAP_MASK_16BIT_R) >> 7);
                 g = (byte)((*(ushort*)scan & BITMAP_MASK_16BIT_G) >> 2);
                 b = (byte)((*(ushort*)scan & BITMAP_MASK_16BIT_B) << 3);
-                color = (uint)(*(ushort*)scan);
+                color = *(ushort*)scan;
                 break;
             case 24:
-                scan = (byte*)((IntPtr)ptr + (x * 3)); ;
+                scan = ptr + (x * 3);
                 r = *(scan + 2);
                 g = *(scan + 1);
                 b = *scan;

@@ -63,7 +63,7 @@ internal sealed class IconFileHandler : ImageFormatBase
 
 			entry = LoadOldInfo(entry);
 
-			stm.Seek( (long)entry.dwImageOffset, SeekOrigin.Begin );
+			stm.Seek( entry.dwImageOffset, SeekOrigin.Begin );
 
 			sIcon.Add(new IconImage(stm, (int)(stm.Length-stm.Position)));
 

@@ -34,7 +34,7 @@ try{unsafe{uint* pSourceCurrentDisp = (uint*)bmpData.Scan0.ToPointer();byte* pDe
 byte r = 0; byte g = 0; byte b = 0; uint pixel = 0;rslt.Palette = palette;
 // Rows are reached through Stride, which can exceed width times bytes per pixel because of row
 // padding.
-for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceCurrentDisp + (y * bmpData.Stride);byte* pDestCurrent = (byte*)pDestCurrentDisp + (y * rsltData.Stride);for (int x = 0; x < width; x++){retrievePixel(pSourceCurrent, bpp, x, ref r, ref g, ref b, ref pixel);byte index = 0;
+for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceCurrentDisp + (y * bmpData.Stride);byte* pDestCurrent = pDestCurrentDisp + (y * rsltData.Stride);for (int x = 0; x < width; x++){retrievePixel(pSourceCurrent, bpp, x, ref r, ref g, ref b, ref pixel);byte index = 0;
 // For 32 bpp the key includes the alpha byte, so pixels that differ only in alpha get separate
 // entries.
 if (!colorCache.TryGetValue(pixel, out index)){index = (byte)getNearestColorKeyFromPalette(r, g, b, palette.Entries);colorCache.Add(pixel, index);}switch (indexfmt){
