@@ -3,7 +3,7 @@ using System.IO;
 
 public sealed class LzwEncoder
 {
-    private static readonly int EOF_BITS = -1;
+    private static readonly int EOF = -1;
     private static readonly int BITS = 12;
     private static readonly int HSIZE = 5003;
 
@@ -150,7 +150,7 @@ public sealed class LzwEncoder
         // Codes start one bit wider than the stated size because the clear and end codes sit just
         // above the pixel values. With size 8, clear is 256, end is 257, and the first codes are 9
         // bits.
-        Encoding(InitBits + 1, os); // compress and write the pixel data
+        Compress(InitBits + 1, os); // compress and write the pixel data
 
         // A zero-length packet marks the end of the image data.
         os.WriteByte(0);// write block terminator
@@ -177,7 +177,7 @@ public sealed class LzwEncoder
     private int nextPixel()
     {
         if (remaining == 0)
-            return EOF_BITS;
+            return EOF;
 
         --remaining;
 
@@ -189,7 +189,7 @@ public sealed class LzwEncoder
     /// <summary>
     /// Compresses the pixel data and writes the codes to the stream.
     /// </summary>
-    private void Encoding(int init_bits, System.IO.Stream outs)
+    private void Compress(int init_bits, System.IO.Stream outs)
     {
         int fcode;
         int i;
@@ -229,7 +229,7 @@ public sealed class LzwEncoder
 
         output(ClearCode, outs);
 
-        while ((c = nextPixel()) != EOF_BITS)
+        while ((c = nextPixel()) != EOF)
         {
             // The key packs the pixel above the 12 bits of the prefix code. Prefix codes stay
             // below 4096, so every (prefix, pixel) pair gets a distinct key.
