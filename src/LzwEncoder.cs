@@ -182,8 +182,7 @@ public sealed class LzwEncoder
         --remaining;
 
         // Data must hold at least Width * Height bytes.
-        byte pix = Data[DataPos++];
-        return pix & 0xff;
+        return Data[DataPos++] & 0xff;
     }
 
     /// <summary>
