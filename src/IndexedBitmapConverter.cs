@@ -30,11 +30,11 @@ palette = paletteProvider.calculatePalette(bmp, 16, 4);break;case System.Drawing
 palette = paletteProvider.calculatePalette(bmp, 256, 8);break;default:throw new Exception("Ungültiges indexfmt-Argument");}
 System.Drawing.Imaging.BitmapData bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadWrite, bmp.PixelFormat);
 System.Drawing.Imaging.BitmapData rsltData = rslt.LockBits(new Rectangle(0, 0, rslt.Width, rslt.Height), ImageLockMode.WriteOnly, rslt.PixelFormat);
-try{unsafe{uint* pSourceCurrentDisp = (uint*)bmpData.Scan0.ToPointer();byte* pDestCurrentDisp = (byte*)rsltData.Scan0.ToPointer();int width = bmp.Width; int height = bmp.Height; byte bpp = (byte)Image.GetPixelFormatSize(bmp.PixelFormat);
+try{unsafe{uint* pSourceFirstRow = (uint*)bmpData.Scan0.ToPointer();byte* pDestFirstRow = (byte*)rsltData.Scan0.ToPointer();int width = bmp.Width; int height = bmp.Height; byte bpp = (byte)Image.GetPixelFormatSize(bmp.PixelFormat);
 byte r = 0; byte g = 0; byte b = 0; uint pixel = 0;rslt.Palette = palette;
 // Rows are reached through Stride, which can exceed width times bytes per pixel because of row
 // padding.
-for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceCurrentDisp + (y * bmpData.Stride);byte* pDestCurrent = pDestCurrentDisp + (y * rsltData.Stride);for (int x = 0; x < width; x++){retrievePixel(pSourceCurrent, bpp, x, ref r, ref g, ref b, ref pixel);byte index = 0;
+for (int y = 0; y < height; y++){byte* pSourceCurrent = (byte*)pSourceFirstRow + (y * bmpData.Stride);byte* pDestCurrent = pDestFirstRow + (y * rsltData.Stride);for (int x = 0; x < width; x++){retrievePixel(pSourceCurrent, bpp, x, ref r, ref g, ref b, ref pixel);byte index = 0;
 // For 32 bpp the key includes the alpha byte, so pixels that differ only in alpha get separate
 // entries.
 if (!colorCache.TryGetValue(pixel, out index)){index = (byte)getNearestColorKeyFromPalette(r, g, b, palette.Entries);colorCache.Add(pixel, index);}switch (indexfmt){
