@@ -867,7 +867,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     }
 
     private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e) {
-        if (undoState.GetSection() != null) {
+        if (undoState.GetPage() != null) {
             undoState.LoadItem(document, ref selectedIndex);
             undoState.Reset();
             RefreshView();

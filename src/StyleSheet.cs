@@ -1765,7 +1765,7 @@ public sealed class StyleSheet
     /// sheet do not show up in the other. Strings and Colors need no copy because strings are
     /// immutable and Color is a value type.
     /// </summary>
-    public StyleSheet Clone2()
+    public StyleSheet Clone()
     {
         StyleSheet copy = (StyleSheet) this.MemberwiseClone();
         copy.SetItems(new ArrayList());

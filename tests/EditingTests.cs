@@ -173,7 +173,7 @@ public class EditingTests
         Assert.Equal(1, selected);
         Assert.Equal(Globals.ButtonStyle.Hover, session.GetStyle());
         Assert.Equal(3, session.GetLayers().GetItems().Count);
-        Assert.NotSame(state.GetSection(), session.GetLayers());
+        Assert.NotSame(state.GetPage(), session.GetLayers());
         Assert.Same(session.GetLayers().GetItems()[1], session.GetLayout());
         Assert.Same(session.GetLayout().GetSecondary(), session.GetSettings());
         Assert.Equal(Color.Blue, session.GetSettings().GlowColor());

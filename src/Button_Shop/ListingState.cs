@@ -19,36 +19,36 @@ namespace Button_Shop
 		public void Reset()
 		{
 			SetName(String.Empty);
-			SetKind(ButtonStyle.Undefined);
-			SetSection(null);
+			SetStyle(ButtonStyle.Undefined);
+			SetPage(null);
 			SetIndex(-1);
 		}
 		
-		public void LoadFrom(DocumentModel e, int @as)
+		public void LoadFrom(DocumentModel document, int selectedIndex)
 		{
-			SetKind(e.GetSession().GetStyle());
-			SetSection(e.GetSession().GetLayers().Clone2());
-			SetIndex(@as);
+			SetStyle(document.GetSession().GetStyle());
+			SetPage(document.GetSession().GetLayers().Clone());
+			SetIndex(selectedIndex);
 		}
 		
-		public void LoadItem(DocumentModel e, ref int @as)
+		public void LoadItem(DocumentModel document, ref int selectedIndex)
 		{
-			e.GetSession().SetStyle(GetKind());
-			e.GetSession().SetLayers(GetSection().Clone2());
+			document.GetSession().SetStyle(GetStyle());
+			document.GetSession().SetLayers(GetPage().Clone());
 			
-			if(e.GetSession().GetLayers().GetItems().Count != 0)
+			if(document.GetSession().GetLayers().GetItems().Count != 0)
 			{
-				e.GetSession().SetLayout((StyledItem)e.GetSession().GetLayers().GetItems()[GetIndex()]);
+				document.GetSession().SetLayout((StyledItem)document.GetSession().GetLayers().GetItems()[GetIndex()]);
 			}
 			else
 			{
-				e.GetSession().SetLayout(new StyledItem());
+				document.GetSession().SetLayout(new StyledItem());
 			}
 			
-			e.GetSession().SetSettings(e.GetSession().GetLayout().GetPart(e.GetSession().GetStyle()));
+			document.GetSession().SetSettings(document.GetSession().GetLayout().GetPart(document.GetSession().GetStyle()));
 			
 			// Button Selection Index
-			@as = GetIndex();
+			selectedIndex = GetIndex();
 		}
 		
 		public string GetName()
@@ -56,29 +56,29 @@ namespace Button_Shop
 			return name;
 		}
 		
-		public void SetName(string e)
+		public void SetName(string value)
 		{
-			name = e;
+			name = value;
 		}
 		
-		public ButtonStyle GetKind()
+		public ButtonStyle GetStyle()
 		{
-			return kind;
+			return style;
 		}
 		
-		public void SetKind(ButtonStyle e)
+		public void SetStyle(ButtonStyle value)
 		{
-			kind = e;
+			style = value;
 		}
 		
-		public StyleSheet GetSection()
+		public StyleSheet GetPage()
 		{
-			return section;
+			return page;
 		}
 		
-		public void SetSection(StyleSheet e)
+		public void SetPage(StyleSheet value)
 		{
-			section = e;
+			page = value;
 		}
 		
 		public int GetIndex()
@@ -86,14 +86,14 @@ namespace Button_Shop
 			return index;
 		}
 		
-		public void SetIndex(int e)
+		public void SetIndex(int value)
 		{
-			index = e;
+			index = value;
 		}
 		
 		//Fields
-		private ButtonStyle kind;
-		private StyleSheet section;
+		private ButtonStyle style;
+		private StyleSheet page;
 		private string name = String.Empty;
 		private int index = -1;
 
