@@ -41,10 +41,9 @@ namespace Button_Shop
 			SetChildren(new ArrayList());
 		}
 	
-		public Appearance GetPart(ButtonStyle e)
+		public Appearance GetPart(ButtonStyle style)
 		{
-			ButtonStyle sj = e;
-			switch(sj)
+			switch(style)
 			{
 			case ButtonStyle.Image:
 				return GetPrimary();
@@ -74,8 +73,8 @@ namespace Button_Shop
 			if (GetChildren() != null)
 			{
 				button.SetChildren(new ArrayList());
-				foreach(EntryNode sm in GetChildren())
-					button.GetChildren().Add(sm.Clone());
+				foreach(EntryNode entry in GetChildren())
+					button.GetChildren().Add(entry.Clone());
 			}
 			
 			return button;
@@ -92,9 +91,9 @@ namespace Button_Shop
 		/// <summary>
 		/// Sets the image.
 		/// </summary>
-		public void SetPrimary(Appearance e)
+		public void SetPrimary(Appearance value)
 		{
-			image = e;
+			image = value;
 		}
 		
 		/// <summary>
@@ -108,9 +107,9 @@ namespace Button_Shop
 		/// <summary>
 		/// Sets the label.
 		/// </summary>
-		public void SetSecondary(Appearance e)
+		public void SetSecondary(Appearance value)
 		{
-			labelPart = e;
+			labelPart = value;
 		}
 		
 		/// <summary>
@@ -124,9 +123,9 @@ namespace Button_Shop
 		/// <summary>
 		/// Sets the action.
 		/// </summary>
-		public void SetTertiary(Appearance e)
+		public void SetTertiary(Appearance value)
 		{
-			action = e;
+			action = value;
 		}
 		
 		/// <summary>
@@ -140,9 +139,9 @@ namespace Button_Shop
 		/// <summary>
 		/// Sets the tooltip.
 		/// </summary>
-		public void SetQuaternary(Appearance e)
+		public void SetQuaternary(Appearance value)
 		{
-			tooltip = e;
+			tooltip = value;
 		}
 		
 		public  ArrayList GetChildren()
@@ -150,9 +149,9 @@ namespace Button_Shop
 			return children;
 		}
 		
-		public void SetChildren(ArrayList e)
+		public void SetChildren(ArrayList value)
 		{
-			children = e;
+			children = value;
 		}
 		
 		// Fields
