@@ -1268,7 +1268,6 @@ public sealed class StyleSheet
     {
         XmlDocument document = new XmlDocument();
         XmlNode root = null;
-        XmlNode entriesNode = null;
         XmlNode node = null;
         // With no resolver, loading never fetches external DTDs or entities that a file refers to.
         // Only the file's own content is parsed.
@@ -1714,10 +1713,9 @@ public sealed class StyleSheet
                     {
                         try
                         {
-                            entriesNode = node;
-                            if (entriesNode.ChildNodes.Count != 0)
+                            if (node.ChildNodes.Count != 0)
                             {
-                                this.ReadNodes(entriesNode.ChildNodes, item.GetChildren(), path);
+                                this.ReadNodes(node.ChildNodes, item.GetChildren(), path);
                             }
                         }
                         catch (Exception)

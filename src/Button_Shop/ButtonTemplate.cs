@@ -99,13 +99,11 @@ namespace Button_Shop
         /// </summary>
         public ButtonTemplate()
         {
-            FontStyle style = FontStyle.Bold;
-
             bButtonSkin = Globals.BUTTON_SKIN.AQUA;
             sButtonText = "Your text here";
             // A new Font is created per instance, and its size of 36 is in points because that is
             // the constructor's default unit.
-            fButtonFont = new Font("Verdana", 36, style);
+            fButtonFont = new Font("Verdana", 36, FontStyle.Bold);
             cButtonTextColor = Color.White;
             eTextPositionAlign = Globals.TEXT_ALIGN.CENTER;
             eTextPositionVAlign = Globals.TEXT_VALIGN.CENTER;
