@@ -825,36 +825,36 @@ public sealed class DocumentModel
         }
 
 
-        if (page.GetPrimaryFontName().Length != 0 && page.GetPrimaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+        if (page.GetSeparatorImageFile().Length != 0 && page.GetSeparatorImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
         {
-            page.Remarks = Path.GetFileNameWithoutExtension(page.GetPrimaryFontName()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
-            SaveImageAs(page.GetPrimaryFontName(), exportFolder + page.Remarks, imageKind, ref page.LeftOffset, ref page.TopOffset);
+            page.SeparatorImageName = Path.GetFileNameWithoutExtension(page.GetSeparatorImageFile()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
+            SaveImageAs(page.GetSeparatorImageFile(), exportFolder + page.SeparatorImageName, imageKind, ref page.SeparatorWidth, ref page.SeparatorHeight);
         }
         else
         {
-            page.Remarks = string.Empty;
-            page.LeftOffset = 0;
-            page.TopOffset = 0;
+            page.SeparatorImageName = string.Empty;
+            page.SeparatorWidth = 0;
+            page.SeparatorHeight = 0;
         }
 
         if (page.GetShowShadows())
         {
-            if (page.GetTertiaryFontName().Length != 0 && page.GetTertiaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+            if (page.GetShadowImageFile().Length != 0 && page.GetShadowImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
             {
-                page.Footer = Path.GetFileNameWithoutExtension(page.GetTertiaryFontName()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
-                SaveImageAs(page.GetTertiaryFontName(), exportFolder + page.Footer, imageKind, ref page.RightOffset, ref page.BottomOffset);
+                page.ShadowImageName = Path.GetFileNameWithoutExtension(page.GetShadowImageFile()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
+                SaveImageAs(page.GetShadowImageFile(), exportFolder + page.ShadowImageName, imageKind, ref page.ShadowWidth, ref page.ShadowHeight);
             }
             else
             {
-                page.Footer = ResourceStrings.GetString(-1027696068);
-                page.RightOffset = ImageResources.GetBitmap15().Width + 2;
-                page.BottomOffset = 7;
+                page.ShadowImageName = ResourceStrings.GetString(-1027696068);
+                page.ShadowWidth = ImageResources.GetBitmap15().Width + 2;
+                page.ShadowHeight = 7;
 
 
                 try
                 {
                     // GDI+ saves to the path as given, so it takes the platform's separator.
-                    ImageResources.GetBitmap15().Save((exportFolder + page.Footer).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
+                    ImageResources.GetBitmap15().Save((exportFolder + page.ShadowImageName).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
                 }
                 catch (Exception xcp)
                 { }
@@ -862,9 +862,9 @@ public sealed class DocumentModel
         }
         else
         {
-            page.Footer = string.Empty;
-            page.RightOffset = 0;
-            page.BottomOffset = 0;
+            page.ShadowImageName = string.Empty;
+            page.ShadowWidth = 0;
+            page.ShadowHeight = 0;
         }
 
 
@@ -924,15 +924,15 @@ public sealed class DocumentModel
 
         if (page.GetShowShadows())
         {
-            if (page.GetTertiaryFontName().Length != 0
-                && page.GetTertiaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+            if (page.GetShadowImageFile().Length != 0
+                && page.GetShadowImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
             {
                 content = content.Replace("#STYLE_GLASS_DEFAULT",
                     @"background:url(../"
-                    + Globals.ToWebPath(page.Footer, false, false) + ResourceStrings.GetString(-1027695961));
+                    + Globals.ToWebPath(page.ShadowImageName, false, false) + ResourceStrings.GetString(-1027695961));
                 content = content.Replace("#STYLE_GLASS_BRIGHTNESS",
                     @"	background-image:url(../"
-                    + Globals.ToWebPath(page.Footer, false, false) + ResourceStrings.GetString(-1027695961));
+                    + Globals.ToWebPath(page.ShadowImageName, false, false) + ResourceStrings.GetString(-1027695961));
             }
             else
             {
@@ -951,7 +951,7 @@ public sealed class DocumentModel
 
         //calculate x pos
         width = (page.GetScaledMaxWidth()
-            + page.RightOffset);
+            + page.ShadowWidth);
 
         content = content.Replace("#MARGIN_X_LEFT_FULL",
                width.ToString());
@@ -959,8 +959,8 @@ public sealed class DocumentModel
         width -= page.GetTertiaryMargin();
         content = content.Replace("#MARGIN_X_LEFT_FIRST", width.ToString());
         content = content.Replace("#MARGIN_X_RIGHT", (width
-               - page.RightOffset).ToString());
-        content = content.Replace("#HEIGHT_GLASS_DEFAULT", page.BottomOffset.ToString());
+               - page.ShadowWidth).ToString());
+        content = content.Replace("#HEIGHT_GLASS_DEFAULT", page.ShadowHeight.ToString());
 
 
 
@@ -1013,7 +1013,7 @@ public sealed class DocumentModel
         content = content.Replace(ResourceStrings.GetString(-1027694663), Globals.ToHtmlColor(page.GetPrimaryBorderColor()));
         content = content.Replace(ResourceStrings.GetString(-1027694655), page.GetTertiaryMargin().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027694615), page.GetQuaternaryMargin().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetPrimaryFormat());
+        content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetPrimaryFontFamily());
         content = content.Replace(ResourceStrings.GetString(-1027695084), page.GetPrimaryFontSize().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027695041), page.GetBoldPrimary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
         content = content.Replace(ResourceStrings.GetString(-1027694992), page.GetItalicPrimary() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
@@ -1021,7 +1021,7 @@ public sealed class DocumentModel
         content = content.Replace(ResourceStrings.GetString(-1027695324), Globals.ToHtmlColor(page.GetPrimaryTextColor()));
         content = content.Replace(ResourceStrings.GetString(-1027695288), Globals.ToHtmlColor(page.GetHoverBackColor()));
         content = content.Replace(ResourceStrings.GetString(-1027695254), Globals.ToHtmlColor(page.GetPressedBackColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695224), page.GetSecondaryFormat());
+        content = content.Replace(ResourceStrings.GetString(-1027695224), page.GetSecondaryFontFamily());
         content = content.Replace(ResourceStrings.GetString(-1027695186), page.GetSecondaryFontSize().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027695180), page.GetBoldSecondary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
         content = content.Replace(ResourceStrings.GetString(-1027695142), page.GetItalicSecondary() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
@@ -1172,14 +1172,14 @@ public sealed class DocumentModel
         string html = string.Empty;
         if (node.IsDefaultFlag())
         {
-            if (page.GetPrimaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) == 0 || page.GetPrimaryFontName().Length == 0)
+            if (page.GetSeparatorImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) == 0 || page.GetSeparatorImageFile().Length == 0)
             {
                 html = html + indent + ResourceStrings.GetString(-1027696658) + Environment.NewLine;
             }
             else
             {
-                html = html + indent + ResourceStrings.GetString(-1027697056) + page.Remarks
-                    + ResourceStrings.GetString(-1027696961) + page.TopOffset.ToString()
+                html = html + indent + ResourceStrings.GetString(-1027697056) + page.SeparatorImageName
+                    + ResourceStrings.GetString(-1027696961) + page.SeparatorHeight.ToString()
                     + ResourceStrings.GetString(-1027696947) + Environment.NewLine;
             }
         }
@@ -1231,11 +1231,11 @@ public sealed class DocumentModel
             return false;
         }
 
-        if (page != null && page.GetShowBorders())
+        if (page != null && page.GetShowArrows())
         {
-            if (page.GetSecondaryFontName().Length != 0 && page.GetSecondaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+            if (page.GetArrowImageFile().Length != 0 && page.GetArrowImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
             {
-                arrowImage = LoadBitmap(page.GetSecondaryFontName());
+                arrowImage = LoadBitmap(page.GetArrowImageFile());
             }
             else
             {
@@ -1265,7 +1265,7 @@ public sealed class DocumentModel
             file.OutputPath = ResourceStrings.GetString(-1027697167) + counter.ToString();
             counter++;
 
-            if (page != null && page.GetShowBorders() && item.GetChildren().Count > 0)
+            if (page != null && page.GetShowArrows() && item.GetChildren().Count > 0)
             {
                 if (item.GetPrimary() != null)
                 {

@@ -1454,10 +1454,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The stored index must lie within 0 to 3 to select one of the four image types.
         this.comboImageType.SelectedIndex = this.appform.GetSession().GetLayers().GetSecondaryBorderWidth();
         this.spinImageQuality.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderWidth();
-        this.textHtmlFile.Text = this.appform.GetSession().GetLayers().GetPrimaryFontName();
-        this.textPhpFile.Text = this.appform.GetSession().GetLayers().GetSecondaryFontName();
-        this.textAspFile.Text = this.appform.GetSession().GetLayers().GetTertiaryFontName();
-        this.checkPhp.Checked = this.appform.GetSession().GetLayers().GetShowBorders();
+        this.textHtmlFile.Text = this.appform.GetSession().GetLayers().GetSeparatorImageFile();
+        this.textPhpFile.Text = this.appform.GetSession().GetLayers().GetArrowImageFile();
+        this.textAspFile.Text = this.appform.GetSession().GetLayers().GetShadowImageFile();
+        this.checkPhp.Checked = this.appform.GetSession().GetLayers().GetShowArrows();
         this.checkAsp.Checked = this.appform.GetSession().GetLayers().GetShowShadows();
         this.textPhpFile.Enabled = this.checkPhp.Checked;
         this.textAspFile.Enabled = this.checkAsp.Checked;
@@ -1467,7 +1467,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.EditValue = this.appform.GetSession().GetLayers().GetPrimaryBorderColor();
         this.spinTitleHeight.EditValue = this.appform.GetSession().GetLayers().GetTertiaryMargin();
         this.spinTitleFontSize.EditValue = this.appform.GetSession().GetLayers().GetQuaternaryMargin();
-        this.comboFont.SelectedItem = this.appform.GetSession().GetLayers().GetPrimaryFormat();
+        this.comboFont.SelectedItem = this.appform.GetSession().GetLayers().GetPrimaryFontFamily();
         this.spinFontSize.EditValue = this.appform.GetSession().GetLayers().GetPrimaryFontSize();
         this.checkBold.Checked = this.appform.GetSession().GetLayers().GetBoldPrimary();
         this.checkItalic.Checked = this.appform.GetSession().GetLayers().GetItalicPrimary();
@@ -1475,7 +1475,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorFont.EditValue = this.appform.GetSession().GetLayers().GetPrimaryTextColor();
         this.colorBackground.EditValue = this.appform.GetSession().GetLayers().GetHoverBackColor();
         this.colorShadow.EditValue = this.appform.GetSession().GetLayers().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.appform.GetSession().GetLayers().GetSecondaryFormat();
+        this.comboTextFont.SelectedItem = this.appform.GetSession().GetLayers().GetSecondaryFontFamily();
         this.spinTextFont.EditValue = this.appform.GetSession().GetLayers().GetSecondaryFontSize();
         this.checkTextBold.Checked = this.appform.GetSession().GetLayers().GetBoldSecondary();
         this.checkTextItalic.Checked = this.appform.GetSession().GetLayers().GetItalicSecondary();
@@ -2475,10 +2475,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
         this.appform.GetSession().GetLayers().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
-        this.appform.GetSession().GetLayers().SetPrimaryFontName(this.textHtmlFile.Text);
-        this.appform.GetSession().GetLayers().SetSecondaryFontName(this.textPhpFile.Text);
-        this.appform.GetSession().GetLayers().SetTertiaryFontName(this.textAspFile.Text);
-        this.appform.GetSession().GetLayers().SetShowBorders(this.checkPhp.Checked);
+        this.appform.GetSession().GetLayers().SetSeparatorImageFile(this.textHtmlFile.Text);
+        this.appform.GetSession().GetLayers().SetArrowImageFile(this.textPhpFile.Text);
+        this.appform.GetSession().GetLayers().SetShadowImageFile(this.textAspFile.Text);
+        this.appform.GetSession().GetLayers().SetShowArrows(this.checkPhp.Checked);
         this.appform.GetSession().GetLayers().SetShowShadows(this.checkAsp.Checked);
         this.appform.GetSession().GetLayers().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
@@ -2490,7 +2490,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.appform.GetSession().GetLayers().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.appform.GetSession().GetLayers().SetPrimaryFormat((String)this.comboFont.SelectedItem);
+        this.appform.GetSession().GetLayers().SetPrimaryFontFamily((String)this.comboFont.SelectedItem);
         this.appform.GetSession().GetLayers().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
         this.appform.GetSession().GetLayers().SetBoldPrimary(this.checkBold.Checked);
         this.appform.GetSession().GetLayers().SetItalicPrimary(this.checkItalic.Checked);
@@ -2498,7 +2498,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.appform.GetSession().GetLayers().SetPrimaryTextColor((Color)this.colorFont.EditValue);
         this.appform.GetSession().GetLayers().SetHoverBackColor((Color)this.colorBackground.EditValue);
         this.appform.GetSession().GetLayers().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.appform.GetSession().GetLayers().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
+        this.appform.GetSession().GetLayers().SetSecondaryFontFamily((String)this.comboTextFont.SelectedItem);
         this.appform.GetSession().GetLayers().SetSecondaryFontSize((int)(decimal)this.spinTextFont.EditValue);
         this.appform.GetSession().GetLayers().SetBoldSecondary(this.checkTextBold.Checked);
         this.appform.GetSession().GetLayers().SetItalicSecondary(this.checkTextItalic.Checked);

@@ -19,10 +19,10 @@ public sealed class StyleSheet
     private int primaryBorderWidth = 2;
     private string headerText = string.Empty;
     private int secondaryBorderWidth = 1;
-    private string primaryFontName = ResourceStrings.pk(-1027701309);
-    private string secondaryFontName = ResourceStrings.pk(-1027701309);
-    private string tertiaryFontName = ResourceStrings.pk(-1027701309);
-    private bool showBorders = true;
+    private string separatorImageFile = ResourceStrings.pk(-1027701309);
+    private string arrowImageFile = ResourceStrings.pk(-1027701309);
+    private string shadowImageFile = ResourceStrings.pk(-1027701309);
+    private bool showArrows = true;
     private bool showShadows = true;
     private int primaryMargin = 2;
     private Color primaryBackColor = Color.White;
@@ -30,7 +30,7 @@ public sealed class StyleSheet
     private Color primaryBorderColor = Color.Gray;
     private int tertiaryMargin = 2;
     private int quaternaryMargin = 1;
-    private string primaryFormat = ResourceStrings.pk(-1027674275);
+    private string primaryFontFamily = ResourceStrings.pk(-1027674275);
     private int primaryFontSize = 11;
     private bool boldPrimary;
     private bool italicPrimary;
@@ -38,7 +38,7 @@ public sealed class StyleSheet
     private Color primaryTextColor = Color.Black;
     private Color hoverBackColor = Color.White;
     private Color pressedBackColor = Color.White;
-    private string secondaryFormat = ResourceStrings.pk(-1027674275);
+    private string secondaryFontFamily = ResourceStrings.pk(-1027674275);
     private int secondaryFontSize = 11;
     private bool boldSecondary;
     private bool italicSecondary;
@@ -46,12 +46,12 @@ public sealed class StyleSheet
     private Color secondaryTextColor = Color.Black;
     private Color secondaryBackColor = Color.FromArgb(190, 210, 214);
     private Color secondaryBorderColor = Color.FromArgb(214, 238, 244);
-    public int LeftOffset;
-    public int TopOffset;
-    public int RightOffset;
-    public int BottomOffset;
-    public string Remarks = string.Empty;
-    public string Footer = string.Empty;
+    public int SeparatorWidth;
+    public int SeparatorHeight;
+    public int ShadowWidth;
+    public int ShadowHeight;
+    public string SeparatorImageName = string.Empty;
+    public string ShadowImageName = string.Empty;
 
     public StyleSheet()
     {
@@ -76,10 +76,10 @@ public sealed class StyleSheet
         this.SetPrimaryBorderWidth(2);
         this.SetHeaderText(string.Empty);
         this.SetSecondaryBorderWidth(1);
-        this.SetPrimaryFontName(ResourceStrings.pk(-1027701309));
-        this.SetSecondaryFontName(ResourceStrings.pk(-1027701309));
-        this.SetTertiaryFontName(ResourceStrings.pk(-1027701309));
-        this.SetShowBorders(true);
+        this.SetSeparatorImageFile(ResourceStrings.pk(-1027701309));
+        this.SetArrowImageFile(ResourceStrings.pk(-1027701309));
+        this.SetShadowImageFile(ResourceStrings.pk(-1027701309));
+        this.SetShowArrows(true);
         this.SetShowShadows(true);
         this.SetPrimaryMargin(2);
         this.SetPrimaryBackColor(Color.White);
@@ -87,7 +87,7 @@ public sealed class StyleSheet
         this.SetPrimaryBorderColor(Color.Gray);
         this.SetTertiaryMargin(2);
         this.SetQuaternaryMargin(1);
-        this.SetPrimaryFormat(ResourceStrings.pk(-1027674275));
+        this.SetPrimaryFontFamily(ResourceStrings.pk(-1027674275));
         this.SetPrimaryFontSize(11);
         this.SetBoldPrimary(false);
         this.SetItalicPrimary(false);
@@ -95,7 +95,7 @@ public sealed class StyleSheet
         this.SetPrimaryTextColor(Color.Black);
         this.SetHoverBackColor(Color.White);
         this.SetPressedBackColor(Color.White);
-        this.SetSecondaryFormat(ResourceStrings.pk(-1027674275));
+        this.SetSecondaryFontFamily(ResourceStrings.pk(-1027674275));
         this.SetSecondaryFontSize(11);
         this.SetBoldSecondary(false);
         this.SetItalicSecondary(false);
@@ -1079,24 +1079,24 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711032));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryFontName();
+                node.InnerText = this.GetSeparatorImageFile();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027710993));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryFontName();
+                node.InnerText = this.GetArrowImageFile();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027710992));
             if (node != null)
             {
-                node.InnerText = this.GetTertiaryFontName();
+                node.InnerText = this.GetShadowImageFile();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711470));
             if (node != null)
             {
                 // bool.ToString writes "True" or "False", and bool.Parse on load accepts either
                 // case.
-                node.InnerText = this.GetShowBorders().ToString();
+                node.InnerText = this.GetShowArrows().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711438));
             if (node != null)
@@ -1136,7 +1136,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryFormat();
+                node.InnerText = this.GetPrimaryFontFamily();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711738));
             if (node != null)
@@ -1176,7 +1176,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryFormat();
+                node.InnerText = this.GetSecondaryFontFamily();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711505));
             if (node != null)
@@ -1336,28 +1336,28 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711032));
             if (node != null)
             {
-                this.SetPrimaryFontName(node.InnerText.Trim());
+                this.SetSeparatorImageFile(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027710993));
             if (node != null)
             {
-                this.SetSecondaryFontName(node.InnerText.Trim());
+                this.SetArrowImageFile(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027710992));
             if (node != null)
             {
-                this.SetTertiaryFontName(node.InnerText.Trim());
+                this.SetShadowImageFile(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711470));
             if (node != null)
             {
                 try
                 {
-                    this.SetShowBorders(bool.Parse(node.InnerText.Trim()));
+                    this.SetShowArrows(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetShowBorders(true);
+                    this.SetShowArrows(true);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711438));
@@ -1447,7 +1447,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
             {
-                this.SetPrimaryFormat(node.InnerText.Trim());
+                this.SetPrimaryFontFamily(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711738));
             if (node != null)
@@ -1536,7 +1536,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
             {
-                this.SetSecondaryFormat(node.InnerText.Trim());
+                this.SetSecondaryFontFamily(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711505));
             if (node != null)
@@ -1844,44 +1844,44 @@ public sealed class StyleSheet
         this.secondaryBorderWidth = value;
     }
 
-    public string GetPrimaryFontName()
+    public string GetSeparatorImageFile()
     {
-        return this.primaryFontName;
+        return this.separatorImageFile;
     }
 
-    public void SetPrimaryFontName(string value)
+    public void SetSeparatorImageFile(string value)
     {
-        this.primaryFontName = value;
+        this.separatorImageFile = value;
     }
 
-    public string GetSecondaryFontName()
+    public string GetArrowImageFile()
     {
-        return this.secondaryFontName;
+        return this.arrowImageFile;
     }
 
-    public void SetSecondaryFontName(string value)
+    public void SetArrowImageFile(string value)
     {
-        this.secondaryFontName = value;
+        this.arrowImageFile = value;
     }
 
-    public string GetTertiaryFontName()
+    public string GetShadowImageFile()
     {
-        return this.tertiaryFontName;
+        return this.shadowImageFile;
     }
 
-    public void SetTertiaryFontName(string value)
+    public void SetShadowImageFile(string value)
     {
-        this.tertiaryFontName = value;
+        this.shadowImageFile = value;
     }
 
-    public bool GetShowBorders()
+    public bool GetShowArrows()
     {
-        return this.showBorders;
+        return this.showArrows;
     }
 
-    public void SetShowBorders(bool value)
+    public void SetShowArrows(bool value)
     {
-        this.showBorders = value;
+        this.showArrows = value;
     }
 
     public bool GetShowShadows()
@@ -1954,14 +1954,14 @@ public sealed class StyleSheet
         this.quaternaryMargin = value;
     }
 
-    public string GetPrimaryFormat()
+    public string GetPrimaryFontFamily()
     {
-        return this.primaryFormat;
+        return this.primaryFontFamily;
     }
 
-    public void SetPrimaryFormat(string value)
+    public void SetPrimaryFontFamily(string value)
     {
-        this.primaryFormat = value;
+        this.primaryFontFamily = value;
     }
 
     public int GetPrimaryFontSize()
@@ -2034,14 +2034,14 @@ public sealed class StyleSheet
         this.pressedBackColor = value;
     }
 
-    public string GetSecondaryFormat()
+    public string GetSecondaryFontFamily()
     {
-        return this.secondaryFormat;
+        return this.secondaryFontFamily;
     }
 
-    public void SetSecondaryFormat(string value)
+    public void SetSecondaryFontFamily(string value)
     {
-        this.secondaryFormat = value;
+        this.secondaryFontFamily = value;
     }
 
     public int GetSecondaryFontSize()

@@ -269,7 +269,7 @@ public class ExportTests
         // A page image of its own, which ExportPage converts into the export folder.
         string pageImage = TestSupport.NewFolder().TrimEnd('\\') + "/page.png";
         using (Bitmap bitmap = new Bitmap(12, 7)) bitmap.Save(pageImage, ImageFormat.Png);
-        page.SetPrimaryFontName(pageImage);
+        page.SetSeparatorImageFile(pageImage);
         Assert.True(model.ExportPage(page, folder, Globals.ImageKind.Gif, false));
 
         // Names are hidden strings, joined here as ExportPage joins them: images in the export
@@ -281,9 +281,9 @@ public class ExportTests
             Read(path, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
         Assert.Contains(Path.GetFileName(images[0]), File.ReadAllText(exportFolder + ResourceStrings.GetString(-1027696055)));
         Assert.NotEqual(string.Empty, File.ReadAllText(folder + ResourceStrings.GetString(-1027701698)));
-        Read(exportFolder + page.Footer, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
-        Read(exportFolder + page.Remarks, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
-        Assert.Equal(new Size(12, 7), new Size(page.LeftOffset, page.TopOffset));
+        Read(exportFolder + page.ShadowImageName, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
+        Read(exportFolder + page.SeparatorImageName, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
+        Assert.Equal(new Size(12, 7), new Size(page.SeparatorWidth, page.SeparatorHeight));
         // A page export is not counted against the limit.
         Assert.Equal(Globals.bzc, model.GetRemainingCount());
     }
