@@ -22,13 +22,13 @@ public sealed class ButtonRenderer
 
 	public ButtonRenderer(DocumentModel document)
 	{
-		// The layout must be set before the settings, which come from that layout's GetPrimary().
+		// The layout must be set before the settings, which come from that layout's GetNormal().
 		// The layout is then added to the new style sheet.
 		this.document = document;
 		this.SetStyle(Globals.ButtonStyle.Default);
 		this.DirtyBounds = default(Rectangle);
 		this.SetLayout(new StyledItem());
-		this.SetSettings(this.GetLayout().GetPrimary());
+		this.SetSettings(this.GetLayout().GetNormal());
 		this.SetLayers(new StyleSheet());
 		this.GetLayers().GetItems().Add(this.GetLayout());
 	}

@@ -1131,15 +1131,15 @@ public sealed class DocumentModel
         {
             file = (FormatOptions)exportedFiles[index];
             string entry = ResourceStrings.GetString(-1027698624)
-                + Globals.HtmlEncode(item.GetPrimary().AccessibleName())
+                + Globals.HtmlEncode(item.GetNormal().AccessibleName())
                 + ResourceStrings.GetString(-1027698577) + file.OutputPath
                 + ResourceStrings.GetString(-1027698565)
-                + (item.GetPrimary().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetPrimary().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
+                + (item.GetNormal().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
                 + ResourceStrings.GetString(-1027698537)
-                + (item.GetPrimary().SecondaryText().Length != 0 ? item.GetPrimary().SecondaryText() : ResourceStrings.GetString(-1027698520))
+                + (item.GetNormal().SecondaryText().Length != 0 ? item.GetNormal().SecondaryText() : ResourceStrings.GetString(-1027698520))
                 + ResourceStrings.GetString(-1027698528) + file.OutputPath
                 + ResourceStrings.GetString(-1027698507)
-                + Globals.HtmlEncode(item.GetPrimary().FontName());
+                + Globals.HtmlEncode(item.GetNormal().FontName());
 
             if (item.GetChildren().Count == 0)
             {
@@ -1267,136 +1267,136 @@ public sealed class DocumentModel
 
             if (page != null && page.GetShowArrows() && item.GetChildren().Count > 0)
             {
-                if (item.GetPrimary() != null)
+                if (item.GetNormal() != null)
                 {
-                    item.GetPrimary().ImageOverlay(arrowImage);
-                    item.GetPrimary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetPrimary().FontName(item.GetPrimary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetNormal().ImageOverlay(arrowImage);
+                    item.GetNormal().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetNormal().FontName(item.GetNormal().FontName() + ResourceStrings.GetString(-1027697655));
                     primaryMarked = true;
                 }
-                if (item.GetSecondary() != null)
+                if (item.GetHover() != null)
                 {
-                    item.GetSecondary().ImageOverlay(arrowImage);
-                    item.GetSecondary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetSecondary().FontName(item.GetSecondary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetHover().ImageOverlay(arrowImage);
+                    item.GetHover().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetHover().FontName(item.GetHover().FontName() + ResourceStrings.GetString(-1027697655));
                     secondaryMarked = true;
                 }
-                if (item.GetTertiary() != null)
+                if (item.GetPressed() != null)
                 {
-                    item.GetTertiary().ImageOverlay(arrowImage);
-                    item.GetTertiary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetTertiary().FontName(item.GetTertiary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetPressed().ImageOverlay(arrowImage);
+                    item.GetPressed().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetPressed().FontName(item.GetPressed().FontName() + ResourceStrings.GetString(-1027697655));
                     tertiaryMarked = true;
                 }
-                if (item.GetQuaternary() != null)
+                if (item.GetDisabled() != null)
                 {
-                    item.GetQuaternary().ImageOverlay(arrowImage);
-                    item.GetQuaternary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetQuaternary().FontName(item.GetQuaternary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetDisabled().ImageOverlay(arrowImage);
+                    item.GetDisabled().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetDisabled().FontName(item.GetDisabled().FontName() + ResourceStrings.GetString(-1027697655));
                     quaternaryMarked = true;
                 }
             }
             else
             {
-                if (item.GetPrimary() != null)
+                if (item.GetNormal() != null)
                 {
-                    item.GetPrimary().ImageOverlay(null);
+                    item.GetNormal().ImageOverlay(null);
                 }
-                if (item.GetSecondary() != null)
+                if (item.GetHover() != null)
                 {
-                    item.GetSecondary().ImageOverlay(null);
+                    item.GetHover().ImageOverlay(null);
                 }
-                if (item.GetTertiary() != null)
+                if (item.GetPressed() != null)
                 {
-                    item.GetTertiary().ImageOverlay(null);
+                    item.GetPressed().ImageOverlay(null);
                 }
-                if (item.GetQuaternary() != null)
+                if (item.GetDisabled() != null)
                 {
-                    item.GetQuaternary().ImageOverlay(null);
+                    item.GetDisabled().ImageOverlay(null);
                 }
             }
 
             switch (outputFormat)
             {
                 case Globals.OutputFormat.Animated:
-                    if (item.GetPrimary() != null)
+                    if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetPrimary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetPrimary(), file.Title, imageKind, ref file.CanvasSize, watermark);
+                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
                     }
-                    if (item.GetSecondary() != null)
+                    if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetSecondary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetSecondary(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
+                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
                     }
-                    if (item.GetTertiary() != null)
+                    if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetTertiary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetTertiary(), file.Description, imageKind, ref file.PreviewSize, watermark);
+                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
                     }
-                    if (item.GetQuaternary() != null)
+                    if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetQuaternary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetQuaternary(), file.Comment, imageKind, ref file.IconSize, watermark);
+                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
                     }
                     break;
 
                 default:
-                    if (item.GetPrimary() != null)
+                    if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetPrimary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetPrimary(), file.Title, imageKind, ref file.CanvasSize, watermark);
+                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
                     }
-                    if (item.GetSecondary() != null)
+                    if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetSecondary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetSecondary(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
+                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
                     }
-                    if (item.GetTertiary() != null)
+                    if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetTertiary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetTertiary(), file.Description, imageKind, ref file.PreviewSize, watermark);
+                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
                     }
-                    if (item.GetQuaternary() != null)
+                    if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetQuaternary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetQuaternary(), file.Comment, imageKind, ref file.IconSize, watermark);
+                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
                     }
                     break;
             }
 
             exportedFiles.Add(file);
 
-            if (item.GetPrimary() != null)
+            if (item.GetNormal() != null)
             {
-                item.GetPrimary().ImageOverlay(null);
+                item.GetNormal().ImageOverlay(null);
                 if (primaryMarked)
                 {
-                    item.GetPrimary().FontName(item.GetPrimary().FontName().Remove(item.GetPrimary().FontName().Length - 1, 1));
+                    item.GetNormal().FontName(item.GetNormal().FontName().Remove(item.GetNormal().FontName().Length - 1, 1));
                 }
             }
-            if (item.GetSecondary() != null)
+            if (item.GetHover() != null)
             {
-                item.GetSecondary().ImageOverlay(null);
+                item.GetHover().ImageOverlay(null);
                 if (secondaryMarked)
                 {
-                    item.GetSecondary().FontName(item.GetSecondary().FontName().Remove(item.GetSecondary().FontName().Length - 1, 1));
+                    item.GetHover().FontName(item.GetHover().FontName().Remove(item.GetHover().FontName().Length - 1, 1));
                 }
             }
-            if (item.GetTertiary() != null)
+            if (item.GetPressed() != null)
             {
-                item.GetTertiary().ImageOverlay(null);
+                item.GetPressed().ImageOverlay(null);
                 if (tertiaryMarked)
                 {
-                    item.GetTertiary().FontName(item.GetTertiary().FontName().Remove(item.GetTertiary().FontName().Length - 1, 1));
+                    item.GetPressed().FontName(item.GetPressed().FontName().Remove(item.GetPressed().FontName().Length - 1, 1));
                 }
             }
-            if (item.GetQuaternary() != null)
+            if (item.GetDisabled() != null)
             {
-                item.GetQuaternary().ImageOverlay(null);
+                item.GetDisabled().ImageOverlay(null);
                 if (quaternaryMarked)
                 {
-                    item.GetQuaternary().FontName(item.GetQuaternary().FontName().Remove(item.GetQuaternary().FontName().Length - 1, 1));
+                    item.GetDisabled().FontName(item.GetDisabled().FontName().Remove(item.GetDisabled().FontName().Length - 1, 1));
                 }
             }
 
@@ -2214,7 +2214,7 @@ public sealed class DocumentModel
         {
             if (page.GetItems().Count != 0)
             {
-                primary = ((StyledItem)page.GetItems()[0]).GetPrimary();
+                primary = ((StyledItem)page.GetItems()[0]).GetNormal();
                 if (primary != null)
                 {
                     GetSession().SetSettings(primary);
@@ -2285,9 +2285,9 @@ public sealed class DocumentModel
         GetItemImages().ImageSize = new Size(Globals.ItemThumbnailWidth, Globals.ItemThumbnailHeight);
         foreach (StyledItem item in GetSession().GetLayers().GetItems())
         {
-            if (item.GetPrimary() != null)
+            if (item.GetNormal() != null)
             {
-                GetSession().SetSettings(item.GetPrimary());
+                GetSession().SetSettings(item.GetNormal());
                 thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                 renderedWidth = thumbnail.Width;
                 renderedHeight = thumbnail.Height;
@@ -2328,15 +2328,15 @@ public sealed class DocumentModel
                 GetItemImages().Images.Add(thumbnail);
                 label = string.Format(ResourceStrings.GetString(-1027697435), GetSession().GetSettings().Name(), renderedWidth, renderedHeight);
                 states = string.Empty;
-                if (item.GetSecondary() != null)
+                if (item.GetHover() != null)
                 {
                     states += ResourceStrings.GetString(-1027697424);
                 }
-                if (item.GetTertiary() != null)
+                if (item.GetPressed() != null)
                 {
                     states += ResourceStrings.GetString(-1027691770);
                 }
-                if (item.GetQuaternary() != null)
+                if (item.GetDisabled() != null)
                 {
                     states += ResourceStrings.GetString(-1027691748);
                 }
@@ -2392,13 +2392,13 @@ public sealed class DocumentModel
         switch (style)
         {
             case Globals.ButtonStyle.Hover:
-                settings = GetSession().GetLayout().GetSecondary();
+                settings = GetSession().GetLayout().GetHover();
                 break;
             case Globals.ButtonStyle.Pressed:
-                settings = GetSession().GetLayout().GetTertiary();
+                settings = GetSession().GetLayout().GetPressed();
                 break;
             case Globals.ButtonStyle.Active:
-                settings = GetSession().GetLayout().GetQuaternary();
+                settings = GetSession().GetLayout().GetDisabled();
                 break;
         }
         switch (style)

@@ -911,16 +911,16 @@ public sealed partial class ImageEditorForm : RibbonForm {
         Globals.ButtonStyle style = e.Item == barButtonItem8 ? Globals.ButtonStyle.Hover : e.Item == barButtonItem9 ? Globals.ButtonStyle.Pressed : Globals.ButtonStyle.Active;
         SaveUndo();
         if (layout.GetPart(style) == null) {
-            Appearance part = layout.GetPrimary().Clone();
+            Appearance part = layout.GetNormal().Clone();
             if (style == Globals.ButtonStyle.Hover) {
                 part.Name(part.Name() + document.GetConfig().GetFilenameSuffixOver());
-                layout.SetSecondary(part);
+                layout.SetHover(part);
             } else if (style == Globals.ButtonStyle.Pressed) {
                 part.Name(part.Name() + document.GetConfig().GetFilenameSuffixDown());
-                layout.SetTertiary(part);
+                layout.SetPressed(part);
             } else {
                 part.Name(part.Name() + document.GetConfig().GetFilenameSuffixDisabled());
-                layout.SetQuaternary(part);
+                layout.SetDisabled(part);
             }
         }
         document.NudgeItemProperty(style);

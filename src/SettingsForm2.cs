@@ -1613,9 +1613,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = project.GetPrimary().SecondaryText();
-            this.textTarget.Text = project.GetPrimary().AccessibleName();
-            this.comboSource.SelectedItem = project.GetPrimary().TooltipText();
+            this.textDescription.Text = project.GetNormal().SecondaryText();
+            this.textTarget.Text = project.GetNormal().AccessibleName();
+            this.comboSource.SelectedItem = project.GetNormal().TooltipText();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1893,7 +1893,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (language == null)
         {
-            project.GetPrimary().SecondaryText((String)e.NewValue);
+            project.GetNormal().SecondaryText((String)e.NewValue);
             return;
         }
 
@@ -1922,7 +1922,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (language == null)
         {
-            project.GetPrimary().AccessibleName((String)e.NewValue);
+            project.GetNormal().AccessibleName((String)e.NewValue);
             return;
         }
 
@@ -1953,7 +1953,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             // The cast needs SelectedItem to be a string or null. Every item added in Form1_Load
             // is a string.
-            project.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
+            project.GetNormal().TooltipText((String)this.comboSource.SelectedItem);
             return;
         }
 
@@ -1982,10 +1982,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         foreach (StyledItem project in this.appform.GetSession().GetLayers().GetItems())
         {
             // Items without a primary entry get no tree node.
-            if (project.GetPrimary() != null)
+            if (project.GetNormal() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = project.GetPrimary().FontName();
+                newItem.Text = project.GetNormal().FontName();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
                 newItem.Tag = project;

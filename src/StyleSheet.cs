@@ -133,52 +133,52 @@ public sealed class StyleSheet
                 StyledItem target = (StyledItem) this.GetItems()[index];
                 if (copySection14)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().BorderWidth(source.GetPrimary().BorderWidth());
-                        target.GetPrimary().CornerRadius(source.GetPrimary().CornerRadius());
-                        target.GetPrimary().TextAlignment(source.GetPrimary().TextAlignment());
-                        target.GetPrimary().TextVerticalAlignment(source.GetPrimary().TextVerticalAlignment());
+                        target.GetNormal().BorderWidth(source.GetNormal().BorderWidth());
+                        target.GetNormal().CornerRadius(source.GetNormal().CornerRadius());
+                        target.GetNormal().TextAlignment(source.GetNormal().TextAlignment());
+                        target.GetNormal().TextVerticalAlignment(source.GetNormal().TextVerticalAlignment());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().BorderWidth(source.GetSecondary().BorderWidth());
-                        target.GetSecondary().CornerRadius(source.GetSecondary().CornerRadius());
-                        target.GetSecondary().TextAlignment(source.GetSecondary().TextAlignment());
-                        target.GetSecondary().TextVerticalAlignment(source.GetSecondary().TextVerticalAlignment());
+                        target.GetHover().BorderWidth(source.GetHover().BorderWidth());
+                        target.GetHover().CornerRadius(source.GetHover().CornerRadius());
+                        target.GetHover().TextAlignment(source.GetHover().TextAlignment());
+                        target.GetHover().TextVerticalAlignment(source.GetHover().TextVerticalAlignment());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().BorderWidth(source.GetTertiary().BorderWidth());
-                        target.GetTertiary().CornerRadius(source.GetTertiary().CornerRadius());
-                        target.GetTertiary().TextAlignment(source.GetTertiary().TextAlignment());
-                        target.GetTertiary().TextVerticalAlignment(source.GetTertiary().TextVerticalAlignment());
+                        target.GetPressed().BorderWidth(source.GetPressed().BorderWidth());
+                        target.GetPressed().CornerRadius(source.GetPressed().CornerRadius());
+                        target.GetPressed().TextAlignment(source.GetPressed().TextAlignment());
+                        target.GetPressed().TextVerticalAlignment(source.GetPressed().TextVerticalAlignment());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().BorderWidth(source.GetQuaternary().BorderWidth());
-                        target.GetQuaternary().CornerRadius(source.GetQuaternary().CornerRadius());
-                        target.GetQuaternary().TextAlignment(source.GetQuaternary().TextAlignment());
-                        target.GetQuaternary().TextVerticalAlignment(source.GetQuaternary().TextVerticalAlignment());
+                        target.GetDisabled().BorderWidth(source.GetDisabled().BorderWidth());
+                        target.GetDisabled().CornerRadius(source.GetDisabled().CornerRadius());
+                        target.GetDisabled().TextAlignment(source.GetDisabled().TextAlignment());
+                        target.GetDisabled().TextVerticalAlignment(source.GetDisabled().TextVerticalAlignment());
                     }
                 }
                 if (copySection15)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().ForeColor(source.GetPrimary().ForeColor());
+                        target.GetNormal().ForeColor(source.GetNormal().ForeColor());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().ForeColor(source.GetSecondary().ForeColor());
+                        target.GetHover().ForeColor(source.GetHover().ForeColor());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().ForeColor(source.GetTertiary().ForeColor());
+                        target.GetPressed().ForeColor(source.GetPressed().ForeColor());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().ForeColor(source.GetQuaternary().ForeColor());
+                        target.GetDisabled().ForeColor(source.GetDisabled().ForeColor());
                     }
                 }
                 // The font is rebuilt from the source's family and the target's own size and
@@ -187,717 +187,717 @@ public sealed class StyleSheet
                 // size combined.
                 if (copyFontFamily)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().Font(new Font(source.GetPrimary().Font().FontFamily, target.GetPrimary().Font().Size, target.GetPrimary().Font().Style));
+                        target.GetNormal().Font(new Font(source.GetNormal().Font().FontFamily, target.GetNormal().Font().Size, target.GetNormal().Font().Style));
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().Font(new Font(source.GetSecondary().Font().FontFamily, target.GetSecondary().Font().Size, target.GetSecondary().Font().Style));
+                        target.GetHover().Font(new Font(source.GetHover().Font().FontFamily, target.GetHover().Font().Size, target.GetHover().Font().Style));
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().Font(new Font(source.GetTertiary().Font().FontFamily, target.GetTertiary().Font().Size, target.GetTertiary().Font().Style));
+                        target.GetPressed().Font(new Font(source.GetPressed().Font().FontFamily, target.GetPressed().Font().Size, target.GetPressed().Font().Style));
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().Font(new Font(source.GetQuaternary().Font().FontFamily, target.GetQuaternary().Font().Size, target.GetQuaternary().Font().Style));
+                        target.GetDisabled().Font(new Font(source.GetDisabled().Font().FontFamily, target.GetDisabled().Font().Size, target.GetDisabled().Font().Style));
                     }
                 }
                 if (copyFontStyle)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
                         // Style is rebuilt from the bold, italic and underline flags only, so any
                         // other style bit the source font has is not carried over.
                         style = FontStyle.Regular;
-                        if (source.GetPrimary().Font().Bold)
+                        if (source.GetNormal().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.GetPrimary().Font().Italic)
+                        if (source.GetNormal().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.GetPrimary().Font().Underline)
+                        if (source.GetNormal().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.GetPrimary().Font(new Font(target.GetPrimary().Font().FontFamily, target.GetPrimary().Font().Size, style));
-                        target.GetPrimary().HasShadow(source.GetPrimary().HasShadow());
-                        target.GetPrimary().ShadowSpread(source.GetPrimary().ShadowSpread());
-                        target.GetPrimary().IsAnimated(source.GetPrimary().IsAnimated());
-                        target.GetPrimary().GradientStart(source.GetPrimary().GradientStart());
+                        target.GetNormal().Font(new Font(target.GetNormal().Font().FontFamily, target.GetNormal().Font().Size, style));
+                        target.GetNormal().HasShadow(source.GetNormal().HasShadow());
+                        target.GetNormal().ShadowSpread(source.GetNormal().ShadowSpread());
+                        target.GetNormal().IsAnimated(source.GetNormal().IsAnimated());
+                        target.GetNormal().GradientStart(source.GetNormal().GradientStart());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
                         style = FontStyle.Regular;
-                        if (source.GetSecondary().Font().Bold)
+                        if (source.GetHover().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.GetSecondary().Font().Italic)
+                        if (source.GetHover().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.GetSecondary().Font().Underline)
+                        if (source.GetHover().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.GetSecondary().Font(new Font(target.GetSecondary().Font().FontFamily, target.GetSecondary().Font().Size, style));
-                        target.GetSecondary().HasShadow(source.GetSecondary().HasShadow());
-                        target.GetSecondary().ShadowSpread(source.GetSecondary().ShadowSpread());
-                        target.GetSecondary().IsAnimated(source.GetSecondary().IsAnimated());
-                        target.GetSecondary().GradientStart(source.GetSecondary().GradientStart());
+                        target.GetHover().Font(new Font(target.GetHover().Font().FontFamily, target.GetHover().Font().Size, style));
+                        target.GetHover().HasShadow(source.GetHover().HasShadow());
+                        target.GetHover().ShadowSpread(source.GetHover().ShadowSpread());
+                        target.GetHover().IsAnimated(source.GetHover().IsAnimated());
+                        target.GetHover().GradientStart(source.GetHover().GradientStart());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
                         style = FontStyle.Regular;
-                        if (source.GetTertiary().Font().Bold)
+                        if (source.GetPressed().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.GetTertiary().Font().Italic)
+                        if (source.GetPressed().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.GetTertiary().Font().Underline)
+                        if (source.GetPressed().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.GetTertiary().Font(new Font(target.GetTertiary().Font().FontFamily, target.GetTertiary().Font().Size, style));
-                        target.GetTertiary().HasShadow(source.GetTertiary().HasShadow());
-                        target.GetTertiary().ShadowSpread(source.GetTertiary().ShadowSpread());
-                        target.GetTertiary().IsAnimated(source.GetTertiary().IsAnimated());
-                        target.GetTertiary().GradientStart(source.GetTertiary().GradientStart());
+                        target.GetPressed().Font(new Font(target.GetPressed().Font().FontFamily, target.GetPressed().Font().Size, style));
+                        target.GetPressed().HasShadow(source.GetPressed().HasShadow());
+                        target.GetPressed().ShadowSpread(source.GetPressed().ShadowSpread());
+                        target.GetPressed().IsAnimated(source.GetPressed().IsAnimated());
+                        target.GetPressed().GradientStart(source.GetPressed().GradientStart());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
                         style = FontStyle.Regular;
-                        if (source.GetQuaternary().Font().Bold)
+                        if (source.GetDisabled().Font().Bold)
                         {
                             style |= FontStyle.Bold;
                         }
-                        if (source.GetQuaternary().Font().Italic)
+                        if (source.GetDisabled().Font().Italic)
                         {
                             style |= FontStyle.Italic;
                         }
-                        if (source.GetQuaternary().Font().Underline)
+                        if (source.GetDisabled().Font().Underline)
                         {
                             style |= FontStyle.Underline;
                         }
-                        target.GetQuaternary().Font(new Font(target.GetQuaternary().Font().FontFamily, target.GetQuaternary().Font().Size, style));
-                        target.GetQuaternary().HasShadow(source.GetQuaternary().HasShadow());
-                        target.GetQuaternary().ShadowSpread(source.GetQuaternary().ShadowSpread());
-                        target.GetQuaternary().IsAnimated(source.GetQuaternary().IsAnimated());
-                        target.GetQuaternary().GradientStart(source.GetQuaternary().GradientStart());
+                        target.GetDisabled().Font(new Font(target.GetDisabled().Font().FontFamily, target.GetDisabled().Font().Size, style));
+                        target.GetDisabled().HasShadow(source.GetDisabled().HasShadow());
+                        target.GetDisabled().ShadowSpread(source.GetDisabled().ShadowSpread());
+                        target.GetDisabled().IsAnimated(source.GetDisabled().IsAnimated());
+                        target.GetDisabled().GradientStart(source.GetDisabled().GradientStart());
                     }
                 }
                 if (copySection18)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().ShowText(source.GetPrimary().ShowText());
-                        target.GetPrimary().FillAlpha(source.GetPrimary().FillAlpha());
-                        target.GetPrimary().BorderColor(source.GetPrimary().BorderColor());
-                        target.GetPrimary().TextOffsetX(source.GetPrimary().TextOffsetX());
-                        target.GetPrimary().TextOffsetY(source.GetPrimary().TextOffsetY());
+                        target.GetNormal().ShowText(source.GetNormal().ShowText());
+                        target.GetNormal().FillAlpha(source.GetNormal().FillAlpha());
+                        target.GetNormal().BorderColor(source.GetNormal().BorderColor());
+                        target.GetNormal().TextOffsetX(source.GetNormal().TextOffsetX());
+                        target.GetNormal().TextOffsetY(source.GetNormal().TextOffsetY());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().ShowText(source.GetSecondary().ShowText());
-                        target.GetSecondary().FillAlpha(source.GetSecondary().FillAlpha());
-                        target.GetSecondary().BorderColor(source.GetSecondary().BorderColor());
-                        target.GetSecondary().TextOffsetX(source.GetSecondary().TextOffsetX());
-                        target.GetSecondary().TextOffsetY(source.GetSecondary().TextOffsetY());
+                        target.GetHover().ShowText(source.GetHover().ShowText());
+                        target.GetHover().FillAlpha(source.GetHover().FillAlpha());
+                        target.GetHover().BorderColor(source.GetHover().BorderColor());
+                        target.GetHover().TextOffsetX(source.GetHover().TextOffsetX());
+                        target.GetHover().TextOffsetY(source.GetHover().TextOffsetY());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().ShowText(source.GetTertiary().ShowText());
-                        target.GetTertiary().FillAlpha(source.GetTertiary().FillAlpha());
-                        target.GetTertiary().BorderColor(source.GetTertiary().BorderColor());
-                        target.GetTertiary().TextOffsetX(source.GetTertiary().TextOffsetX());
-                        target.GetTertiary().TextOffsetY(source.GetTertiary().TextOffsetY());
+                        target.GetPressed().ShowText(source.GetPressed().ShowText());
+                        target.GetPressed().FillAlpha(source.GetPressed().FillAlpha());
+                        target.GetPressed().BorderColor(source.GetPressed().BorderColor());
+                        target.GetPressed().TextOffsetX(source.GetPressed().TextOffsetX());
+                        target.GetPressed().TextOffsetY(source.GetPressed().TextOffsetY());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().ShowText(source.GetQuaternary().ShowText());
-                        target.GetQuaternary().FillAlpha(source.GetQuaternary().FillAlpha());
-                        target.GetQuaternary().BorderColor(source.GetQuaternary().BorderColor());
-                        target.GetQuaternary().TextOffsetX(source.GetQuaternary().TextOffsetX());
-                        target.GetQuaternary().TextOffsetY(source.GetQuaternary().TextOffsetY());
+                        target.GetDisabled().ShowText(source.GetDisabled().ShowText());
+                        target.GetDisabled().FillAlpha(source.GetDisabled().FillAlpha());
+                        target.GetDisabled().BorderColor(source.GetDisabled().BorderColor());
+                        target.GetDisabled().TextOffsetX(source.GetDisabled().TextOffsetX());
+                        target.GetDisabled().TextOffsetY(source.GetDisabled().TextOffsetY());
                     }
                 }
                 if (copyFontSize)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().Font(new Font(target.GetPrimary().Font().FontFamily, source.GetPrimary().Font().Size, target.GetPrimary().Font().Style));
+                        target.GetNormal().Font(new Font(target.GetNormal().Font().FontFamily, source.GetNormal().Font().Size, target.GetNormal().Font().Style));
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().Font(new Font(target.GetSecondary().Font().FontFamily, source.GetSecondary().Font().Size, target.GetSecondary().Font().Style));
+                        target.GetHover().Font(new Font(target.GetHover().Font().FontFamily, source.GetHover().Font().Size, target.GetHover().Font().Style));
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().Font(new Font(target.GetTertiary().Font().FontFamily, source.GetTertiary().Font().Size, target.GetTertiary().Font().Style));
+                        target.GetPressed().Font(new Font(target.GetPressed().Font().FontFamily, source.GetPressed().Font().Size, target.GetPressed().Font().Style));
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().Font(new Font(target.GetQuaternary().Font().FontFamily, source.GetQuaternary().Font().Size, target.GetQuaternary().Font().Style));
+                        target.GetDisabled().Font(new Font(target.GetDisabled().Font().FontFamily, source.GetDisabled().Font().Size, target.GetDisabled().Font().Style));
                     }
                 }
                 if (copySection1)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().HasFill(source.GetPrimary().HasFill());
-                        target.GetPrimary().DefaultHeight(source.GetPrimary().DefaultHeight());
-                        target.GetPrimary().DefaultWidth(source.GetPrimary().DefaultWidth());
-                        target.GetPrimary().CornerSize(source.GetPrimary().CornerSize());
-                        target.GetPrimary().ShapeKind(source.GetPrimary().ShapeKind());
+                        target.GetNormal().HasFill(source.GetNormal().HasFill());
+                        target.GetNormal().DefaultHeight(source.GetNormal().DefaultHeight());
+                        target.GetNormal().DefaultWidth(source.GetNormal().DefaultWidth());
+                        target.GetNormal().CornerSize(source.GetNormal().CornerSize());
+                        target.GetNormal().ShapeKind(source.GetNormal().ShapeKind());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().HasFill(source.GetSecondary().HasFill());
-                        target.GetSecondary().DefaultHeight(source.GetSecondary().DefaultHeight());
-                        target.GetSecondary().DefaultWidth(source.GetSecondary().DefaultWidth());
-                        target.GetSecondary().CornerSize(source.GetSecondary().CornerSize());
-                        target.GetSecondary().ShapeKind(source.GetSecondary().ShapeKind());
+                        target.GetHover().HasFill(source.GetHover().HasFill());
+                        target.GetHover().DefaultHeight(source.GetHover().DefaultHeight());
+                        target.GetHover().DefaultWidth(source.GetHover().DefaultWidth());
+                        target.GetHover().CornerSize(source.GetHover().CornerSize());
+                        target.GetHover().ShapeKind(source.GetHover().ShapeKind());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().HasFill(source.GetTertiary().HasFill());
-                        target.GetTertiary().DefaultHeight(source.GetTertiary().DefaultHeight());
-                        target.GetTertiary().DefaultWidth(source.GetTertiary().DefaultWidth());
-                        target.GetTertiary().CornerSize(source.GetTertiary().CornerSize());
-                        target.GetTertiary().ShapeKind(source.GetTertiary().ShapeKind());
+                        target.GetPressed().HasFill(source.GetPressed().HasFill());
+                        target.GetPressed().DefaultHeight(source.GetPressed().DefaultHeight());
+                        target.GetPressed().DefaultWidth(source.GetPressed().DefaultWidth());
+                        target.GetPressed().CornerSize(source.GetPressed().CornerSize());
+                        target.GetPressed().ShapeKind(source.GetPressed().ShapeKind());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().HasFill(source.GetQuaternary().HasFill());
-                        target.GetQuaternary().DefaultHeight(source.GetQuaternary().DefaultHeight());
-                        target.GetQuaternary().DefaultWidth(source.GetQuaternary().DefaultWidth());
-                        target.GetQuaternary().CornerSize(source.GetQuaternary().CornerSize());
-                        target.GetQuaternary().ShapeKind(source.GetQuaternary().ShapeKind());
+                        target.GetDisabled().HasFill(source.GetDisabled().HasFill());
+                        target.GetDisabled().DefaultHeight(source.GetDisabled().DefaultHeight());
+                        target.GetDisabled().DefaultWidth(source.GetDisabled().DefaultWidth());
+                        target.GetDisabled().CornerSize(source.GetDisabled().CornerSize());
+                        target.GetDisabled().ShapeKind(source.GetDisabled().ShapeKind());
                     }
                 }
                 if (copySection2)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().FontName(source.GetPrimary().FontName());
+                        target.GetNormal().FontName(source.GetNormal().FontName());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().FontName(source.GetSecondary().FontName());
+                        target.GetHover().FontName(source.GetHover().FontName());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().FontName(source.GetTertiary().FontName());
+                        target.GetPressed().FontName(source.GetPressed().FontName());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().FontName(source.GetQuaternary().FontName());
+                        target.GetDisabled().FontName(source.GetDisabled().FontName());
                     }
                 }
                 if (copySection3)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().IsSelected(source.GetPrimary().IsSelected());
-                        target.GetPrimary().ImagePath(source.GetPrimary().ImagePath());
-                        target.GetPrimary().GlowRadius(source.GetPrimary().GlowRadius());
+                        target.GetNormal().IsSelected(source.GetNormal().IsSelected());
+                        target.GetNormal().ImagePath(source.GetNormal().ImagePath());
+                        target.GetNormal().GlowRadius(source.GetNormal().GlowRadius());
                         // Bitmaps are cloned so the target never holds the same image object as
                         // the source, and disposing one cannot break the other. A null source
                         // image copies as null.
-                        target.GetPrimary().ThumbnailImage((source.GetPrimary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetPrimary().ThumbnailImage().Clone()));
-                        target.GetPrimary().ShadowImage((source.GetPrimary().ShadowImage() == null) ? null : ((Bitmap) source.GetPrimary().ShadowImage().Clone()));
+                        target.GetNormal().ThumbnailImage((source.GetNormal().ThumbnailImage() == null) ? null : ((Bitmap) source.GetNormal().ThumbnailImage().Clone()));
+                        target.GetNormal().ShadowImage((source.GetNormal().ShadowImage() == null) ? null : ((Bitmap) source.GetNormal().ShadowImage().Clone()));
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().IsSelected(source.GetSecondary().IsSelected());
-                        target.GetSecondary().ImagePath(source.GetSecondary().ImagePath());
-                        target.GetSecondary().GlowRadius(source.GetSecondary().GlowRadius());
-                        target.GetSecondary().ThumbnailImage((source.GetSecondary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetSecondary().ThumbnailImage().Clone()));
-                        target.GetSecondary().ShadowImage((source.GetSecondary().ShadowImage() == null) ? null : ((Bitmap) source.GetSecondary().ShadowImage().Clone()));
+                        target.GetHover().IsSelected(source.GetHover().IsSelected());
+                        target.GetHover().ImagePath(source.GetHover().ImagePath());
+                        target.GetHover().GlowRadius(source.GetHover().GlowRadius());
+                        target.GetHover().ThumbnailImage((source.GetHover().ThumbnailImage() == null) ? null : ((Bitmap) source.GetHover().ThumbnailImage().Clone()));
+                        target.GetHover().ShadowImage((source.GetHover().ShadowImage() == null) ? null : ((Bitmap) source.GetHover().ShadowImage().Clone()));
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().IsSelected(source.GetTertiary().IsSelected());
-                        target.GetTertiary().ImagePath(source.GetTertiary().ImagePath());
-                        target.GetTertiary().GlowRadius(source.GetTertiary().GlowRadius());
-                        target.GetTertiary().ThumbnailImage((source.GetTertiary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetTertiary().ThumbnailImage().Clone()));
-                        target.GetTertiary().ShadowImage((source.GetTertiary().ShadowImage() == null) ? null : ((Bitmap) source.GetTertiary().ShadowImage().Clone()));
+                        target.GetPressed().IsSelected(source.GetPressed().IsSelected());
+                        target.GetPressed().ImagePath(source.GetPressed().ImagePath());
+                        target.GetPressed().GlowRadius(source.GetPressed().GlowRadius());
+                        target.GetPressed().ThumbnailImage((source.GetPressed().ThumbnailImage() == null) ? null : ((Bitmap) source.GetPressed().ThumbnailImage().Clone()));
+                        target.GetPressed().ShadowImage((source.GetPressed().ShadowImage() == null) ? null : ((Bitmap) source.GetPressed().ShadowImage().Clone()));
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().IsSelected(source.GetQuaternary().IsSelected());
-                        target.GetQuaternary().ImagePath(source.GetQuaternary().ImagePath());
-                        target.GetQuaternary().GlowRadius(source.GetQuaternary().GlowRadius());
-                        target.GetQuaternary().ThumbnailImage((source.GetQuaternary().ThumbnailImage() == null) ? null : ((Bitmap) source.GetQuaternary().ThumbnailImage().Clone()));
-                        target.GetQuaternary().ShadowImage((source.GetQuaternary().ShadowImage() == null) ? null : ((Bitmap) source.GetQuaternary().ShadowImage().Clone()));
+                        target.GetDisabled().IsSelected(source.GetDisabled().IsSelected());
+                        target.GetDisabled().ImagePath(source.GetDisabled().ImagePath());
+                        target.GetDisabled().GlowRadius(source.GetDisabled().GlowRadius());
+                        target.GetDisabled().ThumbnailImage((source.GetDisabled().ThumbnailImage() == null) ? null : ((Bitmap) source.GetDisabled().ThumbnailImage().Clone()));
+                        target.GetDisabled().ShadowImage((source.GetDisabled().ShadowImage() == null) ? null : ((Bitmap) source.GetDisabled().ShadowImage().Clone()));
                     }
                 }
                 if (copySection4)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().PrimaryMode(source.GetPrimary().PrimaryMode());
-                        target.GetPrimary().TextShadowColor(source.GetPrimary().TextShadowColor());
-                        target.GetPrimary().OutlineColor(source.GetPrimary().OutlineColor());
-                        target.GetPrimary().GradientDirection(source.GetPrimary().GradientDirection());
-                        target.GetPrimary().ImageFile(source.GetPrimary().ImageFile());
-                        target.GetPrimary().GradientWrapMode(source.GetPrimary().GradientWrapMode());
-                        target.GetPrimary().BackgroundImage((source.GetPrimary().BackgroundImage() == null) ? null : ((Bitmap) source.GetPrimary().BackgroundImage().Clone()));
-                        target.GetPrimary().HoverImage((source.GetPrimary().HoverImage() == null) ? null : ((Bitmap) source.GetPrimary().HoverImage().Clone()));
-                        target.GetPrimary().PressedImage((source.GetPrimary().PressedImage() == null) ? null : ((Bitmap) source.GetPrimary().PressedImage().Clone()));
-                        target.GetPrimary().UseCustomImage(source.GetPrimary().UseCustomImage());
-                        target.GetPrimary().MinWidth(source.GetPrimary().MinWidth());
-                        target.GetPrimary().MinHeight(source.GetPrimary().MinHeight());
-                        target.GetPrimary().ShadowOffset(source.GetPrimary().ShadowOffset());
+                        target.GetNormal().PrimaryMode(source.GetNormal().PrimaryMode());
+                        target.GetNormal().TextShadowColor(source.GetNormal().TextShadowColor());
+                        target.GetNormal().OutlineColor(source.GetNormal().OutlineColor());
+                        target.GetNormal().GradientDirection(source.GetNormal().GradientDirection());
+                        target.GetNormal().ImageFile(source.GetNormal().ImageFile());
+                        target.GetNormal().GradientWrapMode(source.GetNormal().GradientWrapMode());
+                        target.GetNormal().BackgroundImage((source.GetNormal().BackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().BackgroundImage().Clone()));
+                        target.GetNormal().HoverImage((source.GetNormal().HoverImage() == null) ? null : ((Bitmap) source.GetNormal().HoverImage().Clone()));
+                        target.GetNormal().PressedImage((source.GetNormal().PressedImage() == null) ? null : ((Bitmap) source.GetNormal().PressedImage().Clone()));
+                        target.GetNormal().UseCustomImage(source.GetNormal().UseCustomImage());
+                        target.GetNormal().MinWidth(source.GetNormal().MinWidth());
+                        target.GetNormal().MinHeight(source.GetNormal().MinHeight());
+                        target.GetNormal().ShadowOffset(source.GetNormal().ShadowOffset());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().PrimaryMode(source.GetSecondary().PrimaryMode());
-                        target.GetSecondary().TextShadowColor(source.GetSecondary().TextShadowColor());
-                        target.GetSecondary().OutlineColor(source.GetSecondary().OutlineColor());
-                        target.GetSecondary().GradientDirection(source.GetSecondary().GradientDirection());
-                        target.GetSecondary().ImageFile(source.GetSecondary().ImageFile());
-                        target.GetSecondary().GradientWrapMode(source.GetSecondary().GradientWrapMode());
-                        target.GetSecondary().BackgroundImage((source.GetSecondary().BackgroundImage() == null) ? null : ((Bitmap) source.GetSecondary().BackgroundImage().Clone()));
-                        target.GetSecondary().HoverImage((source.GetSecondary().HoverImage() == null) ? null : ((Bitmap) source.GetSecondary().HoverImage().Clone()));
-                        target.GetSecondary().PressedImage((source.GetSecondary().PressedImage() == null) ? null : ((Bitmap) source.GetSecondary().PressedImage().Clone()));
-                        target.GetSecondary().UseCustomImage(source.GetSecondary().UseCustomImage());
-                        target.GetSecondary().MinWidth(source.GetSecondary().MinWidth());
-                        target.GetSecondary().MinHeight(source.GetSecondary().MinHeight());
-                        target.GetSecondary().ShadowOffset(source.GetSecondary().ShadowOffset());
+                        target.GetHover().PrimaryMode(source.GetHover().PrimaryMode());
+                        target.GetHover().TextShadowColor(source.GetHover().TextShadowColor());
+                        target.GetHover().OutlineColor(source.GetHover().OutlineColor());
+                        target.GetHover().GradientDirection(source.GetHover().GradientDirection());
+                        target.GetHover().ImageFile(source.GetHover().ImageFile());
+                        target.GetHover().GradientWrapMode(source.GetHover().GradientWrapMode());
+                        target.GetHover().BackgroundImage((source.GetHover().BackgroundImage() == null) ? null : ((Bitmap) source.GetHover().BackgroundImage().Clone()));
+                        target.GetHover().HoverImage((source.GetHover().HoverImage() == null) ? null : ((Bitmap) source.GetHover().HoverImage().Clone()));
+                        target.GetHover().PressedImage((source.GetHover().PressedImage() == null) ? null : ((Bitmap) source.GetHover().PressedImage().Clone()));
+                        target.GetHover().UseCustomImage(source.GetHover().UseCustomImage());
+                        target.GetHover().MinWidth(source.GetHover().MinWidth());
+                        target.GetHover().MinHeight(source.GetHover().MinHeight());
+                        target.GetHover().ShadowOffset(source.GetHover().ShadowOffset());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().PrimaryMode(source.GetTertiary().PrimaryMode());
-                        target.GetTertiary().TextShadowColor(source.GetTertiary().TextShadowColor());
-                        target.GetTertiary().OutlineColor(source.GetTertiary().OutlineColor());
-                        target.GetTertiary().GradientDirection(source.GetTertiary().GradientDirection());
-                        target.GetTertiary().ImageFile(source.GetTertiary().ImageFile());
-                        target.GetTertiary().GradientWrapMode(source.GetTertiary().GradientWrapMode());
-                        target.GetTertiary().BackgroundImage((source.GetTertiary().BackgroundImage() == null) ? null : ((Bitmap) source.GetTertiary().BackgroundImage().Clone()));
-                        target.GetTertiary().HoverImage((source.GetTertiary().HoverImage() == null) ? null : ((Bitmap) source.GetTertiary().HoverImage().Clone()));
-                        target.GetTertiary().PressedImage((source.GetTertiary().PressedImage() == null) ? null : ((Bitmap) source.GetTertiary().PressedImage().Clone()));
-                        target.GetTertiary().UseCustomImage(source.GetTertiary().UseCustomImage());
-                        target.GetTertiary().MinWidth(source.GetTertiary().MinWidth());
-                        target.GetTertiary().MinHeight(source.GetTertiary().MinHeight());
-                        target.GetTertiary().ShadowOffset(source.GetTertiary().ShadowOffset());
+                        target.GetPressed().PrimaryMode(source.GetPressed().PrimaryMode());
+                        target.GetPressed().TextShadowColor(source.GetPressed().TextShadowColor());
+                        target.GetPressed().OutlineColor(source.GetPressed().OutlineColor());
+                        target.GetPressed().GradientDirection(source.GetPressed().GradientDirection());
+                        target.GetPressed().ImageFile(source.GetPressed().ImageFile());
+                        target.GetPressed().GradientWrapMode(source.GetPressed().GradientWrapMode());
+                        target.GetPressed().BackgroundImage((source.GetPressed().BackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().BackgroundImage().Clone()));
+                        target.GetPressed().HoverImage((source.GetPressed().HoverImage() == null) ? null : ((Bitmap) source.GetPressed().HoverImage().Clone()));
+                        target.GetPressed().PressedImage((source.GetPressed().PressedImage() == null) ? null : ((Bitmap) source.GetPressed().PressedImage().Clone()));
+                        target.GetPressed().UseCustomImage(source.GetPressed().UseCustomImage());
+                        target.GetPressed().MinWidth(source.GetPressed().MinWidth());
+                        target.GetPressed().MinHeight(source.GetPressed().MinHeight());
+                        target.GetPressed().ShadowOffset(source.GetPressed().ShadowOffset());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().PrimaryMode(source.GetQuaternary().PrimaryMode());
-                        target.GetQuaternary().TextShadowColor(source.GetQuaternary().TextShadowColor());
-                        target.GetQuaternary().OutlineColor(source.GetQuaternary().OutlineColor());
-                        target.GetQuaternary().GradientDirection(source.GetQuaternary().GradientDirection());
-                        target.GetQuaternary().ImageFile(source.GetQuaternary().ImageFile());
-                        target.GetQuaternary().GradientWrapMode(source.GetQuaternary().GradientWrapMode());
-                        target.GetQuaternary().BackgroundImage((source.GetQuaternary().BackgroundImage() == null) ? null : ((Bitmap) source.GetQuaternary().BackgroundImage().Clone()));
-                        target.GetQuaternary().HoverImage((source.GetQuaternary().HoverImage() == null) ? null : ((Bitmap) source.GetQuaternary().HoverImage().Clone()));
-                        target.GetQuaternary().PressedImage((source.GetQuaternary().PressedImage() == null) ? null : ((Bitmap) source.GetQuaternary().PressedImage().Clone()));
-                        target.GetQuaternary().UseCustomImage(source.GetQuaternary().UseCustomImage());
-                        target.GetQuaternary().MinWidth(source.GetQuaternary().MinWidth());
-                        target.GetQuaternary().MinHeight(source.GetQuaternary().MinHeight());
-                        target.GetQuaternary().ShadowOffset(source.GetQuaternary().ShadowOffset());
+                        target.GetDisabled().PrimaryMode(source.GetDisabled().PrimaryMode());
+                        target.GetDisabled().TextShadowColor(source.GetDisabled().TextShadowColor());
+                        target.GetDisabled().OutlineColor(source.GetDisabled().OutlineColor());
+                        target.GetDisabled().GradientDirection(source.GetDisabled().GradientDirection());
+                        target.GetDisabled().ImageFile(source.GetDisabled().ImageFile());
+                        target.GetDisabled().GradientWrapMode(source.GetDisabled().GradientWrapMode());
+                        target.GetDisabled().BackgroundImage((source.GetDisabled().BackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().BackgroundImage().Clone()));
+                        target.GetDisabled().HoverImage((source.GetDisabled().HoverImage() == null) ? null : ((Bitmap) source.GetDisabled().HoverImage().Clone()));
+                        target.GetDisabled().PressedImage((source.GetDisabled().PressedImage() == null) ? null : ((Bitmap) source.GetDisabled().PressedImage().Clone()));
+                        target.GetDisabled().UseCustomImage(source.GetDisabled().UseCustomImage());
+                        target.GetDisabled().MinWidth(source.GetDisabled().MinWidth());
+                        target.GetDisabled().MinHeight(source.GetDisabled().MinHeight());
+                        target.GetDisabled().ShadowOffset(source.GetDisabled().ShadowOffset());
                     }
                 }
                 if (copySection5)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().DescriptionText(source.GetPrimary().DescriptionText());
-                        target.GetPrimary().IconImage((source.GetPrimary().IconImage() == null) ? null : ((Bitmap) source.GetPrimary().IconImage().Clone()));
-                        target.GetPrimary().IconHoverImage((source.GetPrimary().IconHoverImage() == null) ? null : ((Bitmap) source.GetPrimary().IconHoverImage().Clone()));
-                        target.GetPrimary().IconAlignment(source.GetPrimary().IconAlignment());
-                        target.GetPrimary().PaddingLeft(source.GetPrimary().PaddingLeft());
-                        target.GetPrimary().ContentPaddingX(source.GetPrimary().ContentPaddingX());
-                        target.GetPrimary().ContentPaddingY(source.GetPrimary().ContentPaddingY());
-                        target.GetPrimary().ShowFocusRing(source.GetPrimary().ShowFocusRing());
-                        target.GetPrimary().ImageOpacity(source.GetPrimary().ImageOpacity());
-                        target.GetPrimary().IconColor(source.GetPrimary().IconColor());
-                        target.GetPrimary().IconSpacing(source.GetPrimary().IconSpacing());
-                        target.GetPrimary().IconSize(source.GetPrimary().IconSize());
-                        target.GetPrimary().ShowShadow(source.GetPrimary().ShowShadow());
-                        target.GetPrimary().ImageWidth(source.GetPrimary().ImageWidth());
-                        target.GetPrimary().ImageHeight(source.GetPrimary().ImageHeight());
+                        target.GetNormal().DescriptionText(source.GetNormal().DescriptionText());
+                        target.GetNormal().IconImage((source.GetNormal().IconImage() == null) ? null : ((Bitmap) source.GetNormal().IconImage().Clone()));
+                        target.GetNormal().IconHoverImage((source.GetNormal().IconHoverImage() == null) ? null : ((Bitmap) source.GetNormal().IconHoverImage().Clone()));
+                        target.GetNormal().IconAlignment(source.GetNormal().IconAlignment());
+                        target.GetNormal().PaddingLeft(source.GetNormal().PaddingLeft());
+                        target.GetNormal().ContentPaddingX(source.GetNormal().ContentPaddingX());
+                        target.GetNormal().ContentPaddingY(source.GetNormal().ContentPaddingY());
+                        target.GetNormal().ShowFocusRing(source.GetNormal().ShowFocusRing());
+                        target.GetNormal().ImageOpacity(source.GetNormal().ImageOpacity());
+                        target.GetNormal().IconColor(source.GetNormal().IconColor());
+                        target.GetNormal().IconSpacing(source.GetNormal().IconSpacing());
+                        target.GetNormal().IconSize(source.GetNormal().IconSize());
+                        target.GetNormal().ShowShadow(source.GetNormal().ShowShadow());
+                        target.GetNormal().ImageWidth(source.GetNormal().ImageWidth());
+                        target.GetNormal().ImageHeight(source.GetNormal().ImageHeight());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().DescriptionText(source.GetSecondary().DescriptionText());
-                        target.GetSecondary().IconImage((source.GetSecondary().IconImage() == null) ? null : ((Bitmap) source.GetSecondary().IconImage().Clone()));
-                        target.GetSecondary().IconHoverImage((source.GetSecondary().IconHoverImage() == null) ? null : ((Bitmap) source.GetSecondary().IconHoverImage().Clone()));
-                        target.GetSecondary().IconAlignment(source.GetSecondary().IconAlignment());
-                        target.GetSecondary().PaddingLeft(source.GetSecondary().PaddingLeft());
-                        target.GetSecondary().ContentPaddingX(source.GetSecondary().ContentPaddingX());
-                        target.GetSecondary().ContentPaddingY(source.GetSecondary().ContentPaddingY());
-                        target.GetSecondary().ShowFocusRing(source.GetSecondary().ShowFocusRing());
-                        target.GetSecondary().ImageOpacity(source.GetSecondary().ImageOpacity());
-                        target.GetSecondary().IconColor(source.GetSecondary().IconColor());
-                        target.GetSecondary().IconSpacing(source.GetSecondary().IconSpacing());
-                        target.GetSecondary().IconSize(source.GetSecondary().IconSize());
-                        target.GetSecondary().ShowShadow(source.GetSecondary().ShowShadow());
-                        target.GetSecondary().ImageWidth(source.GetSecondary().ImageWidth());
-                        target.GetSecondary().ImageHeight(source.GetSecondary().ImageHeight());
+                        target.GetHover().DescriptionText(source.GetHover().DescriptionText());
+                        target.GetHover().IconImage((source.GetHover().IconImage() == null) ? null : ((Bitmap) source.GetHover().IconImage().Clone()));
+                        target.GetHover().IconHoverImage((source.GetHover().IconHoverImage() == null) ? null : ((Bitmap) source.GetHover().IconHoverImage().Clone()));
+                        target.GetHover().IconAlignment(source.GetHover().IconAlignment());
+                        target.GetHover().PaddingLeft(source.GetHover().PaddingLeft());
+                        target.GetHover().ContentPaddingX(source.GetHover().ContentPaddingX());
+                        target.GetHover().ContentPaddingY(source.GetHover().ContentPaddingY());
+                        target.GetHover().ShowFocusRing(source.GetHover().ShowFocusRing());
+                        target.GetHover().ImageOpacity(source.GetHover().ImageOpacity());
+                        target.GetHover().IconColor(source.GetHover().IconColor());
+                        target.GetHover().IconSpacing(source.GetHover().IconSpacing());
+                        target.GetHover().IconSize(source.GetHover().IconSize());
+                        target.GetHover().ShowShadow(source.GetHover().ShowShadow());
+                        target.GetHover().ImageWidth(source.GetHover().ImageWidth());
+                        target.GetHover().ImageHeight(source.GetHover().ImageHeight());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().DescriptionText(source.GetTertiary().DescriptionText());
-                        target.GetTertiary().IconImage((source.GetTertiary().IconImage() == null) ? null : ((Bitmap) source.GetTertiary().IconImage().Clone()));
-                        target.GetTertiary().IconHoverImage((source.GetTertiary().IconHoverImage() == null) ? null : ((Bitmap) source.GetTertiary().IconHoverImage().Clone()));
-                        target.GetTertiary().IconAlignment(source.GetTertiary().IconAlignment());
-                        target.GetTertiary().PaddingLeft(source.GetTertiary().PaddingLeft());
-                        target.GetTertiary().ContentPaddingX(source.GetTertiary().ContentPaddingX());
-                        target.GetTertiary().ContentPaddingY(source.GetTertiary().ContentPaddingY());
-                        target.GetTertiary().ShowFocusRing(source.GetTertiary().ShowFocusRing());
-                        target.GetTertiary().ImageOpacity(source.GetTertiary().ImageOpacity());
-                        target.GetTertiary().IconColor(source.GetTertiary().IconColor());
-                        target.GetTertiary().IconSpacing(source.GetTertiary().IconSpacing());
-                        target.GetTertiary().IconSize(source.GetTertiary().IconSize());
-                        target.GetTertiary().ShowShadow(source.GetTertiary().ShowShadow());
-                        target.GetTertiary().ImageWidth(source.GetTertiary().ImageWidth());
-                        target.GetTertiary().ImageHeight(source.GetTertiary().ImageHeight());
+                        target.GetPressed().DescriptionText(source.GetPressed().DescriptionText());
+                        target.GetPressed().IconImage((source.GetPressed().IconImage() == null) ? null : ((Bitmap) source.GetPressed().IconImage().Clone()));
+                        target.GetPressed().IconHoverImage((source.GetPressed().IconHoverImage() == null) ? null : ((Bitmap) source.GetPressed().IconHoverImage().Clone()));
+                        target.GetPressed().IconAlignment(source.GetPressed().IconAlignment());
+                        target.GetPressed().PaddingLeft(source.GetPressed().PaddingLeft());
+                        target.GetPressed().ContentPaddingX(source.GetPressed().ContentPaddingX());
+                        target.GetPressed().ContentPaddingY(source.GetPressed().ContentPaddingY());
+                        target.GetPressed().ShowFocusRing(source.GetPressed().ShowFocusRing());
+                        target.GetPressed().ImageOpacity(source.GetPressed().ImageOpacity());
+                        target.GetPressed().IconColor(source.GetPressed().IconColor());
+                        target.GetPressed().IconSpacing(source.GetPressed().IconSpacing());
+                        target.GetPressed().IconSize(source.GetPressed().IconSize());
+                        target.GetPressed().ShowShadow(source.GetPressed().ShowShadow());
+                        target.GetPressed().ImageWidth(source.GetPressed().ImageWidth());
+                        target.GetPressed().ImageHeight(source.GetPressed().ImageHeight());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().DescriptionText(source.GetQuaternary().DescriptionText());
-                        target.GetQuaternary().IconImage((source.GetQuaternary().IconImage() == null) ? null : ((Bitmap) source.GetQuaternary().IconImage().Clone()));
-                        target.GetQuaternary().IconHoverImage((source.GetQuaternary().IconHoverImage() == null) ? null : ((Bitmap) source.GetQuaternary().IconHoverImage().Clone()));
-                        target.GetQuaternary().IconAlignment(source.GetQuaternary().IconAlignment());
-                        target.GetQuaternary().PaddingLeft(source.GetQuaternary().PaddingLeft());
-                        target.GetQuaternary().ContentPaddingX(source.GetQuaternary().ContentPaddingX());
-                        target.GetQuaternary().ContentPaddingY(source.GetQuaternary().ContentPaddingY());
-                        target.GetQuaternary().ShowFocusRing(source.GetQuaternary().ShowFocusRing());
-                        target.GetQuaternary().ImageOpacity(source.GetQuaternary().ImageOpacity());
-                        target.GetQuaternary().IconColor(source.GetQuaternary().IconColor());
-                        target.GetQuaternary().IconSpacing(source.GetQuaternary().IconSpacing());
-                        target.GetQuaternary().IconSize(source.GetQuaternary().IconSize());
-                        target.GetQuaternary().ShowShadow(source.GetQuaternary().ShowShadow());
-                        target.GetQuaternary().ImageWidth(source.GetQuaternary().ImageWidth());
-                        target.GetQuaternary().ImageHeight(source.GetQuaternary().ImageHeight());
+                        target.GetDisabled().DescriptionText(source.GetDisabled().DescriptionText());
+                        target.GetDisabled().IconImage((source.GetDisabled().IconImage() == null) ? null : ((Bitmap) source.GetDisabled().IconImage().Clone()));
+                        target.GetDisabled().IconHoverImage((source.GetDisabled().IconHoverImage() == null) ? null : ((Bitmap) source.GetDisabled().IconHoverImage().Clone()));
+                        target.GetDisabled().IconAlignment(source.GetDisabled().IconAlignment());
+                        target.GetDisabled().PaddingLeft(source.GetDisabled().PaddingLeft());
+                        target.GetDisabled().ContentPaddingX(source.GetDisabled().ContentPaddingX());
+                        target.GetDisabled().ContentPaddingY(source.GetDisabled().ContentPaddingY());
+                        target.GetDisabled().ShowFocusRing(source.GetDisabled().ShowFocusRing());
+                        target.GetDisabled().ImageOpacity(source.GetDisabled().ImageOpacity());
+                        target.GetDisabled().IconColor(source.GetDisabled().IconColor());
+                        target.GetDisabled().IconSpacing(source.GetDisabled().IconSpacing());
+                        target.GetDisabled().IconSize(source.GetDisabled().IconSize());
+                        target.GetDisabled().ShowShadow(source.GetDisabled().ShowShadow());
+                        target.GetDisabled().ImageWidth(source.GetDisabled().ImageWidth());
+                        target.GetDisabled().ImageHeight(source.GetDisabled().ImageHeight());
                     }
                 }
                 if (copySection6)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().ShowBorder(source.GetPrimary().ShowBorder());
-                        target.GetPrimary().ShadowBlur(source.GetPrimary().ShadowBlur());
-                        target.GetPrimary().BorderShadowColor(source.GetPrimary().BorderShadowColor());
-                        target.GetPrimary().BorderRadius(source.GetPrimary().BorderRadius());
-                        target.GetPrimary().BorderStrokeWidth(source.GetPrimary().BorderStrokeWidth());
+                        target.GetNormal().ShowBorder(source.GetNormal().ShowBorder());
+                        target.GetNormal().ShadowBlur(source.GetNormal().ShadowBlur());
+                        target.GetNormal().BorderShadowColor(source.GetNormal().BorderShadowColor());
+                        target.GetNormal().BorderRadius(source.GetNormal().BorderRadius());
+                        target.GetNormal().BorderStrokeWidth(source.GetNormal().BorderStrokeWidth());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().ShowBorder(source.GetSecondary().ShowBorder());
-                        target.GetSecondary().ShadowBlur(source.GetSecondary().ShadowBlur());
-                        target.GetSecondary().BorderShadowColor(source.GetSecondary().BorderShadowColor());
-                        target.GetSecondary().BorderRadius(source.GetSecondary().BorderRadius());
-                        target.GetSecondary().BorderStrokeWidth(source.GetSecondary().BorderStrokeWidth());
+                        target.GetHover().ShowBorder(source.GetHover().ShowBorder());
+                        target.GetHover().ShadowBlur(source.GetHover().ShadowBlur());
+                        target.GetHover().BorderShadowColor(source.GetHover().BorderShadowColor());
+                        target.GetHover().BorderRadius(source.GetHover().BorderRadius());
+                        target.GetHover().BorderStrokeWidth(source.GetHover().BorderStrokeWidth());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().ShowBorder(source.GetTertiary().ShowBorder());
-                        target.GetTertiary().ShadowBlur(source.GetTertiary().ShadowBlur());
-                        target.GetTertiary().BorderShadowColor(source.GetTertiary().BorderShadowColor());
-                        target.GetTertiary().BorderRadius(source.GetTertiary().BorderRadius());
-                        target.GetTertiary().BorderStrokeWidth(source.GetTertiary().BorderStrokeWidth());
+                        target.GetPressed().ShowBorder(source.GetPressed().ShowBorder());
+                        target.GetPressed().ShadowBlur(source.GetPressed().ShadowBlur());
+                        target.GetPressed().BorderShadowColor(source.GetPressed().BorderShadowColor());
+                        target.GetPressed().BorderRadius(source.GetPressed().BorderRadius());
+                        target.GetPressed().BorderStrokeWidth(source.GetPressed().BorderStrokeWidth());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().ShowBorder(source.GetQuaternary().ShowBorder());
-                        target.GetQuaternary().ShadowBlur(source.GetQuaternary().ShadowBlur());
-                        target.GetQuaternary().BorderShadowColor(source.GetQuaternary().BorderShadowColor());
-                        target.GetQuaternary().BorderRadius(source.GetQuaternary().BorderRadius());
-                        target.GetQuaternary().BorderStrokeWidth(source.GetQuaternary().BorderStrokeWidth());
+                        target.GetDisabled().ShowBorder(source.GetDisabled().ShowBorder());
+                        target.GetDisabled().ShadowBlur(source.GetDisabled().ShadowBlur());
+                        target.GetDisabled().BorderShadowColor(source.GetDisabled().BorderShadowColor());
+                        target.GetDisabled().BorderRadius(source.GetDisabled().BorderRadius());
+                        target.GetDisabled().BorderStrokeWidth(source.GetDisabled().BorderStrokeWidth());
                     }
                 }
                 if (copySection9)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().IsChecked(source.GetPrimary().IsChecked());
+                        target.GetNormal().IsChecked(source.GetNormal().IsChecked());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().IsChecked(source.GetSecondary().IsChecked());
+                        target.GetHover().IsChecked(source.GetHover().IsChecked());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().IsChecked(source.GetTertiary().IsChecked());
+                        target.GetPressed().IsChecked(source.GetPressed().IsChecked());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().IsChecked(source.GetQuaternary().IsChecked());
+                        target.GetDisabled().IsChecked(source.GetDisabled().IsChecked());
                     }
                 }
                 // The pulsing flag sits beside grayscale, as in ButtonTemplate, and is copied on its own.
                 if (copySection21)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().IsFocused(source.GetPrimary().IsFocused());
+                        target.GetNormal().IsFocused(source.GetNormal().IsFocused());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().IsFocused(source.GetSecondary().IsFocused());
+                        target.GetHover().IsFocused(source.GetHover().IsFocused());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().IsFocused(source.GetTertiary().IsFocused());
+                        target.GetPressed().IsFocused(source.GetPressed().IsFocused());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().IsFocused(source.GetQuaternary().IsFocused());
+                        target.GetDisabled().IsFocused(source.GetDisabled().IsFocused());
                     }
                 }
                 if (copySection7)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().ButtonShape(source.GetPrimary().ButtonShape());
-                        target.GetPrimary().HoverColor(source.GetPrimary().HoverColor());
-                        target.GetPrimary().Elevation(source.GetPrimary().Elevation());
-                        target.GetPrimary().IsToggle(source.GetPrimary().IsToggle());
-                        target.GetPrimary().TextBorderWidth(source.GetPrimary().TextBorderWidth());
-                        target.GetPrimary().TextBorderAlpha(source.GetPrimary().TextBorderAlpha());
-                        target.GetPrimary().IsPressed(source.GetPrimary().IsPressed());
+                        target.GetNormal().ButtonShape(source.GetNormal().ButtonShape());
+                        target.GetNormal().HoverColor(source.GetNormal().HoverColor());
+                        target.GetNormal().Elevation(source.GetNormal().Elevation());
+                        target.GetNormal().IsToggle(source.GetNormal().IsToggle());
+                        target.GetNormal().TextBorderWidth(source.GetNormal().TextBorderWidth());
+                        target.GetNormal().TextBorderAlpha(source.GetNormal().TextBorderAlpha());
+                        target.GetNormal().IsPressed(source.GetNormal().IsPressed());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().ButtonShape(source.GetSecondary().ButtonShape());
-                        target.GetSecondary().HoverColor(source.GetSecondary().HoverColor());
-                        target.GetSecondary().Elevation(source.GetSecondary().Elevation());
-                        target.GetSecondary().IsToggle(source.GetSecondary().IsToggle());
-                        target.GetSecondary().TextBorderWidth(source.GetSecondary().TextBorderWidth());
-                        target.GetSecondary().TextBorderAlpha(source.GetSecondary().TextBorderAlpha());
-                        target.GetSecondary().IsPressed(source.GetSecondary().IsPressed());
+                        target.GetHover().ButtonShape(source.GetHover().ButtonShape());
+                        target.GetHover().HoverColor(source.GetHover().HoverColor());
+                        target.GetHover().Elevation(source.GetHover().Elevation());
+                        target.GetHover().IsToggle(source.GetHover().IsToggle());
+                        target.GetHover().TextBorderWidth(source.GetHover().TextBorderWidth());
+                        target.GetHover().TextBorderAlpha(source.GetHover().TextBorderAlpha());
+                        target.GetHover().IsPressed(source.GetHover().IsPressed());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().ButtonShape(source.GetTertiary().ButtonShape());
-                        target.GetTertiary().HoverColor(source.GetTertiary().HoverColor());
-                        target.GetTertiary().Elevation(source.GetTertiary().Elevation());
-                        target.GetTertiary().IsToggle(source.GetTertiary().IsToggle());
-                        target.GetTertiary().TextBorderWidth(source.GetTertiary().TextBorderWidth());
-                        target.GetTertiary().TextBorderAlpha(source.GetTertiary().TextBorderAlpha());
-                        target.GetTertiary().IsPressed(source.GetTertiary().IsPressed());
+                        target.GetPressed().ButtonShape(source.GetPressed().ButtonShape());
+                        target.GetPressed().HoverColor(source.GetPressed().HoverColor());
+                        target.GetPressed().Elevation(source.GetPressed().Elevation());
+                        target.GetPressed().IsToggle(source.GetPressed().IsToggle());
+                        target.GetPressed().TextBorderWidth(source.GetPressed().TextBorderWidth());
+                        target.GetPressed().TextBorderAlpha(source.GetPressed().TextBorderAlpha());
+                        target.GetPressed().IsPressed(source.GetPressed().IsPressed());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().ButtonShape(source.GetQuaternary().ButtonShape());
-                        target.GetQuaternary().HoverColor(source.GetQuaternary().HoverColor());
-                        target.GetQuaternary().Elevation(source.GetQuaternary().Elevation());
-                        target.GetQuaternary().IsToggle(source.GetQuaternary().IsToggle());
-                        target.GetQuaternary().TextBorderWidth(source.GetQuaternary().TextBorderWidth());
-                        target.GetQuaternary().TextBorderAlpha(source.GetQuaternary().TextBorderAlpha());
-                        target.GetQuaternary().IsPressed(source.GetQuaternary().IsPressed());
+                        target.GetDisabled().ButtonShape(source.GetDisabled().ButtonShape());
+                        target.GetDisabled().HoverColor(source.GetDisabled().HoverColor());
+                        target.GetDisabled().Elevation(source.GetDisabled().Elevation());
+                        target.GetDisabled().IsToggle(source.GetDisabled().IsToggle());
+                        target.GetDisabled().TextBorderWidth(source.GetDisabled().TextBorderWidth());
+                        target.GetDisabled().TextBorderAlpha(source.GetDisabled().TextBorderAlpha());
+                        target.GetDisabled().IsPressed(source.GetDisabled().IsPressed());
                     }
                 }
                 if (copySection8)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().HasIcon(source.GetPrimary().HasIcon());
-                        target.GetPrimary().SelectedColor(source.GetPrimary().SelectedColor());
-                        target.GetPrimary().ShadowDepth(source.GetPrimary().ShadowDepth());
+                        target.GetNormal().HasIcon(source.GetNormal().HasIcon());
+                        target.GetNormal().SelectedColor(source.GetNormal().SelectedColor());
+                        target.GetNormal().ShadowDepth(source.GetNormal().ShadowDepth());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().HasIcon(source.GetSecondary().HasIcon());
-                        target.GetSecondary().SelectedColor(source.GetSecondary().SelectedColor());
-                        target.GetSecondary().ShadowDepth(source.GetSecondary().ShadowDepth());
+                        target.GetHover().HasIcon(source.GetHover().HasIcon());
+                        target.GetHover().SelectedColor(source.GetHover().SelectedColor());
+                        target.GetHover().ShadowDepth(source.GetHover().ShadowDepth());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().HasIcon(source.GetTertiary().HasIcon());
-                        target.GetTertiary().SelectedColor(source.GetTertiary().SelectedColor());
-                        target.GetTertiary().ShadowDepth(source.GetTertiary().ShadowDepth());
+                        target.GetPressed().HasIcon(source.GetPressed().HasIcon());
+                        target.GetPressed().SelectedColor(source.GetPressed().SelectedColor());
+                        target.GetPressed().ShadowDepth(source.GetPressed().ShadowDepth());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().HasIcon(source.GetQuaternary().HasIcon());
-                        target.GetQuaternary().SelectedColor(source.GetQuaternary().SelectedColor());
-                        target.GetQuaternary().ShadowDepth(source.GetQuaternary().ShadowDepth());
+                        target.GetDisabled().HasIcon(source.GetDisabled().HasIcon());
+                        target.GetDisabled().SelectedColor(source.GetDisabled().SelectedColor());
+                        target.GetDisabled().ShadowDepth(source.GetDisabled().ShadowDepth());
                     }
                 }
                 if (copySection10)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().UseGradient(source.GetPrimary().UseGradient());
-                        target.GetPrimary().FocusColor(source.GetPrimary().FocusColor());
-                        target.GetPrimary().FocusWidth(source.GetPrimary().FocusWidth());
+                        target.GetNormal().UseGradient(source.GetNormal().UseGradient());
+                        target.GetNormal().FocusColor(source.GetNormal().FocusColor());
+                        target.GetNormal().FocusWidth(source.GetNormal().FocusWidth());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().UseGradient(source.GetSecondary().UseGradient());
-                        target.GetSecondary().FocusColor(source.GetSecondary().FocusColor());
-                        target.GetSecondary().FocusWidth(source.GetSecondary().FocusWidth());
+                        target.GetHover().UseGradient(source.GetHover().UseGradient());
+                        target.GetHover().FocusColor(source.GetHover().FocusColor());
+                        target.GetHover().FocusWidth(source.GetHover().FocusWidth());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().UseGradient(source.GetTertiary().UseGradient());
-                        target.GetTertiary().FocusColor(source.GetTertiary().FocusColor());
-                        target.GetTertiary().FocusWidth(source.GetTertiary().FocusWidth());
+                        target.GetPressed().UseGradient(source.GetPressed().UseGradient());
+                        target.GetPressed().FocusColor(source.GetPressed().FocusColor());
+                        target.GetPressed().FocusWidth(source.GetPressed().FocusWidth());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().UseGradient(source.GetQuaternary().UseGradient());
-                        target.GetQuaternary().FocusColor(source.GetQuaternary().FocusColor());
-                        target.GetQuaternary().FocusWidth(source.GetQuaternary().FocusWidth());
+                        target.GetDisabled().UseGradient(source.GetDisabled().UseGradient());
+                        target.GetDisabled().FocusColor(source.GetDisabled().FocusColor());
+                        target.GetDisabled().FocusWidth(source.GetDisabled().FocusWidth());
                     }
                 }
                 if (copySection11)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().ShowFocus(source.GetPrimary().ShowFocus());
-                        target.GetPrimary().ActiveColor(source.GetPrimary().ActiveColor());
-                        target.GetPrimary().AnimationDuration(source.GetPrimary().AnimationDuration());
-                        target.GetPrimary().AnimationDelay(source.GetPrimary().AnimationDelay());
-                        target.GetPrimary().AnimationSteps(source.GetPrimary().AnimationSteps());
+                        target.GetNormal().ShowFocus(source.GetNormal().ShowFocus());
+                        target.GetNormal().ActiveColor(source.GetNormal().ActiveColor());
+                        target.GetNormal().AnimationDuration(source.GetNormal().AnimationDuration());
+                        target.GetNormal().AnimationDelay(source.GetNormal().AnimationDelay());
+                        target.GetNormal().AnimationSteps(source.GetNormal().AnimationSteps());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().ShowFocus(source.GetSecondary().ShowFocus());
-                        target.GetSecondary().ActiveColor(source.GetSecondary().ActiveColor());
-                        target.GetSecondary().AnimationDuration(source.GetSecondary().AnimationDuration());
-                        target.GetSecondary().AnimationDelay(source.GetSecondary().AnimationDelay());
-                        target.GetSecondary().AnimationSteps(source.GetSecondary().AnimationSteps());
+                        target.GetHover().ShowFocus(source.GetHover().ShowFocus());
+                        target.GetHover().ActiveColor(source.GetHover().ActiveColor());
+                        target.GetHover().AnimationDuration(source.GetHover().AnimationDuration());
+                        target.GetHover().AnimationDelay(source.GetHover().AnimationDelay());
+                        target.GetHover().AnimationSteps(source.GetHover().AnimationSteps());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().ShowFocus(source.GetTertiary().ShowFocus());
-                        target.GetTertiary().ActiveColor(source.GetTertiary().ActiveColor());
-                        target.GetTertiary().AnimationDuration(source.GetTertiary().AnimationDuration());
-                        target.GetTertiary().AnimationDelay(source.GetTertiary().AnimationDelay());
-                        target.GetTertiary().AnimationSteps(source.GetTertiary().AnimationSteps());
+                        target.GetPressed().ShowFocus(source.GetPressed().ShowFocus());
+                        target.GetPressed().ActiveColor(source.GetPressed().ActiveColor());
+                        target.GetPressed().AnimationDuration(source.GetPressed().AnimationDuration());
+                        target.GetPressed().AnimationDelay(source.GetPressed().AnimationDelay());
+                        target.GetPressed().AnimationSteps(source.GetPressed().AnimationSteps());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().ShowFocus(source.GetQuaternary().ShowFocus());
-                        target.GetQuaternary().ActiveColor(source.GetQuaternary().ActiveColor());
-                        target.GetQuaternary().AnimationDuration(source.GetQuaternary().AnimationDuration());
-                        target.GetQuaternary().AnimationDelay(source.GetQuaternary().AnimationDelay());
-                        target.GetQuaternary().AnimationSteps(source.GetQuaternary().AnimationSteps());
+                        target.GetDisabled().ShowFocus(source.GetDisabled().ShowFocus());
+                        target.GetDisabled().ActiveColor(source.GetDisabled().ActiveColor());
+                        target.GetDisabled().AnimationDuration(source.GetDisabled().AnimationDuration());
+                        target.GetDisabled().AnimationDelay(source.GetDisabled().AnimationDelay());
+                        target.GetDisabled().AnimationSteps(source.GetDisabled().AnimationSteps());
                     }
                 }
                 if (copySection12)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().IsRounded(source.GetPrimary().IsRounded());
-                        target.GetPrimary().GradientEnd(source.GetPrimary().GradientEnd());
-                        target.GetPrimary().RoundingRadius(source.GetPrimary().RoundingRadius());
+                        target.GetNormal().IsRounded(source.GetNormal().IsRounded());
+                        target.GetNormal().GradientEnd(source.GetNormal().GradientEnd());
+                        target.GetNormal().RoundingRadius(source.GetNormal().RoundingRadius());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().IsRounded(source.GetSecondary().IsRounded());
-                        target.GetSecondary().GradientEnd(source.GetSecondary().GradientEnd());
-                        target.GetSecondary().RoundingRadius(source.GetSecondary().RoundingRadius());
+                        target.GetHover().IsRounded(source.GetHover().IsRounded());
+                        target.GetHover().GradientEnd(source.GetHover().GradientEnd());
+                        target.GetHover().RoundingRadius(source.GetHover().RoundingRadius());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().IsRounded(source.GetTertiary().IsRounded());
-                        target.GetTertiary().GradientEnd(source.GetTertiary().GradientEnd());
-                        target.GetTertiary().RoundingRadius(source.GetTertiary().RoundingRadius());
+                        target.GetPressed().IsRounded(source.GetPressed().IsRounded());
+                        target.GetPressed().GradientEnd(source.GetPressed().GradientEnd());
+                        target.GetPressed().RoundingRadius(source.GetPressed().RoundingRadius());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().IsRounded(source.GetQuaternary().IsRounded());
-                        target.GetQuaternary().GradientEnd(source.GetQuaternary().GradientEnd());
-                        target.GetQuaternary().RoundingRadius(source.GetQuaternary().RoundingRadius());
+                        target.GetDisabled().IsRounded(source.GetDisabled().IsRounded());
+                        target.GetDisabled().GradientEnd(source.GetDisabled().GradientEnd());
+                        target.GetDisabled().RoundingRadius(source.GetDisabled().RoundingRadius());
                     }
                 }
                 if (copySection13)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().IsHovered(source.GetPrimary().IsHovered());
-                        target.GetPrimary().PressedColor(source.GetPrimary().PressedColor());
-                        target.GetPrimary().GradientAngle(source.GetPrimary().GradientAngle());
+                        target.GetNormal().IsHovered(source.GetNormal().IsHovered());
+                        target.GetNormal().PressedColor(source.GetNormal().PressedColor());
+                        target.GetNormal().GradientAngle(source.GetNormal().GradientAngle());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().IsHovered(source.GetSecondary().IsHovered());
-                        target.GetSecondary().PressedColor(source.GetSecondary().PressedColor());
-                        target.GetSecondary().GradientAngle(source.GetSecondary().GradientAngle());
+                        target.GetHover().IsHovered(source.GetHover().IsHovered());
+                        target.GetHover().PressedColor(source.GetHover().PressedColor());
+                        target.GetHover().GradientAngle(source.GetHover().GradientAngle());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().IsHovered(source.GetTertiary().IsHovered());
-                        target.GetTertiary().PressedColor(source.GetTertiary().PressedColor());
-                        target.GetTertiary().GradientAngle(source.GetTertiary().GradientAngle());
+                        target.GetPressed().IsHovered(source.GetPressed().IsHovered());
+                        target.GetPressed().PressedColor(source.GetPressed().PressedColor());
+                        target.GetPressed().GradientAngle(source.GetPressed().GradientAngle());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().IsHovered(source.GetQuaternary().IsHovered());
-                        target.GetQuaternary().PressedColor(source.GetQuaternary().PressedColor());
-                        target.GetQuaternary().GradientAngle(source.GetQuaternary().GradientAngle());
+                        target.GetDisabled().IsHovered(source.GetDisabled().IsHovered());
+                        target.GetDisabled().PressedColor(source.GetDisabled().PressedColor());
+                        target.GetDisabled().GradientAngle(source.GetDisabled().GradientAngle());
                     }
                 }
                 if (copySection20)
                 {
-                    if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
+                    if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetPrimary().SecondaryMode(source.GetPrimary().SecondaryMode());
-                        target.GetPrimary().GlowColor(source.GetPrimary().GlowColor());
-                        target.GetPrimary().ShadowColor(source.GetPrimary().ShadowColor());
-                        target.GetPrimary().SecondaryGradientDirection(source.GetPrimary().SecondaryGradientDirection());
-                        target.GetPrimary().FooterText(source.GetPrimary().FooterText());
-                        target.GetPrimary().SecondaryWrapMode(source.GetPrimary().SecondaryWrapMode());
-                        target.GetPrimary().HighlightImage((source.GetPrimary().HighlightImage() == null) ? null : ((Bitmap) source.GetPrimary().HighlightImage().Clone()));
-                        target.GetPrimary().DisabledImage((source.GetPrimary().DisabledImage() == null) ? null : ((Bitmap) source.GetPrimary().DisabledImage().Clone()));
-                        target.GetPrimary().Width(source.GetPrimary().Width());
-                        target.GetPrimary().Height(source.GetPrimary().Height());
-                        target.GetPrimary().OverlayAlpha(source.GetPrimary().OverlayAlpha());
+                        target.GetNormal().SecondaryMode(source.GetNormal().SecondaryMode());
+                        target.GetNormal().GlowColor(source.GetNormal().GlowColor());
+                        target.GetNormal().ShadowColor(source.GetNormal().ShadowColor());
+                        target.GetNormal().SecondaryGradientDirection(source.GetNormal().SecondaryGradientDirection());
+                        target.GetNormal().FooterText(source.GetNormal().FooterText());
+                        target.GetNormal().SecondaryWrapMode(source.GetNormal().SecondaryWrapMode());
+                        target.GetNormal().HighlightImage((source.GetNormal().HighlightImage() == null) ? null : ((Bitmap) source.GetNormal().HighlightImage().Clone()));
+                        target.GetNormal().DisabledImage((source.GetNormal().DisabledImage() == null) ? null : ((Bitmap) source.GetNormal().DisabledImage().Clone()));
+                        target.GetNormal().Width(source.GetNormal().Width());
+                        target.GetNormal().Height(source.GetNormal().Height());
+                        target.GetNormal().OverlayAlpha(source.GetNormal().OverlayAlpha());
                     }
-                    if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
+                    if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetSecondary().SecondaryMode(source.GetSecondary().SecondaryMode());
-                        target.GetSecondary().GlowColor(source.GetSecondary().GlowColor());
-                        target.GetSecondary().ShadowColor(source.GetSecondary().ShadowColor());
-                        target.GetSecondary().SecondaryGradientDirection(source.GetSecondary().SecondaryGradientDirection());
-                        target.GetSecondary().FooterText(source.GetSecondary().FooterText());
-                        target.GetSecondary().SecondaryWrapMode(source.GetSecondary().SecondaryWrapMode());
-                        target.GetSecondary().HighlightImage((source.GetSecondary().HighlightImage() == null) ? null : ((Bitmap) source.GetSecondary().HighlightImage().Clone()));
-                        target.GetSecondary().DisabledImage((source.GetSecondary().DisabledImage() == null) ? null : ((Bitmap) source.GetSecondary().DisabledImage().Clone()));
-                        target.GetSecondary().Width(source.GetSecondary().Width());
-                        target.GetSecondary().Height(source.GetSecondary().Height());
-                        target.GetSecondary().OverlayAlpha(source.GetSecondary().OverlayAlpha());
+                        target.GetHover().SecondaryMode(source.GetHover().SecondaryMode());
+                        target.GetHover().GlowColor(source.GetHover().GlowColor());
+                        target.GetHover().ShadowColor(source.GetHover().ShadowColor());
+                        target.GetHover().SecondaryGradientDirection(source.GetHover().SecondaryGradientDirection());
+                        target.GetHover().FooterText(source.GetHover().FooterText());
+                        target.GetHover().SecondaryWrapMode(source.GetHover().SecondaryWrapMode());
+                        target.GetHover().HighlightImage((source.GetHover().HighlightImage() == null) ? null : ((Bitmap) source.GetHover().HighlightImage().Clone()));
+                        target.GetHover().DisabledImage((source.GetHover().DisabledImage() == null) ? null : ((Bitmap) source.GetHover().DisabledImage().Clone()));
+                        target.GetHover().Width(source.GetHover().Width());
+                        target.GetHover().Height(source.GetHover().Height());
+                        target.GetHover().OverlayAlpha(source.GetHover().OverlayAlpha());
                     }
-                    if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
+                    if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetTertiary().SecondaryMode(source.GetTertiary().SecondaryMode());
-                        target.GetTertiary().GlowColor(source.GetTertiary().GlowColor());
-                        target.GetTertiary().ShadowColor(source.GetTertiary().ShadowColor());
-                        target.GetTertiary().SecondaryGradientDirection(source.GetTertiary().SecondaryGradientDirection());
-                        target.GetTertiary().FooterText(source.GetTertiary().FooterText());
-                        target.GetTertiary().SecondaryWrapMode(source.GetTertiary().SecondaryWrapMode());
-                        target.GetTertiary().HighlightImage((source.GetTertiary().HighlightImage() == null) ? null : ((Bitmap) source.GetTertiary().HighlightImage().Clone()));
-                        target.GetTertiary().DisabledImage((source.GetTertiary().DisabledImage() == null) ? null : ((Bitmap) source.GetTertiary().DisabledImage().Clone()));
-                        target.GetTertiary().Width(source.GetTertiary().Width());
-                        target.GetTertiary().Height(source.GetTertiary().Height());
-                        target.GetTertiary().OverlayAlpha(source.GetTertiary().OverlayAlpha());
+                        target.GetPressed().SecondaryMode(source.GetPressed().SecondaryMode());
+                        target.GetPressed().GlowColor(source.GetPressed().GlowColor());
+                        target.GetPressed().ShadowColor(source.GetPressed().ShadowColor());
+                        target.GetPressed().SecondaryGradientDirection(source.GetPressed().SecondaryGradientDirection());
+                        target.GetPressed().FooterText(source.GetPressed().FooterText());
+                        target.GetPressed().SecondaryWrapMode(source.GetPressed().SecondaryWrapMode());
+                        target.GetPressed().HighlightImage((source.GetPressed().HighlightImage() == null) ? null : ((Bitmap) source.GetPressed().HighlightImage().Clone()));
+                        target.GetPressed().DisabledImage((source.GetPressed().DisabledImage() == null) ? null : ((Bitmap) source.GetPressed().DisabledImage().Clone()));
+                        target.GetPressed().Width(source.GetPressed().Width());
+                        target.GetPressed().Height(source.GetPressed().Height());
+                        target.GetPressed().OverlayAlpha(source.GetPressed().OverlayAlpha());
                     }
-                    if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
+                    if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetQuaternary().SecondaryMode(source.GetQuaternary().SecondaryMode());
-                        target.GetQuaternary().GlowColor(source.GetQuaternary().GlowColor());
-                        target.GetQuaternary().ShadowColor(source.GetQuaternary().ShadowColor());
-                        target.GetQuaternary().SecondaryGradientDirection(source.GetQuaternary().SecondaryGradientDirection());
-                        target.GetQuaternary().FooterText(source.GetQuaternary().FooterText());
-                        target.GetQuaternary().SecondaryWrapMode(source.GetQuaternary().SecondaryWrapMode());
-                        target.GetQuaternary().HighlightImage((source.GetQuaternary().HighlightImage() == null) ? null : ((Bitmap) source.GetQuaternary().HighlightImage().Clone()));
-                        target.GetQuaternary().DisabledImage((source.GetQuaternary().DisabledImage() == null) ? null : ((Bitmap) source.GetQuaternary().DisabledImage().Clone()));
-                        target.GetQuaternary().Width(source.GetQuaternary().Width());
-                        target.GetQuaternary().Height(source.GetQuaternary().Height());
-                        target.GetQuaternary().OverlayAlpha(source.GetQuaternary().OverlayAlpha());
+                        target.GetDisabled().SecondaryMode(source.GetDisabled().SecondaryMode());
+                        target.GetDisabled().GlowColor(source.GetDisabled().GlowColor());
+                        target.GetDisabled().ShadowColor(source.GetDisabled().ShadowColor());
+                        target.GetDisabled().SecondaryGradientDirection(source.GetDisabled().SecondaryGradientDirection());
+                        target.GetDisabled().FooterText(source.GetDisabled().FooterText());
+                        target.GetDisabled().SecondaryWrapMode(source.GetDisabled().SecondaryWrapMode());
+                        target.GetDisabled().HighlightImage((source.GetDisabled().HighlightImage() == null) ? null : ((Bitmap) source.GetDisabled().HighlightImage().Clone()));
+                        target.GetDisabled().DisabledImage((source.GetDisabled().DisabledImage() == null) ? null : ((Bitmap) source.GetDisabled().DisabledImage().Clone()));
+                        target.GetDisabled().Width(source.GetDisabled().Width());
+                        target.GetDisabled().Height(source.GetDisabled().Height());
+                        target.GetDisabled().OverlayAlpha(source.GetDisabled().OverlayAlpha());
                     }
                 }
             }
@@ -915,19 +915,19 @@ public sealed class StyleSheet
         while (enumerator.MoveNext())
         {
             StyledItem item = (StyledItem) enumerator.Current;
-            if ((item.GetPrimary() != null) && (item.GetPrimary().Name().CompareTo(name) == 0))
+            if ((item.GetNormal() != null) && (item.GetNormal().Name().CompareTo(name) == 0))
             {
                 return false;
             }
-            if ((item.GetSecondary() != null) && (item.GetSecondary().Name().CompareTo(name) == 0))
+            if ((item.GetHover() != null) && (item.GetHover().Name().CompareTo(name) == 0))
             {
                 return false;
             }
-            if ((item.GetTertiary() != null) && (item.GetTertiary().Name().CompareTo(name) == 0))
+            if ((item.GetPressed() != null) && (item.GetPressed().Name().CompareTo(name) == 0))
             {
                 return false;
             }
-            if ((item.GetQuaternary() != null) && (item.GetQuaternary().Name().CompareTo(name) == 0))
+            if ((item.GetDisabled() != null) && (item.GetDisabled().Name().CompareTo(name) == 0))
             {
                 return false;
             }
@@ -1003,25 +1003,25 @@ public sealed class StyleSheet
             foreach (string name in names)
             {
                 StyledItem copy = template.Duplicate();
-                if (copy.GetPrimary() != null)
+                if (copy.GetNormal() != null)
                 {
-                    copy.GetPrimary().FontName(name);
+                    copy.GetNormal().FontName(name);
                 }
-                if (copy.GetSecondary() != null)
+                if (copy.GetHover() != null)
                 {
-                    copy.GetSecondary().FontName(name);
+                    copy.GetHover().FontName(name);
                 }
-                if (copy.GetTertiary() != null)
+                if (copy.GetPressed() != null)
                 {
-                    copy.GetTertiary().FontName(name);
+                    copy.GetPressed().FontName(name);
                 }
-                if (copy.GetQuaternary() != null)
+                if (copy.GetDisabled() != null)
                 {
-                    copy.GetQuaternary().FontName(name);
+                    copy.GetDisabled().FontName(name);
                 }
                 // Each state keeps what its name adds to the template's name (a suffix).
-                string baseName = template.GetPrimary() != null ? template.GetPrimary().Name() : string.Empty;
-                foreach (Appearance part in new Appearance[] { copy.GetPrimary(), copy.GetSecondary(), copy.GetTertiary(), copy.GetQuaternary() })
+                string baseName = template.GetNormal() != null ? template.GetNormal().Name() : string.Empty;
+                foreach (Appearance part in new Appearance[] { copy.GetNormal(), copy.GetHover(), copy.GetPressed(), copy.GetDisabled() })
                 {
                     if (part != null)
                     {
@@ -1222,21 +1222,21 @@ public sealed class StyleSheet
             // including what Serialize and Write return, therefore has to be well-formed XML, or the
             // assignment throws.
             itemsXml = itemsXml + ResourceStrings.pk(-1027711813);
-            if (item.GetPrimary() != null)
+            if (item.GetNormal() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027711798) + item.GetPrimary().Serialize(path, saveOption) + ResourceStrings.pk(-1027711787);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027711798) + item.GetNormal().Serialize(path, saveOption) + ResourceStrings.pk(-1027711787);
             }
-            if (item.GetSecondary() != null)
+            if (item.GetHover() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027711747) + item.GetSecondary().Serialize(path, saveOption) + ResourceStrings.pk(-1027714301);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027711747) + item.GetHover().Serialize(path, saveOption) + ResourceStrings.pk(-1027714301);
             }
-            if (item.GetTertiary() != null)
+            if (item.GetPressed() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027714266) + item.GetTertiary().Serialize(path, saveOption) + ResourceStrings.pk(-1027714228);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027714266) + item.GetPressed().Serialize(path, saveOption) + ResourceStrings.pk(-1027714228);
             }
-            if (item.GetQuaternary() != null)
+            if (item.GetDisabled() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027714221) + item.GetQuaternary().Serialize(path, saveOption) + ResourceStrings.pk(-1027714184);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027714221) + item.GetDisabled().Serialize(path, saveOption) + ResourceStrings.pk(-1027714184);
             }
             if (item.GetChildren().Count != 0)
             {
@@ -1645,7 +1645,7 @@ public sealed class StyleSheet
                             // to make one element again before it is parsed. The closing tag is
                             // the same one SaveToFile writes after the first part.
                             appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.SetPrimary(appearance);
+                            item.SetNormal(appearance);
                         }
                         catch (Exception)
                         {
@@ -1658,16 +1658,16 @@ public sealed class StyleSheet
                         {
                             appearance = new Appearance();
                             appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.SetSecondary(appearance);
+                            item.SetHover(appearance);
                         }
                         catch (Exception)
                         {
-                            item.SetSecondary(null);
+                            item.SetHover(null);
                         }
                     }
                     else
                     {
-                        item.SetSecondary(null);
+                        item.SetHover(null);
                     }
                     node = itemNode.SelectSingleNode(ResourceStrings.pk(-1027714486));
                     if (node != null)
@@ -1676,16 +1676,16 @@ public sealed class StyleSheet
                         {
                             appearance = new Appearance();
                             appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.SetTertiary(appearance);
+                            item.SetPressed(appearance);
                         }
                         catch (Exception)
                         {
-                            item.SetTertiary(null);
+                            item.SetPressed(null);
                         }
                     }
                     else
                     {
-                        item.SetTertiary(null);
+                        item.SetPressed(null);
                     }
                     node = itemNode.SelectSingleNode(ResourceStrings.pk(-1027714451));
                     if (node != null)
@@ -1694,16 +1694,16 @@ public sealed class StyleSheet
                         {
                             appearance = new Appearance();
                             appearance.Deserialize(ResourceStrings.pk(-1027714071) + node.InnerXml + ResourceStrings.pk(-1027711787), path);
-                            item.SetQuaternary(appearance);
+                            item.SetDisabled(appearance);
                         }
                         catch (Exception)
                         {
-                            item.SetQuaternary(null);
+                            item.SetDisabled(null);
                         }
                     }
                     else
                     {
-                        item.SetQuaternary(null);
+                        item.SetDisabled(null);
                     }
                     node = itemNode.SelectSingleNode(ResourceStrings.pk(-1027714417));
                     // A missing or empty entries node leaves the item with no entries. A partly

@@ -88,7 +88,7 @@ public class EditingTests
         ArrayList items = page.GetItems();
         // An item without a primary entry has no tree node, so the tree's first node is items[1].
         StyledItem hidden = new StyledItem();
-        hidden.SetPrimary(null);
+        hidden.SetNormal(null);
         items.Insert(0, hidden);
         StyledItem first = (StyledItem)items[1], last = new StyledItem();
         items.Add(last);
@@ -119,7 +119,7 @@ public class EditingTests
     {
         DocumentModel model = TestSupport.NewModel();
         ArrayList items = model.GetSession().GetLayers().GetItems();
-        Appearance source = model.GetSession().GetLayout().GetPrimary();
+        Appearance source = model.GetSession().GetLayout().GetNormal();
         for (int i = 0; i < 3; i++) items.Add(new StyledItem());
         // A group-20 value and a value outside it that differs, so a wrong-index copy would show.
         source.SecondaryGradientDirection(Globals.GRADIENT_DIRECTION.DIAGONALLEFT);
@@ -139,12 +139,12 @@ public class EditingTests
         }
         foreach (int i in new[] { 1, 3 })
         {
-            Appearance target = ((StyledItem)items[i]).GetPrimary();
+            Appearance target = ((StyledItem)items[i]).GetNormal();
             Assert.Equal(Globals.GRADIENT_DIRECTION.DIAGONALLEFT, target.SecondaryGradientDirection());
             Assert.Equal(Color.Red, target.GlowColor());
             Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, target.GradientDirection());
         }
-        Appearance untouched = ((StyledItem)items[2]).GetPrimary();
+        Appearance untouched = ((StyledItem)items[2]).GetNormal();
         Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, untouched.SecondaryGradientDirection());
         Assert.NotEqual(Color.Red, untouched.GlowColor());
     }
@@ -155,8 +155,8 @@ public class EditingTests
         DocumentModel model = TestSupport.NewModel();
         ButtonRenderer session = model.GetSession();
         var item = new StyledItem();
-        item.SetSecondary(new Appearance());
-        item.GetSecondary().GlowColor(Color.Blue);
+        item.SetHover(new Appearance());
+        item.GetHover().GlowColor(Color.Blue);
         session.GetLayers().GetItems().Add(item);
         session.GetLayers().GetItems().Add(new StyledItem());
         session.SetStyle(Globals.ButtonStyle.Hover);
@@ -164,7 +164,7 @@ public class EditingTests
         var state = new ListingState();
         state.LoadFrom(model, 1);
         // Later edits to the session must not reach the snapshot.
-        item.GetSecondary().GlowColor(Color.Green);
+        item.GetHover().GlowColor(Color.Green);
         session.SetStyle(Globals.ButtonStyle.Default);
         session.SetLayers(new StyleSheet());
 
@@ -175,7 +175,7 @@ public class EditingTests
         Assert.Equal(3, session.GetLayers().GetItems().Count);
         Assert.NotSame(state.GetPage(), session.GetLayers());
         Assert.Same(session.GetLayers().GetItems()[1], session.GetLayout());
-        Assert.Same(session.GetLayout().GetSecondary(), session.GetSettings());
+        Assert.Same(session.GetLayout().GetHover(), session.GetSettings());
         Assert.Equal(Color.Blue, session.GetSettings().GlowColor());
     }
 }

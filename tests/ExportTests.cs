@@ -119,7 +119,7 @@ public class ExportTests
         DocumentModel model = TestSupport.NewModel();
         string folder = TestSupport.NewFolder();
         ArrayList items = TwoButtons().GetItems();
-        ((StyledItem)items[0]).GetPrimary().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
+        ((StyledItem)items[0]).GetNormal().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
         ArrayList exported = Export(model, items, folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
 
         Func<FormatOptions, bool> hasIcon = file =>
@@ -209,7 +209,7 @@ public class ExportTests
         string folder = TestSupport.NewFolder().TrimEnd('\\');
         ArrayList items = TwoButtons().GetItems();
         // A folder under the first image's name: saving that image fails.
-        Directory.CreateDirectory(Globals.BuildOutputFilename(folder, ((StyledItem)items[0]).GetPrimary().Name(), Globals.ImageKind.Png, false));
+        Directory.CreateDirectory(Globals.BuildOutputFilename(folder, ((StyledItem)items[0]).GetNormal().Name(), Globals.ImageKind.Png, false));
         ExportForm2 form = OpenForm(model, items, 2, 0, folder);
         ClickExport(form, DialogResult.OK);
 

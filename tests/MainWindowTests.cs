@@ -120,7 +120,7 @@ public class MainWindowTests
     {
         DocumentModel model = TestSupport.NewModel();
         StyledItem pulsing = new StyledItem();
-        pulsing.GetPrimary().IsFocused(true);
+        pulsing.GetNormal().IsFocused(true);
         Items(model).Add(pulsing);
         ImageEditorForm form = Open(model);
         ImageListBoxControl list = Get<ImageListBoxControl>(form, "imageListBoxControl3");
@@ -132,7 +132,7 @@ public class MainWindowTests
 
         list.SelectedIndex = 1;
         Assert.Same(pulsing, model.GetSession().GetLayout());
-        Assert.Same(pulsing.GetPrimary(), model.GetSession().GetSettings());
+        Assert.Same(pulsing.GetNormal(), model.GetSession().GetSettings());
         Assert.Equal(Globals.ButtonStyle.Default, model.GetSession().GetStyle());
         Assert.True(Get<Timer>(form, "timer1").Enabled);
         Image shown = preview.Image;
@@ -148,33 +148,33 @@ public class MainWindowTests
         DocumentModel model = TestSupport.NewModel();
         ImageEditorForm form = Open(model);
         StyledItem current = model.GetSession().GetLayout();
-        current.GetPrimary().CornerRadius(7);
+        current.GetNormal().CornerRadius(7);
         Click(form, "barButtonItem8");
-        string taken = current.GetPrimary().Name();
+        string taken = current.GetNormal().Name();
         Get<MemoEdit>(form, "memoEdit1").Text = "Zeta\r\n\r\nAlpha\r\nZeta\r\n" + taken;
         Click(form, "barButtonItem1");
 
         // A text that a button's name, or an earlier line, already holds adds nothing. Each copy's
         // face shows its name, and its hover state keeps the hover suffix.
-        Assert.Equal(new[] { taken, "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
-        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetPrimary().FontName()));
+        Assert.Equal(new[] { taken, "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Select(i => i.GetNormal().Name()));
+        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetNormal().FontName()));
         string over = model.GetConfig().GetFilenameSuffixOver();
-        Assert.Equal(new[] { taken + over, "Zeta" + over, "Alpha" + over }, Items(model).Cast<StyledItem>().Select(i => i.GetSecondary().Name()));
+        Assert.Equal(new[] { taken + over, "Zeta" + over, "Alpha" + over }, Items(model).Cast<StyledItem>().Select(i => i.GetHover().Name()));
         string folder = TestSupport.NewFolder();
         ExportTests.Export(model, Items(model), folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
         Assert.Equal(new[] { "Alpha", "Alpha" + over, taken, taken + over, "Zeta", "Zeta" + over }.OrderBy(n => n, StringComparer.Ordinal),
             Directory.GetFiles(folder.TrimEnd('\\')).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal));
-        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetPrimary().CornerRadius()));
+        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetNormal().CornerRadius()));
         Assert.Equal(3, Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList.Images.Count);
         Assert.Equal(string.Empty, Get<MemoEdit>(form, "memoEdit1").Text);
 
         Click(form, "barButtonItem2");
-        string[] texts = Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()).ToArray();
+        string[] texts = Items(model).Cast<StyledItem>().Select(i => i.GetNormal().Name()).ToArray();
         Assert.Equal(texts.OrderBy(t => t, StringComparer.CurrentCulture), texts);
         Assert.Same(current, model.GetSession().GetLayout());
         Assert.Equal(Items(model).IndexOf(current), Get<ImageListBoxControl>(form, "imageListBoxControl3").SelectedIndex);
         Items(model).Sort(new ItemComparer(false, Globals.SortOrder.Name));
-        Assert.Equal(Enumerable.Reverse(texts), Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
+        Assert.Equal(Enumerable.Reverse(texts), Items(model).Cast<StyledItem>().Select(i => i.GetNormal().Name()));
         form.Close();
     }
 
@@ -258,11 +258,11 @@ public class MainWindowTests
         // Hover starts from such a default state and looks different; its editors show it.
         Click(form, "barButtonItem8");
         StyledItem current = model.GetSession().GetLayout();
-        Assert.True(Differ(model.RenderItem(current.GetPrimary(), null, Color.White, false), model.RenderItem(current.GetSecondary(), null, Color.White, false)));
-        Assert.Equal(current.GetSecondary().OutlineColor(), Editor(form, "Colour 2").EditValue);
+        Assert.True(Differ(model.RenderItem(current.GetNormal(), null, Color.White, false), model.RenderItem(current.GetHover(), null, Color.White, false)));
+        Assert.Equal(current.GetHover().OutlineColor(), Editor(form, "Colour 2").EditValue);
 
         Editor(form, "Pulsing").EditValue = true;
-        Assert.True(current.GetSecondary().IsFocused());
+        Assert.True(current.GetHover().IsFocused());
         Assert.True(Get<Timer>(form, "timer1").Enabled);
         form.Close();
     }
@@ -302,23 +302,23 @@ public class MainWindowTests
         ImageEditorForm form = Open(model);
         StyledItem button = model.GetSession().GetLayout();
         Click(form, "barButtonItem8");
-        Appearance hover = button.GetSecondary();
-        Assert.Equal(button.GetPrimary().Name() + model.GetConfig().GetFilenameSuffixOver(), hover.Name());
-        Assert.NotEqual(button.GetPrimary().OutlineColor(), hover.OutlineColor());
+        Appearance hover = button.GetHover();
+        Assert.Equal(button.GetNormal().Name() + model.GetConfig().GetFilenameSuffixOver(), hover.Name());
+        Assert.NotEqual(button.GetNormal().OutlineColor(), hover.OutlineColor());
         Assert.Same(hover, model.GetSession().GetSettings());
         Assert.Equal(Globals.ButtonStyle.Hover, model.GetSession().GetStyle());
         Color once = hover.OutlineColor();
         Click(form, "barButtonItem8");
-        Assert.NotEqual(once, button.GetSecondary().OutlineColor());
+        Assert.NotEqual(once, button.GetHover().OutlineColor());
 
         Click(form, "barButtonItem10");
-        Assert.True(button.GetQuaternary().IsChecked());
-        Assert.EndsWith(model.GetConfig().GetFilenameSuffixDisabled(), button.GetQuaternary().Name());
+        Assert.True(button.GetDisabled().IsChecked());
+        Assert.EndsWith(model.GetConfig().GetFilenameSuffixDisabled(), button.GetDisabled().Name());
 
         Click(form, "barButtonItem3");
         StyledItem restored = model.GetSession().GetLayout();
-        Assert.Null(restored.GetQuaternary());
-        Assert.NotNull(restored.GetSecondary());
+        Assert.Null(restored.GetDisabled());
+        Assert.NotNull(restored.GetHover());
         Assert.Same(restored, Items(model)[0]);
         form.Close();
     }

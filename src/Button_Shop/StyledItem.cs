@@ -5,28 +5,28 @@ using static Button_Shop.Globals;
 namespace Button_Shop
 {
 	/// <summary>
-	/// Buttons in Windows contain an icon, an action (what to do when
-	/// clicked), the label (just a bit of text) and the tooltip - what a
-	/// Windows description is called. These can be compared to a struct.
+	/// A button holds its appearance in each state (normal, hover,
+	/// pressed and disabled; a new button has only the normal one) and
+	/// the entries of its sub-menu. These can be compared to a struct.
 	/// </summary>
 	public sealed class StyledItem
 	{
 		/// <summary>
-		/// Initialises a new instance of the StyledItem class with an empty
-		/// image and no label, action or tooltip.
+		/// Initialises a new instance of the StyledItem class with a new
+		/// normal appearance and no hover, pressed or disabled one.
 		/// </summary>
 		public StyledItem()
 		{
 			ResetParts();
 		}
 		
-		public StyledItem(Appearance i, Appearance l, Appearance a, Appearance t)
+		public StyledItem(Appearance normal, Appearance hover, Appearance pressed, Appearance disabled)
 		{
 			ResetParts();
-			SetPrimary(i);
-			SetSecondary(l);
-			SetTertiary(a);
-			SetQuaternary(t);
+			SetNormal(normal);
+			SetHover(hover);
+			SetPressed(pressed);
+			SetDisabled(disabled);
 		}
 		
 		/// <summary>
@@ -34,10 +34,10 @@ namespace Button_Shop
 		/// </summary>
 		public void ResetParts()
 		{
-			SetPrimary(new Appearance());
-			SetSecondary(null);
-			SetTertiary(null);
-			SetQuaternary(null);
+			SetNormal(new Appearance());
+			SetHover(null);
+			SetPressed(null);
+			SetDisabled(null);
 			SetChildren(new ArrayList());
 		}
 	
@@ -46,29 +46,29 @@ namespace Button_Shop
 			switch(style)
 			{
 			case ButtonStyle.Image:
-				return GetPrimary();
+				return GetNormal();
 			case ButtonStyle.Label:
-				return GetSecondary();
+				return GetHover();
 			case ButtonStyle.ImageLabel:
-				return GetTertiary();
+				return GetPressed();
 			case ButtonStyle.Tooltip:
-				return GetQuaternary();
+				return GetDisabled();
 			}
-			return GetPrimary();
+			return GetNormal();
 		}
 		
 		public StyledItem Duplicate()
 		{
 			StyledItem button = (StyledItem)this.MemberwiseClone();		// Shallow copy first, dodgy
 			// Now deep copy.
-			if(GetPrimary() != null)
-				button.SetPrimary(GetPrimary().Clone());
-			if(GetSecondary() != null)
-				button.SetSecondary(GetSecondary().Clone());
-			if(GetTertiary() != null)
-				button.SetTertiary(GetTertiary().Clone());
-			if (GetQuaternary() != null)
-				button.SetQuaternary(GetQuaternary().Clone());
+			if(GetNormal() != null)
+				button.SetNormal(GetNormal().Clone());
+			if(GetHover() != null)
+				button.SetHover(GetHover().Clone());
+			if(GetPressed() != null)
+				button.SetPressed(GetPressed().Clone());
+			if (GetDisabled() != null)
+				button.SetDisabled(GetDisabled().Clone());
 			
 			if (GetChildren() != null)
 			{
@@ -81,67 +81,67 @@ namespace Button_Shop
 		}
 		
 		/// <summary>
-		/// Returns the image.
+		/// Returns the normal appearance.
 		/// </summary>
-		public Appearance GetPrimary()
+		public Appearance GetNormal()
 		{
-			return image;
+			return normal;
 		}
 		
 		/// <summary>
-		/// Sets the image.
+		/// Sets the normal appearance.
 		/// </summary>
-		public void SetPrimary(Appearance value)
+		public void SetNormal(Appearance value)
 		{
-			image = value;
+			normal = value;
 		}
 		
 		/// <summary>
-		/// Returns the label.
+		/// Returns the hover appearance.
 		/// </summary>
-		public Appearance GetSecondary()
+		public Appearance GetHover()
 		{
-			return labelPart;
+			return hover;
 		}
 		
 		/// <summary>
-		/// Sets the label.
+		/// Sets the hover appearance.
 		/// </summary>
-		public void SetSecondary(Appearance value)
+		public void SetHover(Appearance value)
 		{
-			labelPart = value;
+			hover = value;
 		}
 		
 		/// <summary>
-		/// Returns the action.
+		/// Returns the pressed appearance.
 		/// </summary>
-		public Appearance GetTertiary()
+		public Appearance GetPressed()
 		{
-			return action;
+			return pressed;
 		}
 		
 		/// <summary>
-		/// Sets the action.
+		/// Sets the pressed appearance.
 		/// </summary>
-		public void SetTertiary(Appearance value)
+		public void SetPressed(Appearance value)
 		{
-			action = value;
+			pressed = value;
 		}
 		
 		/// <summary>
-		/// Returns the tooltip.
+		/// Returns the disabled appearance.
 		/// </summary>
-		public Appearance GetQuaternary()
+		public Appearance GetDisabled()
 		{
-			return tooltip;
+			return disabled;
 		}
 		
 		/// <summary>
-		/// Sets the tooltip.
+		/// Sets the disabled appearance.
 		/// </summary>
-		public void SetQuaternary(Appearance value)
+		public void SetDisabled(Appearance value)
 		{
-			tooltip = value;
+			disabled = value;
 		}
 		
 		public  ArrayList GetChildren()
@@ -155,10 +155,10 @@ namespace Button_Shop
 		}
 		
 		// Fields
-		private Appearance image;		// Image
-		private Appearance labelPart;		// Label
-		private Appearance action;		// Action
-		private Appearance tooltip;		// Tooltip
+		private Appearance normal;
+		private Appearance hover;
+		private Appearance pressed;
+		private Appearance disabled;
 		private ArrayList children;
 		public string title = String.Empty;	// Used for sorting.
 		public int priority = 0;					// Likewise.
