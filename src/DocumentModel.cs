@@ -2343,9 +2343,9 @@ public sealed class DocumentModel
                 label += states;
                 GetItemLabels().Add(label.Trim());
                 item.title = GetSession().GetSettings().Name();
-                item.priority = renderedWidth;
-                item.level = renderedHeight;
-                item.label = states;
+                item.width = renderedWidth;
+                item.height = renderedHeight;
+                item.states = states;
                 item.code = GetSession().GetSettings().FontName();
             }
         }

@@ -35,9 +35,9 @@ namespace Button_Shop
 			switch(sortField)
 			{
 				case SortOrder.Name: value = ((StyledItem)x).title.CompareTo(((StyledItem)y).title); break;
-				case SortOrder.Index: value = ((StyledItem)x).priority.CompareTo(((StyledItem)y).priority); break;
-				case SortOrder.BasicType: value = ((StyledItem)x).level.CompareTo(((StyledItem)y).level); break;
-				case SortOrder.TypeDisplayName: value = ((StyledItem)x).label.CompareTo(((StyledItem)y).label); break;
+				case SortOrder.Index: value = ((StyledItem)x).width.CompareTo(((StyledItem)y).width); break;
+				case SortOrder.BasicType: value = ((StyledItem)x).height.CompareTo(((StyledItem)y).height); break;
+				case SortOrder.TypeDisplayName: value = ((StyledItem)x).states.CompareTo(((StyledItem)y).states); break;
 				default:
 				case SortOrder.File: value = ((StyledItem)x).code.CompareTo(((StyledItem)y).code); break;
 			}

@@ -161,9 +161,9 @@ namespace Button_Shop
 		private Appearance disabled;
 		private ArrayList children;
 		public string title = String.Empty;	// Used for sorting.
-		public int priority = 0;					// Likewise.
-		public int level = 0;					// Likewise
-		public string label = String.Empty;
+		public int width = 0;					// Likewise.
+		public int height = 0;					// Likewise
+		public string states = String.Empty;
 		public string code = String.Empty;
 	}
 }
