@@ -1038,7 +1038,7 @@ public sealed class StyleSheet
     /// template holds its node, and a setting without a node is silently left out. Errors from
     /// saving the file are raised, not returned, so the result is true whenever the method returns.
     /// </summary>
-    public bool SaveToFile(string path, bool saveOption)
+    public bool SaveToFile(string path, bool visible)
     {
         XmlDocument document = new XmlDocument();
         XmlNode root = null;
@@ -1224,19 +1224,19 @@ public sealed class StyleSheet
             itemsXml = itemsXml + ResourceStrings.pk(-1027711813);
             if (item.GetNormal() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027711798) + item.GetNormal().Serialize(path, saveOption) + ResourceStrings.pk(-1027711787);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027711798) + item.GetNormal().Serialize(path, visible) + ResourceStrings.pk(-1027711787);
             }
             if (item.GetHover() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027711747) + item.GetHover().Serialize(path, saveOption) + ResourceStrings.pk(-1027714301);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027711747) + item.GetHover().Serialize(path, visible) + ResourceStrings.pk(-1027714301);
             }
             if (item.GetPressed() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027714266) + item.GetPressed().Serialize(path, saveOption) + ResourceStrings.pk(-1027714228);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027714266) + item.GetPressed().Serialize(path, visible) + ResourceStrings.pk(-1027714228);
             }
             if (item.GetDisabled() != null)
             {
-                itemsXml = itemsXml + ResourceStrings.pk(-1027714221) + item.GetDisabled().Serialize(path, saveOption) + ResourceStrings.pk(-1027714184);
+                itemsXml = itemsXml + ResourceStrings.pk(-1027714221) + item.GetDisabled().Serialize(path, visible) + ResourceStrings.pk(-1027714184);
             }
             if (item.GetChildren().Count != 0)
             {

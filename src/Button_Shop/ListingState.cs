@@ -6,7 +6,7 @@ namespace Button_Shop
 	public sealed class ListingState
 	{	
 		/// <summary>
-		/// Initalises a new instance of the ListingState class.
+		/// Initialises a new instance of the ListingState class.
 		/// </summary>
 		public ListingState()
 		{			
