@@ -22,13 +22,13 @@ public sealed class ButtonRenderer
 
 	public ButtonRenderer(DocumentModel document)
 	{
-		// The item must be set before the settings, which come from that item's GetPrimary().
+		// The item must be set before the settings, which come from that item's GetNormal().
 		// The item is then added to the new style sheet.
 		this.document = document;
 		this.SetStyle(Globals.ButtonStyle.Default);
 		this.DirtyBounds = default(Rectangle);
 		this.SetItem(new StyledItem());
-		this.SetSettings(this.GetItem().GetPrimary());
+		this.SetSettings(this.GetItem().GetNormal());
 		this.SetStyleSheet(new StyleSheet());
 		this.GetStyleSheet().GetItems().Add(this.GetItem());
 	}

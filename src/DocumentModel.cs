@@ -825,36 +825,36 @@ public sealed class DocumentModel
         }
 
 
-        if (page.GetPrimaryFontName().Length != 0 && page.GetPrimaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+        if (page.GetSeparatorImageFile().Length != 0 && page.GetSeparatorImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
         {
-            page.Remarks = Path.GetFileNameWithoutExtension(page.GetPrimaryFontName()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
-            SaveImageAs(page.GetPrimaryFontName(), exportFolder + page.Remarks, imageKind, ref page.LeftOffset, ref page.TopOffset);
+            page.SeparatorImageName = Path.GetFileNameWithoutExtension(page.GetSeparatorImageFile()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
+            SaveImageAs(page.GetSeparatorImageFile(), exportFolder + page.SeparatorImageName, imageKind, ref page.SeparatorWidth, ref page.SeparatorHeight);
         }
         else
         {
-            page.Remarks = string.Empty;
-            page.LeftOffset = 0;
-            page.TopOffset = 0;
+            page.SeparatorImageName = string.Empty;
+            page.SeparatorWidth = 0;
+            page.SeparatorHeight = 0;
         }
 
         if (page.GetShowShadows())
         {
-            if (page.GetTertiaryFontName().Length != 0 && page.GetTertiaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+            if (page.GetShadowImageFile().Length != 0 && page.GetShadowImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
             {
-                page.Footer = Path.GetFileNameWithoutExtension(page.GetTertiaryFontName()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
-                SaveImageAs(page.GetTertiaryFontName(), exportFolder + page.Footer, imageKind, ref page.RightOffset, ref page.BottomOffset);
+                page.ShadowImageName = Path.GetFileNameWithoutExtension(page.GetShadowImageFile()) + ResourceStrings.GetString(-1027696092) + Globals.GetFileExtension(imageKind);
+                SaveImageAs(page.GetShadowImageFile(), exportFolder + page.ShadowImageName, imageKind, ref page.ShadowWidth, ref page.ShadowHeight);
             }
             else
             {
-                page.Footer = ResourceStrings.GetString(-1027696068);
-                page.RightOffset = ImageResources.GetCancel2_16x16().Width + 2;
-                page.BottomOffset = 7;
+                page.ShadowImageName = ResourceStrings.GetString(-1027696068);
+                page.ShadowWidth = ImageResources.GetCancel2_16x16().Width + 2;
+                page.ShadowHeight = 7;
 
 
                 try
                 {
                     // GDI+ saves to the path as given, so it takes the platform's separator.
-                    ImageResources.GetCancel2_16x16().Save((exportFolder + page.Footer).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
+                    ImageResources.GetCancel2_16x16().Save((exportFolder + page.ShadowImageName).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
                 }
                 catch (Exception xcp)
                 { }
@@ -862,9 +862,9 @@ public sealed class DocumentModel
         }
         else
         {
-            page.Footer = string.Empty;
-            page.RightOffset = 0;
-            page.BottomOffset = 0;
+            page.ShadowImageName = string.Empty;
+            page.ShadowWidth = 0;
+            page.ShadowHeight = 0;
         }
 
 
@@ -924,15 +924,15 @@ public sealed class DocumentModel
 
         if (page.GetShowShadows())
         {
-            if (page.GetTertiaryFontName().Length != 0
-                && page.GetTertiaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+            if (page.GetShadowImageFile().Length != 0
+                && page.GetShadowImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
             {
                 content = content.Replace("#STYLE_GLASS_DEFAULT",
                     @"background:url(../"
-                    + Globals.ToWebPath(page.Footer, false, false) + ResourceStrings.GetString(-1027695961));
+                    + Globals.ToWebPath(page.ShadowImageName, false, false) + ResourceStrings.GetString(-1027695961));
                 content = content.Replace("#STYLE_GLASS_BRIGHTNESS",
                     @"	background-image:url(../"
-                    + Globals.ToWebPath(page.Footer, false, false) + ResourceStrings.GetString(-1027695961));
+                    + Globals.ToWebPath(page.ShadowImageName, false, false) + ResourceStrings.GetString(-1027695961));
             }
             else
             {
@@ -951,7 +951,7 @@ public sealed class DocumentModel
 
         //calculate x pos
         width = (page.GetScaledMaxWidth()
-            + page.RightOffset);
+            + page.ShadowWidth);
 
         content = content.Replace("#MARGIN_X_LEFT_FULL",
                width.ToString());
@@ -959,8 +959,8 @@ public sealed class DocumentModel
         width -= page.GetTertiaryMargin();
         content = content.Replace("#MARGIN_X_LEFT_FIRST", width.ToString());
         content = content.Replace("#MARGIN_X_RIGHT", (width
-               - page.RightOffset).ToString());
-        content = content.Replace("#HEIGHT_GLASS_DEFAULT", page.BottomOffset.ToString());
+               - page.ShadowWidth).ToString());
+        content = content.Replace("#HEIGHT_GLASS_DEFAULT", page.ShadowHeight.ToString());
 
 
 
@@ -1013,7 +1013,7 @@ public sealed class DocumentModel
         content = content.Replace(ResourceStrings.GetString(-1027694663), Globals.ToHtmlColor(page.GetPrimaryBorderColor()));
         content = content.Replace(ResourceStrings.GetString(-1027694655), page.GetTertiaryMargin().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027694615), page.GetQuaternaryMargin().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetPrimaryFormat());
+        content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetPrimaryFontFamily());
         content = content.Replace(ResourceStrings.GetString(-1027695084), page.GetPrimaryFontSize().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027695041), page.GetBoldPrimary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
         content = content.Replace(ResourceStrings.GetString(-1027694992), page.GetItalicPrimary() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
@@ -1021,7 +1021,7 @@ public sealed class DocumentModel
         content = content.Replace(ResourceStrings.GetString(-1027695324), Globals.ToHtmlColor(page.GetPrimaryTextColor()));
         content = content.Replace(ResourceStrings.GetString(-1027695288), Globals.ToHtmlColor(page.GetHoverBackColor()));
         content = content.Replace(ResourceStrings.GetString(-1027695254), Globals.ToHtmlColor(page.GetPressedBackColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695224), page.GetSecondaryFormat());
+        content = content.Replace(ResourceStrings.GetString(-1027695224), page.GetSecondaryFontFamily());
         content = content.Replace(ResourceStrings.GetString(-1027695186), page.GetSecondaryFontSize().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027695180), page.GetBoldSecondary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
         content = content.Replace(ResourceStrings.GetString(-1027695142), page.GetItalicSecondary() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
@@ -1131,15 +1131,15 @@ public sealed class DocumentModel
         {
             file = (FormatOptions)exportedFiles[index];
             string entry = ResourceStrings.GetString(-1027698624)
-                + Globals.HtmlEncode(item.GetPrimary().AccessibleName())
+                + Globals.HtmlEncode(item.GetNormal().AccessibleName())
                 + ResourceStrings.GetString(-1027698577) + file.OutputPath
                 + ResourceStrings.GetString(-1027698565)
-                + (item.GetPrimary().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetPrimary().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
+                + (item.GetNormal().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
                 + ResourceStrings.GetString(-1027698537)
-                + (item.GetPrimary().SecondaryText().Length != 0 ? item.GetPrimary().SecondaryText() : ResourceStrings.GetString(-1027698520))
+                + (item.GetNormal().SecondaryText().Length != 0 ? item.GetNormal().SecondaryText() : ResourceStrings.GetString(-1027698520))
                 + ResourceStrings.GetString(-1027698528) + file.OutputPath
                 + ResourceStrings.GetString(-1027698507)
-                + Globals.HtmlEncode(item.GetPrimary().FontName());
+                + Globals.HtmlEncode(item.GetNormal().FontName());
 
             if (item.GetChildren().Count == 0)
             {
@@ -1172,14 +1172,14 @@ public sealed class DocumentModel
         string html = string.Empty;
         if (node.IsDefaultFlag())
         {
-            if (page.GetPrimaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) == 0 || page.GetPrimaryFontName().Length == 0)
+            if (page.GetSeparatorImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) == 0 || page.GetSeparatorImageFile().Length == 0)
             {
                 html = html + indent + ResourceStrings.GetString(-1027696658) + Environment.NewLine;
             }
             else
             {
-                html = html + indent + ResourceStrings.GetString(-1027697056) + page.Remarks
-                    + ResourceStrings.GetString(-1027696961) + page.TopOffset.ToString()
+                html = html + indent + ResourceStrings.GetString(-1027697056) + page.SeparatorImageName
+                    + ResourceStrings.GetString(-1027696961) + page.SeparatorHeight.ToString()
                     + ResourceStrings.GetString(-1027696947) + Environment.NewLine;
             }
         }
@@ -1231,11 +1231,11 @@ public sealed class DocumentModel
             return false;
         }
 
-        if (page != null && page.GetShowBorders())
+        if (page != null && page.GetShowArrows())
         {
-            if (page.GetSecondaryFontName().Length != 0 && page.GetSecondaryFontName().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
+            if (page.GetArrowImageFile().Length != 0 && page.GetArrowImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) != 0)
             {
-                arrowImage = LoadBitmap(page.GetSecondaryFontName());
+                arrowImage = LoadBitmap(page.GetArrowImageFile());
             }
             else
             {
@@ -1265,138 +1265,138 @@ public sealed class DocumentModel
             file.OutputPath = ResourceStrings.GetString(-1027697167) + counter.ToString();
             counter++;
 
-            if (page != null && page.GetShowBorders() && item.GetChildren().Count > 0)
+            if (page != null && page.GetShowArrows() && item.GetChildren().Count > 0)
             {
-                if (item.GetPrimary() != null)
+                if (item.GetNormal() != null)
                 {
-                    item.GetPrimary().ImageOverlay(arrowImage);
-                    item.GetPrimary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetPrimary().FontName(item.GetPrimary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetNormal().ImageOverlay(arrowImage);
+                    item.GetNormal().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetNormal().FontName(item.GetNormal().FontName() + ResourceStrings.GetString(-1027697655));
                     primaryMarked = true;
                 }
-                if (item.GetSecondary() != null)
+                if (item.GetHover() != null)
                 {
-                    item.GetSecondary().ImageOverlay(arrowImage);
-                    item.GetSecondary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetSecondary().FontName(item.GetSecondary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetHover().ImageOverlay(arrowImage);
+                    item.GetHover().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetHover().FontName(item.GetHover().FontName() + ResourceStrings.GetString(-1027697655));
                     secondaryMarked = true;
                 }
-                if (item.GetTertiary() != null)
+                if (item.GetPressed() != null)
                 {
-                    item.GetTertiary().ImageOverlay(arrowImage);
-                    item.GetTertiary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetTertiary().FontName(item.GetTertiary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetPressed().ImageOverlay(arrowImage);
+                    item.GetPressed().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetPressed().FontName(item.GetPressed().FontName() + ResourceStrings.GetString(-1027697655));
                     tertiaryMarked = true;
                 }
-                if (item.GetQuaternary() != null)
+                if (item.GetDisabled() != null)
                 {
-                    item.GetQuaternary().ImageOverlay(arrowImage);
-                    item.GetQuaternary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetQuaternary().FontName(item.GetQuaternary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetDisabled().ImageOverlay(arrowImage);
+                    item.GetDisabled().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetDisabled().FontName(item.GetDisabled().FontName() + ResourceStrings.GetString(-1027697655));
                     quaternaryMarked = true;
                 }
             }
             else
             {
-                if (item.GetPrimary() != null)
+                if (item.GetNormal() != null)
                 {
-                    item.GetPrimary().ImageOverlay(null);
+                    item.GetNormal().ImageOverlay(null);
                 }
-                if (item.GetSecondary() != null)
+                if (item.GetHover() != null)
                 {
-                    item.GetSecondary().ImageOverlay(null);
+                    item.GetHover().ImageOverlay(null);
                 }
-                if (item.GetTertiary() != null)
+                if (item.GetPressed() != null)
                 {
-                    item.GetTertiary().ImageOverlay(null);
+                    item.GetPressed().ImageOverlay(null);
                 }
-                if (item.GetQuaternary() != null)
+                if (item.GetDisabled() != null)
                 {
-                    item.GetQuaternary().ImageOverlay(null);
+                    item.GetDisabled().ImageOverlay(null);
                 }
             }
 
             switch (outputFormat)
             {
                 case Globals.OutputFormat.Animated:
-                    if (item.GetPrimary() != null)
+                    if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetPrimary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetPrimary(), file.Title, imageKind, ref file.CanvasSize, watermark);
+                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
                     }
-                    if (item.GetSecondary() != null)
+                    if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetSecondary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetSecondary(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
+                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
                     }
-                    if (item.GetTertiary() != null)
+                    if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetTertiary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetTertiary(), file.Description, imageKind, ref file.PreviewSize, watermark);
+                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
                     }
-                    if (item.GetQuaternary() != null)
+                    if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetQuaternary().Name(), imageKind, productiveMode);
-                        RenderAnimatedItem(item.GetQuaternary(), file.Comment, imageKind, ref file.IconSize, watermark);
+                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, productiveMode);
+                        RenderAnimatedItem(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
                     }
                     break;
 
                 default:
-                    if (item.GetPrimary() != null)
+                    if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetPrimary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetPrimary(), file.Title, imageKind, ref file.CanvasSize, watermark);
+                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
                     }
-                    if (item.GetSecondary() != null)
+                    if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetSecondary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetSecondary(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
+                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
                     }
-                    if (item.GetTertiary() != null)
+                    if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetTertiary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetTertiary(), file.Description, imageKind, ref file.PreviewSize, watermark);
+                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
                     }
-                    if (item.GetQuaternary() != null)
+                    if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetQuaternary().Name(), imageKind, productiveMode);
-                        RenderItemImage(item.GetQuaternary(), file.Comment, imageKind, ref file.IconSize, watermark);
+                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, productiveMode);
+                        RenderItemImage(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
                     }
                     break;
             }
 
             exportedFiles.Add(file);
 
-            if (item.GetPrimary() != null)
+            if (item.GetNormal() != null)
             {
-                item.GetPrimary().ImageOverlay(null);
+                item.GetNormal().ImageOverlay(null);
                 if (primaryMarked)
                 {
-                    item.GetPrimary().FontName(item.GetPrimary().FontName().Remove(item.GetPrimary().FontName().Length - 1, 1));
+                    item.GetNormal().FontName(item.GetNormal().FontName().Remove(item.GetNormal().FontName().Length - 1, 1));
                 }
             }
-            if (item.GetSecondary() != null)
+            if (item.GetHover() != null)
             {
-                item.GetSecondary().ImageOverlay(null);
+                item.GetHover().ImageOverlay(null);
                 if (secondaryMarked)
                 {
-                    item.GetSecondary().FontName(item.GetSecondary().FontName().Remove(item.GetSecondary().FontName().Length - 1, 1));
+                    item.GetHover().FontName(item.GetHover().FontName().Remove(item.GetHover().FontName().Length - 1, 1));
                 }
             }
-            if (item.GetTertiary() != null)
+            if (item.GetPressed() != null)
             {
-                item.GetTertiary().ImageOverlay(null);
+                item.GetPressed().ImageOverlay(null);
                 if (tertiaryMarked)
                 {
-                    item.GetTertiary().FontName(item.GetTertiary().FontName().Remove(item.GetTertiary().FontName().Length - 1, 1));
+                    item.GetPressed().FontName(item.GetPressed().FontName().Remove(item.GetPressed().FontName().Length - 1, 1));
                 }
             }
-            if (item.GetQuaternary() != null)
+            if (item.GetDisabled() != null)
             {
-                item.GetQuaternary().ImageOverlay(null);
+                item.GetDisabled().ImageOverlay(null);
                 if (quaternaryMarked)
                 {
-                    item.GetQuaternary().FontName(item.GetQuaternary().FontName().Remove(item.GetQuaternary().FontName().Length - 1, 1));
+                    item.GetDisabled().FontName(item.GetDisabled().FontName().Remove(item.GetDisabled().FontName().Length - 1, 1));
                 }
             }
 
@@ -2214,7 +2214,7 @@ public sealed class DocumentModel
         {
             if (page.GetItems().Count != 0)
             {
-                primary = ((StyledItem)page.GetItems()[0]).GetPrimary();
+                primary = ((StyledItem)page.GetItems()[0]).GetNormal();
                 if (primary != null)
                 {
                     GetSession().SetSettings(primary);
@@ -2285,9 +2285,9 @@ public sealed class DocumentModel
         GetItemImages().ImageSize = new Size(Globals.ItemThumbnailWidth, Globals.ItemThumbnailHeight);
         foreach (StyledItem item in GetSession().GetStyleSheet().GetItems())
         {
-            if (item.GetPrimary() != null)
+            if (item.GetNormal() != null)
             {
-                GetSession().SetSettings(item.GetPrimary());
+                GetSession().SetSettings(item.GetNormal());
                 thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                 renderedWidth = thumbnail.Width;
                 renderedHeight = thumbnail.Height;
@@ -2328,24 +2328,24 @@ public sealed class DocumentModel
                 GetItemImages().Images.Add(thumbnail);
                 label = string.Format(ResourceStrings.GetString(-1027697435), GetSession().GetSettings().Name(), renderedWidth, renderedHeight);
                 states = string.Empty;
-                if (item.GetSecondary() != null)
+                if (item.GetHover() != null)
                 {
                     states += ResourceStrings.GetString(-1027697424);
                 }
-                if (item.GetTertiary() != null)
+                if (item.GetPressed() != null)
                 {
                     states += ResourceStrings.GetString(-1027691770);
                 }
-                if (item.GetQuaternary() != null)
+                if (item.GetDisabled() != null)
                 {
                     states += ResourceStrings.GetString(-1027691748);
                 }
                 label += states;
                 GetItemLabels().Add(label.Trim());
                 item.title = GetSession().GetSettings().Name();
-                item.priority = renderedWidth;
-                item.level = renderedHeight;
-                item.label = states;
+                item.width = renderedWidth;
+                item.height = renderedHeight;
+                item.states = states;
                 item.code = GetSession().GetSettings().FontName();
             }
         }
@@ -2392,13 +2392,13 @@ public sealed class DocumentModel
         switch (style)
         {
             case Globals.ButtonStyle.Hover:
-                settings = GetSession().GetItem().GetSecondary();
+                settings = GetSession().GetItem().GetHover();
                 break;
             case Globals.ButtonStyle.Pressed:
-                settings = GetSession().GetItem().GetTertiary();
+                settings = GetSession().GetItem().GetPressed();
                 break;
             case Globals.ButtonStyle.Active:
-                settings = GetSession().GetItem().GetQuaternary();
+                settings = GetSession().GetItem().GetDisabled();
                 break;
         }
         switch (style)

@@ -1454,10 +1454,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The stored index must lie within 0 to 3 to select one of the four image types.
         this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
         this.spinImageQuality.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
-        this.textHtmlFile.Text = this.model.GetSession().GetStyleSheet().GetPrimaryFontName();
-        this.textPhpFile.Text = this.model.GetSession().GetStyleSheet().GetSecondaryFontName();
-        this.textAspFile.Text = this.model.GetSession().GetStyleSheet().GetTertiaryFontName();
-        this.checkPhp.Checked = this.model.GetSession().GetStyleSheet().GetShowBorders();
+        this.textHtmlFile.Text = this.model.GetSession().GetStyleSheet().GetSeparatorImageFile();
+        this.textPhpFile.Text = this.model.GetSession().GetStyleSheet().GetArrowImageFile();
+        this.textAspFile.Text = this.model.GetSession().GetStyleSheet().GetShadowImageFile();
+        this.checkPhp.Checked = this.model.GetSession().GetStyleSheet().GetShowArrows();
         this.checkAsp.Checked = this.model.GetSession().GetStyleSheet().GetShowShadows();
         this.textPhpFile.Enabled = this.checkPhp.Checked;
         this.textAspFile.Enabled = this.checkAsp.Checked;
@@ -1467,7 +1467,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderColor();
         this.spinTitleHeight.EditValue = this.model.GetSession().GetStyleSheet().GetTertiaryMargin();
         this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetQuaternaryMargin();
-        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetPrimaryFormat();
+        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetPrimaryFontFamily();
         this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryFontSize();
         this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldPrimary();
         this.checkItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicPrimary();
@@ -1475,7 +1475,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorFont.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryTextColor();
         this.colorBackground.EditValue = this.model.GetSession().GetStyleSheet().GetHoverBackColor();
         this.colorShadow.EditValue = this.model.GetSession().GetStyleSheet().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetSecondaryFormat();
+        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetSecondaryFontFamily();
         this.spinTextFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryFontSize();
         this.checkTextBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldSecondary();
         this.checkTextItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicSecondary();
@@ -1613,9 +1613,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = item.GetPrimary().SecondaryText();
-            this.textTarget.Text = item.GetPrimary().AccessibleName();
-            this.comboSource.SelectedItem = item.GetPrimary().TooltipText();
+            this.textDescription.Text = item.GetNormal().SecondaryText();
+            this.textTarget.Text = item.GetNormal().AccessibleName();
+            this.comboSource.SelectedItem = item.GetNormal().TooltipText();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1893,7 +1893,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            item.GetPrimary().SecondaryText((String)e.NewValue);
+            item.GetNormal().SecondaryText((String)e.NewValue);
             return;
         }
 
@@ -1922,7 +1922,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            item.GetPrimary().AccessibleName((String)e.NewValue);
+            item.GetNormal().AccessibleName((String)e.NewValue);
             return;
         }
 
@@ -1953,7 +1953,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             // The cast needs SelectedItem to be a string or null. Every item added in
             // SettingsForm2_Load is a string.
-            item.GetPrimary().TooltipText((String)this.comboSource.SelectedItem);
+            item.GetNormal().TooltipText((String)this.comboSource.SelectedItem);
             return;
         }
 
@@ -1982,10 +1982,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         foreach (StyledItem item in this.model.GetSession().GetStyleSheet().GetItems())
         {
             // Items without a primary entry get no tree node.
-            if (item.GetPrimary() != null)
+            if (item.GetNormal() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = item.GetPrimary().FontName();
+                newItem.Text = item.GetNormal().FontName();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
                 newItem.Tag = item;
@@ -2475,10 +2475,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
         this.model.GetSession().GetStyleSheet().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
-        this.model.GetSession().GetStyleSheet().SetPrimaryFontName(this.textHtmlFile.Text);
-        this.model.GetSession().GetStyleSheet().SetSecondaryFontName(this.textPhpFile.Text);
-        this.model.GetSession().GetStyleSheet().SetTertiaryFontName(this.textAspFile.Text);
-        this.model.GetSession().GetStyleSheet().SetShowBorders(this.checkPhp.Checked);
+        this.model.GetSession().GetStyleSheet().SetSeparatorImageFile(this.textHtmlFile.Text);
+        this.model.GetSession().GetStyleSheet().SetArrowImageFile(this.textPhpFile.Text);
+        this.model.GetSession().GetStyleSheet().SetShadowImageFile(this.textAspFile.Text);
+        this.model.GetSession().GetStyleSheet().SetShowArrows(this.checkPhp.Checked);
         this.model.GetSession().GetStyleSheet().SetShowShadows(this.checkAsp.Checked);
         this.model.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
@@ -2490,7 +2490,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.model.GetSession().GetStyleSheet().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.model.GetSession().GetStyleSheet().SetPrimaryFormat((String)this.comboFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetPrimaryFontFamily((String)this.comboFont.SelectedItem);
         this.model.GetSession().GetStyleSheet().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
         this.model.GetSession().GetStyleSheet().SetBoldPrimary(this.checkBold.Checked);
         this.model.GetSession().GetStyleSheet().SetItalicPrimary(this.checkItalic.Checked);
@@ -2498,7 +2498,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.model.GetSession().GetStyleSheet().SetPrimaryTextColor((Color)this.colorFont.EditValue);
         this.model.GetSession().GetStyleSheet().SetHoverBackColor((Color)this.colorBackground.EditValue);
         this.model.GetSession().GetStyleSheet().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryFormat((String)this.comboTextFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetSecondaryFontFamily((String)this.comboTextFont.SelectedItem);
         this.model.GetSession().GetStyleSheet().SetSecondaryFontSize((int)(decimal)this.spinTextFontSize.EditValue);
         this.model.GetSession().GetStyleSheet().SetBoldSecondary(this.checkTextBold.Checked);
         this.model.GetSession().GetStyleSheet().SetItalicSecondary(this.checkTextItalic.Checked);

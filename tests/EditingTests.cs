@@ -88,7 +88,7 @@ public class EditingTests
         ArrayList items = page.GetItems();
         // An item without a primary entry has no tree node, so the tree's first node is items[1].
         StyledItem hidden = new StyledItem();
-        hidden.SetPrimary(null);
+        hidden.SetNormal(null);
         items.Insert(0, hidden);
         StyledItem first = (StyledItem)items[1], last = new StyledItem();
         items.Add(last);
@@ -119,7 +119,7 @@ public class EditingTests
     {
         DocumentModel model = TestSupport.NewModel();
         ArrayList items = model.GetSession().GetStyleSheet().GetItems();
-        Appearance source = model.GetSession().GetItem().GetPrimary();
+        Appearance source = model.GetSession().GetItem().GetNormal();
         for (int i = 0; i < 3; i++) items.Add(new StyledItem());
         // A group-20 value and a value outside it that differs, so a wrong-index copy would show.
         source.SecondaryGradientDirection(Globals.GRADIENT_DIRECTION.DIAGONALLEFT);
@@ -139,12 +139,12 @@ public class EditingTests
         }
         foreach (int i in new[] { 1, 3 })
         {
-            Appearance target = ((StyledItem)items[i]).GetPrimary();
+            Appearance target = ((StyledItem)items[i]).GetNormal();
             Assert.Equal(Globals.GRADIENT_DIRECTION.DIAGONALLEFT, target.SecondaryGradientDirection());
             Assert.Equal(Color.Red, target.GlowColor());
             Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, target.GradientDirection());
         }
-        Appearance untouched = ((StyledItem)items[2]).GetPrimary();
+        Appearance untouched = ((StyledItem)items[2]).GetNormal();
         Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, untouched.SecondaryGradientDirection());
         Assert.NotEqual(Color.Red, untouched.GlowColor());
     }
@@ -155,8 +155,8 @@ public class EditingTests
         DocumentModel model = TestSupport.NewModel();
         ButtonRenderer session = model.GetSession();
         var item = new StyledItem();
-        item.SetSecondary(new Appearance());
-        item.GetSecondary().GlowColor(Color.Blue);
+        item.SetHover(new Appearance());
+        item.GetHover().GlowColor(Color.Blue);
         session.GetStyleSheet().GetItems().Add(item);
         session.GetStyleSheet().GetItems().Add(new StyledItem());
         session.SetStyle(Globals.ButtonStyle.Hover);
@@ -164,7 +164,7 @@ public class EditingTests
         var state = new ListingState();
         state.LoadFrom(model, 1);
         // Later edits to the session must not reach the snapshot.
-        item.GetSecondary().GlowColor(Color.Green);
+        item.GetHover().GlowColor(Color.Green);
         session.SetStyle(Globals.ButtonStyle.Default);
         session.SetStyleSheet(new StyleSheet());
 
@@ -173,9 +173,9 @@ public class EditingTests
         Assert.Equal(1, selected);
         Assert.Equal(Globals.ButtonStyle.Hover, session.GetStyle());
         Assert.Equal(3, session.GetStyleSheet().GetItems().Count);
-        Assert.NotSame(state.GetSection(), session.GetStyleSheet());
+        Assert.NotSame(state.GetPage(), session.GetStyleSheet());
         Assert.Same(session.GetStyleSheet().GetItems()[1], session.GetItem());
-        Assert.Same(session.GetItem().GetSecondary(), session.GetSettings());
+        Assert.Same(session.GetItem().GetHover(), session.GetSettings());
         Assert.Equal(Color.Blue, session.GetSettings().GlowColor());
     }
 }

@@ -119,7 +119,7 @@ public class ExportTests
         DocumentModel model = TestSupport.NewModel();
         string folder = TestSupport.NewFolder();
         ArrayList items = TwoButtons().GetItems();
-        ((StyledItem)items[0]).GetPrimary().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
+        ((StyledItem)items[0]).GetNormal().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
         ArrayList exported = Export(model, items, folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
 
         Func<FormatOptions, bool> hasIcon = file =>
@@ -209,7 +209,7 @@ public class ExportTests
         string folder = TestSupport.NewFolder().TrimEnd('\\');
         ArrayList items = TwoButtons().GetItems();
         // A folder under the first image's name: saving that image fails.
-        Directory.CreateDirectory(Globals.BuildOutputFilename(folder, ((StyledItem)items[0]).GetPrimary().Name(), Globals.ImageKind.Png, false));
+        Directory.CreateDirectory(Globals.BuildOutputFilename(folder, ((StyledItem)items[0]).GetNormal().Name(), Globals.ImageKind.Png, false));
         ExportForm2 form = OpenForm(model, items, 2, 0, folder);
         ClickExport(form, DialogResult.OK);
 
@@ -269,7 +269,7 @@ public class ExportTests
         // A page image of its own, which ExportPage converts into the export folder.
         string pageImage = TestSupport.NewFolder().TrimEnd('\\') + "/page.png";
         using (Bitmap bitmap = new Bitmap(12, 7)) bitmap.Save(pageImage, ImageFormat.Png);
-        page.SetPrimaryFontName(pageImage);
+        page.SetSeparatorImageFile(pageImage);
         Assert.True(model.ExportPage(page, folder, Globals.ImageKind.Gif, false));
 
         // Names are hidden strings, joined here as ExportPage joins them: images in the export
@@ -281,9 +281,9 @@ public class ExportTests
             Read(path, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
         Assert.Contains(Path.GetFileName(images[0]), File.ReadAllText(exportFolder + ResourceStrings.GetString(-1027696055)));
         Assert.NotEqual(string.Empty, File.ReadAllText(folder + ResourceStrings.GetString(-1027701698)));
-        Read(exportFolder + page.Footer, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
-        Read(exportFolder + page.Remarks, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
-        Assert.Equal(new Size(12, 7), new Size(page.LeftOffset, page.TopOffset));
+        Read(exportFolder + page.ShadowImageName, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
+        Read(exportFolder + page.SeparatorImageName, image => Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid));
+        Assert.Equal(new Size(12, 7), new Size(page.SeparatorWidth, page.SeparatorHeight));
         // A page export is not counted against the limit.
         Assert.Equal(Globals.bzc, model.GetRemainingCount());
     }

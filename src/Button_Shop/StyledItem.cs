@@ -5,28 +5,28 @@ using static Button_Shop.Globals;
 namespace Button_Shop
 {
 	/// <summary>
-	/// Buttons in Windows contain an icon, an action (what to do when
-	/// clicked), the label (just a bit of text) and the tooltip - what a
-	/// Windows description is called. These can be compared to a struct.
+	/// A button holds its appearance in each state (normal, hover,
+	/// pressed and disabled; a new button has only the normal one) and
+	/// the entries of its sub-menu. These can be compared to a struct.
 	/// </summary>
 	public sealed class StyledItem
 	{
 		/// <summary>
-		/// Initialises a new instance of the StyledItem class with an empty
-		/// image and no label, action or tooltip.
+		/// Initialises a new instance of the StyledItem class with a new
+		/// normal appearance and no hover, pressed or disabled one.
 		/// </summary>
 		public StyledItem()
 		{
 			ResetParts();
 		}
 		
-		public StyledItem(Appearance i, Appearance l, Appearance a, Appearance t)
+		public StyledItem(Appearance normal, Appearance hover, Appearance pressed, Appearance disabled)
 		{
 			ResetParts();
-			SetPrimary(i);
-			SetSecondary(l);
-			SetTertiary(a);
-			SetQuaternary(t);
+			SetNormal(normal);
+			SetHover(hover);
+			SetPressed(pressed);
+			SetDisabled(disabled);
 		}
 		
 		/// <summary>
@@ -34,115 +34,114 @@ namespace Button_Shop
 		/// </summary>
 		public void ResetParts()
 		{
-			SetPrimary(new Appearance());
-			SetSecondary(null);
-			SetTertiary(null);
-			SetQuaternary(null);
+			SetNormal(new Appearance());
+			SetHover(null);
+			SetPressed(null);
+			SetDisabled(null);
 			SetChildren(new ArrayList());
 		}
 	
-		public Appearance GetPart(ButtonStyle e)
+		public Appearance GetPart(ButtonStyle style)
 		{
-			ButtonStyle sj = e;
-			switch(sj)
+			switch(style)
 			{
 			case ButtonStyle.Image:
-				return GetPrimary();
+				return GetNormal();
 			case ButtonStyle.Label:
-				return GetSecondary();
+				return GetHover();
 			case ButtonStyle.ImageLabel:
-				return GetTertiary();
+				return GetPressed();
 			case ButtonStyle.Tooltip:
-				return GetQuaternary();
+				return GetDisabled();
 			}
-			return GetPrimary();
+			return GetNormal();
 		}
 		
 		public StyledItem Duplicate()
 		{
 			StyledItem button = (StyledItem)this.MemberwiseClone();		// Shallow copy first, dodgy
 			// Now deep copy.
-			if(GetPrimary() != null)
-				button.SetPrimary(GetPrimary().Clone());
-			if(GetSecondary() != null)
-				button.SetSecondary(GetSecondary().Clone());
-			if(GetTertiary() != null)
-				button.SetTertiary(GetTertiary().Clone());
-			if (GetQuaternary() != null)
-				button.SetQuaternary(GetQuaternary().Clone());
+			if(GetNormal() != null)
+				button.SetNormal(GetNormal().Clone());
+			if(GetHover() != null)
+				button.SetHover(GetHover().Clone());
+			if(GetPressed() != null)
+				button.SetPressed(GetPressed().Clone());
+			if (GetDisabled() != null)
+				button.SetDisabled(GetDisabled().Clone());
 			
 			if (GetChildren() != null)
 			{
 				button.SetChildren(new ArrayList());
-				foreach(EntryNode sm in GetChildren())
-					button.GetChildren().Add(sm.Clone());
+				foreach(EntryNode entry in GetChildren())
+					button.GetChildren().Add(entry.Clone());
 			}
 			
 			return button;
 		}
 		
 		/// <summary>
-		/// Returns the image.
+		/// Returns the normal appearance.
 		/// </summary>
-		public Appearance GetPrimary()
+		public Appearance GetNormal()
 		{
-			return image;
+			return normal;
 		}
 		
 		/// <summary>
-		/// Sets the image.
+		/// Sets the normal appearance.
 		/// </summary>
-		public void SetPrimary(Appearance e)
+		public void SetNormal(Appearance value)
 		{
-			image = e;
+			normal = value;
 		}
 		
 		/// <summary>
-		/// Returns the label.
+		/// Returns the hover appearance.
 		/// </summary>
-		public Appearance GetSecondary()
+		public Appearance GetHover()
 		{
-			return labelPart;
+			return hover;
 		}
 		
 		/// <summary>
-		/// Sets the label.
+		/// Sets the hover appearance.
 		/// </summary>
-		public void SetSecondary(Appearance e)
+		public void SetHover(Appearance value)
 		{
-			labelPart = e;
+			hover = value;
 		}
 		
 		/// <summary>
-		/// Returns the action.
+		/// Returns the pressed appearance.
 		/// </summary>
-		public Appearance GetTertiary()
+		public Appearance GetPressed()
 		{
-			return action;
+			return pressed;
 		}
 		
 		/// <summary>
-		/// Sets the action.
+		/// Sets the pressed appearance.
 		/// </summary>
-		public void SetTertiary(Appearance e)
+		public void SetPressed(Appearance value)
 		{
-			action = e;
+			pressed = value;
 		}
 		
 		/// <summary>
-		/// Returns the tooltip.
+		/// Returns the disabled appearance.
 		/// </summary>
-		public Appearance GetQuaternary()
+		public Appearance GetDisabled()
 		{
-			return tooltip;
+			return disabled;
 		}
 		
 		/// <summary>
-		/// Sets the tooltip.
+		/// Sets the disabled appearance.
 		/// </summary>
-		public void SetQuaternary(Appearance e)
+		public void SetDisabled(Appearance value)
 		{
-			tooltip = e;
+			disabled = value;
 		}
 		
 		public  ArrayList GetChildren()
@@ -150,21 +149,21 @@ namespace Button_Shop
 			return children;
 		}
 		
-		public void SetChildren(ArrayList e)
+		public void SetChildren(ArrayList value)
 		{
-			children = e;
+			children = value;
 		}
 		
 		// Fields
-		private Appearance image;		// Image
-		private Appearance labelPart;		// Label
-		private Appearance action;		// Action
-		private Appearance tooltip;		// Tooltip
+		private Appearance normal;
+		private Appearance hover;
+		private Appearance pressed;
+		private Appearance disabled;
 		private ArrayList children;
 		public string title = String.Empty;	// Used for sorting.
-		public int priority = 0;					// Likewise.
-		public int level = 0;					// Likewise
-		public string label = String.Empty;
+		public int width = 0;					// Likewise.
+		public int height = 0;					// Likewise
+		public string states = String.Empty;
 		public string code = String.Empty;
 	}
 }
