@@ -214,7 +214,7 @@ public sealed class DocumentModel
             if (File.Exists(oldConfigPath))
             {
                 ReadEncryptedConfig(oldConfigPath);
-                SetConfigPath(filename);
+                SaveConfigFile(filename);
                 return true;
             }
             else
@@ -342,7 +342,7 @@ public sealed class DocumentModel
         return result;
     }//end function
 
-    public bool SetConfigPath(string filename)
+    public bool SaveConfigFile(string filename)
     {
         return GetConfig().SaveToFile(filename);
     }
@@ -1406,7 +1406,7 @@ public sealed class DocumentModel
                 if (GetRemainingCount() == 0)
                 {
                     GetConfig().SetHasExpired(true);
-                    SetConfigPath(GetConfig().GetConfigFilename());
+                    SaveConfigFile(GetConfig().GetConfigFilename());
                 }
             }
         }
@@ -3169,7 +3169,7 @@ public sealed class DocumentModel
     public void SetRemainingCount(int count)
     {
         GetConfig().SetRegistrationDemoValue(count);
-        SetConfigPath(GetConfig().GetConfigFilename());
+        SaveConfigFile(GetConfig().GetConfigFilename());
 
     }
 

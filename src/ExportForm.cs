@@ -486,7 +486,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		
 		// Runs after all the setters above, so the document receives the config with every field
 		// already updated.
-		_Document.SetConfigPath(_Document.GetConfig().GetConfigFilename());
+		_Document.SaveConfigFile(_Document.GetConfig().GetConfigFilename());
 	}
 
 	/// <summary>

@@ -240,7 +240,7 @@ public sealed class LicenseActivationForm : Form {
         } else if (document.ValidateLicenseKey(userName, key, true)) {
             // This runs only when activation succeeds. The dialog then closes with OK. On failure
             // it stays open and shows nothing from here.
-            document.SetConfigPath(document.GetConfig().GetConfigFilename());
+            document.SaveConfigFile(document.GetConfig().GetConfigFilename());
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }

@@ -1047,7 +1047,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             this.model.GetConfig()
                 .SetFilenameSuffixDisabled(this.thirdValueEdit.Text);
             // This runs after every setting has been written, so it sees the new values.
-            this.model.SetConfigPath(
+            this.model.SaveConfigFile(
                 this.model.GetConfig().GetConfigFilename());
             // DialogResult is set before Close so the caller of ShowDialog receives OK.
             this.DialogResult = DialogResult.OK;

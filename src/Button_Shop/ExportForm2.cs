@@ -93,7 +93,7 @@ namespace Button_Shop {
       // it ends the whole process, not just this dialog.
       if (!model.CheckLicense() && model.GetRemainingCount() == 0) {
         model.GetConfig().SetHasExpired(true);
-        model.SetConfigPath(model.GetConfig().GetConfigFilename());
+        model.SaveConfigFile(model.GetConfig().GetConfigFilename());
 
         LicenseActivationForm dToolUtility = new LicenseActivationForm(model);
         if (dToolUtility.ShowDialog() == DialogResult.Cancel) {
