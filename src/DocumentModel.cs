@@ -34,7 +34,7 @@ public sealed class DocumentModel
     private System.Collections.ArrayList m_PendingItems = new System.Collections.ArrayList();
     private int m_SelectedIndex = -1;
 
-    public string DataRoot = System.Windows.Forms.Application.UserAppDataPath + "\\Error.log";
+    public string WorkspaceFile = System.Windows.Forms.Application.UserAppDataPath + "\\Error.log";
 
     public DocumentModel(string applicationPath, string userDataPath)
     {
@@ -60,7 +60,7 @@ public sealed class DocumentModel
 
 
         //check for user appdata folder
-        GetWorkspace().TryLoad(DataRoot);
+        GetWorkspace().TryLoad(WorkspaceFile);
         if (GetWorkspace().GetValue() != null && GetWorkspace().GetValue().Length != 0
             && System.IO.Directory.Exists(GetWorkspace().GetValue()))
         {
@@ -106,7 +106,7 @@ public sealed class DocumentModel
     }
     ~DocumentModel()
     { }
-    public bool SetOutputFolder(bool useCustomFolder, string customFolder)
+    public bool SetDataFolder(bool useCustomFolder, string customFolder)
     {
         string oldFolder = string.Empty;
         string newFolder = string.Empty;

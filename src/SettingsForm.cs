@@ -990,7 +990,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 // The new flag and path go to the model first, because the two calls below read
                 // values back from the model.
-                this.model.SetOutputFolder(
+                this.model.SetDataFolder(
                     this.useFolderCheckEdit.Checked,
                     this.folderButtonEdit.Text);
                 this.model.GetWorkspace()
@@ -998,7 +998,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
                     this.model.GetConfig()
                         .GetUserAppDataPath());
                 this.model.GetWorkspace()
-                    .TrySave(this.model.DataRoot);
+                    .TrySave(this.model.WorkspaceFile);
             }
 
             // The SelectedItem cast gives null if no skin is selected.

@@ -173,7 +173,7 @@ public class SaveTests
         DocumentModel model = TestSupport.NewModel();
         File.WriteAllText(model.GetConfig().GetUserAppDataPath() + "kept.txt", "x");
         string folder = TestSupport.NewFolder();
-        string pointer = model.DataRoot;
+        string pointer = model.WorkspaceFile;
         string before = File.Exists(pointer) ? File.ReadAllText(pointer) : null;
         try
         {
