@@ -1461,7 +1461,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadBackgroundImage(settings.DescriptionText());
+                LoadIconImage(settings.DescriptionText());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -1572,7 +1572,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadBackgroundImage(settings.DescriptionText());
+                LoadIconImage(settings.DescriptionText());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -2034,7 +2034,7 @@ public sealed class DocumentModel
         }
     }
 
-    public void LoadBackgroundImage(string filename)
+    public void LoadIconImage(string filename)
     {
         string extension = string.Empty;
         if (filename.Length == 0)
@@ -2236,7 +2236,7 @@ public sealed class DocumentModel
                     }
                     if (GetSession().GetSettings().DescriptionText().Length != 0 && GetSession().GetSettings().IconImage() == null)
                     {
-                        LoadBackgroundImage(GetSession().GetSettings().DescriptionText());
+                        LoadIconImage(GetSession().GetSettings().DescriptionText());
                     }
                     if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                     {
@@ -2309,7 +2309,7 @@ public sealed class DocumentModel
                 }
                 if (GetSession().GetSettings().DescriptionText().Length != 0)
                 {
-                    LoadBackgroundImage(GetSession().GetSettings().DescriptionText());
+                    LoadIconImage(GetSession().GetSettings().DescriptionText());
                 }
                 if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                 {

@@ -895,7 +895,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
             document.LoadSecondaryImage(filename);
         } else if (item == barButtonItem6) {
             settings.DescriptionText(filename);
-            document.LoadBackgroundImage(filename);
+            document.LoadIconImage(filename);
         } else {
             settings.IsSelected(true);
             settings.ImagePath(filename);
