@@ -2155,7 +2155,7 @@ public sealed class DocumentModel
             }
             if (GetSession().GetSettings().ShadowOffset() != 0)
             {
-                GetSession().GetSettings().HoverImage(HueShiftBitmap(GetSession().GetSettings().HoverImage(), GetSession().GetSettings().ShadowOffset()));
+                GetSession().GetSettings().HoverImage(AdjustBrightness(GetSession().GetSettings().HoverImage(), GetSession().GetSettings().ShadowOffset()));
             }
         }
 
@@ -2178,7 +2178,7 @@ public sealed class DocumentModel
             }
             if (GetSession().GetSettings().OverlayAlpha() != 0)
             {
-                GetSession().GetSettings().DisabledImage(HueShiftBitmap(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().OverlayAlpha()));
+                GetSession().GetSettings().DisabledImage(AdjustBrightness(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().OverlayAlpha()));
             }
         }
 
@@ -2191,7 +2191,7 @@ public sealed class DocumentModel
         {
             if (GetSession().GetSettings().GlowRadius() != 0)
             {
-                GetSession().GetSettings().ShadowImage(HueShiftBitmap(GetSession().GetSettings().ThumbnailImage(), GetSession().GetSettings().GlowRadius()));
+                GetSession().GetSettings().ShadowImage(AdjustBrightness(GetSession().GetSettings().ThumbnailImage(), GetSession().GetSettings().GlowRadius()));
             }
             else
             {
@@ -2643,9 +2643,9 @@ public sealed class DocumentModel
         return result;
     }
 
-    public Bitmap HueShiftBitmap(Bitmap image, int angle)
+    public Bitmap AdjustBrightness(Bitmap image, int brightness)
     {
-        double factor = angle + 180;
+        double factor = brightness + 180;
         factor = factor / 360d;
         factor *= 2d;
         FastBitmap fastBitmap = new FastBitmap(image);
