@@ -1742,7 +1742,7 @@ public sealed class DocumentModel
         return true;
     }
 
-    public System.Collections.ArrayList GetPageDirectories()
+    public System.Collections.ArrayList GetIconDirectories()
     {
         System.Collections.ArrayList directories = new System.Collections.ArrayList();
         if (Directory.Exists(GetConfig().GetIconsPath()))
@@ -1803,7 +1803,7 @@ public sealed class DocumentModel
         return directories;
     }
 
-    public string GetPageFolder(string name)
+    public string GetIconFolder(string name)
     {
         return GetConfig().GetIconsPath() + name + "\\";
     }
@@ -2360,7 +2360,7 @@ public sealed class DocumentModel
             GetFilePaths().Clear();
             SetFilePaths(null);
         }
-        SetFilePaths(GetImageFilesOf(GetPageFolder(name)));
+        SetFilePaths(GetImageFilesOf(GetIconFolder(name)));
         if (GetThumbnailImages() == null)
         {
             SetThumbnailImages(new System.Windows.Forms.ImageList());

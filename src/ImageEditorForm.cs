@@ -658,7 +658,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
             ribbonPageGroup5.DropDownItems.Add(Path.GetFileName(folder), null, MovePage_Click);
         }
         comboBoxEdit2.Properties.Items.Clear();
-        foreach (string folder in document.GetPageDirectories()) {
+        foreach (string folder in document.GetIconDirectories()) {
             comboBoxEdit2.Properties.Items.Add(Path.GetFileName(folder));
         }
     }
