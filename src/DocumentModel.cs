@@ -585,7 +585,7 @@ public sealed class DocumentModel
     }//end func ReadStreamZips
 
 
-    public bool ArchiveContainsEntryNamed(string filename)
+    public bool ArchiveHasFaceButtonPreview(string filename)
     {
         bool found = false;
         string searchedName = "preview_facebutton.bmp";
@@ -610,7 +610,7 @@ public sealed class DocumentModel
         return found;
     }
 
-    public bool ArchiveContainsEntryAlt(string filename)
+    public bool ArchiveHasButtonPreview(string filename)
     {
         bool found = false;
         string searchedName = "preview_button.txt";

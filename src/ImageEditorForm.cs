@@ -965,9 +965,9 @@ public sealed partial class ImageEditorForm : RibbonForm {
     private void barButtonItem13_ItemClick(object sender, ItemClickEventArgs e) {
         openFileDialog1.Filter = "Template packs (*.zip)|*.zip";
         if (openFileDialog1.ShowDialog(this) == DialogResult.OK) {
-            if (document.ArchiveContainsEntryNamed(openFileDialog1.FileName)) {
+            if (document.ArchiveHasFaceButtonPreview(openFileDialog1.FileName)) {
                 document.ExtractArchive(openFileDialog1.FileName);
-            } else if (document.ArchiveContainsEntryAlt(openFileDialog1.FileName)) {
+            } else if (document.ArchiveHasButtonPreview(openFileDialog1.FileName)) {
                 document.ExtractArchiveAlt(openFileDialog1.FileName);
             }
             LoadFolders();
