@@ -582,14 +582,13 @@ public sealed class DocumentModel
 
         return true;
 
-    }//end func ReadStreamZips
+    }//end function
 
 
     public bool ArchiveHasFaceButtonPreview(string filename)
     {
         bool found = false;
         string searchedName = "preview_facebutton.bmp";
-        found = false;
 
         using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(filename)))
         {
@@ -614,7 +613,6 @@ public sealed class DocumentModel
     {
         bool found = false;
         string searchedName = "preview_button.txt";
-        found = false;
 
         using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(filename)))
         {
@@ -906,7 +904,7 @@ public sealed class DocumentModel
         }
 
         return written;
-    }//end fnuction
+    }//end function
 
 
     public string BuildPageHtml(StyleSheet page, string folderName,
@@ -1118,7 +1116,6 @@ public sealed class DocumentModel
             + ResourceStrings.GetString(-1027698296) + Environment.NewLine
             + ResourceStrings.GetString(-1027698278);
         string body = string.Empty;
-        string result = string.Empty;
         int index = 0;
         FormatOptions file = null;
 
@@ -1163,8 +1160,7 @@ public sealed class DocumentModel
 
         body = body + ResourceStrings.GetString(-1027696695) + Environment.NewLine;
         body += ResourceStrings.GetString(-1027696675);
-        result = header + body + footer;
-        return result;
+        return header + body + footer;
     }
 
     public string BuildSubItemHtml(EntryNode node, string indent, StyleSheet page)
@@ -1828,12 +1824,12 @@ public sealed class DocumentModel
         filename = GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
         if (File.Exists(filename))
         {
-            return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
+            return filename;
         }
         filename = GetFullPagePath(page) + name + ResourceStrings.GetString(-1027701648);
         if (File.Exists(filename))
         {
-            return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027701648);
+            return filename;
         }
         return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
     }
