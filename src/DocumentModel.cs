@@ -102,7 +102,7 @@ public sealed class DocumentModel
         GetPageImages().ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
         GetPageImages().ImageSize = new System.Drawing.Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight);
 
-        ImportImageFiles();
+        ImportButtonFiles();
     }
     ~DocumentModel()
     { }
@@ -428,7 +428,7 @@ public sealed class DocumentModel
     }
 
 
-    public void ImportImageFiles()
+    public void ImportButtonFiles()
     {
         bool imported = false;
         try
