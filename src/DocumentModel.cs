@@ -34,7 +34,7 @@ public sealed class DocumentModel
     private System.Collections.ArrayList m_PendingItems = new System.Collections.ArrayList();
     private int m_SelectedIndex = -1;
 
-    public string DataRoot = System.Windows.Forms.Application.UserAppDataPath + "\\Error.log";
+    public string WorkspaceFile = System.Windows.Forms.Application.UserAppDataPath + "\\Error.log";
 
     public DocumentModel(string applicationPath, string userDataPath)
     {
@@ -60,7 +60,7 @@ public sealed class DocumentModel
 
 
         //check for user appdata folder
-        GetWorkspace().TryLoad(DataRoot);
+        GetWorkspace().TryLoad(WorkspaceFile);
         if (GetWorkspace().GetValue() != null && GetWorkspace().GetValue().Length != 0
             && System.IO.Directory.Exists(GetWorkspace().GetValue()))
         {
@@ -102,11 +102,11 @@ public sealed class DocumentModel
         GetPageImages().ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
         GetPageImages().ImageSize = new System.Drawing.Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight);
 
-        ImportImageFiles();
+        ImportButtonFiles();
     }
     ~DocumentModel()
     { }
-    public bool SetOutputFolder(bool useCustomFolder, string customFolder)
+    public bool SetDataFolder(bool useCustomFolder, string customFolder)
     {
         string oldFolder = string.Empty;
         string newFolder = string.Empty;
@@ -214,7 +214,7 @@ public sealed class DocumentModel
             if (File.Exists(oldConfigPath))
             {
                 ReadEncryptedConfig(oldConfigPath);
-                SetConfigPath(filename);
+                SaveConfigFile(filename);
                 return true;
             }
             else
@@ -342,7 +342,7 @@ public sealed class DocumentModel
         return result;
     }//end function
 
-    public bool SetConfigPath(string filename)
+    public bool SaveConfigFile(string filename)
     {
         return GetConfig().SaveToFile(filename);
     }
@@ -428,7 +428,7 @@ public sealed class DocumentModel
     }
 
 
-    public void ImportImageFiles()
+    public void ImportButtonFiles()
     {
         bool imported = false;
         try
@@ -582,14 +582,13 @@ public sealed class DocumentModel
 
         return true;
 
-    }//end func ReadStreamZips
+    }//end function
 
 
-    public bool ArchiveContainsEntryNamed(string filename)
+    public bool ArchiveHasFaceButtonPreview(string filename)
     {
         bool found = false;
         string searchedName = "preview_facebutton.bmp";
-        found = false;
 
         using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(filename)))
         {
@@ -610,11 +609,10 @@ public sealed class DocumentModel
         return found;
     }
 
-    public bool ArchiveContainsEntryAlt(string filename)
+    public bool ArchiveHasButtonPreview(string filename)
     {
         bool found = false;
         string searchedName = "preview_button.txt";
-        found = false;
 
         using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(filename)))
         {
@@ -906,7 +904,7 @@ public sealed class DocumentModel
         }
 
         return written;
-    }//end fnuction
+    }//end function
 
 
     public string BuildPageHtml(StyleSheet page, string folderName,
@@ -1118,7 +1116,6 @@ public sealed class DocumentModel
             + ResourceStrings.GetString(-1027698296) + Environment.NewLine
             + ResourceStrings.GetString(-1027698278);
         string body = string.Empty;
-        string result = string.Empty;
         int index = 0;
         FormatOptions file = null;
 
@@ -1163,8 +1160,7 @@ public sealed class DocumentModel
 
         body = body + ResourceStrings.GetString(-1027696695) + Environment.NewLine;
         body += ResourceStrings.GetString(-1027696675);
-        result = header + body + footer;
-        return result;
+        return header + body + footer;
     }
 
     public string BuildSubItemHtml(EntryNode node, string indent, StyleSheet page)
@@ -1406,7 +1402,7 @@ public sealed class DocumentModel
                 if (GetRemainingCount() == 0)
                 {
                     GetConfig().SetHasExpired(true);
-                    SetConfigPath(GetConfig().GetConfigFilename());
+                    SaveConfigFile(GetConfig().GetConfigFilename());
                 }
             }
         }
@@ -1461,7 +1457,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadBackgroundImage(settings.DescriptionText());
+                LoadIconImage(settings.DescriptionText());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -1572,7 +1568,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadBackgroundImage(settings.DescriptionText());
+                LoadIconImage(settings.DescriptionText());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -1742,7 +1738,7 @@ public sealed class DocumentModel
         return true;
     }
 
-    public System.Collections.ArrayList GetPageDirectories()
+    public System.Collections.ArrayList GetIconDirectories()
     {
         System.Collections.ArrayList directories = new System.Collections.ArrayList();
         if (Directory.Exists(GetConfig().GetIconsPath()))
@@ -1803,7 +1799,7 @@ public sealed class DocumentModel
         return directories;
     }
 
-    public string GetPageFolder(string name)
+    public string GetIconFolder(string name)
     {
         return GetConfig().GetIconsPath() + name + "\\";
     }
@@ -1828,12 +1824,12 @@ public sealed class DocumentModel
         filename = GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
         if (File.Exists(filename))
         {
-            return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
+            return filename;
         }
         filename = GetFullPagePath(page) + name + ResourceStrings.GetString(-1027701648);
         if (File.Exists(filename))
         {
-            return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027701648);
+            return filename;
         }
         return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
     }
@@ -2034,7 +2030,7 @@ public sealed class DocumentModel
         }
     }
 
-    public void LoadBackgroundImage(string filename)
+    public void LoadIconImage(string filename)
     {
         string extension = string.Empty;
         if (filename.Length == 0)
@@ -2155,7 +2151,7 @@ public sealed class DocumentModel
             }
             if (GetSession().GetSettings().ShadowOffset() != 0)
             {
-                GetSession().GetSettings().HoverImage(HueShiftBitmap(GetSession().GetSettings().HoverImage(), GetSession().GetSettings().ShadowOffset()));
+                GetSession().GetSettings().HoverImage(AdjustBrightness(GetSession().GetSettings().HoverImage(), GetSession().GetSettings().ShadowOffset()));
             }
         }
 
@@ -2178,7 +2174,7 @@ public sealed class DocumentModel
             }
             if (GetSession().GetSettings().OverlayAlpha() != 0)
             {
-                GetSession().GetSettings().DisabledImage(HueShiftBitmap(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().OverlayAlpha()));
+                GetSession().GetSettings().DisabledImage(AdjustBrightness(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().OverlayAlpha()));
             }
         }
 
@@ -2191,7 +2187,7 @@ public sealed class DocumentModel
         {
             if (GetSession().GetSettings().GlowRadius() != 0)
             {
-                GetSession().GetSettings().ShadowImage(HueShiftBitmap(GetSession().GetSettings().ThumbnailImage(), GetSession().GetSettings().GlowRadius()));
+                GetSession().GetSettings().ShadowImage(AdjustBrightness(GetSession().GetSettings().ThumbnailImage(), GetSession().GetSettings().GlowRadius()));
             }
             else
             {
@@ -2236,7 +2232,7 @@ public sealed class DocumentModel
                     }
                     if (GetSession().GetSettings().DescriptionText().Length != 0 && GetSession().GetSettings().IconImage() == null)
                     {
-                        LoadBackgroundImage(GetSession().GetSettings().DescriptionText());
+                        LoadIconImage(GetSession().GetSettings().DescriptionText());
                     }
                     if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                     {
@@ -2309,7 +2305,7 @@ public sealed class DocumentModel
                 }
                 if (GetSession().GetSettings().DescriptionText().Length != 0)
                 {
-                    LoadBackgroundImage(GetSession().GetSettings().DescriptionText());
+                    LoadIconImage(GetSession().GetSettings().DescriptionText());
                 }
                 if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                 {
@@ -2360,7 +2356,7 @@ public sealed class DocumentModel
             GetFilePaths().Clear();
             SetFilePaths(null);
         }
-        SetFilePaths(GetImageFilesOf(GetPageFolder(name)));
+        SetFilePaths(GetImageFilesOf(GetIconFolder(name)));
         if (GetThumbnailImages() == null)
         {
             SetThumbnailImages(new System.Windows.Forms.ImageList());
@@ -2643,9 +2639,9 @@ public sealed class DocumentModel
         return result;
     }
 
-    public Bitmap HueShiftBitmap(Bitmap image, int angle)
+    public Bitmap AdjustBrightness(Bitmap image, int brightness)
     {
-        double factor = angle + 180;
+        double factor = brightness + 180;
         factor = factor / 360d;
         factor *= 2d;
         FastBitmap fastBitmap = new FastBitmap(image);
@@ -3169,7 +3165,7 @@ public sealed class DocumentModel
     public void SetRemainingCount(int count)
     {
         GetConfig().SetRegistrationDemoValue(count);
-        SetConfigPath(GetConfig().GetConfigFilename());
+        SaveConfigFile(GetConfig().GetConfigFilename());
 
     }
 

@@ -658,7 +658,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
             ribbonPageGroup5.DropDownItems.Add(Path.GetFileName(folder), null, MovePage_Click);
         }
         comboBoxEdit2.Properties.Items.Clear();
-        foreach (string folder in document.GetPageDirectories()) {
+        foreach (string folder in document.GetIconDirectories()) {
             comboBoxEdit2.Properties.Items.Add(Path.GetFileName(folder));
         }
     }
@@ -895,7 +895,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
             document.LoadSecondaryImage(filename);
         } else if (item == barButtonItem6) {
             settings.DescriptionText(filename);
-            document.LoadBackgroundImage(filename);
+            document.LoadIconImage(filename);
         } else {
             settings.IsSelected(true);
             settings.ImagePath(filename);
@@ -965,9 +965,9 @@ public sealed partial class ImageEditorForm : RibbonForm {
     private void barButtonItem13_ItemClick(object sender, ItemClickEventArgs e) {
         openFileDialog1.Filter = "Template packs (*.zip)|*.zip";
         if (openFileDialog1.ShowDialog(this) == DialogResult.OK) {
-            if (document.ArchiveContainsEntryNamed(openFileDialog1.FileName)) {
+            if (document.ArchiveHasFaceButtonPreview(openFileDialog1.FileName)) {
                 document.ExtractArchive(openFileDialog1.FileName);
-            } else if (document.ArchiveContainsEntryAlt(openFileDialog1.FileName)) {
+            } else if (document.ArchiveHasButtonPreview(openFileDialog1.FileName)) {
                 document.ExtractArchiveAlt(openFileDialog1.FileName);
             }
             LoadFolders();

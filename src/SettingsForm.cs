@@ -990,7 +990,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 // The new flag and path go to the model first, because the two calls below read
                 // values back from the model.
-                this.model.SetOutputFolder(
+                this.model.SetDataFolder(
                     this.useFolderCheckEdit.Checked,
                     this.folderButtonEdit.Text);
                 this.model.GetWorkspace()
@@ -998,7 +998,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
                     this.model.GetConfig()
                         .GetUserAppDataPath());
                 this.model.GetWorkspace()
-                    .TrySave(this.model.DataRoot);
+                    .TrySave(this.model.WorkspaceFile);
             }
 
             // The SelectedItem cast gives null if no skin is selected.
@@ -1047,7 +1047,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             this.model.GetConfig()
                 .SetFilenameSuffixDisabled(this.disabledSuffixEdit.Text);
             // This runs after every setting has been written, so it sees the new values.
-            this.model.SetConfigPath(
+            this.model.SaveConfigFile(
                 this.model.GetConfig().GetConfigFilename());
             // DialogResult is set before Close so the caller of ShowDialog receives OK.
             this.DialogResult = DialogResult.OK;
