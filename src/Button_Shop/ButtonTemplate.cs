@@ -122,8 +122,8 @@ namespace Button_Shop
             // The auto-size flag is stored on its own. Height and width still hold 35 and 150
             // whatever the flag says, and nothing here links them.
             bButtonAutoSize = true;
-            iButtonHeight = 35;
-            iButtonWidth = 150;
+            iButtonHeight = Globals.DefaultButtonHeight;
+            iButtonWidth = Globals.DefaultButtonWidth;
             // This radius is not checked against the size. The default of 100 is larger than the
             // default height of 35.
             iRoundedCornerRadius = 100;
