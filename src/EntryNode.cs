@@ -70,14 +70,14 @@ public sealed class EntryNode
 	public void WriteFields(XmlSettingsStore store)
 	{
 		store.BeginSection("Button_Shop_Layout");
-		store.EndSection("name");
-		store.EndSection("descriptions");
-		store.EndSection("version");
-		store.EndSection("createdby");
-		store.EndSection("emailaddress");
-		store.EndSection("isdefaultlayout");
-		store.EndSection("sections");
-		store.StartElement("Button_Shop_Layout");
+		store.AddElement("name");
+		store.AddElement("descriptions");
+		store.AddElement("version");
+		store.AddElement("createdby");
+		store.AddElement("emailaddress");
+		store.AddElement("isdefaultlayout");
+		store.AddElement("sections");
+		store.EndSection("Button_Shop_Layout");
 	} //WriteFields
 
 	public string Write(string pXml)

@@ -242,8 +242,8 @@ using System.Drawing.Imaging;
         /// </summary>
         public void WriteHeader (XmlSettingsStore iniFile) {
             iniFile.BeginSection(ResourceStrings.pk(-1027683191));
-            iniFile.EndSection(ResourceStrings.pk(-1027683178));
-            iniFile.StartElement(ResourceStrings.pk(-1027683191));
+            iniFile.AddElement(ResourceStrings.pk(-1027683178));
+            iniFile.EndSection(ResourceStrings.pk(-1027683191));
         } //WriteHeader
 
         /// <summary>

@@ -347,28 +347,28 @@ public sealed class XmlSettingsStore
     /// <summary>
     /// Inicializa la sección
     /// </summary>
-    public void BeginSection(string cat)
+    public void BeginSection(string root)
     {
         // This discards any pending text, so it must be the first call when building a document.
         // The declaration is the first top-level node and the root the second, the one GetBodyXml
         // reads; ReadValue and WriteValue look up elements under the root's cat node.
         this._newText = string.Empty;
-        this._newText += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + cat.ToLower() + "><cat>";
+        this._newText += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + root.ToLower() + "><cat>";
     }
     /// <summary>
     /// Agrega un elemento vacío a la sección
     /// </summary>
-    public void EndSection(string cat)
+    public void AddElement(string name)
     {
         // Each name declared here is an element that WriteValue can fill and ReadValue can find.
-        this._newText += "<" + cat.ToLower() + "></" + cat.ToLower() + ">";
+        this._newText += "<" + name.ToLower() + "></" + name.ToLower() + ">";
     }
     /// <summary>
     /// Cierra la sección que abrió BeginSection
     /// </summary>
-    public void StartElement(string cat)
+    public void EndSection(string root)
     {
-        this._newText += "</cat></" + cat.ToLower() + ">";
+        this._newText += "</cat></" + root.ToLower() + ">";
     }
     /// <summary>
     /// Carga los datos del XML
@@ -381,7 +381,7 @@ public sealed class XmlSettingsStore
             // With no resolver, external DTDs and entities are not fetched while loading.
             this._XmlDoc.XmlResolver = null;
             // Precedence: a non-empty XML string from the constructor, then the file, then, if the
-            // file does not exist, the text built by BeginSection, StartElement and EndSection.
+            // file does not exist, the text built by BeginSection, AddElement and EndSection.
             if (_documentXML.Length > 0)
             {
                 this._XmlDoc.LoadXml(this._documentXML);

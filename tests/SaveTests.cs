@@ -153,9 +153,9 @@ public class SaveTests
         string path = TestSupport.NewFolder() + "lists.xml";
         XmlSettingsStore store = new XmlSettingsStore(path);
         store.BeginSection("root");
-        store.EndSection("names");
-        store.EndSection("flags");
-        store.StartElement("root");
+        store.AddElement("names");
+        store.AddElement("flags");
+        store.EndSection("root");
         store.LoadFromPendingXml();
         store.WriteValue("names", new System.Collections.ArrayList { "Home", "Tools & more", "<b>" }, "item");
         store.WriteValue("flags", new[] { true, false, true }, "flag");
