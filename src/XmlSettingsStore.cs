@@ -230,7 +230,7 @@ public sealed class XmlSettingsStore
     /// </summary>
     /// <param name="Element">Nombre del elemento</param>
     /// <param name="value">Valor del elemento</param>
-    public void WriteValue(string Element, object value, string atrib)
+    public void WriteValue(string Element, object value, string itemTag)
     {
         // Only elements that already exist are rewritten. A missing element, an empty document or
         // an unlisted value type is silently ignored. value must not be null.
@@ -298,7 +298,7 @@ public sealed class XmlSettingsStore
                         // InvalidCastException.
                         foreach (string item in ((ArrayList)value))
                         {
-                            str += "<" + atrib.ToLower() + ">" + System.Security.SecurityElement.Escape(item) + "</" + atrib.ToLower() + ">";
+                            str += "<" + itemTag.ToLower() + ">" + System.Security.SecurityElement.Escape(item) + "</" + itemTag.ToLower() + ">";
                         }
                         if (((ArrayList)value).Count > 0)
                             str += "</els>";
@@ -317,7 +317,7 @@ public sealed class XmlSettingsStore
                             str += "<els>";
                         foreach (bool item in (bool[])value)
                         {
-                            str += "<" + atrib.ToLower() + ">" + item.ToString() + "</" + atrib.ToLower() + ">";
+                            str += "<" + itemTag.ToLower() + ">" + item.ToString() + "</" + itemTag.ToLower() + ">";
                         }
                         if (cnt > 0)
                             str += "</els>";
@@ -466,13 +466,13 @@ public sealed class XmlSettingsStore
         // Empty fields are dropped, so "Arial,,9,1" still yields three fields.
         string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         string name = string.Empty;
-        float sz = 0;
-        FontStyle fn;
+        float size = 0;
+        FontStyle style;
         // Any failure, including fewer than three fields, throws, so ReadValue uses its default.
         name = arrValue[0].Trim();
-        sz = float.Parse(arrValue[1].Trim());
-        fn = ((FontStyle)int.Parse(arrValue[2].Trim()));
-        font = new Font(name, sz, fn);
+        size = float.Parse(arrValue[1].Trim());
+        style = ((FontStyle)int.Parse(arrValue[2].Trim()));
+        font = new Font(name, size, style);
         return font;
     }
     /// <summary>
