@@ -6,7 +6,7 @@ using System.IO;
 /// Complete design state for one button. Each property is a getter/setter method pair over a
 /// private field. Only the ImageFile and ImagePath setters change what they are given; every other
 /// setter stores its value with no range check, so negative sizes or alpha values outside 0 to 255
-/// are kept as they are. WriteTo declares the stored layout, Serialize writes it and Deserialize
+/// are kept as they are. DeclareLayout declares the stored layout, Serialize writes it and Deserialize
 /// reads it back.
 /// </summary>
 public sealed class Appearance
@@ -277,7 +277,7 @@ public sealed class Appearance
     }
 
     // Declares the layout of the settings store
-    public void WriteTo(XmlSettingsStore store)
+    public void DeclareLayout(XmlSettingsStore store)
     {
         // Declares the store's layout and reads no property. It must run on a store before
         // LoadFromPendingXml or TryLoad, which is how Serialize and Deserialize use it. The list
@@ -395,12 +395,12 @@ public sealed class Appearance
         bool returnvalue = false;
 
         // Serialize runs on its own store before this one is built and returns only the body, so the
-        // body goes back under the root element WriteTo opens, the layout LoadFile reads.
-        XmlSettingsStore objMySaveFile = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
+        // body goes back under the root element DeclareLayout opens, the layout LoadFile reads.
+        XmlSettingsStore fileStore = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
         // TryLoad takes in the supplied text before TrySave runs, the same load-before-use order
         // Deserialize follows.
-        objMySaveFile.TryLoad();
-        returnvalue = objMySaveFile.TrySave();
+        fileStore.TryLoad();
+        returnvalue = fileStore.TrySave();
 
         return returnvalue;
     }
@@ -416,8 +416,8 @@ public sealed class Appearance
         XmlSettingsStore store = new XmlSettingsStore(codestring);
 
         // Setting properties
-        WriteTo(store);
-        // WriteTo must come first so the declared layout exists when the pending XML is loaded and
+        DeclareLayout(store);
+        // DeclareLayout must come first so the declared layout exists when the pending XML is loaded and
         // the values below are added.
         store.LoadFromPendingXml();
         // Every key here must match the key Deserialize reads for the same property. For example,
@@ -566,7 +566,7 @@ public sealed class Appearance
 
         // The store receives both the path and the text. The text comes from the caller and is not
         // read from disk here.
-        XmlSettingsStore thingy = new XmlSettingsStore(file, fileText);
+        XmlSettingsStore store = new XmlSettingsStore(file, fileText);
 
         // Init Values
         ResetToDefaults();
@@ -575,134 +575,134 @@ public sealed class Appearance
         FilePath(file);
         // ResetToDefaults above clears FilePath, so FilePath(file) must follow it. Both must come
         // before ImageFile and ImagePath further down, which resolve relative names against
-        // FilePath's directory. WriteTo must run before TryLoad so the layout exists when the text
+        // FilePath's directory. DeclareLayout must run before TryLoad so the layout exists when the text
         // is parsed.
-        WriteTo(thingy);
+        DeclareLayout(store);
 
         // Read data. Text that cannot be parsed leaves every property at its fallback value, and
         // the result is false.
-        returnval = thingy.TryLoad();
+        returnval = store.TryLoad();
 
         // Read settings
-        Name(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
+        Name(Button_Shop.Globals.bzd((string)store.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
         // The second argument of each ReadValue is its fallback. Each result is cast straight to
         // the property type. A stored value of another type throws InvalidCastException midway and
         // leaves the object partly loaded: earlier properties hold file values, and later ones
         // hold reset values.
-        IsDirty((bool)thingy.ReadValue(ResourceStrings.pk(-1027720500), false));
-        IsEnabled((bool)thingy.ReadValue(ResourceStrings.pk(-1027720491), false));
-        IsVisible((bool)thingy.ReadValue(ResourceStrings.pk(-1027720478), true));
-        FontName(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
+        IsDirty((bool)store.ReadValue(ResourceStrings.pk(-1027720500), false));
+        IsEnabled((bool)store.ReadValue(ResourceStrings.pk(-1027720491), false));
+        IsVisible((bool)store.ReadValue(ResourceStrings.pk(-1027720478), true));
+        FontName(Button_Shop.Globals.bzd((string)store.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
         // The reset font and the fallback are released when the stored font replaces them.
         Font resetFont = Font();
         Font fallbackFont = new Font(ResourceStrings.pk(-1027674275), 18, style);
-        Font((Font)thingy.ReadValue(ResourceStrings.pk(-1027685955), fallbackFont));
+        Font((Font)store.ReadValue(ResourceStrings.pk(-1027685955), fallbackFont));
         if (Font() != fallbackFont) fallbackFont.Dispose();
         if (Font() != resetFont) resetFont.Dispose();
-        ForeColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720945), Color.White));
+        ForeColor((Color)store.ReadValue(ResourceStrings.pk(-1027720945), Color.White));
         // Enum fallbacks are boxed ints. Unboxing a boxed int to an enum whose underlying type is
         // int is allowed, so these casts hold only while ReadValue returns int for enum keys.
-        TextAlignment((Button_Shop.Globals.TEXT_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027720929), 1));
-        TextVerticalAlignment((Button_Shop.Globals.TEXT_VALIGN)thingy.ReadValue(ResourceStrings.pk(-1027720921), 1));
-        BorderWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027720884), 1));
-        CornerRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027720870), 1));
-        HasShadow((bool)thingy.ReadValue(ResourceStrings.pk(-1027720856), false));
-        ShadowSpread((int)thingy.ReadValue(ResourceStrings.pk(-1027720842), 1));
-        ShowText((bool)thingy.ReadValue(ResourceStrings.pk(-1027720832), true));
-        TextOffsetX((int)thingy.ReadValue(ResourceStrings.pk(-1027722867), 1));
-        TextOffsetY((int)thingy.ReadValue(ResourceStrings.pk(-1027722858), 1));
-        BorderColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
-        FillAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027720724), 100));
-        HasFill((bool)thingy.ReadValue(ResourceStrings.pk(-1027722845), true));
-        DefaultWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.byt));
-        DefaultHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.bys));
-        CornerSize((int)thingy.ReadValue(ResourceStrings.pk(-1027721164), 20));
+        TextAlignment((Button_Shop.Globals.TEXT_ALIGN)store.ReadValue(ResourceStrings.pk(-1027720929), 1));
+        TextVerticalAlignment((Button_Shop.Globals.TEXT_VALIGN)store.ReadValue(ResourceStrings.pk(-1027720921), 1));
+        BorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027720884), 1));
+        CornerRadius((int)store.ReadValue(ResourceStrings.pk(-1027720870), 1));
+        HasShadow((bool)store.ReadValue(ResourceStrings.pk(-1027720856), false));
+        ShadowSpread((int)store.ReadValue(ResourceStrings.pk(-1027720842), 1));
+        ShowText((bool)store.ReadValue(ResourceStrings.pk(-1027720832), true));
+        TextOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027722867), 1));
+        TextOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027722858), 1));
+        BorderColor((Color)store.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
+        FillAlpha((int)store.ReadValue(ResourceStrings.pk(-1027720724), 100));
+        HasFill((bool)store.ReadValue(ResourceStrings.pk(-1027722845), true));
+        DefaultWidth((int)store.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.byt));
+        DefaultHeight((int)store.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.bys));
+        CornerSize((int)store.ReadValue(ResourceStrings.pk(-1027721164), 20));
         // A missing key yields the int fallback shown, which becomes whatever enum member has that
         // number.
-        ShapeKind((Button_Shop.Globals.ShapeType)thingy.ReadValue(ResourceStrings.pk(-1027721126), 0));
-        PrimaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027721109), 0));
-        TextShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
-        OutlineColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
-        GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027721041), 0));
-        GradientWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027721039), 0));
+        ShapeKind((Button_Shop.Globals.ShapeType)store.ReadValue(ResourceStrings.pk(-1027721126), 0));
+        PrimaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027721109), 0));
+        TextShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
+        OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
+        GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027721041), 0));
+        GradientWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
         // Resolved against the FilePath set above. With FilePath "C:\designs\a.xml" and a stored
         // "b.png", the result is "C:\designs", the separator string from ResourceStrings, then
         // "b.png" if that file exists, or empty if it does not. A stored absolute path is kept
         // only if the file exists.
-        ImageFile((string)thingy.ReadValue(ResourceStrings.pk(-1027720997), ""));
-        BackgroundImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027720986), "")));
-        PressedImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027719413), "")));
-        UseCustomImage((bool)thingy.ReadValue(ResourceStrings.pk(-1027719382), false));
-        MinWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719371), 100));
-        MinHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027719360), 100));
-        ShadowOffset((int)thingy.ReadValue(ResourceStrings.pk(-1027719316), 0));
+        ImageFile((string)store.ReadValue(ResourceStrings.pk(-1027720997), ""));
+        BackgroundImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027720986), "")));
+        PressedImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027719413), "")));
+        UseCustomImage((bool)store.ReadValue(ResourceStrings.pk(-1027719382), false));
+        MinWidth((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
+        MinHeight((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
+        ShadowOffset((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
         // ButtonShape and, further down, SecondaryMode fall back to the int 2 here, while
         // ResetToDefaults assigns SOLID. A file missing either key gets the fallback value.
-        ButtonShape((Button_Shop.Globals.FillEffect)thingy.ReadValue(ResourceStrings.pk(-1027719299), 2));
-        HoverColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
-        Elevation((int)thingy.ReadValue(ResourceStrings.pk(-1027719278), 67));
-        ShowBorder((bool)thingy.ReadValue(ResourceStrings.pk(-1027719246), true));
-        BorderRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027719204), 2));
-        BorderStrokeWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719193), 2));
-        BorderShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
-        ShadowBlur((int)thingy.ReadValue(ResourceStrings.pk(-1027719658), 50));
-        HasIcon((bool)thingy.ReadValue(ResourceStrings.pk(-1027719626), false));
-        SelectedColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
-        ShadowDepth((int)thingy.ReadValue(ResourceStrings.pk(-1027719572), 10));
-        IsHovered((bool)thingy.ReadValue(ResourceStrings.pk(-1027719559), true));
-        PressedColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
-        GradientAngle((int)thingy.ReadValue(ResourceStrings.pk(-1027719509), 1));
-        IsFocused((bool)thingy.ReadValue(ResourceStrings.pk(-1027719502), false));
-        IsChecked((bool)thingy.ReadValue(ResourceStrings.pk(-1027719485), false));
-        DescriptionText((string)thingy.ReadValue(ResourceStrings.pk(-1027719442), ""));
-        IconImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027719427), "")));
-        IconAlignment((Button_Shop.Globals.ICON_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027719933), 0));
-        PaddingLeft((int)thingy.ReadValue(ResourceStrings.pk(-1027719893), 100));
-        ContentPaddingX((int)thingy.ReadValue(ResourceStrings.pk(-1027719885), 0));
-        ContentPaddingY((int)thingy.ReadValue(ResourceStrings.pk(-1027719871), 0));
-        ShowFocusRing((bool)thingy.ReadValue(ResourceStrings.pk(-1027719825), false));
-        IconSpacing((int)thingy.ReadValue(ResourceStrings.pk(-1027719813), 1));
-        IconSize((int)thingy.ReadValue(ResourceStrings.pk(-1027719804), 1));
-        IconColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
-        ImageOpacity((int)thingy.ReadValue(ResourceStrings.pk(-1027719749), 50));
-        UseGradient((bool)thingy.ReadValue(ResourceStrings.pk(-1027719715), false));
-        FocusColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
-        FocusWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722804), 2));
-        ShowFocus((bool)thingy.ReadValue(ResourceStrings.pk(-1027720151), true));
-        ActiveColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
-        AnimationDuration((int)thingy.ReadValue(ResourceStrings.pk(-1027720111), 100));
-        AnimationSteps((int)thingy.ReadValue(ResourceStrings.pk(-1027720003), 50));
-        AnimationDelay((int)thingy.ReadValue(ResourceStrings.pk(-1027719973), 100));
-        IsAnimated((bool)thingy.ReadValue(ResourceStrings.pk(-1027720054), false));
-        GradientStart((int)thingy.ReadValue(ResourceStrings.pk(-1027720044), 45));
-        IsRounded((bool)thingy.ReadValue(ResourceStrings.pk(-1027719941), false));
-        GradientEnd((int)thingy.ReadValue(ResourceStrings.pk(-1027722491), 40));
-        RoundingRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722454), 0));
-        ShowShadow((bool)thingy.ReadValue(ResourceStrings.pk(-1027722447), false));
-        ImageWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722402), 32));
-        ImageHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027722392), 32));
-        IsToggle((bool)thingy.ReadValue(ResourceStrings.pk(-1027722381), false));
-        TextBorderWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722367), 2));
-        TextBorderAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722324), 50));
-        IsPressed((bool)thingy.ReadValue(ResourceStrings.pk(-1027722310), false));
-        IsSelected((bool)thingy.ReadValue(ResourceStrings.pk(-1027722296), false));
+        ButtonShape((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
+        HoverColor((Color)store.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
+        Elevation((int)store.ReadValue(ResourceStrings.pk(-1027719278), 67));
+        ShowBorder((bool)store.ReadValue(ResourceStrings.pk(-1027719246), true));
+        BorderRadius((int)store.ReadValue(ResourceStrings.pk(-1027719204), 2));
+        BorderStrokeWidth((int)store.ReadValue(ResourceStrings.pk(-1027719193), 2));
+        BorderShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
+        ShadowBlur((int)store.ReadValue(ResourceStrings.pk(-1027719658), 50));
+        HasIcon((bool)store.ReadValue(ResourceStrings.pk(-1027719626), false));
+        SelectedColor((Color)store.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
+        ShadowDepth((int)store.ReadValue(ResourceStrings.pk(-1027719572), 10));
+        IsHovered((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
+        PressedColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
+        GradientAngle((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
+        IsFocused((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
+        IsChecked((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
+        DescriptionText((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
+        IconImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027719427), "")));
+        IconAlignment((Button_Shop.Globals.ICON_ALIGN)store.ReadValue(ResourceStrings.pk(-1027719933), 0));
+        PaddingLeft((int)store.ReadValue(ResourceStrings.pk(-1027719893), 100));
+        ContentPaddingX((int)store.ReadValue(ResourceStrings.pk(-1027719885), 0));
+        ContentPaddingY((int)store.ReadValue(ResourceStrings.pk(-1027719871), 0));
+        ShowFocusRing((bool)store.ReadValue(ResourceStrings.pk(-1027719825), false));
+        IconSpacing((int)store.ReadValue(ResourceStrings.pk(-1027719813), 1));
+        IconSize((int)store.ReadValue(ResourceStrings.pk(-1027719804), 1));
+        IconColor((Color)store.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
+        ImageOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719749), 50));
+        UseGradient((bool)store.ReadValue(ResourceStrings.pk(-1027719715), false));
+        FocusColor((Color)store.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
+        FocusWidth((int)store.ReadValue(ResourceStrings.pk(-1027722804), 2));
+        ShowFocus((bool)store.ReadValue(ResourceStrings.pk(-1027720151), true));
+        ActiveColor((Color)store.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
+        AnimationDuration((int)store.ReadValue(ResourceStrings.pk(-1027720111), 100));
+        AnimationSteps((int)store.ReadValue(ResourceStrings.pk(-1027720003), 50));
+        AnimationDelay((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
+        IsAnimated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
+        GradientStart((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
+        IsRounded((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
+        GradientEnd((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
+        RoundingRadius((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
+        ShowShadow((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
+        ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
+        ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
+        IsToggle((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
+        TextBorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
+        TextBorderAlpha((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
+        IsPressed((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
+        IsSelected((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
-        ImagePath((string)thingy.ReadValue(ResourceStrings.pk(-1027722283), ""));
-        ThumbnailImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027722245), "")));
-        GlowRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722728), 0));
-        SecondaryText((string)thingy.ReadValue(ResourceStrings.pk(-1027722715), ""));
-        TooltipText(Button_Shop.Globals.bzd((string)thingy.ReadValue(ResourceStrings.pk(-1027722700), "")));
-        AccessibleName((string)thingy.ReadValue(ResourceStrings.pk(-1027722687), ""));
-        SecondaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027722672), 2));
-        GlowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
-        ShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
-        SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027722583), 0));
-        SecondaryWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027722553), 0));
-        FooterText((string)thingy.ReadValue(ResourceStrings.pk(-1027722521), ""));
-        HighlightImage(Button_Shop.Globals.crz((string)thingy.ReadValue(ResourceStrings.pk(-1027723000), "")));
-        Width((int)thingy.ReadValue(ResourceStrings.pk(-1027722973), 100));
-        Height((int)thingy.ReadValue(ResourceStrings.pk(-1027722940), 100));
-        OverlayAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722906), 0));
+        ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
+        ThumbnailImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
+        GlowRadius((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
+        SecondaryText((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
+        TooltipText(Button_Shop.Globals.bzd((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
+        AccessibleName((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
+        SecondaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027722672), 2));
+        GlowColor((Color)store.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
+        ShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
+        SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027722583), 0));
+        SecondaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027722553), 0));
+        FooterText((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
+        HighlightImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
+        Width((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
+        Height((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
+        OverlayAlpha((int)store.ReadValue(ResourceStrings.pk(-1027722906), 0));
         // End Settings
         return returnval;
     }

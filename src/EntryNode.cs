@@ -54,12 +54,12 @@ public sealed class EntryNode
 	/// Writes each child recursively, each wrapped in its own entry element. An empty child list
 	/// yields an empty string.
 	/// </summary>
-	public string SerializeChildren(string pXml)
+	public string SerializeChildren(string pFileName)
 	{
 		string strResult = string.Empty;
 		foreach (EntryNode child in this.GetChildren())
 		{
-			strResult = strResult + "<entry>" + child.Write(pXml) + "</entry>";
+			strResult = strResult + "<entry>" + child.Write(pFileName) + "</entry>";
 		}
 		return strResult;
 	} //SerializeChildren
@@ -67,7 +67,7 @@ public sealed class EntryNode
 	/// <summary>
 	/// Write and Load both call this before touching values, so both use the same element names.
 	/// </summary>
-	public void WriteFields(XmlSettingsStore store)
+	public void DeclareLayout(XmlSettingsStore store)
 	{
 		store.BeginSection("Button_Shop_Layout");
 		store.AddElement("name");
@@ -78,12 +78,12 @@ public sealed class EntryNode
 		store.AddElement("isdefaultlayout");
 		store.AddElement("sections");
 		store.EndSection("Button_Shop_Layout");
-	} //WriteFields
+	} //DeclareLayout
 
-	public string Write(string pXml)
+	public string Write(string pFileName)
 	{
-		XmlSettingsStore store = new XmlSettingsStore(pXml);
-		this.WriteFields(store);
+		XmlSettingsStore store = new XmlSettingsStore(pFileName);
+		this.DeclareLayout(store);
 		store.LoadFromPendingXml();
 		// Stored names differ from the field names: source is kept under "version", target under
 		// "createdby" and comment under "emailaddress".
@@ -93,7 +93,7 @@ public sealed class EntryNode
 		store.WriteValue("createdby", (object)this.GetTarget(), string.Empty);
 		store.WriteValue("emailaddress", (object)this.GetComment(), string.Empty);
 		store.WriteValue("isdefaultlayout", (object)this.IsDefaultFlag(), string.Empty);
-		store.WriteValue("sections", (object)this.SerializeChildren(pXml), string.Empty);
+		store.WriteValue("sections", (object)this.SerializeChildren(pFileName), string.Empty);
 		return store.GetBodyXml();
 	} //Write
 
@@ -118,7 +118,7 @@ public sealed class EntryNode
 		// Reset also empties the child list, and only the flat fields are read back below; the
 		// page's ReadNodes reads the entries under sections into the child list after this.
 		this.Reset();
-		this.WriteFields(store);
+		this.DeclareLayout(store);
 		isLoaded = store.TryLoad();
 		this.SetName((string)store.ReadValue("name", (object)string.Empty));
 		this.SetDescription((string)store.ReadValue("descriptions", (object)string.Empty));
