@@ -87,13 +87,13 @@ public sealed class EntryNode
 		store.LoadFromPendingXml();
 		// Stored names differ from the field names: source is kept under "version", target under
 		// "createdby" and comment under "emailaddress".
-		store.WriteValue("name", (object)this.GetName(), string.Empty);
-		store.WriteValue("descriptions", (object)this.GetDescription(), string.Empty);
-		store.WriteValue("version", (object)this.GetSource(), string.Empty);
-		store.WriteValue("createdby", (object)this.GetTarget(), string.Empty);
-		store.WriteValue("emailaddress", (object)this.GetComment(), string.Empty);
-		store.WriteValue("isdefaultlayout", (object)this.IsDefaultFlag(), string.Empty);
-		store.WriteValue("sections", (object)this.SerializeChildren(pFileName), string.Empty);
+		store.WriteValue("name", this.GetName(), string.Empty);
+		store.WriteValue("descriptions", this.GetDescription(), string.Empty);
+		store.WriteValue("version", this.GetSource(), string.Empty);
+		store.WriteValue("createdby", this.GetTarget(), string.Empty);
+		store.WriteValue("emailaddress", this.GetComment(), string.Empty);
+		store.WriteValue("isdefaultlayout", this.IsDefaultFlag(), string.Empty);
+		store.WriteValue("sections", this.SerializeChildren(pFileName), string.Empty);
 		return store.GetBodyXml();
 	} //Write
 
@@ -120,12 +120,12 @@ public sealed class EntryNode
 		this.Reset();
 		this.DeclareLayout(store);
 		isLoaded = store.TryLoad();
-		this.SetName((string)store.ReadValue("name", (object)string.Empty));
-		this.SetDescription((string)store.ReadValue("descriptions", (object)string.Empty));
-		this.SetSource((string)store.ReadValue("version", (object)string.Empty));
-		this.SetTarget((string)store.ReadValue("createdby", (object)string.Empty));
-		this.SetComment((string)store.ReadValue("emailaddress", (object)string.Empty));
-		this.SetIsDefault((bool)store.ReadValue("isdefaultlayout", (object)false));
+		this.SetName((string)store.ReadValue("name", string.Empty));
+		this.SetDescription((string)store.ReadValue("descriptions", string.Empty));
+		this.SetSource((string)store.ReadValue("version", string.Empty));
+		this.SetTarget((string)store.ReadValue("createdby", string.Empty));
+		this.SetComment((string)store.ReadValue("emailaddress", string.Empty));
+		this.SetIsDefault((bool)store.ReadValue("isdefaultlayout", false));
 		store = null;
 		// False when the content could not be parsed; the fields then hold their defaults.
 		return isLoaded;
@@ -141,7 +141,7 @@ public sealed class EntryNode
 			copy.SetChildren(new ArrayList());
 			foreach (EntryNode child in this.GetChildren())
 			{
-				copy.GetChildren().Add((object)child.Clone());
+				copy.GetChildren().Add(child.Clone());
 			}
 		}
 		return copy;
