@@ -90,8 +90,8 @@ public sealed class Appearance
     private int defaultWidth = Button_Shop.Globals.byt;
     private int defaultHeight = Button_Shop.Globals.bys;
     private int cornerSize = 20;
-    private Color textShadowColor = Color.Black;
-    private Color outlineColor = Color.Black;
+    private Color gradientStartColor = Color.Black;
+    private Color gradientEndColor = Color.Black;
     private string imageFile = "";
     private int minWidth = 100;
     private int minHeight = 100;
@@ -133,8 +133,8 @@ public sealed class Appearance
     private string tooltipText = "";
     private string accessibleName = "";
     private Button_Shop.Globals.BackgroundKind secondaryMode = Button_Shop.Globals.BackgroundKind.SOLID;
-    private Color glowColor = Color.White;
-    private Color shadowColor = Color.White;
+    private Color secondaryGradientStartColor = Color.White;
+    private Color secondaryGradientEndColor = Color.White;
     private string footerText = "";
     private int width = 100;
     private int height = 100;
@@ -188,8 +188,8 @@ public sealed class Appearance
         // values. Keep both in mind when renumbering an enum.
         ShapeKind(Button_Shop.Globals.ShapeType.NONE);
         PrimaryMode(Button_Shop.Globals.BackgroundKind.NONE);
-        TextShadowColor(Color.Black);
-        OutlineColor(Color.Black);
+        GradientStartColor(Color.Black);
+        GradientEndColor(Color.Black);
         GradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         GradientWrapMode(WrapMode.Tile);
         ImageFile("");
@@ -264,8 +264,8 @@ public sealed class Appearance
         TooltipText("");
         AccessibleName("");
         SecondaryMode(Button_Shop.Globals.BackgroundKind.SOLID);
-        GlowColor(Color.White);
-        ShadowColor(Color.White);
+        SecondaryGradientStartColor(Color.White);
+        SecondaryGradientEndColor(Color.White);
         SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         SecondaryWrapMode(WrapMode.Tile);
         FooterText("");
@@ -452,8 +452,8 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027721164), CornerSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721126), (int)ShapeKind(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721109), (int)PrimaryMode(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721093), TextShadowColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721086), OutlineColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721093), GradientStartColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721086), GradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721041), (int)GradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
@@ -521,8 +521,8 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.bze(TooltipText()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722672), (int)SecondaryMode(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722627), GlowColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722624), ShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722627), SecondaryGradientStartColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722624), SecondaryGradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722521), FooterText(), string.Empty);
@@ -621,8 +621,8 @@ public sealed class Appearance
         // number.
         ShapeKind((Button_Shop.Globals.ShapeType)store.ReadValue(ResourceStrings.pk(-1027721126), 0));
         PrimaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027721109), 0));
-        TextShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
-        OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
+        GradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
+        GradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
         GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027721041), 0));
         GradientWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
         // Resolved against the FilePath set above. With FilePath "C:\designs\a.xml" and a stored
@@ -694,8 +694,8 @@ public sealed class Appearance
         TooltipText(Button_Shop.Globals.bzd((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
         AccessibleName((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
         SecondaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027722672), 2));
-        GlowColor((Color)store.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
-        ShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
+        SecondaryGradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
+        SecondaryGradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
         SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027722583), 0));
         SecondaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027722553), 0));
         FooterText((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
@@ -941,22 +941,22 @@ public sealed class Appearance
         primaryMode = value;
     }
 
-    public Color TextShadowColor()
+    public Color GradientStartColor()
     {
-        return textShadowColor;
+        return gradientStartColor;
     }
-    public void TextShadowColor(Color value)
+    public void GradientStartColor(Color value)
     {
-        textShadowColor = value;
+        gradientStartColor = value;
     }
 
-    public Color OutlineColor()
+    public Color GradientEndColor()
     {
-        return outlineColor;
+        return gradientEndColor;
     }
-    public void OutlineColor(Color value)
+    public void GradientEndColor(Color value)
     {
-        outlineColor = value;
+        gradientEndColor = value;
     }
 
     public Button_Shop.Globals.GRADIENT_DIRECTION GradientDirection()
@@ -1713,22 +1713,22 @@ public sealed class Appearance
         secondaryGradientDirection = value;
     }
 
-    public Color GlowColor()
+    public Color SecondaryGradientStartColor()
     {
-        return glowColor;
+        return secondaryGradientStartColor;
     }
-    public void GlowColor(Color value)
+    public void SecondaryGradientStartColor(Color value)
     {
-        glowColor = value;
+        secondaryGradientStartColor = value;
     }
 
-    public Color ShadowColor()
+    public Color SecondaryGradientEndColor()
     {
-        return shadowColor;
+        return secondaryGradientEndColor;
     }
-    public void ShadowColor(Color value)
+    public void SecondaryGradientEndColor(Color value)
     {
-        shadowColor = value;
+        secondaryGradientEndColor = value;
     }
 
     public string FooterText()

@@ -510,13 +510,13 @@ public sealed class ButtonRenderer
 					// the start of the next repeat.
 					gradientBounds.X--;
 					gradientBounds.Width += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Horizontal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Horizontal);
 					break;
 				case Globals.GRADIENT_DIRECTION.VERTICALCENTER:
 					gradientBounds = bounds;
 					gradientBounds.Y--;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Vertical);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Vertical);
 					blend = new Blend(9);
 					blend.Positions[0] = 0f;
 					blend.Positions[1] = 0.125f;
@@ -527,8 +527,8 @@ public sealed class ButtonRenderer
 					blend.Positions[6] = 0.75f;
 					blend.Positions[7] = 0.875f;
 					blend.Positions[8] = 1f;
-					// The factors rise from 0 to 1 and fall back, so TextShadowColor shows at both
-					// edges and OutlineColor in the middle.
+					// The factors rise from 0 to 1 and fall back, so GradientStartColor shows at both
+					// edges and GradientEndColor in the middle.
 					blend.Factors[0] = 0f;
 					blend.Factors[1] = 0.25f;
 					blend.Factors[2] = 0.5f;
@@ -544,7 +544,7 @@ public sealed class ButtonRenderer
 					gradientBounds = bounds;
 					gradientBounds.X--;
 					gradientBounds.Width += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Horizontal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Horizontal);
 					blend = new Blend(9);
 					blend.Positions[0] = 0f;
 					blend.Positions[1] = 0.125f;
@@ -572,7 +572,7 @@ public sealed class ButtonRenderer
 					gradientBounds.Y--;
 					gradientBounds.Width += 2;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.BackwardDiagonal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.BackwardDiagonal);
 					break;
 				case Globals.GRADIENT_DIRECTION.DIAGONALRIGHT:
 					gradientBounds = bounds;
@@ -580,14 +580,14 @@ public sealed class ButtonRenderer
 					gradientBounds.Y--;
 					gradientBounds.Width += 2;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.ForwardDiagonal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.ForwardDiagonal);
 					break;
 				case Globals.GRADIENT_DIRECTION.VERTICAL:
 				default:
 					gradientBounds = bounds;
 					gradientBounds.Y--;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Vertical);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Vertical);
 					break;
 				}
 			}

@@ -2428,17 +2428,17 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    previousColor = settings.TextShadowColor();
-                    settings.TextShadowColor(ColorMath.Darken(settings.TextShadowColor(), 1d + Globals.ColorStepFactor));
-                    if (previousColor == settings.TextShadowColor())
+                    previousColor = settings.GradientStartColor();
+                    settings.GradientStartColor(ColorMath.Darken(settings.GradientStartColor(), 1d + Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientStartColor())
                     {
-                        settings.TextShadowColor(ColorMath.Lighten(settings.TextShadowColor(), 1d + Globals.ColorStepFactor));
+                        settings.GradientStartColor(ColorMath.Lighten(settings.GradientStartColor(), 1d + Globals.ColorStepFactor));
                     }
-                    previousColor = settings.OutlineColor();
-                    settings.OutlineColor(ColorMath.Darken(settings.OutlineColor(), 1d + Globals.ColorStepFactor));
-                    if (previousColor == settings.OutlineColor())
+                    previousColor = settings.GradientEndColor();
+                    settings.GradientEndColor(ColorMath.Darken(settings.GradientEndColor(), 1d + Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientEndColor())
                     {
-                        settings.OutlineColor(ColorMath.Lighten(settings.OutlineColor(), 1d + Globals.ColorStepFactor));
+                        settings.GradientEndColor(ColorMath.Lighten(settings.GradientEndColor(), 1d + Globals.ColorStepFactor));
                     }
                 }
                 break;
@@ -2475,17 +2475,17 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    previousColor = settings.TextShadowColor();
-                    settings.TextShadowColor(ColorMath.Darken(settings.TextShadowColor(), 1d - Globals.ColorStepFactor));
-                    if (previousColor == settings.TextShadowColor())
+                    previousColor = settings.GradientStartColor();
+                    settings.GradientStartColor(ColorMath.Darken(settings.GradientStartColor(), 1d - Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientStartColor())
                     {
-                        settings.TextShadowColor(ColorMath.Lighten(settings.TextShadowColor(), 1d - Globals.ColorStepFactor));
+                        settings.GradientStartColor(ColorMath.Lighten(settings.GradientStartColor(), 1d - Globals.ColorStepFactor));
                     }
-                    previousColor = settings.OutlineColor();
-                    settings.OutlineColor(ColorMath.Darken(settings.OutlineColor(), 1d - Globals.ColorStepFactor));
-                    if (previousColor == settings.OutlineColor())
+                    previousColor = settings.GradientEndColor();
+                    settings.GradientEndColor(ColorMath.Darken(settings.GradientEndColor(), 1d - Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientEndColor())
                     {
-                        settings.OutlineColor(ColorMath.Lighten(settings.OutlineColor(), 1d - Globals.ColorStepFactor));
+                        settings.GradientEndColor(ColorMath.Lighten(settings.GradientEndColor(), 1d - Globals.ColorStepFactor));
                     }
                 }
                 break;
@@ -2822,14 +2822,14 @@ public sealed class DocumentModel
                     brushArea = area;
                     brushArea.X -= 1;
                     brushArea.Width += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Horizontal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Horizontal);
                     break;
 
                 case Globals.GRADIENT_DIRECTION.VERTICALCENTER:
                     brushArea = area;
                     brushArea.Y -= 1;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Vertical);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Vertical);
                     blend = new Blend(9);
                     blend.Positions = new float[] { 0f, 0.125f, 0.25f, 0.375f, 0.5f, 0.625f, 0.75f, 0.875f, 1f };
                     blend.Factors = new float[] { 0f, 0.25f, 0.5f, 0.85f, 1f, 0.85f, 0.5f, 0.25f, 0f };
@@ -2840,7 +2840,7 @@ public sealed class DocumentModel
                     brushArea = area;
                     brushArea.X -= 1;
                     brushArea.Width += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Horizontal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Horizontal);
                     blend = new Blend(9);
                     blend.Positions = new float[] { 0f, 0.125f, 0.25f, 0.375f, 0.5f, 0.625f, 0.75f, 0.875f, 1f };
                     blend.Factors = new float[] { 0f, 0.25f, 0.5f, 0.85f, 1f, 0.85f, 0.5f, 0.25f, 0f };
@@ -2853,7 +2853,7 @@ public sealed class DocumentModel
                     brushArea.Y -= 1;
                     brushArea.Width += 2;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.BackwardDiagonal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.BackwardDiagonal);
                     break;
 
                 case Globals.GRADIENT_DIRECTION.DIAGONALRIGHT:
@@ -2862,14 +2862,14 @@ public sealed class DocumentModel
                     brushArea.Y -= 1;
                     brushArea.Width += 2;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.ForwardDiagonal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.ForwardDiagonal);
                     break;
 
                 default:
                     brushArea = area;
                     brushArea.Y -= 1;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Vertical);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Vertical);
                     break;
             }
         }

@@ -699,8 +699,8 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barEditItem13.EditValue = settings.Font();
         barEditItem2.EditValue = settings.ForeColor();
         barEditItem7.EditValue = settings.PrimaryMode().ToString();
-        barEditItem9.EditValue = settings.TextShadowColor();
-        barEditItem10.EditValue = settings.OutlineColor();
+        barEditItem9.EditValue = settings.GradientStartColor();
+        barEditItem10.EditValue = settings.GradientEndColor();
         barEditItem11.EditValue = settings.GradientDirection().ToString();
         barEditItem8.EditValue = settings.ShapeKind().ToString();
         barEditItem3.EditValue = settings.DefaultHeight();
@@ -733,9 +733,9 @@ public sealed partial class ImageEditorForm : RibbonForm {
         } else if (sender == barEditItem7) {
             settings.PrimaryMode((Globals.BackgroundKind)Enum.Parse(typeof(Globals.BackgroundKind), (string)value));
         } else if (sender == barEditItem9) {
-            settings.TextShadowColor((Color)value);
+            settings.GradientStartColor((Color)value);
         } else if (sender == barEditItem10) {
-            settings.OutlineColor((Color)value);
+            settings.GradientEndColor((Color)value);
         } else if (sender == barEditItem11) {
             settings.GradientDirection((Globals.GRADIENT_DIRECTION)Enum.Parse(typeof(Globals.GRADIENT_DIRECTION), (string)value));
         } else if (sender == barEditItem8) {

@@ -444,8 +444,8 @@ public sealed class StyleSheet
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
                         target.GetPrimary().PrimaryMode(source.GetPrimary().PrimaryMode());
-                        target.GetPrimary().TextShadowColor(source.GetPrimary().TextShadowColor());
-                        target.GetPrimary().OutlineColor(source.GetPrimary().OutlineColor());
+                        target.GetPrimary().GradientStartColor(source.GetPrimary().GradientStartColor());
+                        target.GetPrimary().GradientEndColor(source.GetPrimary().GradientEndColor());
                         target.GetPrimary().GradientDirection(source.GetPrimary().GradientDirection());
                         target.GetPrimary().ImageFile(source.GetPrimary().ImageFile());
                         target.GetPrimary().GradientWrapMode(source.GetPrimary().GradientWrapMode());
@@ -460,8 +460,8 @@ public sealed class StyleSheet
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
                         target.GetSecondary().PrimaryMode(source.GetSecondary().PrimaryMode());
-                        target.GetSecondary().TextShadowColor(source.GetSecondary().TextShadowColor());
-                        target.GetSecondary().OutlineColor(source.GetSecondary().OutlineColor());
+                        target.GetSecondary().GradientStartColor(source.GetSecondary().GradientStartColor());
+                        target.GetSecondary().GradientEndColor(source.GetSecondary().GradientEndColor());
                         target.GetSecondary().GradientDirection(source.GetSecondary().GradientDirection());
                         target.GetSecondary().ImageFile(source.GetSecondary().ImageFile());
                         target.GetSecondary().GradientWrapMode(source.GetSecondary().GradientWrapMode());
@@ -476,8 +476,8 @@ public sealed class StyleSheet
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
                         target.GetTertiary().PrimaryMode(source.GetTertiary().PrimaryMode());
-                        target.GetTertiary().TextShadowColor(source.GetTertiary().TextShadowColor());
-                        target.GetTertiary().OutlineColor(source.GetTertiary().OutlineColor());
+                        target.GetTertiary().GradientStartColor(source.GetTertiary().GradientStartColor());
+                        target.GetTertiary().GradientEndColor(source.GetTertiary().GradientEndColor());
                         target.GetTertiary().GradientDirection(source.GetTertiary().GradientDirection());
                         target.GetTertiary().ImageFile(source.GetTertiary().ImageFile());
                         target.GetTertiary().GradientWrapMode(source.GetTertiary().GradientWrapMode());
@@ -492,8 +492,8 @@ public sealed class StyleSheet
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
                         target.GetQuaternary().PrimaryMode(source.GetQuaternary().PrimaryMode());
-                        target.GetQuaternary().TextShadowColor(source.GetQuaternary().TextShadowColor());
-                        target.GetQuaternary().OutlineColor(source.GetQuaternary().OutlineColor());
+                        target.GetQuaternary().GradientStartColor(source.GetQuaternary().GradientStartColor());
+                        target.GetQuaternary().GradientEndColor(source.GetQuaternary().GradientEndColor());
                         target.GetQuaternary().GradientDirection(source.GetQuaternary().GradientDirection());
                         target.GetQuaternary().ImageFile(source.GetQuaternary().ImageFile());
                         target.GetQuaternary().GradientWrapMode(source.GetQuaternary().GradientWrapMode());
@@ -846,8 +846,8 @@ public sealed class StyleSheet
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
                         target.GetPrimary().SecondaryMode(source.GetPrimary().SecondaryMode());
-                        target.GetPrimary().GlowColor(source.GetPrimary().GlowColor());
-                        target.GetPrimary().ShadowColor(source.GetPrimary().ShadowColor());
+                        target.GetPrimary().SecondaryGradientStartColor(source.GetPrimary().SecondaryGradientStartColor());
+                        target.GetPrimary().SecondaryGradientEndColor(source.GetPrimary().SecondaryGradientEndColor());
                         target.GetPrimary().SecondaryGradientDirection(source.GetPrimary().SecondaryGradientDirection());
                         target.GetPrimary().FooterText(source.GetPrimary().FooterText());
                         target.GetPrimary().SecondaryWrapMode(source.GetPrimary().SecondaryWrapMode());
@@ -860,8 +860,8 @@ public sealed class StyleSheet
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
                         target.GetSecondary().SecondaryMode(source.GetSecondary().SecondaryMode());
-                        target.GetSecondary().GlowColor(source.GetSecondary().GlowColor());
-                        target.GetSecondary().ShadowColor(source.GetSecondary().ShadowColor());
+                        target.GetSecondary().SecondaryGradientStartColor(source.GetSecondary().SecondaryGradientStartColor());
+                        target.GetSecondary().SecondaryGradientEndColor(source.GetSecondary().SecondaryGradientEndColor());
                         target.GetSecondary().SecondaryGradientDirection(source.GetSecondary().SecondaryGradientDirection());
                         target.GetSecondary().FooterText(source.GetSecondary().FooterText());
                         target.GetSecondary().SecondaryWrapMode(source.GetSecondary().SecondaryWrapMode());
@@ -874,8 +874,8 @@ public sealed class StyleSheet
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
                         target.GetTertiary().SecondaryMode(source.GetTertiary().SecondaryMode());
-                        target.GetTertiary().GlowColor(source.GetTertiary().GlowColor());
-                        target.GetTertiary().ShadowColor(source.GetTertiary().ShadowColor());
+                        target.GetTertiary().SecondaryGradientStartColor(source.GetTertiary().SecondaryGradientStartColor());
+                        target.GetTertiary().SecondaryGradientEndColor(source.GetTertiary().SecondaryGradientEndColor());
                         target.GetTertiary().SecondaryGradientDirection(source.GetTertiary().SecondaryGradientDirection());
                         target.GetTertiary().FooterText(source.GetTertiary().FooterText());
                         target.GetTertiary().SecondaryWrapMode(source.GetTertiary().SecondaryWrapMode());
@@ -888,8 +888,8 @@ public sealed class StyleSheet
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
                         target.GetQuaternary().SecondaryMode(source.GetQuaternary().SecondaryMode());
-                        target.GetQuaternary().GlowColor(source.GetQuaternary().GlowColor());
-                        target.GetQuaternary().ShadowColor(source.GetQuaternary().ShadowColor());
+                        target.GetQuaternary().SecondaryGradientStartColor(source.GetQuaternary().SecondaryGradientStartColor());
+                        target.GetQuaternary().SecondaryGradientEndColor(source.GetQuaternary().SecondaryGradientEndColor());
                         target.GetQuaternary().SecondaryGradientDirection(source.GetQuaternary().SecondaryGradientDirection());
                         target.GetQuaternary().FooterText(source.GetQuaternary().FooterText());
                         target.GetQuaternary().SecondaryWrapMode(source.GetQuaternary().SecondaryWrapMode());

@@ -124,7 +124,7 @@ public class EditingTests
         // A group-20 value and a value outside it that differs, so a wrong-index copy would show.
         source.SecondaryGradientDirection(Globals.GRADIENT_DIRECTION.DIAGONALLEFT);
         source.GradientDirection(Globals.GRADIENT_DIRECTION.HORIZONTAL);
-        source.GlowColor(Color.Red);
+        source.SecondaryGradientStartColor(Color.Red);
         model.RebuildItemThumbnails();
         using (var form = new ImagePickerForm(model, false, false, false, false, false, false, false, false, false, false,
             false, false, false, false, false, false, false, false, false, true, false))
@@ -141,12 +141,12 @@ public class EditingTests
         {
             Appearance target = ((StyledItem)items[i]).GetPrimary();
             Assert.Equal(Globals.GRADIENT_DIRECTION.DIAGONALLEFT, target.SecondaryGradientDirection());
-            Assert.Equal(Color.Red, target.GlowColor());
+            Assert.Equal(Color.Red, target.SecondaryGradientStartColor());
             Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, target.GradientDirection());
         }
         Appearance untouched = ((StyledItem)items[2]).GetPrimary();
         Assert.Equal(Globals.GRADIENT_DIRECTION.VERTICAL, untouched.SecondaryGradientDirection());
-        Assert.NotEqual(Color.Red, untouched.GlowColor());
+        Assert.NotEqual(Color.Red, untouched.SecondaryGradientStartColor());
     }
 
     [Fact]
@@ -156,7 +156,7 @@ public class EditingTests
         ButtonRenderer session = model.GetSession();
         var item = new StyledItem();
         item.SetSecondary(new Appearance());
-        item.GetSecondary().GlowColor(Color.Blue);
+        item.GetSecondary().SecondaryGradientStartColor(Color.Blue);
         session.GetLayers().GetItems().Add(item);
         session.GetLayers().GetItems().Add(new StyledItem());
         session.SetStyle(Globals.ButtonStyle.Hover);
@@ -164,7 +164,7 @@ public class EditingTests
         var state = new ListingState();
         state.LoadFrom(model, 1);
         // Later edits to the session must not reach the snapshot.
-        item.GetSecondary().GlowColor(Color.Green);
+        item.GetSecondary().SecondaryGradientStartColor(Color.Green);
         session.SetStyle(Globals.ButtonStyle.Default);
         session.SetLayers(new StyleSheet());
 
@@ -176,6 +176,6 @@ public class EditingTests
         Assert.NotSame(state.GetSection(), session.GetLayers());
         Assert.Same(session.GetLayers().GetItems()[1], session.GetLayout());
         Assert.Same(session.GetLayout().GetSecondary(), session.GetSettings());
-        Assert.Equal(Color.Blue, session.GetSettings().GlowColor());
+        Assert.Equal(Color.Blue, session.GetSettings().SecondaryGradientStartColor());
     }
 }

@@ -244,7 +244,7 @@ public class MainWindowTests
         change("Border width", 4);
         change("Border colour", Color.Red);
         Assert.Equal(new object[] { 30f, Color.Yellow, Globals.BackgroundKind.Gradient, Color.Green, Color.Blue, 150, 50, true, 4, Color.Red },
-            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.TextShadowColor(), settings.OutlineColor(), settings.DefaultHeight(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
+            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.GradientStartColor(), settings.GradientEndColor(), settings.DefaultHeight(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
         Bitmap shown = Shown(form);
         Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, shown.Width * shown.Height).Select(i => shown.GetPixel(i % shown.Width, i / shown.Width).ToArgb()));
 
@@ -259,7 +259,7 @@ public class MainWindowTests
         Click(form, "barButtonItem8");
         StyledItem current = model.GetSession().GetLayout();
         Assert.True(Differ(model.RenderItem(current.GetPrimary(), null, Color.White, false), model.RenderItem(current.GetSecondary(), null, Color.White, false)));
-        Assert.Equal(current.GetSecondary().OutlineColor(), Editor(form, "Colour 2").EditValue);
+        Assert.Equal(current.GetSecondary().GradientEndColor(), Editor(form, "Colour 2").EditValue);
 
         Editor(form, "Pulsing").EditValue = true;
         Assert.True(current.GetSecondary().IsFocused());
@@ -304,12 +304,12 @@ public class MainWindowTests
         Click(form, "barButtonItem8");
         Appearance hover = button.GetSecondary();
         Assert.Equal(button.GetPrimary().Name() + model.GetConfig().GetFilenameSuffixOver(), hover.Name());
-        Assert.NotEqual(button.GetPrimary().OutlineColor(), hover.OutlineColor());
+        Assert.NotEqual(button.GetPrimary().GradientEndColor(), hover.GradientEndColor());
         Assert.Same(hover, model.GetSession().GetSettings());
         Assert.Equal(Globals.ButtonStyle.Hover, model.GetSession().GetStyle());
-        Color once = hover.OutlineColor();
+        Color once = hover.GradientEndColor();
         Click(form, "barButtonItem8");
-        Assert.NotEqual(once, button.GetSecondary().OutlineColor());
+        Assert.NotEqual(once, button.GetSecondary().GradientEndColor());
 
         Click(form, "barButtonItem10");
         Assert.True(button.GetQuaternary().IsChecked());
