@@ -21,7 +21,7 @@ public sealed class Appearance
     /// constructor's ResetToDefaults assigns every one of them before a caller can see the object.
     /// </summary>
     private bool isEnabled;
-    private bool hasShadow;
+    private bool isTextOutlined;
     private Button_Shop.Globals.ShapeType shapeKind;
     private Button_Shop.Globals.BackgroundKind primaryMode;
     private Button_Shop.Globals.GRADIENT_DIRECTION gradientDirection;
@@ -45,7 +45,7 @@ public sealed class Appearance
     private int iconOffsetY;
     private bool showFocusRing;
     private bool useGradient;
-    private bool isAnimated;
+    private bool isTextRotated;
     private bool isRounded;
     private int roundingRadius;
     private bool showShadow;
@@ -70,25 +70,25 @@ public sealed class Appearance
     private string filePath = "";
     private bool isVisible = true;
     /// <summary>
-    /// fontName and Name both take resource id -1027693738 in ResetToDefaults, while the Font
+    /// caption and Name both take resource id -1027693738 in ResetToDefaults, while the Font
     /// object is built from a different id, -1027674275.
     /// </summary>
-    private string fontName = ResourceStrings.pk(-1027693738);
+    private string caption = ResourceStrings.pk(-1027693738);
     private Font font = new Font(ResourceStrings.pk(-1027674275), 18, FontStyle.Bold);
     private Color foreColor = Color.White;
     private Button_Shop.Globals.TEXT_ALIGN textAlignment = Button_Shop.Globals.TEXT_ALIGN.CENTER;
     private Button_Shop.Globals.TEXT_VALIGN textVerticalAlignment = Button_Shop.Globals.TEXT_VALIGN.CENTER;
-    private int borderWidth = 1;
-    private int cornerRadius = 1;
-    private int shadowSpread = 1;
-    private bool showText = true;
     private int textOffsetX = 1;
     private int textOffsetY = 1;
-    private Color borderColor = Color.Black;
-    private int fillAlpha = 100;
-    private bool hasFill = true;
-    private int defaultWidth = Button_Shop.Globals.byt;
-    private int defaultHeight = Button_Shop.Globals.bys;
+    private int textOutlineWidth = 1;
+    private bool hasTextShadow = true;
+    private int textShadowOffsetX = 1;
+    private int textShadowOffsetY = 1;
+    private Color textShadowColor = Color.Black;
+    private int textShadowOpacity = 100;
+    private bool sizeToText = true;
+    private int buttonHeight = Button_Shop.Globals.byt;
+    private int buttonWidth = Button_Shop.Globals.bys;
     private int cornerSize = 20;
     private Color gradientStartColor = Color.Black;
     private Color gradientEndColor = Color.Black;
@@ -122,7 +122,7 @@ public sealed class Appearance
     private int animationDuration = 100;
     private int animationSteps = 50;
     private int animationDelay = 100;
-    private int gradientStart = 45;
+    private int textAngle = 45;
     private int gradientEnd = 40;
     private int imageWidth = 32;
     private int imageHeight = 32;
@@ -165,24 +165,24 @@ public sealed class Appearance
         // does matter in Deserialize.
         FilePath("");
         IsVisible(true);
-        FontName(ResourceStrings.pk(-1027693738));
+        Caption(ResourceStrings.pk(-1027693738));
         // The Font constructor with a float size uses points, so this is 18 pt bold.
         Font(new Font(ResourceStrings.pk(-1027674275), 18, style));
         ForeColor(Color.White);
         TextAlignment(Button_Shop.Globals.TEXT_ALIGN.CENTER);
         TextVerticalAlignment(Button_Shop.Globals.TEXT_VALIGN.CENTER);
-        BorderWidth(1);
-        CornerRadius(1);
-        HasShadow(false);
-        ShadowSpread(1);
-        ShowText(true);
         TextOffsetX(1);
         TextOffsetY(1);
-        BorderColor(Color.Black);
-        FillAlpha(100);
-        HasFill(true);
-        DefaultWidth(Button_Shop.Globals.byt);
-        DefaultHeight(Button_Shop.Globals.bys);
+        IsTextOutlined(false);
+        TextOutlineWidth(1);
+        HasTextShadow(true);
+        TextShadowOffsetX(1);
+        TextShadowOffsetY(1);
+        TextShadowColor(Color.Black);
+        TextShadowOpacity(100);
+        SizeToText(true);
+        ButtonHeight(Button_Shop.Globals.byt);
+        ButtonWidth(Button_Shop.Globals.bys);
         CornerSize(20);
         // Enum properties are reset by member name here, while Deserialize falls back to boxed int
         // values. Keep both in mind when renumbering an enum.
@@ -243,8 +243,8 @@ public sealed class Appearance
         AnimationDuration(100);
         AnimationSteps(50);
         AnimationDelay(100);
-        IsAnimated(false);
-        GradientStart(45);
+        IsTextRotated(false);
+        TextAngle(45);
         IsRounded(false);
         GradientEnd(40);
         RoundingRadius(0);
@@ -421,7 +421,7 @@ public sealed class Appearance
         // the values below are added.
         store.LoadFromPendingXml();
         // Every key here must match the key Deserialize reads for the same property. For example,
-        // TextOffsetX uses -1027722867 in both methods. Name, FontName and TooltipText pass
+        // TextShadowOffsetX uses -1027722867 in both methods. Name, Caption and TooltipText pass
         // through bze here and through bzd when read back, so change either side only together
         // with the other.
         store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.bze(Name()), string.Empty);
@@ -430,25 +430,25 @@ public sealed class Appearance
         // The caller's value is written, not the isVisible field, and the field itself is left
         // unchanged.
         store.WriteValue(ResourceStrings.pk(-1027720478), visible, string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.bze(FontName()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.bze(Caption()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027685955), Font(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720945), ForeColor(), string.Empty);
         // Enums are stored as their int value. Renumbering an enum member changes what existing
         // files load as.
         store.WriteValue(ResourceStrings.pk(-1027720929), (int)TextAlignment(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720921), (int)TextVerticalAlignment(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720884), BorderWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720870), CornerRadius(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720856), HasShadow(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720842), ShadowSpread(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720832), ShowText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722867), TextOffsetX(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722858), TextOffsetY(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720766), BorderColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720724), FillAlpha(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722845), HasFill(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721189), DefaultWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721178), DefaultHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720884), TextOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720870), TextOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720856), IsTextOutlined(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720842), TextOutlineWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720832), HasTextShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722867), TextShadowOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722858), TextShadowOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720766), TextShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720724), TextShadowOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722845), SizeToText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721189), ButtonHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721178), ButtonWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721164), CornerSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721126), (int)ShapeKind(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721109), (int)PrimaryMode(), string.Empty);
@@ -501,8 +501,8 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027720111), AnimationDuration(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720003), AnimationSteps(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719973), AnimationDelay(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720054), IsAnimated(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720044), GradientStart(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720054), IsTextRotated(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720044), TextAngle(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719941), IsRounded(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722491), GradientEnd(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722454), RoundingRadius(), string.Empty);
@@ -592,7 +592,7 @@ public sealed class Appearance
         IsDirty((bool)store.ReadValue(ResourceStrings.pk(-1027720500), false));
         IsEnabled((bool)store.ReadValue(ResourceStrings.pk(-1027720491), false));
         IsVisible((bool)store.ReadValue(ResourceStrings.pk(-1027720478), true));
-        FontName(Button_Shop.Globals.bzd((string)store.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
+        Caption(Button_Shop.Globals.bzd((string)store.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
         // The reset font and the fallback are released when the stored font replaces them.
         Font resetFont = Font();
         Font fallbackFont = new Font(ResourceStrings.pk(-1027674275), 18, style);
@@ -604,18 +604,18 @@ public sealed class Appearance
         // int is allowed, so these casts hold only while ReadValue returns int for enum keys.
         TextAlignment((Button_Shop.Globals.TEXT_ALIGN)store.ReadValue(ResourceStrings.pk(-1027720929), 1));
         TextVerticalAlignment((Button_Shop.Globals.TEXT_VALIGN)store.ReadValue(ResourceStrings.pk(-1027720921), 1));
-        BorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027720884), 1));
-        CornerRadius((int)store.ReadValue(ResourceStrings.pk(-1027720870), 1));
-        HasShadow((bool)store.ReadValue(ResourceStrings.pk(-1027720856), false));
-        ShadowSpread((int)store.ReadValue(ResourceStrings.pk(-1027720842), 1));
-        ShowText((bool)store.ReadValue(ResourceStrings.pk(-1027720832), true));
-        TextOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027722867), 1));
-        TextOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027722858), 1));
-        BorderColor((Color)store.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
-        FillAlpha((int)store.ReadValue(ResourceStrings.pk(-1027720724), 100));
-        HasFill((bool)store.ReadValue(ResourceStrings.pk(-1027722845), true));
-        DefaultWidth((int)store.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.byt));
-        DefaultHeight((int)store.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.bys));
+        TextOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027720884), 1));
+        TextOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027720870), 1));
+        IsTextOutlined((bool)store.ReadValue(ResourceStrings.pk(-1027720856), false));
+        TextOutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027720842), 1));
+        HasTextShadow((bool)store.ReadValue(ResourceStrings.pk(-1027720832), true));
+        TextShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027722867), 1));
+        TextShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027722858), 1));
+        TextShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
+        TextShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027720724), 100));
+        SizeToText((bool)store.ReadValue(ResourceStrings.pk(-1027722845), true));
+        ButtonHeight((int)store.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.byt));
+        ButtonWidth((int)store.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.bys));
         CornerSize((int)store.ReadValue(ResourceStrings.pk(-1027721164), 20));
         // A missing key yields the int fallback shown, which becomes whatever enum member has that
         // number.
@@ -673,8 +673,8 @@ public sealed class Appearance
         AnimationDuration((int)store.ReadValue(ResourceStrings.pk(-1027720111), 100));
         AnimationSteps((int)store.ReadValue(ResourceStrings.pk(-1027720003), 50));
         AnimationDelay((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
-        IsAnimated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
-        GradientStart((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
+        IsTextRotated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
+        TextAngle((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
         IsRounded((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
         GradientEnd((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
         RoundingRadius((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
@@ -768,13 +768,13 @@ public sealed class Appearance
         isVisible = value;
     }
 
-    public string FontName()
+    public string Caption()
     {
-        return fontName;
+        return caption;
     }
-    public void FontName(string value)
+    public void Caption(string value)
     {
-        fontName = value;
+        caption = value;
     }
 
     public Font Font()
@@ -815,51 +815,6 @@ public sealed class Appearance
         textVerticalAlignment = value;
     }
 
-    public int BorderWidth()
-    {
-        return borderWidth;
-    }
-    public void BorderWidth(int value)
-    {
-        borderWidth = value;
-    }
-
-    public int CornerRadius()
-    {
-        return cornerRadius;
-    }
-    public void CornerRadius(int value)
-    {
-        cornerRadius = value;
-    }
-
-    public bool HasShadow()
-    {
-        return hasShadow;
-    }
-    public void HasShadow(bool value)
-    {
-        hasShadow = value;
-    }
-
-    public int ShadowSpread()
-    {
-        return shadowSpread;
-    }
-    public void ShadowSpread(int value)
-    {
-        shadowSpread = value;
-    }
-
-    public bool ShowText()
-    {
-        return showText;
-    }
-    public void ShowText(bool value)
-    {
-        showText = value;
-    }
-
     public int TextOffsetX()
     {
         return textOffsetX;
@@ -878,49 +833,94 @@ public sealed class Appearance
         textOffsetY = value;
     }
 
-    public Color BorderColor()
+    public bool IsTextOutlined()
     {
-        return borderColor;
+        return isTextOutlined;
     }
-    public void BorderColor(Color value)
+    public void IsTextOutlined(bool value)
     {
-        borderColor = value;
-    }
-
-    public int FillAlpha()
-    {
-        return fillAlpha;
-    }
-    public void FillAlpha(int value)
-    {
-        fillAlpha = value;
+        isTextOutlined = value;
     }
 
-    public bool HasFill()
+    public int TextOutlineWidth()
     {
-        return hasFill;
+        return textOutlineWidth;
     }
-    public void HasFill(bool value)
+    public void TextOutlineWidth(int value)
     {
-        hasFill = value;
-    }
-
-    public int DefaultWidth()
-    {
-        return defaultWidth;
-    }
-    public void DefaultWidth(int value)
-    {
-        defaultWidth = value;
+        textOutlineWidth = value;
     }
 
-    public int DefaultHeight()
+    public bool HasTextShadow()
     {
-        return defaultHeight;
+        return hasTextShadow;
     }
-    public void DefaultHeight(int value)
+    public void HasTextShadow(bool value)
     {
-        defaultHeight = value;
+        hasTextShadow = value;
+    }
+
+    public int TextShadowOffsetX()
+    {
+        return textShadowOffsetX;
+    }
+    public void TextShadowOffsetX(int value)
+    {
+        textShadowOffsetX = value;
+    }
+
+    public int TextShadowOffsetY()
+    {
+        return textShadowOffsetY;
+    }
+    public void TextShadowOffsetY(int value)
+    {
+        textShadowOffsetY = value;
+    }
+
+    public Color TextShadowColor()
+    {
+        return textShadowColor;
+    }
+    public void TextShadowColor(Color value)
+    {
+        textShadowColor = value;
+    }
+
+    public int TextShadowOpacity()
+    {
+        return textShadowOpacity;
+    }
+    public void TextShadowOpacity(int value)
+    {
+        textShadowOpacity = value;
+    }
+
+    public bool SizeToText()
+    {
+        return sizeToText;
+    }
+    public void SizeToText(bool value)
+    {
+        sizeToText = value;
+    }
+
+    public int ButtonHeight()
+    {
+        return buttonHeight;
+    }
+    public void ButtonHeight(int value)
+    {
+        buttonHeight = value;
+    }
+
+    public int ButtonWidth()
+    {
+        return buttonWidth;
+    }
+    public void ButtonWidth(int value)
+    {
+        buttonWidth = value;
     }
 
     public Button_Shop.Globals.ShapeType ShapeKind()
@@ -1474,22 +1474,22 @@ public sealed class Appearance
         animationDelay = value;
     }
 
-    public bool IsAnimated()
+    public bool IsTextRotated()
     {
-        return isAnimated;
+        return isTextRotated;
     }
-    public void IsAnimated(bool value)
+    public void IsTextRotated(bool value)
     {
-        isAnimated = value;
+        isTextRotated = value;
     }
 
-    public int GradientStart()
+    public int TextAngle()
     {
-        return gradientStart;
+        return textAngle;
     }
-    public void GradientStart(int value)
+    public void TextAngle(int value)
     {
-        gradientStart = value;
+        textAngle = value;
     }
 
     public bool IsRounded()

@@ -450,48 +450,48 @@ public sealed class ButtonRenderer
 		graphics.Clear(backColor);
 		graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
 		graphics.SmoothingMode = SmoothingMode.AntiAlias;
-		if (this.GetSettings().HasFill())
+		if (this.GetSettings().SizeToText())
 		{
 			// Spaces are swapped for dots only for measuring. This way trailing spaces, which
 			// MeasureString leaves out by default, still count toward the button size.
-			SizeF textSize = graphics.MeasureString(this.GetSettings().FontName().Replace(' ', '.'), this.GetSettings().Font());
-			if (this.GetSettings().IsAnimated())
+			SizeF textSize = graphics.MeasureString(this.GetSettings().Caption().Replace(' ', '.'), this.GetSettings().Font());
+			if (this.GetSettings().IsTextRotated())
 			{
 				stringFormat.Alignment = StringAlignment.Center;
 				stringFormat.LineAlignment = StringAlignment.Center;
 				GraphicsPath rotatedText = new GraphicsPath();
-				rotatedText.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF(0f, 0f), stringFormat);
+				rotatedText.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF(0f, 0f), stringFormat);
 				Matrix rotation = new Matrix();
 				// For rotated text the size comes from the bounds of the text rotated by
-				// GradientStart degrees. A margin of text length times TextSizeFactor times font
+				// TextAngle degrees. A margin of text length times TextSizeFactor times font
 				// size is then added to both width and height.
-				rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF(0f, 0f));
+				rotation.RotateAt((float)this.GetSettings().TextAngle(), new PointF(0f, 0f));
 				rotatedText.Transform(rotation);
 				textSize.Height = rotatedText.GetBounds().Height;
-				textSize.Height += this.GetSettings().FontName().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
+				textSize.Height += this.GetSettings().Caption().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
 				textSize.Width = rotatedText.GetBounds().Width;
-				textSize.Width += this.GetSettings().FontName().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
+				textSize.Width += this.GetSettings().Caption().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
 				rotation.Dispose();
 				rotatedText.Dispose();
 			}
-			// DefaultWidth receives the measured height and DefaultHeight the measured width. The
+			// ButtonHeight receives the measured height and ButtonWidth the measured width. The
 			// bounds below read them the same crossed way, so both places must change together.
-			this.GetSettings().DefaultWidth((int)textSize.Height);
-			this.GetSettings().DefaultHeight((int)textSize.Width);
+			this.GetSettings().ButtonHeight((int)textSize.Height);
+			this.GetSettings().ButtonWidth((int)textSize.Width);
 			// An empty measurement falls back to Globals.MinimumSize, so blank text does not give
 			// a zero size shape.
-			if (this.GetSettings().DefaultWidth() == 0)
+			if (this.GetSettings().ButtonHeight() == 0)
 			{
-				this.GetSettings().DefaultWidth(Globals.MinimumSize);
+				this.GetSettings().ButtonHeight(Globals.MinimumSize);
 			}
-			if (this.GetSettings().DefaultHeight() == 0)
+			if (this.GetSettings().ButtonWidth() == 0)
 			{
-				this.GetSettings().DefaultHeight(Globals.MinimumSize);
+				this.GetSettings().ButtonWidth(Globals.MinimumSize);
 			}
 		}
 		// The shape is centered in the surface and odd leftovers round down. For example, width
 		// 201 and a size of 120 put X at 40.
-		Rectangle bounds = new Rectangle((width - this.GetSettings().DefaultHeight()) / 2, (height - this.GetSettings().DefaultWidth()) / 2, this.GetSettings().DefaultHeight(), this.GetSettings().DefaultWidth());
+		Rectangle bounds = new Rectangle((width - this.GetSettings().ButtonWidth()) / 2, (height - this.GetSettings().ButtonHeight()) / 2, this.GetSettings().ButtonWidth(), this.GetSettings().ButtonHeight());
 		Rectangle gradientBounds = default(Rectangle);
 		GraphicsPath shapePath = this.CreateShapePath((RectangleF)bounds);
 		LinearGradientBrush backgroundBrush = null;
@@ -1001,7 +1001,7 @@ public sealed class ButtonRenderer
 		RectangleF shapeBounds = shapePath.GetBounds();
 		// Text is laid out in the shape path's bounds, truncated to whole pixels.
 		Rectangle textBounds = new Rectangle((int)shapeBounds.X, (int)shapeBounds.Y, (int)shapeBounds.Width, (int)shapeBounds.Height);
-		if (this.GetSettings().FontName().Length != 0)
+		if (this.GetSettings().Caption().Length != 0)
 		{
 			hasText = true;
 			switch (this.GetSettings().TextAlignment())
@@ -1030,28 +1030,28 @@ public sealed class ButtonRenderer
 			}
 			// Rotated text is always centered both ways, so rotating about the middle of the text
 			// rectangle keeps it in place.
-			if (this.GetSettings().IsAnimated())
+			if (this.GetSettings().IsTextRotated())
 			{
 				stringFormat.Alignment = StringAlignment.Center;
 				stringFormat.LineAlignment = StringAlignment.Center;
 			}
 			Rectangle textRect = textBounds;
-			// BorderWidth and CornerRadius shift the text box right and down. The text shadow adds
+			// TextOffsetX and TextOffsetY shift the text box right and down. The text shadow adds
 			// the same shift on top of its own offset.
-			textRect.X += this.GetSettings().BorderWidth();
-			textRect.Y += this.GetSettings().CornerRadius();
-			if (this.GetSettings().IsAnimated())
+			textRect.X += this.GetSettings().TextOffsetX();
+			textRect.Y += this.GetSettings().TextOffsetY();
+			if (this.GetSettings().IsTextRotated())
 			{
-				textPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)), stringFormat);
+				textPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)), stringFormat);
 			}
 			else
 			{
-				textPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, textRect, stringFormat);
+				textPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, textRect, stringFormat);
 			}
-			if (this.GetSettings().IsAnimated())
+			if (this.GetSettings().IsTextRotated())
 			{
 				Matrix rotation = new Matrix();
-				rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)));
+				rotation.RotateAt((float)this.GetSettings().TextAngle(), new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)));
 				textPath.Transform(rotation);
 			}
 			this.ExpandBounds(textRect);
@@ -1063,13 +1063,13 @@ public sealed class ButtonRenderer
 		Rectangle textShadowBounds = textBounds;
 		GraphicsPath textShadowPath = new GraphicsPath();
 		System.Drawing.Bitmap textShadowBitmap = null;
-		if (this.GetSettings().ShowText())
+		if (this.GetSettings().HasTextShadow())
 		{
 			if (hasText)
 			{
-				textShadowBounds.Offset(this.GetSettings().TextOffsetX(), this.GetSettings().TextOffsetY());
-				textShadowBounds.X += this.GetSettings().BorderWidth();
-				textShadowBounds.Y += this.GetSettings().CornerRadius();
+				textShadowBounds.Offset(this.GetSettings().TextShadowOffsetX(), this.GetSettings().TextShadowOffsetY());
+				textShadowBounds.X += this.GetSettings().TextOffsetX();
+				textShadowBounds.Y += this.GetSettings().TextOffsetY();
 				if (textShadowBounds.Width >= 1 && textShadowBounds.Height >= 1)
 				{
 					textShadowBitmap = new System.Drawing.Bitmap(textShadowBounds.Width, textShadowBounds.Height);
@@ -1086,31 +1086,31 @@ public sealed class ButtonRenderer
 					Rectangle localRect = textShadowBounds;
 					localRect.X = 0;
 					localRect.Y = 0;
-					if (this.GetSettings().IsAnimated())
+					if (this.GetSettings().IsTextRotated())
 					{
-						textShadowPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)), stringFormat);
+						textShadowPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)), stringFormat);
 					}
 					else
 					{
-						textShadowPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, localRect, stringFormat);
+						textShadowPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, localRect, stringFormat);
 					}
-					if (this.GetSettings().IsAnimated())
+					if (this.GetSettings().IsTextRotated())
 					{
 						Matrix rotation = new Matrix();
-						rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)));
+						rotation.RotateAt((float)this.GetSettings().TextAngle(), new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)));
 						textShadowPath.Transform(rotation);
 					}
-					int textShadowAlpha = this.GetSettings().FillAlpha() * 255 / 100;
-					Pen textShadowPen = new Pen(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor()), (float)this.GetSettings().ShadowSpread());
-					// HasShadow switches both the text and its shadow from filled glyphs to
-					// outlines stroked ShadowSpread wide.
-					if (this.GetSettings().HasShadow())
+					int textShadowAlpha = this.GetSettings().TextShadowOpacity() * 255 / 100;
+					Pen textShadowPen = new Pen(Color.FromArgb(textShadowAlpha, this.GetSettings().TextShadowColor()), (float)this.GetSettings().TextOutlineWidth());
+					// IsTextOutlined switches both the text and its shadow from filled glyphs to
+					// outlines stroked TextOutlineWidth wide.
+					if (this.GetSettings().IsTextOutlined())
 					{
 						shadowGraphics.DrawPath(textShadowPen, textShadowPath);
 					}
 					else
 					{
-						shadowGraphics.FillPath(new SolidBrush(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor())), textShadowPath);
+						shadowGraphics.FillPath(new SolidBrush(Color.FromArgb(textShadowAlpha, this.GetSettings().TextShadowColor())), textShadowPath);
 					}
 					shadowGraphics.Dispose();
 				}
@@ -1200,7 +1200,7 @@ public sealed class ButtonRenderer
 			{
 				graphics.DrawImage(this.GetSettings().ImageOverlay(), overlayRect, 0, 0, this.GetSettings().ImageOverlay().Width, this.GetSettings().ImageOverlay().Height, GraphicsUnit.Pixel, overlayAttributes);
 			}
-			if (this.GetSettings().ShowText())
+			if (this.GetSettings().HasTextShadow())
 			{
 				if (hasText && textShadowBitmap != null)
 				{
@@ -1212,8 +1212,8 @@ public sealed class ButtonRenderer
 			}
 			if (hasText)
 			{
-				Pen textPen = new Pen(this.GetSettings().ForeColor(), (float)this.GetSettings().ShadowSpread());
-				if (this.GetSettings().HasShadow())
+				Pen textPen = new Pen(this.GetSettings().ForeColor(), (float)this.GetSettings().TextOutlineWidth());
+				if (this.GetSettings().IsTextOutlined())
 				{
 					graphics.DrawPath(textPen, textPath);
 				}

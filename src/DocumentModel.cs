@@ -1139,7 +1139,7 @@ public sealed class DocumentModel
                 + (item.GetPrimary().SecondaryText().Length != 0 ? item.GetPrimary().SecondaryText() : ResourceStrings.GetString(-1027698520))
                 + ResourceStrings.GetString(-1027698528) + file.OutputPath
                 + ResourceStrings.GetString(-1027698507)
-                + Globals.HtmlEncode(item.GetPrimary().FontName());
+                + Globals.HtmlEncode(item.GetPrimary().Caption());
 
             if (item.GetChildren().Count == 0)
             {
@@ -1271,28 +1271,28 @@ public sealed class DocumentModel
                 {
                     item.GetPrimary().ImageOverlay(arrowImage);
                     item.GetPrimary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetPrimary().FontName(item.GetPrimary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetPrimary().Caption(item.GetPrimary().Caption() + ResourceStrings.GetString(-1027697655));
                     primaryMarked = true;
                 }
                 if (item.GetSecondary() != null)
                 {
                     item.GetSecondary().ImageOverlay(arrowImage);
                     item.GetSecondary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetSecondary().FontName(item.GetSecondary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetSecondary().Caption(item.GetSecondary().Caption() + ResourceStrings.GetString(-1027697655));
                     secondaryMarked = true;
                 }
                 if (item.GetTertiary() != null)
                 {
                     item.GetTertiary().ImageOverlay(arrowImage);
                     item.GetTertiary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetTertiary().FontName(item.GetTertiary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetTertiary().Caption(item.GetTertiary().Caption() + ResourceStrings.GetString(-1027697655));
                     tertiaryMarked = true;
                 }
                 if (item.GetQuaternary() != null)
                 {
                     item.GetQuaternary().ImageOverlay(arrowImage);
                     item.GetQuaternary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetQuaternary().FontName(item.GetQuaternary().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetQuaternary().Caption(item.GetQuaternary().Caption() + ResourceStrings.GetString(-1027697655));
                     quaternaryMarked = true;
                 }
             }
@@ -1372,7 +1372,7 @@ public sealed class DocumentModel
                 item.GetPrimary().ImageOverlay(null);
                 if (primaryMarked)
                 {
-                    item.GetPrimary().FontName(item.GetPrimary().FontName().Remove(item.GetPrimary().FontName().Length - 1, 1));
+                    item.GetPrimary().Caption(item.GetPrimary().Caption().Remove(item.GetPrimary().Caption().Length - 1, 1));
                 }
             }
             if (item.GetSecondary() != null)
@@ -1380,7 +1380,7 @@ public sealed class DocumentModel
                 item.GetSecondary().ImageOverlay(null);
                 if (secondaryMarked)
                 {
-                    item.GetSecondary().FontName(item.GetSecondary().FontName().Remove(item.GetSecondary().FontName().Length - 1, 1));
+                    item.GetSecondary().Caption(item.GetSecondary().Caption().Remove(item.GetSecondary().Caption().Length - 1, 1));
                 }
             }
             if (item.GetTertiary() != null)
@@ -1388,7 +1388,7 @@ public sealed class DocumentModel
                 item.GetTertiary().ImageOverlay(null);
                 if (tertiaryMarked)
                 {
-                    item.GetTertiary().FontName(item.GetTertiary().FontName().Remove(item.GetTertiary().FontName().Length - 1, 1));
+                    item.GetTertiary().Caption(item.GetTertiary().Caption().Remove(item.GetTertiary().Caption().Length - 1, 1));
                 }
             }
             if (item.GetQuaternary() != null)
@@ -1396,7 +1396,7 @@ public sealed class DocumentModel
                 item.GetQuaternary().ImageOverlay(null);
                 if (quaternaryMarked)
                 {
-                    item.GetQuaternary().FontName(item.GetQuaternary().FontName().Remove(item.GetQuaternary().FontName().Length - 1, 1));
+                    item.GetQuaternary().Caption(item.GetQuaternary().Caption().Remove(item.GetQuaternary().Caption().Length - 1, 1));
                 }
             }
 
@@ -2218,13 +2218,13 @@ public sealed class DocumentModel
                 if (primary != null)
                 {
                     GetSession().SetSettings(primary);
-                    hasFill = GetSession().GetSettings().HasFill();
-                    height = GetSession().GetSettings().DefaultHeight();
-                    width = GetSession().GetSettings().DefaultWidth();
+                    hasFill = GetSession().GetSettings().SizeToText();
+                    height = GetSession().GetSettings().ButtonWidth();
+                    width = GetSession().GetSettings().ButtonHeight();
                     font = GetSession().GetSettings().Font();
-                    GetSession().GetSettings().HasFill(false);
-                    GetSession().GetSettings().DefaultHeight(Globals.PageThumbnailItemHeight);
-                    GetSession().GetSettings().DefaultWidth(Globals.PageThumbnailItemWidth);
+                    GetSession().GetSettings().SizeToText(false);
+                    GetSession().GetSettings().ButtonWidth(Globals.PageThumbnailItemHeight);
+                    GetSession().GetSettings().ButtonHeight(Globals.PageThumbnailItemWidth);
                     GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 18f, GetSession().GetSettings().Font().Style));
                     if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                     {
@@ -2244,9 +2244,9 @@ public sealed class DocumentModel
                     }
                     thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                     thumbnail = PadBitmap(thumbnail, new Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight));
-                    GetSession().GetSettings().HasFill(hasFill);
-                    GetSession().GetSettings().DefaultHeight(height);
-                    GetSession().GetSettings().DefaultWidth(width);
+                    GetSession().GetSettings().SizeToText(hasFill);
+                    GetSession().GetSettings().ButtonWidth(height);
+                    GetSession().GetSettings().ButtonHeight(width);
                     GetSession().GetSettings().Font(font);
                     GetPageImages().Images.Add(thumbnail);
                 }
@@ -2291,13 +2291,13 @@ public sealed class DocumentModel
                 thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                 renderedWidth = thumbnail.Width;
                 renderedHeight = thumbnail.Height;
-                hasFill = GetSession().GetSettings().HasFill();
-                height = GetSession().GetSettings().DefaultHeight();
-                width = GetSession().GetSettings().DefaultWidth();
+                hasFill = GetSession().GetSettings().SizeToText();
+                height = GetSession().GetSettings().ButtonWidth();
+                width = GetSession().GetSettings().ButtonHeight();
                 font = GetSession().GetSettings().Font();
-                GetSession().GetSettings().HasFill(false);
-                GetSession().GetSettings().DefaultWidth(Globals.ItemPreviewMaxHeight);
-                GetSession().GetSettings().DefaultHeight(Globals.ItemPreviewMaxWidth);
+                GetSession().GetSettings().SizeToText(false);
+                GetSession().GetSettings().ButtonHeight(Globals.ItemPreviewMaxHeight);
+                GetSession().GetSettings().ButtonWidth(Globals.ItemPreviewMaxWidth);
                 GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 16f, GetSession().GetSettings().Font().Style));
                 if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                 {
@@ -2321,9 +2321,9 @@ public sealed class DocumentModel
                         new Size(Globals.ItemPreviewMaxWidth, Globals.ItemPreviewMaxHeight)));
                 }
                 thumbnail = PadBitmap(thumbnail, new Size(Globals.ItemThumbnailWidth, Globals.ItemThumbnailHeight));
-                GetSession().GetSettings().HasFill(hasFill);
-                GetSession().GetSettings().DefaultWidth(width);
-                GetSession().GetSettings().DefaultHeight(height);
+                GetSession().GetSettings().SizeToText(hasFill);
+                GetSession().GetSettings().ButtonHeight(width);
+                GetSession().GetSettings().ButtonWidth(height);
                 GetSession().GetSettings().Font(font);
                 GetItemImages().Images.Add(thumbnail);
                 label = string.Format(ResourceStrings.GetString(-1027697435), GetSession().GetSettings().Name(), renderedWidth, renderedHeight);
@@ -2346,7 +2346,7 @@ public sealed class DocumentModel
                 item.priority = renderedWidth;
                 item.level = renderedHeight;
                 item.label = states;
-                item.code = GetSession().GetSettings().FontName();
+                item.code = GetSession().GetSettings().Caption();
             }
         }
         GetSession().SetSettings(previousSettings);

@@ -695,7 +695,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     private void ShowSettings() {
         Appearance settings = document.GetSession().GetSettings();
         suppressEvents = true;
-        barEditItem1.EditValue = settings.FontName();
+        barEditItem1.EditValue = settings.Caption();
         barEditItem13.EditValue = settings.Font();
         barEditItem2.EditValue = settings.ForeColor();
         barEditItem7.EditValue = settings.PrimaryMode().ToString();
@@ -703,8 +703,8 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barEditItem10.EditValue = settings.GradientEndColor();
         barEditItem11.EditValue = settings.GradientDirection().ToString();
         barEditItem8.EditValue = settings.ShapeKind().ToString();
-        barEditItem3.EditValue = settings.DefaultHeight();
-        barEditItem4.EditValue = settings.DefaultWidth();
+        barEditItem3.EditValue = settings.ButtonWidth();
+        barEditItem4.EditValue = settings.ButtonHeight();
         barEditItem5.EditValue = settings.CornerSize();
         barEditItem17.EditValue = settings.UseGradient();
         barEditItem16.EditValue = settings.FocusWidth();
@@ -715,8 +715,8 @@ public sealed partial class ImageEditorForm : RibbonForm {
     }
 
     // A value changed in an editor goes to the current settings through its setter, as one undo step.
-    // DrawButton draws DefaultHeight across and DefaultWidth down, and measures both from the text
-    // while HasFill is on: a size typed turns that off.
+    // DrawButton draws ButtonWidth across and ButtonHeight down, and measures both from the text
+    // while SizeToText is on: a size typed turns that off.
     private void Editor_EditValueChanged(object sender, EventArgs e) {
         Appearance settings = document.GetSession().GetSettings();
         object value = ((BarEditItem)sender).EditValue;
@@ -725,7 +725,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         }
         SaveUndo();
         if (sender == barEditItem1) {
-            settings.FontName((string)value);
+            settings.Caption((string)value);
         } else if (sender == barEditItem13) {
             settings.Font((Font)value);
         } else if (sender == barEditItem2) {
@@ -741,11 +741,11 @@ public sealed partial class ImageEditorForm : RibbonForm {
         } else if (sender == barEditItem8) {
             settings.ShapeKind((Globals.ShapeType)Enum.Parse(typeof(Globals.ShapeType), (string)value));
         } else if (sender == barEditItem3) {
-            settings.HasFill(false);
-            settings.DefaultHeight(Convert.ToInt32(value));
+            settings.SizeToText(false);
+            settings.ButtonWidth(Convert.ToInt32(value));
         } else if (sender == barEditItem4) {
-            settings.HasFill(false);
-            settings.DefaultWidth(Convert.ToInt32(value));
+            settings.SizeToText(false);
+            settings.ButtonHeight(Convert.ToInt32(value));
         } else if (sender == barEditItem5) {
             settings.CornerSize(Convert.ToInt32(value));
         } else if (sender == barEditItem17) {

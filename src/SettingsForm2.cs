@@ -1985,7 +1985,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             if (project.GetPrimary() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = project.GetPrimary().FontName();
+                newItem.Text = project.GetPrimary().Caption();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
                 newItem.Tag = project;

@@ -135,29 +135,29 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().BorderWidth(source.GetPrimary().BorderWidth());
-                        target.GetPrimary().CornerRadius(source.GetPrimary().CornerRadius());
+                        target.GetPrimary().TextOffsetX(source.GetPrimary().TextOffsetX());
+                        target.GetPrimary().TextOffsetY(source.GetPrimary().TextOffsetY());
                         target.GetPrimary().TextAlignment(source.GetPrimary().TextAlignment());
                         target.GetPrimary().TextVerticalAlignment(source.GetPrimary().TextVerticalAlignment());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().BorderWidth(source.GetSecondary().BorderWidth());
-                        target.GetSecondary().CornerRadius(source.GetSecondary().CornerRadius());
+                        target.GetSecondary().TextOffsetX(source.GetSecondary().TextOffsetX());
+                        target.GetSecondary().TextOffsetY(source.GetSecondary().TextOffsetY());
                         target.GetSecondary().TextAlignment(source.GetSecondary().TextAlignment());
                         target.GetSecondary().TextVerticalAlignment(source.GetSecondary().TextVerticalAlignment());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().BorderWidth(source.GetTertiary().BorderWidth());
-                        target.GetTertiary().CornerRadius(source.GetTertiary().CornerRadius());
+                        target.GetTertiary().TextOffsetX(source.GetTertiary().TextOffsetX());
+                        target.GetTertiary().TextOffsetY(source.GetTertiary().TextOffsetY());
                         target.GetTertiary().TextAlignment(source.GetTertiary().TextAlignment());
                         target.GetTertiary().TextVerticalAlignment(source.GetTertiary().TextVerticalAlignment());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().BorderWidth(source.GetQuaternary().BorderWidth());
-                        target.GetQuaternary().CornerRadius(source.GetQuaternary().CornerRadius());
+                        target.GetQuaternary().TextOffsetX(source.GetQuaternary().TextOffsetX());
+                        target.GetQuaternary().TextOffsetY(source.GetQuaternary().TextOffsetY());
                         target.GetQuaternary().TextAlignment(source.GetQuaternary().TextAlignment());
                         target.GetQuaternary().TextVerticalAlignment(source.GetQuaternary().TextVerticalAlignment());
                     }
@@ -224,10 +224,10 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetPrimary().Font(new Font(target.GetPrimary().Font().FontFamily, target.GetPrimary().Font().Size, style));
-                        target.GetPrimary().HasShadow(source.GetPrimary().HasShadow());
-                        target.GetPrimary().ShadowSpread(source.GetPrimary().ShadowSpread());
-                        target.GetPrimary().IsAnimated(source.GetPrimary().IsAnimated());
-                        target.GetPrimary().GradientStart(source.GetPrimary().GradientStart());
+                        target.GetPrimary().IsTextOutlined(source.GetPrimary().IsTextOutlined());
+                        target.GetPrimary().TextOutlineWidth(source.GetPrimary().TextOutlineWidth());
+                        target.GetPrimary().IsTextRotated(source.GetPrimary().IsTextRotated());
+                        target.GetPrimary().TextAngle(source.GetPrimary().TextAngle());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
@@ -245,10 +245,10 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetSecondary().Font(new Font(target.GetSecondary().Font().FontFamily, target.GetSecondary().Font().Size, style));
-                        target.GetSecondary().HasShadow(source.GetSecondary().HasShadow());
-                        target.GetSecondary().ShadowSpread(source.GetSecondary().ShadowSpread());
-                        target.GetSecondary().IsAnimated(source.GetSecondary().IsAnimated());
-                        target.GetSecondary().GradientStart(source.GetSecondary().GradientStart());
+                        target.GetSecondary().IsTextOutlined(source.GetSecondary().IsTextOutlined());
+                        target.GetSecondary().TextOutlineWidth(source.GetSecondary().TextOutlineWidth());
+                        target.GetSecondary().IsTextRotated(source.GetSecondary().IsTextRotated());
+                        target.GetSecondary().TextAngle(source.GetSecondary().TextAngle());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
@@ -266,10 +266,10 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetTertiary().Font(new Font(target.GetTertiary().Font().FontFamily, target.GetTertiary().Font().Size, style));
-                        target.GetTertiary().HasShadow(source.GetTertiary().HasShadow());
-                        target.GetTertiary().ShadowSpread(source.GetTertiary().ShadowSpread());
-                        target.GetTertiary().IsAnimated(source.GetTertiary().IsAnimated());
-                        target.GetTertiary().GradientStart(source.GetTertiary().GradientStart());
+                        target.GetTertiary().IsTextOutlined(source.GetTertiary().IsTextOutlined());
+                        target.GetTertiary().TextOutlineWidth(source.GetTertiary().TextOutlineWidth());
+                        target.GetTertiary().IsTextRotated(source.GetTertiary().IsTextRotated());
+                        target.GetTertiary().TextAngle(source.GetTertiary().TextAngle());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
@@ -287,45 +287,45 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetQuaternary().Font(new Font(target.GetQuaternary().Font().FontFamily, target.GetQuaternary().Font().Size, style));
-                        target.GetQuaternary().HasShadow(source.GetQuaternary().HasShadow());
-                        target.GetQuaternary().ShadowSpread(source.GetQuaternary().ShadowSpread());
-                        target.GetQuaternary().IsAnimated(source.GetQuaternary().IsAnimated());
-                        target.GetQuaternary().GradientStart(source.GetQuaternary().GradientStart());
+                        target.GetQuaternary().IsTextOutlined(source.GetQuaternary().IsTextOutlined());
+                        target.GetQuaternary().TextOutlineWidth(source.GetQuaternary().TextOutlineWidth());
+                        target.GetQuaternary().IsTextRotated(source.GetQuaternary().IsTextRotated());
+                        target.GetQuaternary().TextAngle(source.GetQuaternary().TextAngle());
                     }
                 }
                 if (copySection18)
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().ShowText(source.GetPrimary().ShowText());
-                        target.GetPrimary().FillAlpha(source.GetPrimary().FillAlpha());
-                        target.GetPrimary().BorderColor(source.GetPrimary().BorderColor());
-                        target.GetPrimary().TextOffsetX(source.GetPrimary().TextOffsetX());
-                        target.GetPrimary().TextOffsetY(source.GetPrimary().TextOffsetY());
+                        target.GetPrimary().HasTextShadow(source.GetPrimary().HasTextShadow());
+                        target.GetPrimary().TextShadowOpacity(source.GetPrimary().TextShadowOpacity());
+                        target.GetPrimary().TextShadowColor(source.GetPrimary().TextShadowColor());
+                        target.GetPrimary().TextShadowOffsetX(source.GetPrimary().TextShadowOffsetX());
+                        target.GetPrimary().TextShadowOffsetY(source.GetPrimary().TextShadowOffsetY());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().ShowText(source.GetSecondary().ShowText());
-                        target.GetSecondary().FillAlpha(source.GetSecondary().FillAlpha());
-                        target.GetSecondary().BorderColor(source.GetSecondary().BorderColor());
-                        target.GetSecondary().TextOffsetX(source.GetSecondary().TextOffsetX());
-                        target.GetSecondary().TextOffsetY(source.GetSecondary().TextOffsetY());
+                        target.GetSecondary().HasTextShadow(source.GetSecondary().HasTextShadow());
+                        target.GetSecondary().TextShadowOpacity(source.GetSecondary().TextShadowOpacity());
+                        target.GetSecondary().TextShadowColor(source.GetSecondary().TextShadowColor());
+                        target.GetSecondary().TextShadowOffsetX(source.GetSecondary().TextShadowOffsetX());
+                        target.GetSecondary().TextShadowOffsetY(source.GetSecondary().TextShadowOffsetY());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().ShowText(source.GetTertiary().ShowText());
-                        target.GetTertiary().FillAlpha(source.GetTertiary().FillAlpha());
-                        target.GetTertiary().BorderColor(source.GetTertiary().BorderColor());
-                        target.GetTertiary().TextOffsetX(source.GetTertiary().TextOffsetX());
-                        target.GetTertiary().TextOffsetY(source.GetTertiary().TextOffsetY());
+                        target.GetTertiary().HasTextShadow(source.GetTertiary().HasTextShadow());
+                        target.GetTertiary().TextShadowOpacity(source.GetTertiary().TextShadowOpacity());
+                        target.GetTertiary().TextShadowColor(source.GetTertiary().TextShadowColor());
+                        target.GetTertiary().TextShadowOffsetX(source.GetTertiary().TextShadowOffsetX());
+                        target.GetTertiary().TextShadowOffsetY(source.GetTertiary().TextShadowOffsetY());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().ShowText(source.GetQuaternary().ShowText());
-                        target.GetQuaternary().FillAlpha(source.GetQuaternary().FillAlpha());
-                        target.GetQuaternary().BorderColor(source.GetQuaternary().BorderColor());
-                        target.GetQuaternary().TextOffsetX(source.GetQuaternary().TextOffsetX());
-                        target.GetQuaternary().TextOffsetY(source.GetQuaternary().TextOffsetY());
+                        target.GetQuaternary().HasTextShadow(source.GetQuaternary().HasTextShadow());
+                        target.GetQuaternary().TextShadowOpacity(source.GetQuaternary().TextShadowOpacity());
+                        target.GetQuaternary().TextShadowColor(source.GetQuaternary().TextShadowColor());
+                        target.GetQuaternary().TextShadowOffsetX(source.GetQuaternary().TextShadowOffsetX());
+                        target.GetQuaternary().TextShadowOffsetY(source.GetQuaternary().TextShadowOffsetY());
                     }
                 }
                 if (copyFontSize)
@@ -351,33 +351,33 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().HasFill(source.GetPrimary().HasFill());
-                        target.GetPrimary().DefaultHeight(source.GetPrimary().DefaultHeight());
-                        target.GetPrimary().DefaultWidth(source.GetPrimary().DefaultWidth());
+                        target.GetPrimary().SizeToText(source.GetPrimary().SizeToText());
+                        target.GetPrimary().ButtonWidth(source.GetPrimary().ButtonWidth());
+                        target.GetPrimary().ButtonHeight(source.GetPrimary().ButtonHeight());
                         target.GetPrimary().CornerSize(source.GetPrimary().CornerSize());
                         target.GetPrimary().ShapeKind(source.GetPrimary().ShapeKind());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().HasFill(source.GetSecondary().HasFill());
-                        target.GetSecondary().DefaultHeight(source.GetSecondary().DefaultHeight());
-                        target.GetSecondary().DefaultWidth(source.GetSecondary().DefaultWidth());
+                        target.GetSecondary().SizeToText(source.GetSecondary().SizeToText());
+                        target.GetSecondary().ButtonWidth(source.GetSecondary().ButtonWidth());
+                        target.GetSecondary().ButtonHeight(source.GetSecondary().ButtonHeight());
                         target.GetSecondary().CornerSize(source.GetSecondary().CornerSize());
                         target.GetSecondary().ShapeKind(source.GetSecondary().ShapeKind());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().HasFill(source.GetTertiary().HasFill());
-                        target.GetTertiary().DefaultHeight(source.GetTertiary().DefaultHeight());
-                        target.GetTertiary().DefaultWidth(source.GetTertiary().DefaultWidth());
+                        target.GetTertiary().SizeToText(source.GetTertiary().SizeToText());
+                        target.GetTertiary().ButtonWidth(source.GetTertiary().ButtonWidth());
+                        target.GetTertiary().ButtonHeight(source.GetTertiary().ButtonHeight());
                         target.GetTertiary().CornerSize(source.GetTertiary().CornerSize());
                         target.GetTertiary().ShapeKind(source.GetTertiary().ShapeKind());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().HasFill(source.GetQuaternary().HasFill());
-                        target.GetQuaternary().DefaultHeight(source.GetQuaternary().DefaultHeight());
-                        target.GetQuaternary().DefaultWidth(source.GetQuaternary().DefaultWidth());
+                        target.GetQuaternary().SizeToText(source.GetQuaternary().SizeToText());
+                        target.GetQuaternary().ButtonWidth(source.GetQuaternary().ButtonWidth());
+                        target.GetQuaternary().ButtonHeight(source.GetQuaternary().ButtonHeight());
                         target.GetQuaternary().CornerSize(source.GetQuaternary().CornerSize());
                         target.GetQuaternary().ShapeKind(source.GetQuaternary().ShapeKind());
                     }
@@ -386,19 +386,19 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().FontName(source.GetPrimary().FontName());
+                        target.GetPrimary().Caption(source.GetPrimary().Caption());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().FontName(source.GetSecondary().FontName());
+                        target.GetSecondary().Caption(source.GetSecondary().Caption());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().FontName(source.GetTertiary().FontName());
+                        target.GetTertiary().Caption(source.GetTertiary().Caption());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().FontName(source.GetQuaternary().FontName());
+                        target.GetQuaternary().Caption(source.GetQuaternary().Caption());
                     }
                 }
                 if (copySection3)
@@ -1005,19 +1005,19 @@ public sealed class StyleSheet
                 StyledItem copy = template.Duplicate();
                 if (copy.GetPrimary() != null)
                 {
-                    copy.GetPrimary().FontName(name);
+                    copy.GetPrimary().Caption(name);
                 }
                 if (copy.GetSecondary() != null)
                 {
-                    copy.GetSecondary().FontName(name);
+                    copy.GetSecondary().Caption(name);
                 }
                 if (copy.GetTertiary() != null)
                 {
-                    copy.GetTertiary().FontName(name);
+                    copy.GetTertiary().Caption(name);
                 }
                 if (copy.GetQuaternary() != null)
                 {
-                    copy.GetQuaternary().FontName(name);
+                    copy.GetQuaternary().Caption(name);
                 }
                 // Each state keeps what its name adds to the template's name (a suffix).
                 string baseName = template.GetPrimary() != null ? template.GetPrimary().Name() : string.Empty;

@@ -148,7 +148,7 @@ public class MainWindowTests
         DocumentModel model = TestSupport.NewModel();
         ImageEditorForm form = Open(model);
         StyledItem current = model.GetSession().GetLayout();
-        current.GetPrimary().CornerRadius(7);
+        current.GetPrimary().TextOffsetY(7);
         Click(form, "barButtonItem8");
         string taken = current.GetPrimary().Name();
         Get<MemoEdit>(form, "memoEdit1").Text = "Zeta\r\n\r\nAlpha\r\nZeta\r\n" + taken;
@@ -157,14 +157,14 @@ public class MainWindowTests
         // A text that a button's name, or an earlier line, already holds adds nothing. Each copy's
         // face shows its name, and its hover state keeps the hover suffix.
         Assert.Equal(new[] { taken, "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Select(i => i.GetPrimary().Name()));
-        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetPrimary().FontName()));
+        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetPrimary().Caption()));
         string over = model.GetConfig().GetFilenameSuffixOver();
         Assert.Equal(new[] { taken + over, "Zeta" + over, "Alpha" + over }, Items(model).Cast<StyledItem>().Select(i => i.GetSecondary().Name()));
         string folder = TestSupport.NewFolder();
         ExportTests.Export(model, Items(model), folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
         Assert.Equal(new[] { "Alpha", "Alpha" + over, taken, taken + over, "Zeta", "Zeta" + over }.OrderBy(n => n, StringComparer.Ordinal),
             Directory.GetFiles(folder.TrimEnd('\\')).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal));
-        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetPrimary().CornerRadius()));
+        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetPrimary().TextOffsetY()));
         Assert.Equal(3, Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList.Images.Count);
         Assert.Equal(string.Empty, Get<MemoEdit>(form, "memoEdit1").Text);
 
@@ -212,18 +212,18 @@ public class MainWindowTests
         Appearance settings = model.GetSession().GetSettings();
         ImageList thumbnails = Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList;
         // A typed caption counts once, on Return, so Undo brings the whole old one back.
-        string caption = settings.FontName();
+        string caption = settings.Caption();
         BaseEdit box = Editor(form, "Caption");
         Assert.Equal(caption, box.EditValue);
         Bitmap before = Shown(form);
         foreach (string typed in new[] { "H", "Ho", "Hom", "Home" }) box.EditValue = typed;
-        Assert.Equal(caption, settings.FontName());
+        Assert.Equal(caption, settings.Caption());
         typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.Controls[0], new object[] { new KeyEventArgs(Keys.Return) });
-        Assert.Equal("Home", settings.FontName());
+        Assert.Equal("Home", settings.Caption());
         Assert.True(Differ(before, Shown(form)));
         Click(form, "barButtonItem3");
         settings = model.GetSession().GetSettings();
-        Assert.Equal(caption, settings.FontName());
+        Assert.Equal(caption, settings.Caption());
         Assert.Equal(caption, box.EditValue);
 
         Action<string, object> change = (name, value) =>
@@ -244,7 +244,7 @@ public class MainWindowTests
         change("Border width", 4);
         change("Border colour", Color.Red);
         Assert.Equal(new object[] { 30f, Color.Yellow, Globals.BackgroundKind.Gradient, Color.Green, Color.Blue, 150, 50, true, 4, Color.Red },
-            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.GradientStartColor(), settings.GradientEndColor(), settings.DefaultHeight(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
+            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.GradientStartColor(), settings.GradientEndColor(), settings.ButtonWidth(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
         Bitmap shown = Shown(form);
         Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, shown.Width * shown.Height).Select(i => shown.GetPixel(i % shown.Width, i / shown.Width).ToArgb()));
 

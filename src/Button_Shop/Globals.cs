@@ -14,7 +14,7 @@ namespace Button_Shop
 	{
 		public const string FormText = "Web Button Designer";
 
-		// byt feeds Appearance.DefaultWidth and bys DefaultHeight (see ButtonTemplate: 150 x 35).
+		// byt feeds Appearance.ButtonHeight and bys ButtonWidth (see ButtonTemplate: 150 x 35).
 		public const int byt = 150;
 		public const int bys = 35;
 		// Exports a new configuration allows before a licence is needed.
