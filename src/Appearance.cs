@@ -44,7 +44,7 @@ public sealed class Appearance
     private int iconOffsetX;
     private int iconOffsetY;
     private bool showFocusRing;
-    private bool useGradient;
+    private bool hasBorder;
     private bool isTextRotated;
     private bool isRounded;
     private int roundingRadius;
@@ -105,9 +105,9 @@ public sealed class Appearance
     private int shadowBlur = 50;
     private Color selectedColor = Color.Yellow;
     private int shadowDepth = 10;
-    private bool isHovered = true;
-    private Color pressedColor = Color.FromArgb(77, 79, 81);
-    private int gradientAngle = 1;
+    private bool hasOutline = true;
+    private Color outlineColor = Color.FromArgb(77, 79, 81);
+    private int outlineWidth = 1;
     private string descriptionText = "";
     private int paddingLeft = 100;
     private int paddingRight = 100;
@@ -115,8 +115,8 @@ public sealed class Appearance
     private int iconSize = 1;
     private Color iconColor = Color.Black;
     private int imageOpacity = 50;
-    private Color focusColor = Color.Gold;
-    private int focusWidth = 2;
+    private Color borderColor = Color.Gold;
+    private int borderWidth = 2;
     private bool showFocus = true;
     private Color activeColor = Color.Blue;
     private int animationDuration = 100;
@@ -212,10 +212,10 @@ public sealed class Appearance
         HasIcon(false);
         SelectedColor(Color.Yellow);
         ShadowDepth(10);
-        IsHovered(true);
+        HasOutline(true);
         // FromArgb with three arguments is fully opaque: alpha 255, red 77, green 79, blue 81.
-        PressedColor(Color.FromArgb(77, 79, 81));
-        GradientAngle(1);
+        OutlineColor(Color.FromArgb(77, 79, 81));
+        OutlineWidth(1);
         IsFocused(false);
         IsChecked(false);
         DescriptionText("");
@@ -235,9 +235,9 @@ public sealed class Appearance
         IconSize(1);
         IconColor(Color.Black);
         ImageOpacity(50);
-        UseGradient(false);
-        FocusColor(Color.Gold);
-        FocusWidth(2);
+        HasBorder(false);
+        BorderColor(Color.Gold);
+        BorderWidth(2);
         ShowFocus(true);
         ActiveColor(Color.Blue);
         AnimationDuration(100);
@@ -477,9 +477,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719626), HasIcon(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719614), SelectedColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719572), ShadowDepth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719559), IsHovered(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719549), PressedColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719509), GradientAngle(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719559), HasOutline(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719549), OutlineColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719509), OutlineWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719442), DescriptionText(), string.Empty);
@@ -493,9 +493,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719804), IconSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719791), IconColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719749), ImageOpacity(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719715), UseGradient(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719712), FocusColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722804), FocusWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719715), HasBorder(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719712), BorderColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722804), BorderWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720151), ShowFocus(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720116), ActiveColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720111), AnimationDuration(), string.Empty);
@@ -649,9 +649,9 @@ public sealed class Appearance
         HasIcon((bool)store.ReadValue(ResourceStrings.pk(-1027719626), false));
         SelectedColor((Color)store.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
         ShadowDepth((int)store.ReadValue(ResourceStrings.pk(-1027719572), 10));
-        IsHovered((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
-        PressedColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
-        GradientAngle((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
+        HasOutline((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
+        OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
+        OutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
         IsFocused((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
         IsChecked((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
         DescriptionText((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
@@ -665,9 +665,9 @@ public sealed class Appearance
         IconSize((int)store.ReadValue(ResourceStrings.pk(-1027719804), 1));
         IconColor((Color)store.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
         ImageOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719749), 50));
-        UseGradient((bool)store.ReadValue(ResourceStrings.pk(-1027719715), false));
-        FocusColor((Color)store.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
-        FocusWidth((int)store.ReadValue(ResourceStrings.pk(-1027722804), 2));
+        HasBorder((bool)store.ReadValue(ResourceStrings.pk(-1027719715), false));
+        BorderColor((Color)store.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
+        BorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027722804), 2));
         ShowFocus((bool)store.ReadValue(ResourceStrings.pk(-1027720151), true));
         ActiveColor((Color)store.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
         AnimationDuration((int)store.ReadValue(ResourceStrings.pk(-1027720111), 100));
@@ -1168,31 +1168,31 @@ public sealed class Appearance
         shadowDepth = value;
     }
 
-    public bool IsHovered()
+    public bool HasOutline()
     {
-        return isHovered;
+        return hasOutline;
     }
-    public void IsHovered(bool value)
+    public void HasOutline(bool value)
     {
-        isHovered = value;
-    }
-
-    public Color PressedColor()
-    {
-        return pressedColor;
-    }
-    public void PressedColor(Color value)
-    {
-        pressedColor = value;
+        hasOutline = value;
     }
 
-    public int GradientAngle()
+    public Color OutlineColor()
     {
-        return gradientAngle;
+        return outlineColor;
     }
-    public void GradientAngle(int value)
+    public void OutlineColor(Color value)
     {
-        gradientAngle = value;
+        outlineColor = value;
+    }
+
+    public int OutlineWidth()
+    {
+        return outlineWidth;
+    }
+    public void OutlineWidth(int value)
+    {
+        outlineWidth = value;
     }
 
     public bool IsFocused()
@@ -1402,31 +1402,31 @@ public sealed class Appearance
         elevation = value;
     }
 
-    public bool UseGradient()
+    public bool HasBorder()
     {
-        return useGradient;
+        return hasBorder;
     }
-    public void UseGradient(bool value)
+    public void HasBorder(bool value)
     {
-        useGradient = value;
-    }
-
-    public Color FocusColor()
-    {
-        return focusColor;
-    }
-    public void FocusColor(Color value)
-    {
-        focusColor = value;
+        hasBorder = value;
     }
 
-    public int FocusWidth()
+    public Color BorderColor()
     {
-        return focusWidth;
+        return borderColor;
     }
-    public void FocusWidth(int value)
+    public void BorderColor(Color value)
     {
-        focusWidth = value;
+        borderColor = value;
+    }
+
+    public int BorderWidth()
+    {
+        return borderWidth;
+    }
+    public void BorderWidth(int value)
+    {
+        borderWidth = value;
     }
 
     public bool ShowFocus()

@@ -677,27 +677,27 @@ public sealed class ButtonRenderer
 		}
 		Rectangle focusBounds = default(Rectangle);
 		GraphicsPath focusPath = null;
-		if (this.GetSettings().UseGradient())
+		if (this.GetSettings().HasBorder())
 		{
 			focusBounds = bounds;
 			// The path is inset by half the pen width, so the stroke's outer edge lands on the
-			// shape's edge. FocusWidth 6 insets by 3, while odd widths leave half a pixel outside.
-			focusBounds.Inflate(-(this.GetSettings().FocusWidth() / 2), -(this.GetSettings().FocusWidth() / 2));
+			// shape's edge. BorderWidth 6 insets by 3, while odd widths leave half a pixel outside.
+			focusBounds.Inflate(-(this.GetSettings().BorderWidth() / 2), -(this.GetSettings().BorderWidth() / 2));
 			focusPath = this.CreateShapePath((RectangleF)focusBounds);
 			this.ExpandBounds(focusBounds);
 		}
 		Rectangle outlineBounds = default(Rectangle);
 		GraphicsPath outlinePath = null;
-		if (this.GetSettings().IsHovered())
+		if (this.GetSettings().HasOutline())
 		{
 			outlineBounds = bounds;
 			// The hover path lies half the pen width outside the shape, and the pen spreads
 			// another half outward. DirtyBounds therefore takes one more half width plus a pixel:
-			// GradientAngle 8 puts the path 4 out and adds 5 more.
-			outlineBounds.Inflate(this.GetSettings().GradientAngle() / 2, this.GetSettings().GradientAngle() / 2);
+			// OutlineWidth 8 puts the path 4 out and adds 5 more.
+			outlineBounds.Inflate(this.GetSettings().OutlineWidth() / 2, this.GetSettings().OutlineWidth() / 2);
 			outlinePath = this.CreateShapePath((RectangleF)outlineBounds);
 			this.ExpandBounds(outlineBounds);
-			this.DirtyBounds.Inflate(this.GetSettings().GradientAngle() / 2 + 1, this.GetSettings().GradientAngle() / 2 + 1);
+			this.DirtyBounds.Inflate(this.GetSettings().OutlineWidth() / 2 + 1, this.GetSettings().OutlineWidth() / 2 + 1);
 		}
 		Rectangle effectBounds = bounds;
 		GraphicsPath effectPath = null;
@@ -1133,9 +1133,9 @@ public sealed class ButtonRenderer
 			{
 				graphics.FillPath(glowBrush, glowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().IsHovered())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
 			{
-				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().PressedColor());
+				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().OutlineColor());
 				graphics.FillPath(outlineBrush, outlinePath);
 			}
 			if (!this.GetSettings().IsSelected())
@@ -1176,14 +1176,14 @@ public sealed class ButtonRenderer
 					graphics.FillPath(effectBrush, effectPath);
 				}
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().UseGradient())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasBorder())
 			{
-				Pen focusPen = new Pen(this.GetSettings().FocusColor(), (float)this.GetSettings().FocusWidth());
+				Pen focusPen = new Pen(this.GetSettings().BorderColor(), (float)this.GetSettings().BorderWidth());
 				graphics.DrawPath(focusPen, focusPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().IsHovered())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
 			{
-				Pen outlinePen = new Pen(this.GetSettings().PressedColor(), (float)this.GetSettings().GradientAngle());
+				Pen outlinePen = new Pen(this.GetSettings().OutlineColor(), (float)this.GetSettings().OutlineWidth());
 				graphics.DrawPath(outlinePen, outlinePath);
 			}
 			if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)

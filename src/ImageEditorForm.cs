@@ -706,9 +706,9 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barEditItem3.EditValue = settings.ButtonWidth();
         barEditItem4.EditValue = settings.ButtonHeight();
         barEditItem5.EditValue = settings.CornerSize();
-        barEditItem17.EditValue = settings.UseGradient();
-        barEditItem16.EditValue = settings.FocusWidth();
-        barEditItem15.EditValue = settings.FocusColor();
+        barEditItem17.EditValue = settings.HasBorder();
+        barEditItem16.EditValue = settings.BorderWidth();
+        barEditItem15.EditValue = settings.BorderColor();
         barEditItem12.EditValue = settings.IconAlignment().ToString();
         barEditItem6.EditValue = settings.IsFocused();
         suppressEvents = false;
@@ -749,11 +749,11 @@ public sealed partial class ImageEditorForm : RibbonForm {
         } else if (sender == barEditItem5) {
             settings.CornerSize(Convert.ToInt32(value));
         } else if (sender == barEditItem17) {
-            settings.UseGradient((bool)value);
+            settings.HasBorder((bool)value);
         } else if (sender == barEditItem16) {
-            settings.FocusWidth(Convert.ToInt32(value));
+            settings.BorderWidth(Convert.ToInt32(value));
         } else if (sender == barEditItem15) {
-            settings.FocusColor((Color)value);
+            settings.BorderColor((Color)value);
         } else if (sender == barEditItem12) {
             settings.IconAlignment((Globals.ICON_ALIGN)Enum.Parse(typeof(Globals.ICON_ALIGN), (string)value));
         } else {

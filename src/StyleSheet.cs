@@ -729,27 +729,27 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().UseGradient(source.GetPrimary().UseGradient());
-                        target.GetPrimary().FocusColor(source.GetPrimary().FocusColor());
-                        target.GetPrimary().FocusWidth(source.GetPrimary().FocusWidth());
+                        target.GetPrimary().HasBorder(source.GetPrimary().HasBorder());
+                        target.GetPrimary().BorderColor(source.GetPrimary().BorderColor());
+                        target.GetPrimary().BorderWidth(source.GetPrimary().BorderWidth());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().UseGradient(source.GetSecondary().UseGradient());
-                        target.GetSecondary().FocusColor(source.GetSecondary().FocusColor());
-                        target.GetSecondary().FocusWidth(source.GetSecondary().FocusWidth());
+                        target.GetSecondary().HasBorder(source.GetSecondary().HasBorder());
+                        target.GetSecondary().BorderColor(source.GetSecondary().BorderColor());
+                        target.GetSecondary().BorderWidth(source.GetSecondary().BorderWidth());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().UseGradient(source.GetTertiary().UseGradient());
-                        target.GetTertiary().FocusColor(source.GetTertiary().FocusColor());
-                        target.GetTertiary().FocusWidth(source.GetTertiary().FocusWidth());
+                        target.GetTertiary().HasBorder(source.GetTertiary().HasBorder());
+                        target.GetTertiary().BorderColor(source.GetTertiary().BorderColor());
+                        target.GetTertiary().BorderWidth(source.GetTertiary().BorderWidth());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().UseGradient(source.GetQuaternary().UseGradient());
-                        target.GetQuaternary().FocusColor(source.GetQuaternary().FocusColor());
-                        target.GetQuaternary().FocusWidth(source.GetQuaternary().FocusWidth());
+                        target.GetQuaternary().HasBorder(source.GetQuaternary().HasBorder());
+                        target.GetQuaternary().BorderColor(source.GetQuaternary().BorderColor());
+                        target.GetQuaternary().BorderWidth(source.GetQuaternary().BorderWidth());
                     }
                 }
                 if (copySection11)
@@ -818,27 +818,27 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().IsHovered(source.GetPrimary().IsHovered());
-                        target.GetPrimary().PressedColor(source.GetPrimary().PressedColor());
-                        target.GetPrimary().GradientAngle(source.GetPrimary().GradientAngle());
+                        target.GetPrimary().HasOutline(source.GetPrimary().HasOutline());
+                        target.GetPrimary().OutlineColor(source.GetPrimary().OutlineColor());
+                        target.GetPrimary().OutlineWidth(source.GetPrimary().OutlineWidth());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().IsHovered(source.GetSecondary().IsHovered());
-                        target.GetSecondary().PressedColor(source.GetSecondary().PressedColor());
-                        target.GetSecondary().GradientAngle(source.GetSecondary().GradientAngle());
+                        target.GetSecondary().HasOutline(source.GetSecondary().HasOutline());
+                        target.GetSecondary().OutlineColor(source.GetSecondary().OutlineColor());
+                        target.GetSecondary().OutlineWidth(source.GetSecondary().OutlineWidth());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().IsHovered(source.GetTertiary().IsHovered());
-                        target.GetTertiary().PressedColor(source.GetTertiary().PressedColor());
-                        target.GetTertiary().GradientAngle(source.GetTertiary().GradientAngle());
+                        target.GetTertiary().HasOutline(source.GetTertiary().HasOutline());
+                        target.GetTertiary().OutlineColor(source.GetTertiary().OutlineColor());
+                        target.GetTertiary().OutlineWidth(source.GetTertiary().OutlineWidth());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().IsHovered(source.GetQuaternary().IsHovered());
-                        target.GetQuaternary().PressedColor(source.GetQuaternary().PressedColor());
-                        target.GetQuaternary().GradientAngle(source.GetQuaternary().GradientAngle());
+                        target.GetQuaternary().HasOutline(source.GetQuaternary().HasOutline());
+                        target.GetQuaternary().OutlineColor(source.GetQuaternary().OutlineColor());
+                        target.GetQuaternary().OutlineWidth(source.GetQuaternary().OutlineWidth());
                     }
                 }
                 if (copySection20)

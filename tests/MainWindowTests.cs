@@ -244,16 +244,16 @@ public class MainWindowTests
         change("Border width", 4);
         change("Border colour", Color.Red);
         Assert.Equal(new object[] { 30f, Color.Yellow, Globals.BackgroundKind.Gradient, Color.Green, Color.Blue, 150, 50, true, 4, Color.Red },
-            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.GradientStartColor(), settings.GradientEndColor(), settings.ButtonWidth(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
+            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.GradientStartColor(), settings.GradientEndColor(), settings.ButtonWidth(), settings.CornerSize(), settings.HasBorder(), settings.BorderWidth(), settings.BorderColor() });
         Bitmap shown = Shown(form);
         Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, shown.Width * shown.Height).Select(i => shown.GetPixel(i % shown.Width, i / shown.Width).ToArgb()));
 
         // Undo takes the last change back, and the editor shows the value again.
         Click(form, "barButtonItem3");
         Appearance restored = model.GetSession().GetSettings();
-        Assert.NotEqual(Color.Red, restored.FocusColor());
-        Assert.Equal(4, restored.FocusWidth());
-        Assert.Equal(restored.FocusColor(), Editor(form, "Border colour").EditValue);
+        Assert.NotEqual(Color.Red, restored.BorderColor());
+        Assert.Equal(4, restored.BorderWidth());
+        Assert.Equal(restored.BorderColor(), Editor(form, "Border colour").EditValue);
 
         // Hover starts from such a default state and looks different; its editors show it.
         Click(form, "barButtonItem8");
