@@ -31,7 +31,7 @@ public sealed class Appearance
     private Bitmap pressedImage;
     private bool useCustomImage;
     private int shadowOffset;
-    private bool hasIcon;
+    private bool hasGlow;
     private bool isFocused;
     private bool isChecked;
     private Bitmap iconImage;
@@ -98,13 +98,13 @@ public sealed class Appearance
     private Button_Shop.Globals.FillEffect buttonShape = Button_Shop.Globals.FillEffect.SOLID;
     private Color hoverColor = Color.White;
     private int elevation = 67;
-    private bool showBorder = true;
-    private int borderRadius = 2;
-    private int borderStrokeWidth = 2;
-    private Color borderShadowColor = Color.Black;
-    private int shadowBlur = 50;
-    private Color selectedColor = Color.Yellow;
-    private int shadowDepth = 10;
+    private bool hasDropShadow = true;
+    private int dropShadowOffsetX = 2;
+    private int dropShadowOffsetY = 2;
+    private Color dropShadowColor = Color.Black;
+    private int dropShadowOpacity = 50;
+    private Color glowColor = Color.Yellow;
+    private int glowSize = 10;
     private bool hasOutline = true;
     private Color outlineColor = Color.FromArgb(77, 79, 81);
     private int outlineWidth = 1;
@@ -117,11 +117,11 @@ public sealed class Appearance
     private int imageOpacity = 50;
     private Color borderColor = Color.Gold;
     private int borderWidth = 2;
-    private bool showFocus = true;
-    private Color activeColor = Color.Blue;
-    private int animationDuration = 100;
-    private int animationSteps = 50;
-    private int animationDelay = 100;
+    private bool hasGloss = true;
+    private Color glossColor = Color.Blue;
+    private int glossOpacity = 100;
+    private int glossCenterX = 50;
+    private int glossCenterY = 100;
     private int textAngle = 45;
     private int gradientEnd = 40;
     private int imageWidth = 32;
@@ -204,14 +204,14 @@ public sealed class Appearance
         ButtonShape(Button_Shop.Globals.FillEffect.SOLID);
         HoverColor(Color.White);
         Elevation(67);
-        ShowBorder(true);
-        BorderRadius(2);
-        BorderStrokeWidth(2);
-        BorderShadowColor(Color.Black);
-        ShadowBlur(50);
-        HasIcon(false);
-        SelectedColor(Color.Yellow);
-        ShadowDepth(10);
+        HasDropShadow(true);
+        DropShadowOffsetX(2);
+        DropShadowOffsetY(2);
+        DropShadowColor(Color.Black);
+        DropShadowOpacity(50);
+        HasGlow(false);
+        GlowColor(Color.Yellow);
+        GlowSize(10);
         HasOutline(true);
         // FromArgb with three arguments is fully opaque: alpha 255, red 77, green 79, blue 81.
         OutlineColor(Color.FromArgb(77, 79, 81));
@@ -238,11 +238,11 @@ public sealed class Appearance
         HasBorder(false);
         BorderColor(Color.Gold);
         BorderWidth(2);
-        ShowFocus(true);
-        ActiveColor(Color.Blue);
-        AnimationDuration(100);
-        AnimationSteps(50);
-        AnimationDelay(100);
+        HasGloss(true);
+        GlossColor(Color.Blue);
+        GlossOpacity(100);
+        GlossCenterX(50);
+        GlossCenterY(100);
         IsTextRotated(false);
         TextAngle(45);
         IsRounded(false);
@@ -469,14 +469,14 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719299), (int)ButtonShape(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719286), HoverColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719278), Elevation(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719246), ShowBorder(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719204), BorderRadius(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719193), BorderStrokeWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719666), BorderShadowColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719658), ShadowBlur(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719626), HasIcon(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719614), SelectedColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719572), ShadowDepth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719246), HasDropShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719204), DropShadowOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719193), DropShadowOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719666), DropShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719658), DropShadowOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719626), HasGlow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719614), GlowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719572), GlowSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719559), HasOutline(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719549), OutlineColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719509), OutlineWidth(), string.Empty);
@@ -496,11 +496,11 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719715), HasBorder(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719712), BorderColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722804), BorderWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720151), ShowFocus(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720116), ActiveColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720111), AnimationDuration(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720003), AnimationSteps(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719973), AnimationDelay(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720151), HasGloss(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720116), GlossColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720111), GlossOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720003), GlossCenterX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719973), GlossCenterY(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720054), IsTextRotated(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720044), TextAngle(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719941), IsRounded(), string.Empty);
@@ -641,14 +641,14 @@ public sealed class Appearance
         ButtonShape((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
         HoverColor((Color)store.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
         Elevation((int)store.ReadValue(ResourceStrings.pk(-1027719278), 67));
-        ShowBorder((bool)store.ReadValue(ResourceStrings.pk(-1027719246), true));
-        BorderRadius((int)store.ReadValue(ResourceStrings.pk(-1027719204), 2));
-        BorderStrokeWidth((int)store.ReadValue(ResourceStrings.pk(-1027719193), 2));
-        BorderShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
-        ShadowBlur((int)store.ReadValue(ResourceStrings.pk(-1027719658), 50));
-        HasIcon((bool)store.ReadValue(ResourceStrings.pk(-1027719626), false));
-        SelectedColor((Color)store.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
-        ShadowDepth((int)store.ReadValue(ResourceStrings.pk(-1027719572), 10));
+        HasDropShadow((bool)store.ReadValue(ResourceStrings.pk(-1027719246), true));
+        DropShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719204), 2));
+        DropShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719193), 2));
+        DropShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
+        DropShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719658), 50));
+        HasGlow((bool)store.ReadValue(ResourceStrings.pk(-1027719626), false));
+        GlowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
+        GlowSize((int)store.ReadValue(ResourceStrings.pk(-1027719572), 10));
         HasOutline((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
         OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
         OutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
@@ -668,11 +668,11 @@ public sealed class Appearance
         HasBorder((bool)store.ReadValue(ResourceStrings.pk(-1027719715), false));
         BorderColor((Color)store.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
         BorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027722804), 2));
-        ShowFocus((bool)store.ReadValue(ResourceStrings.pk(-1027720151), true));
-        ActiveColor((Color)store.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
-        AnimationDuration((int)store.ReadValue(ResourceStrings.pk(-1027720111), 100));
-        AnimationSteps((int)store.ReadValue(ResourceStrings.pk(-1027720003), 50));
-        AnimationDelay((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
+        HasGloss((bool)store.ReadValue(ResourceStrings.pk(-1027720151), true));
+        GlossColor((Color)store.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
+        GlossOpacity((int)store.ReadValue(ResourceStrings.pk(-1027720111), 100));
+        GlossCenterX((int)store.ReadValue(ResourceStrings.pk(-1027720003), 50));
+        GlossCenterY((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
         IsTextRotated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
         TextAngle((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
         IsRounded((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
@@ -1096,76 +1096,76 @@ public sealed class Appearance
         shadowOffset = value;
     }
 
-    public bool ShowBorder()
+    public bool HasDropShadow()
     {
-        return showBorder;
+        return hasDropShadow;
     }
-    public void ShowBorder(bool value)
+    public void HasDropShadow(bool value)
     {
-        showBorder = value;
-    }
-
-    public int BorderRadius()
-    {
-        return borderRadius;
-    }
-    public void BorderRadius(int value)
-    {
-        borderRadius = value;
+        hasDropShadow = value;
     }
 
-    public int BorderStrokeWidth()
+    public int DropShadowOffsetX()
     {
-        return borderStrokeWidth;
+        return dropShadowOffsetX;
     }
-    public void BorderStrokeWidth(int value)
+    public void DropShadowOffsetX(int value)
     {
-        borderStrokeWidth = value;
-    }
-
-    public Color BorderShadowColor()
-    {
-        return borderShadowColor;
-    }
-    public void BorderShadowColor(Color value)
-    {
-        borderShadowColor = value;
+        dropShadowOffsetX = value;
     }
 
-    public int ShadowBlur()
+    public int DropShadowOffsetY()
     {
-        return shadowBlur;
+        return dropShadowOffsetY;
     }
-    public void ShadowBlur(int value)
+    public void DropShadowOffsetY(int value)
     {
-        shadowBlur = value;
-    }
-
-    public bool HasIcon()
-    {
-        return hasIcon;
-    }
-    public void HasIcon(bool value)
-    {
-        hasIcon = value;
+        dropShadowOffsetY = value;
     }
 
-    public Color SelectedColor()
+    public Color DropShadowColor()
     {
-        return selectedColor;
+        return dropShadowColor;
     }
-    public void SelectedColor(Color value)
+    public void DropShadowColor(Color value)
     {
-        selectedColor = value;
+        dropShadowColor = value;
     }
 
-    public int ShadowDepth()
+    public int DropShadowOpacity()
     {
-        return shadowDepth;
+        return dropShadowOpacity;
     }
-    public void ShadowDepth(int value)
+    public void DropShadowOpacity(int value)
     {
-        shadowDepth = value;
+        dropShadowOpacity = value;
+    }
+
+    public bool HasGlow()
+    {
+        return hasGlow;
+    }
+    public void HasGlow(bool value)
+    {
+        hasGlow = value;
+    }
+
+    public Color GlowColor()
+    {
+        return glowColor;
+    }
+    public void GlowColor(Color value)
+    {
+        glowColor = value;
+    }
+
+    public int GlowSize()
+    {
+        return glowSize;
+    }
+    public void GlowSize(int value)
+    {
+        glowSize = value;
     }
 
     public bool HasOutline()
@@ -1429,49 +1429,49 @@ public sealed class Appearance
         borderWidth = value;
     }
 
-    public bool ShowFocus()
+    public bool HasGloss()
     {
-        return showFocus;
+        return hasGloss;
     }
-    public void ShowFocus(bool value)
+    public void HasGloss(bool value)
     {
-        showFocus = value;
-    }
-
-    public Color ActiveColor()
-    {
-        return activeColor;
-    }
-    public void ActiveColor(Color value)
-    {
-        activeColor = value;
+        hasGloss = value;
     }
 
-    public int AnimationDuration()
+    public Color GlossColor()
     {
-        return animationDuration;
+        return glossColor;
     }
-    public void AnimationDuration(int value)
+    public void GlossColor(Color value)
     {
-        animationDuration = value;
-    }
-
-    public int AnimationSteps()
-    {
-        return animationSteps;
-    }
-    public void AnimationSteps(int value)
-    {
-        animationSteps = value;
+        glossColor = value;
     }
 
-    public int AnimationDelay()
+    public int GlossOpacity()
     {
-        return animationDelay;
+        return glossOpacity;
     }
-    public void AnimationDelay(int value)
+    public void GlossOpacity(int value)
     {
-        animationDelay = value;
+        glossOpacity = value;
+    }
+
+    public int GlossCenterX()
+    {
+        return glossCenterX;
+    }
+    public void GlossCenterX(int value)
+    {
+        glossCenterX = value;
+    }
+
+    public int GlossCenterY()
+    {
+        return glossCenterY;
+    }
+    public void GlossCenterY(int value)
+    {
+        glossCenterY = value;
     }
 
     public bool IsTextRotated()

@@ -602,28 +602,28 @@ public sealed class ButtonRenderer
 		Rectangle shadowBounds = default(Rectangle);
 		GraphicsPath shadowPath = null;
 		PathGradientBrush shadowBrush = null;
-		if (this.GetSettings().ShowBorder() && !this.GetSettings().HasIcon() && !this.GetSettings().IsSelected())
+		if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
 		{
 			shadowBounds = bounds;
-			// The drop shadow is the shape moved BorderRadius across and BorderStrokeWidth down.
+			// The drop shadow is the shape moved DropShadowOffsetX across and DropShadowOffsetY down.
 			// It is built only when there is no glow and no selection, the same test used when
 			// painting.
-			shadowBounds.Offset(this.GetSettings().BorderRadius(), this.GetSettings().BorderStrokeWidth());
+			shadowBounds.Offset(this.GetSettings().DropShadowOffsetX(), this.GetSettings().DropShadowOffsetY());
 			shadowPath = this.CreateShapePath((RectangleF)shadowBounds);
 			shadowBrush = new PathGradientBrush(shadowPath);
 			shadowBrush.WrapMode = WrapMode.Clamp;
 			ColorBlend colorBlend = new ColorBlend(3);
-			// ShadowBlur 60 gives alpha 153. Checked buttons use the gray average of the color,
+			// DropShadowOpacity 60 gives alpha 153. Checked buttons use the gray average of the color,
 			// e.g. (200, 100, 30) becomes 110.
-			int shadowAlpha = this.GetSettings().ShadowBlur() * 255 / 100;
+			int shadowAlpha = this.GetSettings().DropShadowOpacity() * 255 / 100;
 			Color shadowColor;
 			if (!this.GetSettings().IsChecked())
 			{
-				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().BorderShadowColor());
+				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().DropShadowColor());
 			}
 			else
 			{
-				Color borderShadow = this.GetSettings().BorderShadowColor();
+				Color borderShadow = this.GetSettings().DropShadowColor();
 				int gray = (borderShadow.R + borderShadow.G + borderShadow.B) / 3;
 				shadowColor = Color.FromArgb(shadowAlpha, Color.FromArgb(gray, gray, gray));
 			}
@@ -651,21 +651,21 @@ public sealed class ButtonRenderer
 		Rectangle glowBounds = default(Rectangle);
 		GraphicsPath glowPath = null;
 		PathGradientBrush glowBrush = null;
-		if (this.GetSettings().HasIcon())
+		if (this.GetSettings().HasGlow())
 		{
 			glowBounds = bounds;
-			// The glow is the shape inflated by ShadowDepth, colored at the center and transparent
-			// at the outline. Checked buttons use the gray average of SelectedColor.
-			glowBounds.Inflate(this.GetSettings().ShadowDepth(), this.GetSettings().ShadowDepth());
+			// The glow is the shape inflated by GlowSize, colored at the center and transparent
+			// at the outline. Checked buttons use the gray average of GlowColor.
+			glowBounds.Inflate(this.GetSettings().GlowSize(), this.GetSettings().GlowSize());
 			glowPath = this.CreateShapePath((RectangleF)glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
 			if (!this.GetSettings().IsChecked())
 			{
-				glowBrush.CenterColor = this.GetSettings().SelectedColor();
+				glowBrush.CenterColor = this.GetSettings().GlowColor();
 			}
 			else
 			{
-				Color selected = this.GetSettings().SelectedColor();
+				Color selected = this.GetSettings().GlowColor();
 				int gray = (selected.R + selected.G + selected.B) / 3;
 				glowBrush.CenterColor = Color.FromArgb(gray, gray, gray);
 			}
@@ -781,22 +781,22 @@ public sealed class ButtonRenderer
 		GraphicsPath glossPath = null;
 		PathGradientBrush glossBrush = null;
 		Rectangle glossBounds = bounds;
-		if (this.GetSettings().ShowFocus())
+		if (this.GetSettings().HasGloss())
 		{
 			glossPath = this.CreateShapePath((RectangleF)glossBounds);
-			int glossAlpha = this.GetSettings().AnimationDuration() * 255 / 100;
-			// The gloss centers at AnimationSteps percent across and AnimationDelay percent down,
+			int glossAlpha = this.GetSettings().GlossOpacity() * 255 / 100;
+			// The gloss centers at GlossCenterX percent across and GlossCenterY percent down,
 			// fading to transparent at the outline. For example, bounds (40, 30, 120, 40) with 30
 			// and 20 gives (76, 38).
-			int glossCenterX = bounds.X + this.GetSettings().AnimationSteps() * bounds.Width / 100;
-			int glossCenterY = bounds.Y + this.GetSettings().AnimationDelay() * bounds.Height / 100;
+			int glossCenterX = bounds.X + this.GetSettings().GlossCenterX() * bounds.Width / 100;
+			int glossCenterY = bounds.Y + this.GetSettings().GlossCenterY() * bounds.Height / 100;
 			glossBrush = new PathGradientBrush(glossPath);
 			glossBrush.SurroundColors = new Color[]
 			{
 				Color.Transparent
 			};
 			glossBrush.CenterPoint = new PointF((float)glossCenterX, (float)glossCenterY);
-			glossBrush.CenterColor = Color.FromArgb(glossAlpha, this.GetSettings().ActiveColor());
+			glossBrush.CenterColor = Color.FromArgb(glossAlpha, this.GetSettings().GlossColor());
 			this.ExpandBounds(glossBounds);
 		}
 		Rectangle iconRect = default(Rectangle);
@@ -1125,11 +1125,11 @@ public sealed class ButtonRenderer
 			// Layers are painted back to front: shadow, glow, hover fill, background, gloss, fill
 			// effect, focus stroke, hover stroke, icon shadow, icon, overlay, text shadow, text
 			// and badge.
-			if (this.GetSettings().ShowBorder() && !this.GetSettings().HasIcon() && !this.GetSettings().IsSelected())
+			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
 			{
 				graphics.FillPath(shadowBrush, shadowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasIcon())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGlow())
 			{
 				graphics.FillPath(glowBrush, glowPath);
 			}
@@ -1156,7 +1156,7 @@ public sealed class ButtonRenderer
 				// top.
 				graphics.DrawImage(this.document.GetSession().GetSettings().ShadowImage(), bounds);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().ShowFocus())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGloss())
 			{
 				graphics.FillPath(glossBrush, glossPath);
 			}

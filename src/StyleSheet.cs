@@ -585,35 +585,35 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().ShowBorder(source.GetPrimary().ShowBorder());
-                        target.GetPrimary().ShadowBlur(source.GetPrimary().ShadowBlur());
-                        target.GetPrimary().BorderShadowColor(source.GetPrimary().BorderShadowColor());
-                        target.GetPrimary().BorderRadius(source.GetPrimary().BorderRadius());
-                        target.GetPrimary().BorderStrokeWidth(source.GetPrimary().BorderStrokeWidth());
+                        target.GetPrimary().HasDropShadow(source.GetPrimary().HasDropShadow());
+                        target.GetPrimary().DropShadowOpacity(source.GetPrimary().DropShadowOpacity());
+                        target.GetPrimary().DropShadowColor(source.GetPrimary().DropShadowColor());
+                        target.GetPrimary().DropShadowOffsetX(source.GetPrimary().DropShadowOffsetX());
+                        target.GetPrimary().DropShadowOffsetY(source.GetPrimary().DropShadowOffsetY());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().ShowBorder(source.GetSecondary().ShowBorder());
-                        target.GetSecondary().ShadowBlur(source.GetSecondary().ShadowBlur());
-                        target.GetSecondary().BorderShadowColor(source.GetSecondary().BorderShadowColor());
-                        target.GetSecondary().BorderRadius(source.GetSecondary().BorderRadius());
-                        target.GetSecondary().BorderStrokeWidth(source.GetSecondary().BorderStrokeWidth());
+                        target.GetSecondary().HasDropShadow(source.GetSecondary().HasDropShadow());
+                        target.GetSecondary().DropShadowOpacity(source.GetSecondary().DropShadowOpacity());
+                        target.GetSecondary().DropShadowColor(source.GetSecondary().DropShadowColor());
+                        target.GetSecondary().DropShadowOffsetX(source.GetSecondary().DropShadowOffsetX());
+                        target.GetSecondary().DropShadowOffsetY(source.GetSecondary().DropShadowOffsetY());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().ShowBorder(source.GetTertiary().ShowBorder());
-                        target.GetTertiary().ShadowBlur(source.GetTertiary().ShadowBlur());
-                        target.GetTertiary().BorderShadowColor(source.GetTertiary().BorderShadowColor());
-                        target.GetTertiary().BorderRadius(source.GetTertiary().BorderRadius());
-                        target.GetTertiary().BorderStrokeWidth(source.GetTertiary().BorderStrokeWidth());
+                        target.GetTertiary().HasDropShadow(source.GetTertiary().HasDropShadow());
+                        target.GetTertiary().DropShadowOpacity(source.GetTertiary().DropShadowOpacity());
+                        target.GetTertiary().DropShadowColor(source.GetTertiary().DropShadowColor());
+                        target.GetTertiary().DropShadowOffsetX(source.GetTertiary().DropShadowOffsetX());
+                        target.GetTertiary().DropShadowOffsetY(source.GetTertiary().DropShadowOffsetY());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().ShowBorder(source.GetQuaternary().ShowBorder());
-                        target.GetQuaternary().ShadowBlur(source.GetQuaternary().ShadowBlur());
-                        target.GetQuaternary().BorderShadowColor(source.GetQuaternary().BorderShadowColor());
-                        target.GetQuaternary().BorderRadius(source.GetQuaternary().BorderRadius());
-                        target.GetQuaternary().BorderStrokeWidth(source.GetQuaternary().BorderStrokeWidth());
+                        target.GetQuaternary().HasDropShadow(source.GetQuaternary().HasDropShadow());
+                        target.GetQuaternary().DropShadowOpacity(source.GetQuaternary().DropShadowOpacity());
+                        target.GetQuaternary().DropShadowColor(source.GetQuaternary().DropShadowColor());
+                        target.GetQuaternary().DropShadowOffsetX(source.GetQuaternary().DropShadowOffsetX());
+                        target.GetQuaternary().DropShadowOffsetY(source.GetQuaternary().DropShadowOffsetY());
                     }
                 }
                 if (copySection9)
@@ -702,27 +702,27 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().HasIcon(source.GetPrimary().HasIcon());
-                        target.GetPrimary().SelectedColor(source.GetPrimary().SelectedColor());
-                        target.GetPrimary().ShadowDepth(source.GetPrimary().ShadowDepth());
+                        target.GetPrimary().HasGlow(source.GetPrimary().HasGlow());
+                        target.GetPrimary().GlowColor(source.GetPrimary().GlowColor());
+                        target.GetPrimary().GlowSize(source.GetPrimary().GlowSize());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().HasIcon(source.GetSecondary().HasIcon());
-                        target.GetSecondary().SelectedColor(source.GetSecondary().SelectedColor());
-                        target.GetSecondary().ShadowDepth(source.GetSecondary().ShadowDepth());
+                        target.GetSecondary().HasGlow(source.GetSecondary().HasGlow());
+                        target.GetSecondary().GlowColor(source.GetSecondary().GlowColor());
+                        target.GetSecondary().GlowSize(source.GetSecondary().GlowSize());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().HasIcon(source.GetTertiary().HasIcon());
-                        target.GetTertiary().SelectedColor(source.GetTertiary().SelectedColor());
-                        target.GetTertiary().ShadowDepth(source.GetTertiary().ShadowDepth());
+                        target.GetTertiary().HasGlow(source.GetTertiary().HasGlow());
+                        target.GetTertiary().GlowColor(source.GetTertiary().GlowColor());
+                        target.GetTertiary().GlowSize(source.GetTertiary().GlowSize());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().HasIcon(source.GetQuaternary().HasIcon());
-                        target.GetQuaternary().SelectedColor(source.GetQuaternary().SelectedColor());
-                        target.GetQuaternary().ShadowDepth(source.GetQuaternary().ShadowDepth());
+                        target.GetQuaternary().HasGlow(source.GetQuaternary().HasGlow());
+                        target.GetQuaternary().GlowColor(source.GetQuaternary().GlowColor());
+                        target.GetQuaternary().GlowSize(source.GetQuaternary().GlowSize());
                     }
                 }
                 if (copySection10)
@@ -756,35 +756,35 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().ShowFocus(source.GetPrimary().ShowFocus());
-                        target.GetPrimary().ActiveColor(source.GetPrimary().ActiveColor());
-                        target.GetPrimary().AnimationDuration(source.GetPrimary().AnimationDuration());
-                        target.GetPrimary().AnimationDelay(source.GetPrimary().AnimationDelay());
-                        target.GetPrimary().AnimationSteps(source.GetPrimary().AnimationSteps());
+                        target.GetPrimary().HasGloss(source.GetPrimary().HasGloss());
+                        target.GetPrimary().GlossColor(source.GetPrimary().GlossColor());
+                        target.GetPrimary().GlossOpacity(source.GetPrimary().GlossOpacity());
+                        target.GetPrimary().GlossCenterY(source.GetPrimary().GlossCenterY());
+                        target.GetPrimary().GlossCenterX(source.GetPrimary().GlossCenterX());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().ShowFocus(source.GetSecondary().ShowFocus());
-                        target.GetSecondary().ActiveColor(source.GetSecondary().ActiveColor());
-                        target.GetSecondary().AnimationDuration(source.GetSecondary().AnimationDuration());
-                        target.GetSecondary().AnimationDelay(source.GetSecondary().AnimationDelay());
-                        target.GetSecondary().AnimationSteps(source.GetSecondary().AnimationSteps());
+                        target.GetSecondary().HasGloss(source.GetSecondary().HasGloss());
+                        target.GetSecondary().GlossColor(source.GetSecondary().GlossColor());
+                        target.GetSecondary().GlossOpacity(source.GetSecondary().GlossOpacity());
+                        target.GetSecondary().GlossCenterY(source.GetSecondary().GlossCenterY());
+                        target.GetSecondary().GlossCenterX(source.GetSecondary().GlossCenterX());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().ShowFocus(source.GetTertiary().ShowFocus());
-                        target.GetTertiary().ActiveColor(source.GetTertiary().ActiveColor());
-                        target.GetTertiary().AnimationDuration(source.GetTertiary().AnimationDuration());
-                        target.GetTertiary().AnimationDelay(source.GetTertiary().AnimationDelay());
-                        target.GetTertiary().AnimationSteps(source.GetTertiary().AnimationSteps());
+                        target.GetTertiary().HasGloss(source.GetTertiary().HasGloss());
+                        target.GetTertiary().GlossColor(source.GetTertiary().GlossColor());
+                        target.GetTertiary().GlossOpacity(source.GetTertiary().GlossOpacity());
+                        target.GetTertiary().GlossCenterY(source.GetTertiary().GlossCenterY());
+                        target.GetTertiary().GlossCenterX(source.GetTertiary().GlossCenterX());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().ShowFocus(source.GetQuaternary().ShowFocus());
-                        target.GetQuaternary().ActiveColor(source.GetQuaternary().ActiveColor());
-                        target.GetQuaternary().AnimationDuration(source.GetQuaternary().AnimationDuration());
-                        target.GetQuaternary().AnimationDelay(source.GetQuaternary().AnimationDelay());
-                        target.GetQuaternary().AnimationSteps(source.GetQuaternary().AnimationSteps());
+                        target.GetQuaternary().HasGloss(source.GetQuaternary().HasGloss());
+                        target.GetQuaternary().GlossColor(source.GetQuaternary().GlossColor());
+                        target.GetQuaternary().GlossOpacity(source.GetQuaternary().GlossOpacity());
+                        target.GetQuaternary().GlossCenterY(source.GetQuaternary().GlossCenterY());
+                        target.GetQuaternary().GlossCenterX(source.GetQuaternary().GlossCenterX());
                     }
                 }
                 if (copySection12)
