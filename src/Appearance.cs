@@ -37,13 +37,13 @@ public sealed class Appearance
     private Bitmap iconImage;
     private Bitmap iconHoverImage;
     private Button_Shop.Globals.ICON_ALIGN iconAlignment;
-    private int contentPaddingX;
-    private int contentPaddingY;
-    private Bitmap imageOverlay;
-    private Button_Shop.Globals.ICON_ALIGN secondaryIconAlignment;
     private int iconOffsetX;
     private int iconOffsetY;
-    private bool showFocusRing;
+    private Bitmap imageOverlay;
+    private Button_Shop.Globals.ICON_ALIGN overlayAlignment;
+    private int overlayOffsetX;
+    private int overlayOffsetY;
+    private bool hasIconShadow;
     private bool hasBorder;
     private bool isTextRotated;
     private bool isRounded;
@@ -109,12 +109,12 @@ public sealed class Appearance
     private Color outlineColor = Color.FromArgb(77, 79, 81);
     private int outlineWidth = 1;
     private string descriptionText = "";
-    private int paddingLeft = 100;
-    private int paddingRight = 100;
-    private int iconSpacing = 1;
-    private int iconSize = 1;
-    private Color iconColor = Color.Black;
-    private int imageOpacity = 50;
+    private int iconOpacity = 100;
+    private int overlayOpacity = 100;
+    private int iconShadowOffsetX = 1;
+    private int iconShadowOffsetY = 1;
+    private Color iconShadowColor = Color.Black;
+    private int iconShadowOpacity = 50;
     private Color borderColor = Color.Gold;
     private int borderWidth = 2;
     private bool hasGloss = true;
@@ -222,19 +222,19 @@ public sealed class Appearance
         IconImage(null);
         IconHoverImage(null);
         IconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
-        PaddingLeft(100);
-        ContentPaddingX(0);
-        ContentPaddingY(0);
-        ImageOverlay(null);
-        SecondaryIconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
-        PaddingRight(100);
+        IconOpacity(100);
         IconOffsetX(0);
         IconOffsetY(0);
-        ShowFocusRing(false);
-        IconSpacing(1);
-        IconSize(1);
-        IconColor(Color.Black);
-        ImageOpacity(50);
+        ImageOverlay(null);
+        OverlayAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
+        OverlayOpacity(100);
+        OverlayOffsetX(0);
+        OverlayOffsetY(0);
+        HasIconShadow(false);
+        IconShadowOffsetX(1);
+        IconShadowOffsetY(1);
+        IconShadowColor(Color.Black);
+        IconShadowOpacity(50);
         HasBorder(false);
         BorderColor(Color.Gold);
         BorderWidth(2);
@@ -407,8 +407,8 @@ public sealed class Appearance
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// HoverImage, IconHoverImage, ImageOverlay, PaddingRight (the overlay's opacity), ShadowImage,
-    /// DisabledImage, SecondaryIconAlignment, IconOffsetX and IconOffsetY are never written, so
+    /// HoverImage, IconHoverImage, ImageOverlay, OverlayOpacity, ShadowImage,
+    /// DisabledImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
     public string Serialize(string codestring, bool visible)
@@ -485,14 +485,14 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719442), DescriptionText(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.bzd(IconImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719893), PaddingLeft(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719885), ContentPaddingX(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719871), ContentPaddingY(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719825), ShowFocusRing(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719813), IconSpacing(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719804), IconSize(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719791), IconColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719749), ImageOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719893), IconOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719885), IconOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719871), IconOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719825), HasIconShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719813), IconShadowOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719804), IconShadowOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719791), IconShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719749), IconShadowOpacity(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719715), HasBorder(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719712), BorderColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722804), BorderWidth(), string.Empty);
@@ -657,14 +657,14 @@ public sealed class Appearance
         DescriptionText((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
         IconImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027719427), "")));
         IconAlignment((Button_Shop.Globals.ICON_ALIGN)store.ReadValue(ResourceStrings.pk(-1027719933), 0));
-        PaddingLeft((int)store.ReadValue(ResourceStrings.pk(-1027719893), 100));
-        ContentPaddingX((int)store.ReadValue(ResourceStrings.pk(-1027719885), 0));
-        ContentPaddingY((int)store.ReadValue(ResourceStrings.pk(-1027719871), 0));
-        ShowFocusRing((bool)store.ReadValue(ResourceStrings.pk(-1027719825), false));
-        IconSpacing((int)store.ReadValue(ResourceStrings.pk(-1027719813), 1));
-        IconSize((int)store.ReadValue(ResourceStrings.pk(-1027719804), 1));
-        IconColor((Color)store.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
-        ImageOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719749), 50));
+        IconOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719893), 100));
+        IconOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719885), 0));
+        IconOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719871), 0));
+        HasIconShadow((bool)store.ReadValue(ResourceStrings.pk(-1027719825), false));
+        IconShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719813), 1));
+        IconShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719804), 1));
+        IconShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
+        IconShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719749), 50));
         HasBorder((bool)store.ReadValue(ResourceStrings.pk(-1027719715), false));
         BorderColor((Color)store.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
         BorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027722804), 2));
@@ -1258,58 +1258,13 @@ public sealed class Appearance
         iconAlignment = value;
     }
 
-    public int PaddingLeft()
+    public int IconOpacity()
     {
-        return paddingLeft;
+        return iconOpacity;
     }
-    public void PaddingLeft(int value)
+    public void IconOpacity(int value)
     {
-        paddingLeft = value;
-    }
-
-    public int ContentPaddingX()
-    {
-        return contentPaddingX;
-    }
-    public void ContentPaddingX(int value)
-    {
-        contentPaddingX = value;
-    }
-
-    public int ContentPaddingY()
-    {
-        return contentPaddingY;
-    }
-    public void ContentPaddingY(int value)
-    {
-        contentPaddingY = value;
-    }
-
-    public Bitmap ImageOverlay()
-    {
-        return imageOverlay;
-    }
-    public void ImageOverlay(Bitmap value)
-    {
-        imageOverlay = value;
-    }
-
-    public Button_Shop.Globals.ICON_ALIGN SecondaryIconAlignment()
-    {
-        return secondaryIconAlignment;
-    }
-    public void SecondaryIconAlignment(Button_Shop.Globals.ICON_ALIGN value)
-    {
-        secondaryIconAlignment = value;
-    }
-
-    public int PaddingRight()
-    {
-        return paddingRight;
-    }
-    public void PaddingRight(int value)
-    {
-        paddingRight = value;
+        iconOpacity = value;
     }
 
     public int IconOffsetX()
@@ -1330,49 +1285,94 @@ public sealed class Appearance
         iconOffsetY = value;
     }
 
-    public bool ShowFocusRing()
+    public Bitmap ImageOverlay()
     {
-        return showFocusRing;
+        return imageOverlay;
     }
-    public void ShowFocusRing(bool value)
+    public void ImageOverlay(Bitmap value)
     {
-        showFocusRing = value;
-    }
-
-    public int IconSpacing()
-    {
-        return iconSpacing;
-    }
-    public void IconSpacing(int value)
-    {
-        iconSpacing = value;
+        imageOverlay = value;
     }
 
-    public int IconSize()
+    public Button_Shop.Globals.ICON_ALIGN OverlayAlignment()
     {
-        return iconSize;
+        return overlayAlignment;
     }
-    public void IconSize(int value)
+    public void OverlayAlignment(Button_Shop.Globals.ICON_ALIGN value)
     {
-        iconSize = value;
-    }
-
-    public Color IconColor()
-    {
-        return iconColor;
-    }
-    public void IconColor(Color value)
-    {
-        iconColor = value;
+        overlayAlignment = value;
     }
 
-    public int ImageOpacity()
+    public int OverlayOpacity()
     {
-        return imageOpacity;
+        return overlayOpacity;
     }
-    public void ImageOpacity(int value)
+    public void OverlayOpacity(int value)
     {
-        imageOpacity = value;
+        overlayOpacity = value;
+    }
+
+    public int OverlayOffsetX()
+    {
+        return overlayOffsetX;
+    }
+    public void OverlayOffsetX(int value)
+    {
+        overlayOffsetX = value;
+    }
+
+    public int OverlayOffsetY()
+    {
+        return overlayOffsetY;
+    }
+    public void OverlayOffsetY(int value)
+    {
+        overlayOffsetY = value;
+    }
+
+    public bool HasIconShadow()
+    {
+        return hasIconShadow;
+    }
+    public void HasIconShadow(bool value)
+    {
+        hasIconShadow = value;
+    }
+
+    public int IconShadowOffsetX()
+    {
+        return iconShadowOffsetX;
+    }
+    public void IconShadowOffsetX(int value)
+    {
+        iconShadowOffsetX = value;
+    }
+
+    public int IconShadowOffsetY()
+    {
+        return iconShadowOffsetY;
+    }
+    public void IconShadowOffsetY(int value)
+    {
+        iconShadowOffsetY = value;
+    }
+
+    public Color IconShadowColor()
+    {
+        return iconShadowColor;
+    }
+    public void IconShadowColor(Color value)
+    {
+        iconShadowColor = value;
+    }
+
+    public int IconShadowOpacity()
+    {
+        return iconShadowOpacity;
+    }
+    public void IconShadowOpacity(int value)
+    {
+        iconShadowOpacity = value;
     }
 
     public Button_Shop.Globals.FillEffect ButtonShape()

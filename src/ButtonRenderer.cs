@@ -861,11 +861,11 @@ public sealed class ButtonRenderer
 			iconRect = iconBounds;
 			// The padding offsets apply after alignment, so they move the icon from its aligned
 			// spot.
-			iconRect.X += this.GetSettings().ContentPaddingX();
-			iconRect.Y += this.GetSettings().ContentPaddingY();
-			// PaddingLeft is an opacity percent. The color matrix scales only alpha, so 75 keeps
+			iconRect.X += this.GetSettings().IconOffsetX();
+			iconRect.Y += this.GetSettings().IconOffsetY();
+			// IconOpacity is an opacity percent. The color matrix scales only alpha, so 75 keeps
 			// three quarters of each pixel's alpha.
-			float iconOpacity = (float)this.GetSettings().PaddingLeft() / 100f;
+			float iconOpacity = (float)this.GetSettings().IconOpacity() / 100f;
 			iconAttributes.SetColorMatrix(new ColorMatrix(new float[][]
 			{
 				new float[] { 1f, 0f, 0f, 0f, 0f },
@@ -886,7 +886,7 @@ public sealed class ButtonRenderer
 			// Otherwise that axis keeps the padded box and the image is scaled down to fit it.
 			if (overlayBounds.Width > this.GetSettings().ImageOverlay().Width)
 			{
-				switch (this.GetSettings().SecondaryIconAlignment())
+				switch (this.GetSettings().OverlayAlignment())
 				{
 				case Globals.ICON_ALIGN.TOP:
 					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay().Width) / 2;
@@ -911,7 +911,7 @@ public sealed class ButtonRenderer
 			}
 			if (overlayBounds.Height > this.GetSettings().ImageOverlay().Height)
 			{
-				switch (this.GetSettings().SecondaryIconAlignment())
+				switch (this.GetSettings().OverlayAlignment())
 				{
 				case Globals.ICON_ALIGN.BOTTOM:
 					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay().Height;
@@ -935,9 +935,9 @@ public sealed class ButtonRenderer
 				overlayBounds.Height = this.GetSettings().ImageOverlay().Height;
 			}
 			overlayRect = overlayBounds;
-			overlayRect.X += this.GetSettings().IconOffsetX();
-			overlayRect.Y += this.GetSettings().IconOffsetY();
-			float overlayOpacity = (float)this.GetSettings().PaddingRight() / 100f;
+			overlayRect.X += this.GetSettings().OverlayOffsetX();
+			overlayRect.Y += this.GetSettings().OverlayOffsetY();
+			float overlayOpacity = (float)this.GetSettings().OverlayOpacity() / 100f;
 			overlayAttributes.SetColorMatrix(new ColorMatrix(new float[][]
 			{
 				new float[] { 1f, 0f, 0f, 0f, 0f },
@@ -951,11 +951,11 @@ public sealed class ButtonRenderer
 		Region iconRegion = null;
 		Rectangle iconShadowBounds = iconRect;
 		System.Drawing.Bitmap iconBitmap = null;
-		if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null)
+		if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null)
 		{
-			// The shadow sits at the placed icon rectangle moved IconSpacing across and IconSize
+			// The shadow sits at the placed icon rectangle moved IconShadowOffsetX across and IconShadowOffsetY
 			// down.
-			iconShadowBounds.Offset(this.GetSettings().IconSpacing(), this.GetSettings().IconSize());
+			iconShadowBounds.Offset(this.GetSettings().IconShadowOffsetX(), this.GetSettings().IconShadowOffsetY());
 			if (iconShadowBounds.Width >= 1 && iconShadowBounds.Height >= 1)
 			{
 				// The blurred icon shadow is built once and reused on every later call, whatever
@@ -985,9 +985,9 @@ public sealed class ButtonRenderer
 					iconGraphics = System.Drawing.Graphics.FromImage(this.CachedShadow);
 					iconGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 					iconGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-					// ImageOpacity is a percent mapped to 0 to 255 for the shadow fill.
-					int shadowOpacity = this.GetSettings().ImageOpacity() * 255 / 100;
-					iconGraphics.FillRegion(new SolidBrush(Color.FromArgb(shadowOpacity, this.GetSettings().IconColor())), iconRegion);
+					// IconShadowOpacity is a percent mapped to 0 to 255 for the shadow fill.
+					int shadowOpacity = this.GetSettings().IconShadowOpacity() * 255 / 100;
+					iconGraphics.FillRegion(new SolidBrush(Color.FromArgb(shadowOpacity, this.GetSettings().IconShadowColor())), iconRegion);
 					iconGraphics.Dispose();
 					this.CachedShadow = this.ApplyBlur(this.CachedShadow, 4);
 				}
@@ -1186,7 +1186,7 @@ public sealed class ButtonRenderer
 				Pen outlinePen = new Pen(this.GetSettings().OutlineColor(), (float)this.GetSettings().OutlineWidth());
 				graphics.DrawPath(outlinePen, outlinePath);
 			}
-			if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
+			if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
 			{
 				// The cached shadow is drawn at its own size, from the position worked out when
 				// the shadow was prepared.

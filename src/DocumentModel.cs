@@ -1270,28 +1270,28 @@ public sealed class DocumentModel
                 if (item.GetPrimary() != null)
                 {
                     item.GetPrimary().ImageOverlay(arrowImage);
-                    item.GetPrimary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetPrimary().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetPrimary().Caption(item.GetPrimary().Caption() + ResourceStrings.GetString(-1027697655));
                     primaryMarked = true;
                 }
                 if (item.GetSecondary() != null)
                 {
                     item.GetSecondary().ImageOverlay(arrowImage);
-                    item.GetSecondary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetSecondary().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetSecondary().Caption(item.GetSecondary().Caption() + ResourceStrings.GetString(-1027697655));
                     secondaryMarked = true;
                 }
                 if (item.GetTertiary() != null)
                 {
                     item.GetTertiary().ImageOverlay(arrowImage);
-                    item.GetTertiary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetTertiary().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetTertiary().Caption(item.GetTertiary().Caption() + ResourceStrings.GetString(-1027697655));
                     tertiaryMarked = true;
                 }
                 if (item.GetQuaternary() != null)
                 {
                     item.GetQuaternary().ImageOverlay(arrowImage);
-                    item.GetQuaternary().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetQuaternary().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetQuaternary().Caption(item.GetQuaternary().Caption() + ResourceStrings.GetString(-1027697655));
                     quaternaryMarked = true;
                 }

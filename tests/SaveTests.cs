@@ -10,10 +10,10 @@ using Xunit;
 // Issue 9: each save the hidden strings leave possible, written and read back by the program's own classes.
 public class SaveTests
 {
-    // Serialize leaves these out (see its summary; PaddingRight sits among them in ResetToDefaults
+    // Serialize leaves these out (see its summary; OverlayOpacity sits among them in ResetToDefaults
     // and has no key either); IsVisible is written from the caller's argument instead.
     static readonly string[] Unsaved = { "FilePath", "HoverImage", "IconHoverImage", "ImageOverlay", "ShadowImage",
-        "DisabledImage", "SecondaryIconAlignment", "IconOffsetX", "IconOffsetY", "PaddingRight", "IsVisible" };
+        "DisabledImage", "OverlayAlignment", "OverlayOffsetX", "OverlayOffsetY", "OverlayOpacity", "IsVisible" };
 
     static MethodInfo[] Getters()
     {
