@@ -50,7 +50,7 @@ public sealed class Appearance
     private int roundingRadius;
     private bool showShadow;
     private bool isToggle;
-    private bool isPressed;
+    private bool isEffectInverted;
     private bool isSelected;
     private Bitmap thumbnailImage;
     private Bitmap shadowImage;
@@ -95,9 +95,9 @@ public sealed class Appearance
     private string imageFile = "";
     private int minWidth = 100;
     private int minHeight = 100;
-    private Button_Shop.Globals.FillEffect buttonShape = Button_Shop.Globals.FillEffect.SOLID;
-    private Color hoverColor = Color.White;
-    private int elevation = 67;
+    private Button_Shop.Globals.FillEffect fillEffect = Button_Shop.Globals.FillEffect.SOLID;
+    private Color effectColor = Color.White;
+    private int effectOpacity = 67;
     private bool hasDropShadow = true;
     private int dropShadowOffsetX = 2;
     private int dropShadowOffsetY = 2;
@@ -126,8 +126,8 @@ public sealed class Appearance
     private int gradientEnd = 40;
     private int imageWidth = 32;
     private int imageHeight = 32;
-    private int textBorderWidth = 2;
-    private int textBorderAlpha = 50;
+    private int effectInset = 2;
+    private int effectLevel = 50;
     private string imagePath = "";
     private string secondaryText = "";
     private string tooltipText = "";
@@ -201,9 +201,9 @@ public sealed class Appearance
         MinWidth(100);
         MinHeight(100);
         ShadowOffset(0);
-        ButtonShape(Button_Shop.Globals.FillEffect.SOLID);
-        HoverColor(Color.White);
-        Elevation(67);
+        FillEffect(Button_Shop.Globals.FillEffect.SOLID);
+        EffectColor(Color.White);
+        EffectOpacity(67);
         HasDropShadow(true);
         DropShadowOffsetX(2);
         DropShadowOffsetY(2);
@@ -252,9 +252,9 @@ public sealed class Appearance
         ImageWidth(32);
         ImageHeight(32);
         IsToggle(false);
-        TextBorderWidth(2);
-        TextBorderAlpha(50);
-        IsPressed(false);
+        EffectInset(2);
+        EffectLevel(50);
+        IsEffectInverted(false);
         IsSelected(false);
         ImagePath("");
         ThumbnailImage(null);
@@ -466,9 +466,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719371), MinWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719360), MinHeight(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719316), ShadowOffset(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719299), (int)ButtonShape(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719286), HoverColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719278), Elevation(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719299), (int)FillEffect(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719286), EffectColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719278), EffectOpacity(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719246), HasDropShadow(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719204), DropShadowOffsetX(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719193), DropShadowOffsetY(), string.Empty);
@@ -510,9 +510,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722381), IsToggle(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722367), TextBorderWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722324), TextBorderAlpha(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722310), IsPressed(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722367), EffectInset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722310), IsEffectInverted(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722296), IsSelected(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.bzd(ThumbnailImage()), string.Empty);
@@ -636,11 +636,11 @@ public sealed class Appearance
         MinWidth((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
         MinHeight((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
         ShadowOffset((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
-        // ButtonShape and, further down, SecondaryMode fall back to the int 2 here, while
+        // FillEffect and, further down, SecondaryMode fall back to the int 2 here, while
         // ResetToDefaults assigns SOLID. A file missing either key gets the fallback value.
-        ButtonShape((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
-        HoverColor((Color)store.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
-        Elevation((int)store.ReadValue(ResourceStrings.pk(-1027719278), 67));
+        FillEffect((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
+        EffectColor((Color)store.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
+        EffectOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719278), 67));
         HasDropShadow((bool)store.ReadValue(ResourceStrings.pk(-1027719246), true));
         DropShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719204), 2));
         DropShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719193), 2));
@@ -682,9 +682,9 @@ public sealed class Appearance
         ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
         ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
         IsToggle((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
-        TextBorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
-        TextBorderAlpha((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
-        IsPressed((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
+        EffectInset((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
+        EffectLevel((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
+        IsEffectInverted((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
         IsSelected((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
         ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
@@ -1375,31 +1375,31 @@ public sealed class Appearance
         iconShadowOpacity = value;
     }
 
-    public Button_Shop.Globals.FillEffect ButtonShape()
+    public Button_Shop.Globals.FillEffect FillEffect()
     {
-        return buttonShape;
+        return fillEffect;
     }
-    public void ButtonShape(Button_Shop.Globals.FillEffect value)
+    public void FillEffect(Button_Shop.Globals.FillEffect value)
     {
-        buttonShape = value;
-    }
-
-    public Color HoverColor()
-    {
-        return hoverColor;
-    }
-    public void HoverColor(Color value)
-    {
-        hoverColor = value;
+        fillEffect = value;
     }
 
-    public int Elevation()
+    public Color EffectColor()
     {
-        return elevation;
+        return effectColor;
     }
-    public void Elevation(int value)
+    public void EffectColor(Color value)
     {
-        elevation = value;
+        effectColor = value;
+    }
+
+    public int EffectOpacity()
+    {
+        return effectOpacity;
+    }
+    public void EffectOpacity(int value)
+    {
+        effectOpacity = value;
     }
 
     public bool HasBorder()
@@ -1555,31 +1555,31 @@ public sealed class Appearance
         isToggle = value;
     }
 
-    public int TextBorderWidth()
+    public int EffectInset()
     {
-        return textBorderWidth;
+        return effectInset;
     }
-    public void TextBorderWidth(int value)
+    public void EffectInset(int value)
     {
-        textBorderWidth = value;
-    }
-
-    public int TextBorderAlpha()
-    {
-        return textBorderAlpha;
-    }
-    public void TextBorderAlpha(int value)
-    {
-        textBorderAlpha = value;
+        effectInset = value;
     }
 
-    public bool IsPressed()
+    public int EffectLevel()
     {
-        return isPressed;
+        return effectLevel;
     }
-    public void IsPressed(bool value)
+    public void EffectLevel(int value)
     {
-        isPressed = value;
+        effectLevel = value;
+    }
+
+    public bool IsEffectInverted()
+    {
+        return isEffectInverted;
+    }
+    public void IsEffectInverted(bool value)
+    {
+        isEffectInverted = value;
     }
 
     public bool IsSelected()

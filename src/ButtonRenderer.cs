@@ -227,16 +227,16 @@ public sealed class ButtonRenderer
 		gradientBounds.Y = 0;
 		int level;
 		// level is the percent of the area height where the effect's lower edge sits. Toggles take
-		// it from TextBorderAlpha and all others use 50.
+		// it from EffectLevel and all others use 50.
 		if (this.GetSettings().IsToggle())
 		{
-			level = this.GetSettings().TextBorderAlpha();
+			level = this.GetSettings().EffectLevel();
 		}
 		else
 		{
 			level = 50;
 		}
-		Globals.FillEffect effect = this.GetSettings().ButtonShape();
+		Globals.FillEffect effect = this.GetSettings().FillEffect();
 		double heightPercent;
 		// heightPercent reaches the lowest point each shape can cover, so the gradient spans the
 		// whole drawn shape. The downward arc and the wave dip 25 percent below level, the ripple
@@ -275,10 +275,10 @@ public sealed class ButtonRenderer
 		// ends before the gradient's last row and never meets the next repeat. Example: a computed
 		// height H gives a brush H + 2 high and a fill H + 1 high.
 		gradientBounds.Height++;
-		// A 0 to 100 percent setting is scaled to alpha 0 to 255. Elevation 40 gives a strong
+		// A 0 to 100 percent setting is scaled to alpha 0 to 255. EffectOpacity 40 gives a strong
 		// alpha of 102 and a weak one of 32 (40 * 82 / 100). Fade drops the weak end to fully
 		// transparent.
-		int strongAlpha = this.GetSettings().Elevation() * 255 / 100;
+		int strongAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
 		int weakAlpha;
 		if (effect == Globals.FillEffect.Fade)
 		{
@@ -286,13 +286,13 @@ public sealed class ButtonRenderer
 		}
 		else
 		{
-			weakAlpha = this.GetSettings().Elevation() * 82 / 100;
+			weakAlpha = this.GetSettings().EffectOpacity() * 82 / 100;
 		}
 		int startAlpha;
 		int endAlpha;
 		// Pressed swaps the ends, so the gradient runs from weak at the top to strong at the
 		// bottom.
-		if (this.GetSettings().IsPressed())
+		if (this.GetSettings().IsEffectInverted())
 		{
 			startAlpha = weakAlpha;
 			endAlpha = strongAlpha;
@@ -302,7 +302,7 @@ public sealed class ButtonRenderer
 			startAlpha = strongAlpha;
 			endAlpha = weakAlpha;
 		}
-		LinearGradientBrush gradientBrush = new LinearGradientBrush(new Rectangle(area.X, area.Y, gradientBounds.Width - area.X, gradientBounds.Height - area.Y), Color.FromArgb(startAlpha, this.GetSettings().HoverColor()), Color.FromArgb(endAlpha, this.GetSettings().HoverColor()), LinearGradientMode.Vertical);
+		LinearGradientBrush gradientBrush = new LinearGradientBrush(new Rectangle(area.X, area.Y, gradientBounds.Width - area.X, gradientBounds.Height - area.Y), Color.FromArgb(startAlpha, this.GetSettings().EffectColor()), Color.FromArgb(endAlpha, this.GetSettings().EffectColor()), LinearGradientMode.Vertical);
 		gradientBounds.Height--;
 		GraphicsPath effectPath = new GraphicsPath();
 		switch (effect)
@@ -703,21 +703,21 @@ public sealed class ButtonRenderer
 		GraphicsPath effectPath = null;
 		TextureBrush effectBrush = null;
 		PathGradientBrush radialBrush = null;
-		if (this.GetSettings().ButtonShape() != Globals.FillEffect.None)
+		if (this.GetSettings().FillEffect() != Globals.FillEffect.None)
 		{
 			if (this.GetSettings().IsToggle())
 			{
-				// Toggles shrink the effect inside the shape by TextBorderWidth on each side.
-				effectBounds.Inflate(-this.GetSettings().TextBorderWidth(), -this.GetSettings().TextBorderWidth());
+				// Toggles shrink the effect inside the shape by EffectInset on each side.
+				effectBounds.Inflate(-this.GetSettings().EffectInset(), -this.GetSettings().EffectInset());
 			}
 			effectPath = this.CreateShapePath((RectangleF)effectBounds);
-			if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
+			if (this.GetSettings().FillEffect() == Globals.FillEffect.Radial)
 			{
 				radialBrush = new PathGradientBrush(effectPath);
-				int effectAlpha = this.GetSettings().Elevation() * 255 / 100;
+				int effectAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
 				// Pressed inverts the radial, giving a clear center with a colored outline instead
 				// of a colored center that fades out.
-				if (this.GetSettings().IsPressed())
+				if (this.GetSettings().IsEffectInverted())
 				{
 					radialBrush.CenterColor = Color.Transparent;
 					// The center is half the effect width across and three quarters of its height
@@ -726,12 +726,12 @@ public sealed class ButtonRenderer
 					radialBrush.CenterPoint = new PointF((float)bounds.X + (float)effectBounds.Width * 50f / 100f, (float)bounds.Y + (float)effectBounds.Height * 75f / 100f);
 					radialBrush.SurroundColors = new Color[]
 					{
-						Color.FromArgb(effectAlpha, this.GetSettings().HoverColor())
+						Color.FromArgb(effectAlpha, this.GetSettings().EffectColor())
 					};
 				}
 				else
 				{
-					radialBrush.CenterColor = Color.FromArgb(effectAlpha, this.GetSettings().HoverColor());
+					radialBrush.CenterColor = Color.FromArgb(effectAlpha, this.GetSettings().EffectColor());
 					radialBrush.CenterPoint = new PointF((float)bounds.X + (float)effectBounds.Width * 50f / 100f, (float)bounds.Y + (float)effectBounds.Height * 75f / 100f);
 					radialBrush.SurroundColors = new Color[]
 					{
@@ -1160,16 +1160,16 @@ public sealed class ButtonRenderer
 			{
 				graphics.FillPath(glossBrush, glossPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().ButtonShape() != Globals.FillEffect.None)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().FillEffect() != Globals.FillEffect.None)
 			{
-				if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
+				if (this.GetSettings().FillEffect() == Globals.FillEffect.Radial)
 				{
 					// The path brush paints nothing outside its outline, so filling the rectangle
 					// colors only the effect shape. A one pixel outline at the same alpha is drawn
 					// after it.
 					graphics.FillRectangle(radialBrush, effectBounds);
-					int effectAlpha = this.GetSettings().Elevation() * 255 / 100;
-					graphics.DrawPath(new Pen(Color.FromArgb(effectAlpha, this.GetSettings().HoverColor()), 1f), effectPath);
+					int effectAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
+					graphics.DrawPath(new Pen(Color.FromArgb(effectAlpha, this.GetSettings().EffectColor()), 1f), effectPath);
 				}
 				else if (effectBrush != null && effectPath != null)
 				{

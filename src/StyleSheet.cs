@@ -659,43 +659,43 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().ButtonShape(source.GetPrimary().ButtonShape());
-                        target.GetPrimary().HoverColor(source.GetPrimary().HoverColor());
-                        target.GetPrimary().Elevation(source.GetPrimary().Elevation());
+                        target.GetPrimary().FillEffect(source.GetPrimary().FillEffect());
+                        target.GetPrimary().EffectColor(source.GetPrimary().EffectColor());
+                        target.GetPrimary().EffectOpacity(source.GetPrimary().EffectOpacity());
                         target.GetPrimary().IsToggle(source.GetPrimary().IsToggle());
-                        target.GetPrimary().TextBorderWidth(source.GetPrimary().TextBorderWidth());
-                        target.GetPrimary().TextBorderAlpha(source.GetPrimary().TextBorderAlpha());
-                        target.GetPrimary().IsPressed(source.GetPrimary().IsPressed());
+                        target.GetPrimary().EffectInset(source.GetPrimary().EffectInset());
+                        target.GetPrimary().EffectLevel(source.GetPrimary().EffectLevel());
+                        target.GetPrimary().IsEffectInverted(source.GetPrimary().IsEffectInverted());
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().ButtonShape(source.GetSecondary().ButtonShape());
-                        target.GetSecondary().HoverColor(source.GetSecondary().HoverColor());
-                        target.GetSecondary().Elevation(source.GetSecondary().Elevation());
+                        target.GetSecondary().FillEffect(source.GetSecondary().FillEffect());
+                        target.GetSecondary().EffectColor(source.GetSecondary().EffectColor());
+                        target.GetSecondary().EffectOpacity(source.GetSecondary().EffectOpacity());
                         target.GetSecondary().IsToggle(source.GetSecondary().IsToggle());
-                        target.GetSecondary().TextBorderWidth(source.GetSecondary().TextBorderWidth());
-                        target.GetSecondary().TextBorderAlpha(source.GetSecondary().TextBorderAlpha());
-                        target.GetSecondary().IsPressed(source.GetSecondary().IsPressed());
+                        target.GetSecondary().EffectInset(source.GetSecondary().EffectInset());
+                        target.GetSecondary().EffectLevel(source.GetSecondary().EffectLevel());
+                        target.GetSecondary().IsEffectInverted(source.GetSecondary().IsEffectInverted());
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().ButtonShape(source.GetTertiary().ButtonShape());
-                        target.GetTertiary().HoverColor(source.GetTertiary().HoverColor());
-                        target.GetTertiary().Elevation(source.GetTertiary().Elevation());
+                        target.GetTertiary().FillEffect(source.GetTertiary().FillEffect());
+                        target.GetTertiary().EffectColor(source.GetTertiary().EffectColor());
+                        target.GetTertiary().EffectOpacity(source.GetTertiary().EffectOpacity());
                         target.GetTertiary().IsToggle(source.GetTertiary().IsToggle());
-                        target.GetTertiary().TextBorderWidth(source.GetTertiary().TextBorderWidth());
-                        target.GetTertiary().TextBorderAlpha(source.GetTertiary().TextBorderAlpha());
-                        target.GetTertiary().IsPressed(source.GetTertiary().IsPressed());
+                        target.GetTertiary().EffectInset(source.GetTertiary().EffectInset());
+                        target.GetTertiary().EffectLevel(source.GetTertiary().EffectLevel());
+                        target.GetTertiary().IsEffectInverted(source.GetTertiary().IsEffectInverted());
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().ButtonShape(source.GetQuaternary().ButtonShape());
-                        target.GetQuaternary().HoverColor(source.GetQuaternary().HoverColor());
-                        target.GetQuaternary().Elevation(source.GetQuaternary().Elevation());
+                        target.GetQuaternary().FillEffect(source.GetQuaternary().FillEffect());
+                        target.GetQuaternary().EffectColor(source.GetQuaternary().EffectColor());
+                        target.GetQuaternary().EffectOpacity(source.GetQuaternary().EffectOpacity());
                         target.GetQuaternary().IsToggle(source.GetQuaternary().IsToggle());
-                        target.GetQuaternary().TextBorderWidth(source.GetQuaternary().TextBorderWidth());
-                        target.GetQuaternary().TextBorderAlpha(source.GetQuaternary().TextBorderAlpha());
-                        target.GetQuaternary().IsPressed(source.GetQuaternary().IsPressed());
+                        target.GetQuaternary().EffectInset(source.GetQuaternary().EffectInset());
+                        target.GetQuaternary().EffectLevel(source.GetQuaternary().EffectLevel());
+                        target.GetQuaternary().IsEffectInverted(source.GetQuaternary().IsEffectInverted());
                     }
                 }
                 if (copySection8)
