@@ -108,7 +108,7 @@ public sealed class Appearance
     private bool hasOutline = true;
     private Color outlineColor = Color.FromArgb(77, 79, 81);
     private int outlineWidth = 1;
-    private string descriptionText = "";
+    private string iconFile = "";
     private int iconOpacity = 100;
     private int overlayOpacity = 100;
     private int iconShadowOffsetX = 1;
@@ -135,7 +135,7 @@ public sealed class Appearance
     private Button_Shop.Globals.BackgroundKind secondaryMode = Button_Shop.Globals.BackgroundKind.SOLID;
     private Color secondaryGradientStartColor = Color.White;
     private Color secondaryGradientEndColor = Color.White;
-    private string footerText = "";
+    private string secondaryImageFile = "";
     private int width = 100;
     private int height = 100;
 
@@ -218,7 +218,7 @@ public sealed class Appearance
         OutlineWidth(1);
         IsFocused(false);
         IsChecked(false);
-        DescriptionText("");
+        IconFile("");
         IconImage(null);
         IconHoverImage(null);
         IconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
@@ -268,7 +268,7 @@ public sealed class Appearance
         SecondaryGradientEndColor(Color.White);
         SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         SecondaryWrapMode(WrapMode.Tile);
-        FooterText("");
+        SecondaryImageFile("");
         HighlightImage(null);
         DisabledImage(null);
         Width(100);
@@ -482,7 +482,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719509), OutlineWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719442), DescriptionText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719442), IconFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.bzd(IconImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719893), IconOpacity(), string.Empty);
@@ -525,7 +525,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722624), SecondaryGradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722521), FooterText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722521), SecondaryImageFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.bzd(HighlightImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722973), Width(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722940), Height(), string.Empty);
@@ -654,7 +654,7 @@ public sealed class Appearance
         OutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
         IsFocused((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
         IsChecked((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
-        DescriptionText((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
+        IconFile((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
         IconImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027719427), "")));
         IconAlignment((Button_Shop.Globals.ICON_ALIGN)store.ReadValue(ResourceStrings.pk(-1027719933), 0));
         IconOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719893), 100));
@@ -698,7 +698,7 @@ public sealed class Appearance
         SecondaryGradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
         SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027722583), 0));
         SecondaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027722553), 0));
-        FooterText((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
+        SecondaryImageFile((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
         HighlightImage(Button_Shop.Globals.crz((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
         Width((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
         Height((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
@@ -1222,13 +1222,13 @@ public sealed class Appearance
         cornerSize = value;
     }
 
-    public string DescriptionText()
+    public string IconFile()
     {
-        return descriptionText;
+        return iconFile;
     }
-    public void DescriptionText(string value)
+    public void IconFile(string value)
     {
-        descriptionText = value;
+        iconFile = value;
     }
 
     public Bitmap IconImage()
@@ -1731,13 +1731,13 @@ public sealed class Appearance
         secondaryGradientEndColor = value;
     }
 
-    public string FooterText()
+    public string SecondaryImageFile()
     {
-        return footerText;
+        return secondaryImageFile;
     }
-    public void FooterText(string value)
+    public void SecondaryImageFile(string value)
     {
-        footerText = value;
+        secondaryImageFile = value;
     }
 
     public WrapMode SecondaryWrapMode()

@@ -1443,9 +1443,9 @@ public sealed class DocumentModel
             backgroundColor = GetConfig().GetSaveBackgroundColor();
         }
 
-        if (settings.DescriptionText().Length != 0)
+        if (settings.IconFile().Length != 0)
         {
-            if (!File.Exists(settings.DescriptionText()))
+            if (!File.Exists(settings.IconFile()))
             {
                 if (settings.IconImage() == null && settings.IconHoverImage() != null)
                 {
@@ -1461,7 +1461,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadBackgroundImage(settings.DescriptionText());
+                LoadBackgroundImage(settings.IconFile());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -1554,9 +1554,9 @@ public sealed class DocumentModel
             backgroundColor = GetConfig().GetSaveBackgroundColor();
         }
 
-        if (settings.DescriptionText().Length != 0)
+        if (settings.IconFile().Length != 0)
         {
-            if (!File.Exists(settings.DescriptionText()))
+            if (!File.Exists(settings.IconFile()))
             {
                 if (settings.IconImage() == null && settings.IconHoverImage() != null)
                 {
@@ -1572,7 +1572,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadBackgroundImage(settings.DescriptionText());
+                LoadBackgroundImage(settings.IconFile());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -2230,13 +2230,13 @@ public sealed class DocumentModel
                     {
                         LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                     }
-                    if (GetSession().GetSettings().FooterText().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                    if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
                     {
-                        LoadSecondaryImage(GetSession().GetSettings().FooterText());
+                        LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                     }
-                    if (GetSession().GetSettings().DescriptionText().Length != 0 && GetSession().GetSettings().IconImage() == null)
+                    if (GetSession().GetSettings().IconFile().Length != 0 && GetSession().GetSettings().IconImage() == null)
                     {
-                        LoadBackgroundImage(GetSession().GetSettings().DescriptionText());
+                        LoadBackgroundImage(GetSession().GetSettings().IconFile());
                     }
                     if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                     {
@@ -2303,13 +2303,13 @@ public sealed class DocumentModel
                 {
                     LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                 }
-                if (GetSession().GetSettings().FooterText().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
                 {
-                    LoadSecondaryImage(GetSession().GetSettings().FooterText());
+                    LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                 }
-                if (GetSession().GetSettings().DescriptionText().Length != 0)
+                if (GetSession().GetSettings().IconFile().Length != 0)
                 {
-                    LoadBackgroundImage(GetSession().GetSettings().DescriptionText());
+                    LoadBackgroundImage(GetSession().GetSettings().IconFile());
                 }
                 if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                 {
@@ -2884,7 +2884,7 @@ public sealed class DocumentModel
         {
             graphics.FillRectangle(gradientBrush, area);
         }
-        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().FooterText().Length != 0 && textureBrush != null)
+        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().SecondaryImageFile().Length != 0 && textureBrush != null)
         {
             graphics.FillRectangle(textureBrush, area);
         }

@@ -891,10 +891,10 @@ public sealed partial class ImageEditorForm : RibbonForm {
             document.LoadPrimaryImage(filename);
         } else if (item == barButtonItem5) {
             settings.SecondaryMode(Globals.BackgroundKind.Texture);
-            settings.FooterText(filename);
+            settings.SecondaryImageFile(filename);
             document.LoadSecondaryImage(filename);
         } else if (item == barButtonItem6) {
-            settings.DescriptionText(filename);
+            settings.IconFile(filename);
             document.LoadBackgroundImage(filename);
         } else {
             settings.IsSelected(true);

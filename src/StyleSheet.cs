@@ -510,7 +510,7 @@ public sealed class StyleSheet
                 {
                     if (((source.GetPrimary() != null) && (target.GetPrimary() != null)))
                     {
-                        target.GetPrimary().DescriptionText(source.GetPrimary().DescriptionText());
+                        target.GetPrimary().IconFile(source.GetPrimary().IconFile());
                         target.GetPrimary().IconImage((source.GetPrimary().IconImage() == null) ? null : ((Bitmap) source.GetPrimary().IconImage().Clone()));
                         target.GetPrimary().IconHoverImage((source.GetPrimary().IconHoverImage() == null) ? null : ((Bitmap) source.GetPrimary().IconHoverImage().Clone()));
                         target.GetPrimary().IconAlignment(source.GetPrimary().IconAlignment());
@@ -528,7 +528,7 @@ public sealed class StyleSheet
                     }
                     if (((source.GetSecondary() != null) && (target.GetSecondary() != null)))
                     {
-                        target.GetSecondary().DescriptionText(source.GetSecondary().DescriptionText());
+                        target.GetSecondary().IconFile(source.GetSecondary().IconFile());
                         target.GetSecondary().IconImage((source.GetSecondary().IconImage() == null) ? null : ((Bitmap) source.GetSecondary().IconImage().Clone()));
                         target.GetSecondary().IconHoverImage((source.GetSecondary().IconHoverImage() == null) ? null : ((Bitmap) source.GetSecondary().IconHoverImage().Clone()));
                         target.GetSecondary().IconAlignment(source.GetSecondary().IconAlignment());
@@ -546,7 +546,7 @@ public sealed class StyleSheet
                     }
                     if (((source.GetTertiary() != null) && (target.GetTertiary() != null)))
                     {
-                        target.GetTertiary().DescriptionText(source.GetTertiary().DescriptionText());
+                        target.GetTertiary().IconFile(source.GetTertiary().IconFile());
                         target.GetTertiary().IconImage((source.GetTertiary().IconImage() == null) ? null : ((Bitmap) source.GetTertiary().IconImage().Clone()));
                         target.GetTertiary().IconHoverImage((source.GetTertiary().IconHoverImage() == null) ? null : ((Bitmap) source.GetTertiary().IconHoverImage().Clone()));
                         target.GetTertiary().IconAlignment(source.GetTertiary().IconAlignment());
@@ -564,7 +564,7 @@ public sealed class StyleSheet
                     }
                     if (((source.GetQuaternary() != null) && (target.GetQuaternary() != null)))
                     {
-                        target.GetQuaternary().DescriptionText(source.GetQuaternary().DescriptionText());
+                        target.GetQuaternary().IconFile(source.GetQuaternary().IconFile());
                         target.GetQuaternary().IconImage((source.GetQuaternary().IconImage() == null) ? null : ((Bitmap) source.GetQuaternary().IconImage().Clone()));
                         target.GetQuaternary().IconHoverImage((source.GetQuaternary().IconHoverImage() == null) ? null : ((Bitmap) source.GetQuaternary().IconHoverImage().Clone()));
                         target.GetQuaternary().IconAlignment(source.GetQuaternary().IconAlignment());
@@ -849,7 +849,7 @@ public sealed class StyleSheet
                         target.GetPrimary().SecondaryGradientStartColor(source.GetPrimary().SecondaryGradientStartColor());
                         target.GetPrimary().SecondaryGradientEndColor(source.GetPrimary().SecondaryGradientEndColor());
                         target.GetPrimary().SecondaryGradientDirection(source.GetPrimary().SecondaryGradientDirection());
-                        target.GetPrimary().FooterText(source.GetPrimary().FooterText());
+                        target.GetPrimary().SecondaryImageFile(source.GetPrimary().SecondaryImageFile());
                         target.GetPrimary().SecondaryWrapMode(source.GetPrimary().SecondaryWrapMode());
                         target.GetPrimary().HighlightImage((source.GetPrimary().HighlightImage() == null) ? null : ((Bitmap) source.GetPrimary().HighlightImage().Clone()));
                         target.GetPrimary().DisabledImage((source.GetPrimary().DisabledImage() == null) ? null : ((Bitmap) source.GetPrimary().DisabledImage().Clone()));
@@ -863,7 +863,7 @@ public sealed class StyleSheet
                         target.GetSecondary().SecondaryGradientStartColor(source.GetSecondary().SecondaryGradientStartColor());
                         target.GetSecondary().SecondaryGradientEndColor(source.GetSecondary().SecondaryGradientEndColor());
                         target.GetSecondary().SecondaryGradientDirection(source.GetSecondary().SecondaryGradientDirection());
-                        target.GetSecondary().FooterText(source.GetSecondary().FooterText());
+                        target.GetSecondary().SecondaryImageFile(source.GetSecondary().SecondaryImageFile());
                         target.GetSecondary().SecondaryWrapMode(source.GetSecondary().SecondaryWrapMode());
                         target.GetSecondary().HighlightImage((source.GetSecondary().HighlightImage() == null) ? null : ((Bitmap) source.GetSecondary().HighlightImage().Clone()));
                         target.GetSecondary().DisabledImage((source.GetSecondary().DisabledImage() == null) ? null : ((Bitmap) source.GetSecondary().DisabledImage().Clone()));
@@ -877,7 +877,7 @@ public sealed class StyleSheet
                         target.GetTertiary().SecondaryGradientStartColor(source.GetTertiary().SecondaryGradientStartColor());
                         target.GetTertiary().SecondaryGradientEndColor(source.GetTertiary().SecondaryGradientEndColor());
                         target.GetTertiary().SecondaryGradientDirection(source.GetTertiary().SecondaryGradientDirection());
-                        target.GetTertiary().FooterText(source.GetTertiary().FooterText());
+                        target.GetTertiary().SecondaryImageFile(source.GetTertiary().SecondaryImageFile());
                         target.GetTertiary().SecondaryWrapMode(source.GetTertiary().SecondaryWrapMode());
                         target.GetTertiary().HighlightImage((source.GetTertiary().HighlightImage() == null) ? null : ((Bitmap) source.GetTertiary().HighlightImage().Clone()));
                         target.GetTertiary().DisabledImage((source.GetTertiary().DisabledImage() == null) ? null : ((Bitmap) source.GetTertiary().DisabledImage().Clone()));
@@ -891,7 +891,7 @@ public sealed class StyleSheet
                         target.GetQuaternary().SecondaryGradientStartColor(source.GetQuaternary().SecondaryGradientStartColor());
                         target.GetQuaternary().SecondaryGradientEndColor(source.GetQuaternary().SecondaryGradientEndColor());
                         target.GetQuaternary().SecondaryGradientDirection(source.GetQuaternary().SecondaryGradientDirection());
-                        target.GetQuaternary().FooterText(source.GetQuaternary().FooterText());
+                        target.GetQuaternary().SecondaryImageFile(source.GetQuaternary().SecondaryImageFile());
                         target.GetQuaternary().SecondaryWrapMode(source.GetQuaternary().SecondaryWrapMode());
                         target.GetQuaternary().HighlightImage((source.GetQuaternary().HighlightImage() == null) ? null : ((Bitmap) source.GetQuaternary().HighlightImage().Clone()));
                         target.GetQuaternary().DisabledImage((source.GetQuaternary().DisabledImage() == null) ? null : ((Bitmap) source.GetQuaternary().DisabledImage().Clone()));

@@ -119,7 +119,7 @@ public class ExportTests
         DocumentModel model = TestSupport.NewModel();
         string folder = TestSupport.NewFolder();
         ArrayList items = TwoButtons().GetItems();
-        ((StyledItem)items[0]).GetPrimary().DescriptionText(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
+        ((StyledItem)items[0]).GetPrimary().IconFile(MainWindowTests.NewImage(MainWindowTests.NewFile("icon.png"), Color.Red));
         ArrayList exported = Export(model, items, folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
 
         Func<FormatOptions, bool> hasIcon = file =>

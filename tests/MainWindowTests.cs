@@ -287,7 +287,7 @@ public class MainWindowTests
         Assert.Equal(Globals.BackgroundKind.Image, settings.PrimaryMode());
         Assert.Equal(Globals.BackgroundKind.Texture, settings.SecondaryMode());
         Assert.True(settings.IsSelected());
-        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.FooterText(), settings.DescriptionText(), settings.ImagePath() });
+        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ImagePath() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
         Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);
         Assert.Equal(new Size(16, 12), settings.IconImage().Size);
@@ -432,7 +432,7 @@ public class MainWindowTests
         folders.SelectedIndex = 0;
         Assert.Equal(2, icons.ImageList.Images.Count);
         icons.SelectedIndex = model.GetFilePaths().Cast<string>().ToList().FindIndex(p => p.EndsWith(ResourceStrings.GetString(-1027697575)));
-        Assert.EndsWith("/" + ResourceStrings.GetString(-1027697575), model.GetSession().GetSettings().DescriptionText());
+        Assert.EndsWith("/" + ResourceStrings.GetString(-1027697575), model.GetSession().GetSettings().IconFile());
         Assert.Equal(Color.Blue.ToArgb(), model.GetSession().GetSettings().IconImage().GetPixel(1, 1).ToArgb());
         form.Close();
     }
