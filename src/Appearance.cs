@@ -6,7 +6,7 @@ using System.IO;
 /// Complete design state for one button. Each property is a getter/setter method pair over a
 /// private field. Only the ImageFile and ImagePath setters change what they are given; every other
 /// setter stores its value with no range check, so negative sizes or alpha values outside 0 to 255
-/// are kept as they are. WriteTo declares the stored layout, Serialize writes it and Deserialize
+/// are kept as they are. DeclareLayout declares the stored layout, Serialize writes it and Deserialize
 /// reads it back.
 /// </summary>
 public sealed class Appearance
@@ -21,7 +21,7 @@ public sealed class Appearance
     /// constructor's ResetToDefaults assigns every one of them before a caller can see the object.
     /// </summary>
     private bool isEnabled;
-    private bool hasShadow;
+    private bool isTextOutlined;
     private Button_Shop.Globals.ShapeType shapeKind;
     private Button_Shop.Globals.BackgroundKind primaryMode;
     private Button_Shop.Globals.GRADIENT_DIRECTION gradientDirection;
@@ -31,26 +31,26 @@ public sealed class Appearance
     private Bitmap pressedImage;
     private bool useCustomImage;
     private int shadowOffset;
-    private bool hasIcon;
+    private bool hasGlow;
     private bool isFocused;
     private bool isChecked;
     private Bitmap iconImage;
     private Bitmap iconHoverImage;
     private Button_Shop.Globals.ICON_ALIGN iconAlignment;
-    private int contentPaddingX;
-    private int contentPaddingY;
-    private Bitmap imageOverlay;
-    private Button_Shop.Globals.ICON_ALIGN secondaryIconAlignment;
     private int iconOffsetX;
     private int iconOffsetY;
-    private bool showFocusRing;
-    private bool useGradient;
-    private bool isAnimated;
+    private Bitmap imageOverlay;
+    private Button_Shop.Globals.ICON_ALIGN overlayAlignment;
+    private int overlayOffsetX;
+    private int overlayOffsetY;
+    private bool hasIconShadow;
+    private bool hasBorder;
+    private bool isTextRotated;
     private bool isRounded;
     private int roundingRadius;
     private bool showShadow;
     private bool isToggle;
-    private bool isPressed;
+    private bool isEffectInverted;
     private bool isSelected;
     private Bitmap thumbnailImage;
     private Bitmap shadowImage;
@@ -70,72 +70,72 @@ public sealed class Appearance
     private string filePath = "";
     private bool isVisible = true;
     /// <summary>
-    /// fontName and Name both take resource id -1027693738 in ResetToDefaults, while the Font
+    /// caption and Name both take resource id -1027693738 in ResetToDefaults, while the Font
     /// object is built from a different id, -1027674275.
     /// </summary>
-    private string fontName = ResourceStrings.pk(-1027693738);
+    private string caption = ResourceStrings.pk(-1027693738);
     private Font font = new Font(ResourceStrings.pk(-1027674275), 18, FontStyle.Bold);
     private Color foreColor = Color.White;
     private Button_Shop.Globals.TEXT_ALIGN textAlignment = Button_Shop.Globals.TEXT_ALIGN.CENTER;
     private Button_Shop.Globals.TEXT_VALIGN textVerticalAlignment = Button_Shop.Globals.TEXT_VALIGN.CENTER;
-    private int borderWidth = 1;
-    private int cornerRadius = 1;
-    private int shadowSpread = 1;
-    private bool showText = true;
     private int textOffsetX = 1;
     private int textOffsetY = 1;
-    private Color borderColor = Color.Black;
-    private int fillAlpha = 100;
-    private bool hasFill = true;
-    private int defaultWidth = Button_Shop.Globals.DefaultButtonWidth;
-    private int defaultHeight = Button_Shop.Globals.DefaultButtonHeight;
-    private int cornerSize = 20;
+    private int textOutlineWidth = 1;
+    private bool hasTextShadow = true;
+    private int textShadowOffsetX = 1;
+    private int textShadowOffsetY = 1;
     private Color textShadowColor = Color.Black;
-    private Color outlineColor = Color.Black;
+    private int textShadowOpacity = 100;
+    private bool sizeToText = true;
+    private int buttonHeight = Button_Shop.Globals.DefaultButtonWidth;
+    private int buttonWidth = Button_Shop.Globals.DefaultButtonHeight;
+    private int cornerSize = 20;
+    private Color gradientStartColor = Color.Black;
+    private Color gradientEndColor = Color.Black;
     private string imageFile = "";
     private int minWidth = 100;
     private int minHeight = 100;
-    private Button_Shop.Globals.FillEffect buttonShape = Button_Shop.Globals.FillEffect.SOLID;
-    private Color hoverColor = Color.White;
-    private int elevation = 67;
-    private bool showBorder = true;
-    private int borderRadius = 2;
-    private int borderStrokeWidth = 2;
-    private Color borderShadowColor = Color.Black;
-    private int shadowBlur = 50;
-    private Color selectedColor = Color.Yellow;
-    private int shadowDepth = 10;
-    private bool isHovered = true;
-    private Color pressedColor = Color.FromArgb(77, 79, 81);
-    private int gradientAngle = 1;
-    private string descriptionText = "";
-    private int paddingLeft = 100;
-    private int paddingRight = 100;
-    private int iconSpacing = 1;
-    private int iconSize = 1;
-    private Color iconColor = Color.Black;
-    private int imageOpacity = 50;
-    private Color focusColor = Color.Gold;
-    private int focusWidth = 2;
-    private bool showFocus = true;
-    private Color activeColor = Color.Blue;
-    private int animationDuration = 100;
-    private int animationSteps = 50;
-    private int animationDelay = 100;
-    private int gradientStart = 45;
+    private Button_Shop.Globals.FillEffect fillEffect = Button_Shop.Globals.FillEffect.SOLID;
+    private Color effectColor = Color.White;
+    private int effectOpacity = 67;
+    private bool hasDropShadow = true;
+    private int dropShadowOffsetX = 2;
+    private int dropShadowOffsetY = 2;
+    private Color dropShadowColor = Color.Black;
+    private int dropShadowOpacity = 50;
+    private Color glowColor = Color.Yellow;
+    private int glowSize = 10;
+    private bool hasOutline = true;
+    private Color outlineColor = Color.FromArgb(77, 79, 81);
+    private int outlineWidth = 1;
+    private string iconFile = "";
+    private int iconOpacity = 100;
+    private int overlayOpacity = 100;
+    private int iconShadowOffsetX = 1;
+    private int iconShadowOffsetY = 1;
+    private Color iconShadowColor = Color.Black;
+    private int iconShadowOpacity = 50;
+    private Color borderColor = Color.Gold;
+    private int borderWidth = 2;
+    private bool hasGloss = true;
+    private Color glossColor = Color.Blue;
+    private int glossOpacity = 100;
+    private int glossCenterX = 50;
+    private int glossCenterY = 100;
+    private int textAngle = 45;
     private int gradientEnd = 40;
     private int imageWidth = 32;
     private int imageHeight = 32;
-    private int textBorderWidth = 2;
-    private int textBorderAlpha = 50;
+    private int effectInset = 2;
+    private int effectLevel = 50;
     private string imagePath = "";
     private string secondaryText = "";
     private string tooltipText = "";
     private string accessibleName = "";
     private Button_Shop.Globals.BackgroundKind secondaryMode = Button_Shop.Globals.BackgroundKind.SOLID;
-    private Color glowColor = Color.White;
-    private Color shadowColor = Color.White;
-    private string footerText = "";
+    private Color secondaryGradientStartColor = Color.White;
+    private Color secondaryGradientEndColor = Color.White;
+    private string secondaryImageFile = "";
     private int width = 100;
     private int height = 100;
 
@@ -165,31 +165,31 @@ public sealed class Appearance
         // does matter in Deserialize.
         FilePath("");
         IsVisible(true);
-        FontName(ResourceStrings.pk(-1027693738));
+        Caption(ResourceStrings.pk(-1027693738));
         // The Font constructor with a float size uses points, so this is 18 pt bold.
         Font(new Font(ResourceStrings.pk(-1027674275), 18, style));
         ForeColor(Color.White);
         TextAlignment(Button_Shop.Globals.TEXT_ALIGN.CENTER);
         TextVerticalAlignment(Button_Shop.Globals.TEXT_VALIGN.CENTER);
-        BorderWidth(1);
-        CornerRadius(1);
-        HasShadow(false);
-        ShadowSpread(1);
-        ShowText(true);
         TextOffsetX(1);
         TextOffsetY(1);
-        BorderColor(Color.Black);
-        FillAlpha(100);
-        HasFill(true);
-        DefaultWidth(Button_Shop.Globals.DefaultButtonWidth);
-        DefaultHeight(Button_Shop.Globals.DefaultButtonHeight);
+        IsTextOutlined(false);
+        TextOutlineWidth(1);
+        HasTextShadow(true);
+        TextShadowOffsetX(1);
+        TextShadowOffsetY(1);
+        TextShadowColor(Color.Black);
+        TextShadowOpacity(100);
+        SizeToText(true);
+        ButtonHeight(Button_Shop.Globals.DefaultButtonWidth);
+        ButtonWidth(Button_Shop.Globals.DefaultButtonHeight);
         CornerSize(20);
         // Enum properties are reset by member name here, while Deserialize falls back to boxed int
         // values. Keep both in mind when renumbering an enum.
         ShapeKind(Button_Shop.Globals.ShapeType.NONE);
         PrimaryMode(Button_Shop.Globals.BackgroundKind.NONE);
-        TextShadowColor(Color.Black);
-        OutlineColor(Color.Black);
+        GradientStartColor(Color.Black);
+        GradientEndColor(Color.Black);
         GradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         GradientWrapMode(WrapMode.Tile);
         ImageFile("");
@@ -201,50 +201,50 @@ public sealed class Appearance
         MinWidth(100);
         MinHeight(100);
         ShadowOffset(0);
-        ButtonShape(Button_Shop.Globals.FillEffect.SOLID);
-        HoverColor(Color.White);
-        Elevation(67);
-        ShowBorder(true);
-        BorderRadius(2);
-        BorderStrokeWidth(2);
-        BorderShadowColor(Color.Black);
-        ShadowBlur(50);
-        HasIcon(false);
-        SelectedColor(Color.Yellow);
-        ShadowDepth(10);
-        IsHovered(true);
+        FillEffect(Button_Shop.Globals.FillEffect.SOLID);
+        EffectColor(Color.White);
+        EffectOpacity(67);
+        HasDropShadow(true);
+        DropShadowOffsetX(2);
+        DropShadowOffsetY(2);
+        DropShadowColor(Color.Black);
+        DropShadowOpacity(50);
+        HasGlow(false);
+        GlowColor(Color.Yellow);
+        GlowSize(10);
+        HasOutline(true);
         // FromArgb with three arguments is fully opaque: alpha 255, red 77, green 79, blue 81.
-        PressedColor(Color.FromArgb(77, 79, 81));
-        GradientAngle(1);
+        OutlineColor(Color.FromArgb(77, 79, 81));
+        OutlineWidth(1);
         IsFocused(false);
         IsChecked(false);
-        DescriptionText("");
+        IconFile("");
         IconImage(null);
         IconHoverImage(null);
         IconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
-        PaddingLeft(100);
-        ContentPaddingX(0);
-        ContentPaddingY(0);
-        ImageOverlay(null);
-        SecondaryIconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
-        PaddingRight(100);
+        IconOpacity(100);
         IconOffsetX(0);
         IconOffsetY(0);
-        ShowFocusRing(false);
-        IconSpacing(1);
-        IconSize(1);
-        IconColor(Color.Black);
-        ImageOpacity(50);
-        UseGradient(false);
-        FocusColor(Color.Gold);
-        FocusWidth(2);
-        ShowFocus(true);
-        ActiveColor(Color.Blue);
-        AnimationDuration(100);
-        AnimationSteps(50);
-        AnimationDelay(100);
-        IsAnimated(false);
-        GradientStart(45);
+        ImageOverlay(null);
+        OverlayAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
+        OverlayOpacity(100);
+        OverlayOffsetX(0);
+        OverlayOffsetY(0);
+        HasIconShadow(false);
+        IconShadowOffsetX(1);
+        IconShadowOffsetY(1);
+        IconShadowColor(Color.Black);
+        IconShadowOpacity(50);
+        HasBorder(false);
+        BorderColor(Color.Gold);
+        BorderWidth(2);
+        HasGloss(true);
+        GlossColor(Color.Blue);
+        GlossOpacity(100);
+        GlossCenterX(50);
+        GlossCenterY(100);
+        IsTextRotated(false);
+        TextAngle(45);
         IsRounded(false);
         GradientEnd(40);
         RoundingRadius(0);
@@ -252,9 +252,9 @@ public sealed class Appearance
         ImageWidth(32);
         ImageHeight(32);
         IsToggle(false);
-        TextBorderWidth(2);
-        TextBorderAlpha(50);
-        IsPressed(false);
+        EffectInset(2);
+        EffectLevel(50);
+        IsEffectInverted(false);
         IsSelected(false);
         ImagePath("");
         ThumbnailImage(null);
@@ -264,11 +264,11 @@ public sealed class Appearance
         TooltipText("");
         AccessibleName("");
         SecondaryMode(Button_Shop.Globals.BackgroundKind.SOLID);
-        GlowColor(Color.White);
-        ShadowColor(Color.White);
+        SecondaryGradientStartColor(Color.White);
+        SecondaryGradientEndColor(Color.White);
         SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         SecondaryWrapMode(WrapMode.Tile);
-        FooterText("");
+        SecondaryImageFile("");
         HighlightImage(null);
         DisabledImage(null);
         Width(100);
@@ -277,113 +277,113 @@ public sealed class Appearance
     }
 
     // Declares the layout of the settings store
-    public void WriteTo(XmlSettingsStore store)
+    public void DeclareLayout(XmlSettingsStore store)
     {
         // Declares the store's layout and reads no property. It must run on a store before
         // LoadFromPendingXml or TryLoad, which is how Serialize and Deserialize use it. The list
-        // opens with BeginSection on key -1027720556, and StartElement on the same key closes it.
+        // opens with BeginSection on key -1027720556, and EndSection on the same key closes it.
         store.BeginSection(ResourceStrings.pk(-1027720556));
-        store.EndSection(ResourceStrings.pk(-1027720543));
-        store.EndSection(ResourceStrings.pk(-1027720500));
-        store.EndSection(ResourceStrings.pk(-1027720491));
-        store.EndSection(ResourceStrings.pk(-1027720478));
-        store.EndSection(ResourceStrings.pk(-1027684523));
-        store.EndSection(ResourceStrings.pk(-1027685955));
-        store.EndSection(ResourceStrings.pk(-1027720945));
-        store.EndSection(ResourceStrings.pk(-1027720929));
-        store.EndSection(ResourceStrings.pk(-1027720921));
-        store.EndSection(ResourceStrings.pk(-1027720884));
-        store.EndSection(ResourceStrings.pk(-1027720870));
-        store.EndSection(ResourceStrings.pk(-1027720856));
-        store.EndSection(ResourceStrings.pk(-1027720842));
-        store.EndSection(ResourceStrings.pk(-1027720832));
-        store.EndSection(ResourceStrings.pk(-1027722867));
-        store.EndSection(ResourceStrings.pk(-1027722858));
-        store.EndSection(ResourceStrings.pk(-1027720766));
-        store.EndSection(ResourceStrings.pk(-1027720724));
-        store.EndSection(ResourceStrings.pk(-1027722845));
-        store.EndSection(ResourceStrings.pk(-1027721189));
-        store.EndSection(ResourceStrings.pk(-1027721178));
-        store.EndSection(ResourceStrings.pk(-1027721164));
-        store.EndSection(ResourceStrings.pk(-1027721126));
-        store.EndSection(ResourceStrings.pk(-1027721109));
-        store.EndSection(ResourceStrings.pk(-1027721093));
-        store.EndSection(ResourceStrings.pk(-1027721086));
-        store.EndSection(ResourceStrings.pk(-1027721041));
-        store.EndSection(ResourceStrings.pk(-1027721039));
-        store.EndSection(ResourceStrings.pk(-1027720997));
-        store.EndSection(ResourceStrings.pk(-1027720986));
-        store.EndSection(ResourceStrings.pk(-1027719413));
-        store.EndSection(ResourceStrings.pk(-1027719382));
-        store.EndSection(ResourceStrings.pk(-1027719371));
-        store.EndSection(ResourceStrings.pk(-1027719360));
-        store.EndSection(ResourceStrings.pk(-1027719316));
-        store.EndSection(ResourceStrings.pk(-1027719299));
-        store.EndSection(ResourceStrings.pk(-1027719286));
-        store.EndSection(ResourceStrings.pk(-1027719278));
-        store.EndSection(ResourceStrings.pk(-1027719246));
-        store.EndSection(ResourceStrings.pk(-1027719204));
-        store.EndSection(ResourceStrings.pk(-1027719193));
-        store.EndSection(ResourceStrings.pk(-1027719666));
-        store.EndSection(ResourceStrings.pk(-1027719658));
-        store.EndSection(ResourceStrings.pk(-1027719626));
-        store.EndSection(ResourceStrings.pk(-1027719614));
-        store.EndSection(ResourceStrings.pk(-1027719572));
-        store.EndSection(ResourceStrings.pk(-1027719559));
-        store.EndSection(ResourceStrings.pk(-1027719549));
-        store.EndSection(ResourceStrings.pk(-1027719509));
-        store.EndSection(ResourceStrings.pk(-1027719502));
-        store.EndSection(ResourceStrings.pk(-1027719485));
-        store.EndSection(ResourceStrings.pk(-1027719442));
-        store.EndSection(ResourceStrings.pk(-1027719427));
-        store.EndSection(ResourceStrings.pk(-1027719933));
-        store.EndSection(ResourceStrings.pk(-1027719893));
-        store.EndSection(ResourceStrings.pk(-1027719885));
-        store.EndSection(ResourceStrings.pk(-1027719871));
-        store.EndSection(ResourceStrings.pk(-1027719825));
-        store.EndSection(ResourceStrings.pk(-1027719813));
-        store.EndSection(ResourceStrings.pk(-1027719804));
-        store.EndSection(ResourceStrings.pk(-1027719791));
-        store.EndSection(ResourceStrings.pk(-1027719749));
-        store.EndSection(ResourceStrings.pk(-1027719715));
-        store.EndSection(ResourceStrings.pk(-1027719712));
-        store.EndSection(ResourceStrings.pk(-1027722804));
-        store.EndSection(ResourceStrings.pk(-1027720151));
-        store.EndSection(ResourceStrings.pk(-1027720116));
-        store.EndSection(ResourceStrings.pk(-1027720111));
-        store.EndSection(ResourceStrings.pk(-1027720054));
-        store.EndSection(ResourceStrings.pk(-1027720044));
-        store.EndSection(ResourceStrings.pk(-1027720003));
-        store.EndSection(ResourceStrings.pk(-1027719973));
-        store.EndSection(ResourceStrings.pk(-1027719941));
-        store.EndSection(ResourceStrings.pk(-1027722491));
-        store.EndSection(ResourceStrings.pk(-1027722454));
-        store.EndSection(ResourceStrings.pk(-1027722447));
-        store.EndSection(ResourceStrings.pk(-1027722402));
-        store.EndSection(ResourceStrings.pk(-1027722392));
-        store.EndSection(ResourceStrings.pk(-1027722381));
-        store.EndSection(ResourceStrings.pk(-1027722367));
-        store.EndSection(ResourceStrings.pk(-1027722324));
-        store.EndSection(ResourceStrings.pk(-1027722310));
-        store.EndSection(ResourceStrings.pk(-1027722296));
-        store.EndSection(ResourceStrings.pk(-1027722283));
-        store.EndSection(ResourceStrings.pk(-1027722245));
-        store.EndSection(ResourceStrings.pk(-1027722728));
-        store.EndSection(ResourceStrings.pk(-1027722715));
-        store.EndSection(ResourceStrings.pk(-1027722700));
-        store.EndSection(ResourceStrings.pk(-1027722687));
-        store.EndSection(ResourceStrings.pk(-1027722672));
-        store.EndSection(ResourceStrings.pk(-1027722627));
-        store.EndSection(ResourceStrings.pk(-1027722624));
-        store.EndSection(ResourceStrings.pk(-1027722583));
-        store.EndSection(ResourceStrings.pk(-1027722553));
-        store.EndSection(ResourceStrings.pk(-1027722521));
-        store.EndSection(ResourceStrings.pk(-1027723000));
-        store.EndSection(ResourceStrings.pk(-1027722973));
-        store.EndSection(ResourceStrings.pk(-1027722940));
-        store.EndSection(ResourceStrings.pk(-1027722906));
+        store.AddElement(ResourceStrings.pk(-1027720543));
+        store.AddElement(ResourceStrings.pk(-1027720500));
+        store.AddElement(ResourceStrings.pk(-1027720491));
+        store.AddElement(ResourceStrings.pk(-1027720478));
+        store.AddElement(ResourceStrings.pk(-1027684523));
+        store.AddElement(ResourceStrings.pk(-1027685955));
+        store.AddElement(ResourceStrings.pk(-1027720945));
+        store.AddElement(ResourceStrings.pk(-1027720929));
+        store.AddElement(ResourceStrings.pk(-1027720921));
+        store.AddElement(ResourceStrings.pk(-1027720884));
+        store.AddElement(ResourceStrings.pk(-1027720870));
+        store.AddElement(ResourceStrings.pk(-1027720856));
+        store.AddElement(ResourceStrings.pk(-1027720842));
+        store.AddElement(ResourceStrings.pk(-1027720832));
+        store.AddElement(ResourceStrings.pk(-1027722867));
+        store.AddElement(ResourceStrings.pk(-1027722858));
+        store.AddElement(ResourceStrings.pk(-1027720766));
+        store.AddElement(ResourceStrings.pk(-1027720724));
+        store.AddElement(ResourceStrings.pk(-1027722845));
+        store.AddElement(ResourceStrings.pk(-1027721189));
+        store.AddElement(ResourceStrings.pk(-1027721178));
+        store.AddElement(ResourceStrings.pk(-1027721164));
+        store.AddElement(ResourceStrings.pk(-1027721126));
+        store.AddElement(ResourceStrings.pk(-1027721109));
+        store.AddElement(ResourceStrings.pk(-1027721093));
+        store.AddElement(ResourceStrings.pk(-1027721086));
+        store.AddElement(ResourceStrings.pk(-1027721041));
+        store.AddElement(ResourceStrings.pk(-1027721039));
+        store.AddElement(ResourceStrings.pk(-1027720997));
+        store.AddElement(ResourceStrings.pk(-1027720986));
+        store.AddElement(ResourceStrings.pk(-1027719413));
+        store.AddElement(ResourceStrings.pk(-1027719382));
+        store.AddElement(ResourceStrings.pk(-1027719371));
+        store.AddElement(ResourceStrings.pk(-1027719360));
+        store.AddElement(ResourceStrings.pk(-1027719316));
+        store.AddElement(ResourceStrings.pk(-1027719299));
+        store.AddElement(ResourceStrings.pk(-1027719286));
+        store.AddElement(ResourceStrings.pk(-1027719278));
+        store.AddElement(ResourceStrings.pk(-1027719246));
+        store.AddElement(ResourceStrings.pk(-1027719204));
+        store.AddElement(ResourceStrings.pk(-1027719193));
+        store.AddElement(ResourceStrings.pk(-1027719666));
+        store.AddElement(ResourceStrings.pk(-1027719658));
+        store.AddElement(ResourceStrings.pk(-1027719626));
+        store.AddElement(ResourceStrings.pk(-1027719614));
+        store.AddElement(ResourceStrings.pk(-1027719572));
+        store.AddElement(ResourceStrings.pk(-1027719559));
+        store.AddElement(ResourceStrings.pk(-1027719549));
+        store.AddElement(ResourceStrings.pk(-1027719509));
+        store.AddElement(ResourceStrings.pk(-1027719502));
+        store.AddElement(ResourceStrings.pk(-1027719485));
+        store.AddElement(ResourceStrings.pk(-1027719442));
+        store.AddElement(ResourceStrings.pk(-1027719427));
+        store.AddElement(ResourceStrings.pk(-1027719933));
+        store.AddElement(ResourceStrings.pk(-1027719893));
+        store.AddElement(ResourceStrings.pk(-1027719885));
+        store.AddElement(ResourceStrings.pk(-1027719871));
+        store.AddElement(ResourceStrings.pk(-1027719825));
+        store.AddElement(ResourceStrings.pk(-1027719813));
+        store.AddElement(ResourceStrings.pk(-1027719804));
+        store.AddElement(ResourceStrings.pk(-1027719791));
+        store.AddElement(ResourceStrings.pk(-1027719749));
+        store.AddElement(ResourceStrings.pk(-1027719715));
+        store.AddElement(ResourceStrings.pk(-1027719712));
+        store.AddElement(ResourceStrings.pk(-1027722804));
+        store.AddElement(ResourceStrings.pk(-1027720151));
+        store.AddElement(ResourceStrings.pk(-1027720116));
+        store.AddElement(ResourceStrings.pk(-1027720111));
+        store.AddElement(ResourceStrings.pk(-1027720054));
+        store.AddElement(ResourceStrings.pk(-1027720044));
+        store.AddElement(ResourceStrings.pk(-1027720003));
+        store.AddElement(ResourceStrings.pk(-1027719973));
+        store.AddElement(ResourceStrings.pk(-1027719941));
+        store.AddElement(ResourceStrings.pk(-1027722491));
+        store.AddElement(ResourceStrings.pk(-1027722454));
+        store.AddElement(ResourceStrings.pk(-1027722447));
+        store.AddElement(ResourceStrings.pk(-1027722402));
+        store.AddElement(ResourceStrings.pk(-1027722392));
+        store.AddElement(ResourceStrings.pk(-1027722381));
+        store.AddElement(ResourceStrings.pk(-1027722367));
+        store.AddElement(ResourceStrings.pk(-1027722324));
+        store.AddElement(ResourceStrings.pk(-1027722310));
+        store.AddElement(ResourceStrings.pk(-1027722296));
+        store.AddElement(ResourceStrings.pk(-1027722283));
+        store.AddElement(ResourceStrings.pk(-1027722245));
+        store.AddElement(ResourceStrings.pk(-1027722728));
+        store.AddElement(ResourceStrings.pk(-1027722715));
+        store.AddElement(ResourceStrings.pk(-1027722700));
+        store.AddElement(ResourceStrings.pk(-1027722687));
+        store.AddElement(ResourceStrings.pk(-1027722672));
+        store.AddElement(ResourceStrings.pk(-1027722627));
+        store.AddElement(ResourceStrings.pk(-1027722624));
+        store.AddElement(ResourceStrings.pk(-1027722583));
+        store.AddElement(ResourceStrings.pk(-1027722553));
+        store.AddElement(ResourceStrings.pk(-1027722521));
+        store.AddElement(ResourceStrings.pk(-1027723000));
+        store.AddElement(ResourceStrings.pk(-1027722973));
+        store.AddElement(ResourceStrings.pk(-1027722940));
+        store.AddElement(ResourceStrings.pk(-1027722906));
         // Same key as the BeginSection that opened the list.
-        store.StartElement(ResourceStrings.pk(-1027720556));
+        store.EndSection(ResourceStrings.pk(-1027720556));
     }
 
     /// <summary>
@@ -395,20 +395,20 @@ public sealed class Appearance
         bool returnvalue = false;
 
         // Serialize runs on its own store before this one is built and returns only the body, so the
-        // body goes back under the root element WriteTo opens, the layout LoadFile reads.
-        XmlSettingsStore objMySaveFile = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
+        // body goes back under the root element DeclareLayout opens, the layout LoadFile reads.
+        XmlSettingsStore fileStore = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
         // TryLoad takes in the supplied text before TrySave runs, the same load-before-use order
         // Deserialize follows.
-        objMySaveFile.TryLoad();
-        returnvalue = objMySaveFile.TrySave();
+        fileStore.TryLoad();
+        returnvalue = fileStore.TrySave();
 
         return returnvalue;
     }
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// HoverImage, IconHoverImage, ImageOverlay, PaddingRight (the overlay's opacity), ShadowImage,
-    /// DisabledImage, SecondaryIconAlignment, IconOffsetX and IconOffsetY are never written, so
+    /// HoverImage, IconHoverImage, ImageOverlay, OverlayOpacity, ShadowImage,
+    /// DisabledImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
     public string Serialize(string codestring, bool visible)
@@ -416,12 +416,12 @@ public sealed class Appearance
         XmlSettingsStore store = new XmlSettingsStore(codestring);
 
         // Setting properties
-        WriteTo(store);
-        // WriteTo must come first so the declared layout exists when the pending XML is loaded and
+        DeclareLayout(store);
+        // DeclareLayout must come first so the declared layout exists when the pending XML is loaded and
         // the values below are added.
         store.LoadFromPendingXml();
         // Every key here must match the key Deserialize reads for the same property. For example,
-        // TextOffsetX uses -1027722867 in both methods. Name, FontName and TooltipText pass
+        // TextShadowOffsetX uses -1027722867 in both methods. Name, Caption and TooltipText pass
         // through EscapeText here and through UnescapeText when read back, so change either side only together
         // with the other.
         store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.EscapeText(Name()), string.Empty);
@@ -430,30 +430,30 @@ public sealed class Appearance
         // The caller's value is written, not the isVisible field, and the field itself is left
         // unchanged.
         store.WriteValue(ResourceStrings.pk(-1027720478), visible, string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.EscapeText(FontName()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027684523), Button_Shop.Globals.EscapeText(Caption()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027685955), Font(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720945), ForeColor(), string.Empty);
         // Enums are stored as their int value. Renumbering an enum member changes what existing
         // files load as.
         store.WriteValue(ResourceStrings.pk(-1027720929), (int)TextAlignment(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720921), (int)TextVerticalAlignment(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720884), BorderWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720870), CornerRadius(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720856), HasShadow(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720842), ShadowSpread(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720832), ShowText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722867), TextOffsetX(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722858), TextOffsetY(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720766), BorderColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720724), FillAlpha(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722845), HasFill(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721189), DefaultWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721178), DefaultHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720884), TextOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720870), TextOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720856), IsTextOutlined(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720842), TextOutlineWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720832), HasTextShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722867), TextShadowOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722858), TextShadowOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720766), TextShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720724), TextShadowOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722845), SizeToText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721189), ButtonHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721178), ButtonWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721164), CornerSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721126), (int)ShapeKind(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721109), (int)PrimaryMode(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721093), TextShadowColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721086), OutlineColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721093), GradientStartColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721086), GradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721041), (int)GradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
@@ -466,43 +466,43 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719371), MinWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719360), MinHeight(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719316), ShadowOffset(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719299), (int)ButtonShape(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719286), HoverColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719278), Elevation(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719246), ShowBorder(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719204), BorderRadius(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719193), BorderStrokeWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719666), BorderShadowColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719658), ShadowBlur(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719626), HasIcon(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719614), SelectedColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719572), ShadowDepth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719559), IsHovered(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719549), PressedColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719509), GradientAngle(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719299), (int)FillEffect(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719286), EffectColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719278), EffectOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719246), HasDropShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719204), DropShadowOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719193), DropShadowOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719666), DropShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719658), DropShadowOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719626), HasGlow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719614), GlowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719572), GlowSize(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719559), HasOutline(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719549), OutlineColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719509), OutlineWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719442), DescriptionText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719442), IconFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.EncodeBitmap(IconImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719893), PaddingLeft(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719885), ContentPaddingX(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719871), ContentPaddingY(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719825), ShowFocusRing(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719813), IconSpacing(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719804), IconSize(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719791), IconColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719749), ImageOpacity(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719715), UseGradient(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719712), FocusColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722804), FocusWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720151), ShowFocus(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720116), ActiveColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720111), AnimationDuration(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720003), AnimationSteps(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719973), AnimationDelay(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720054), IsAnimated(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027720044), GradientStart(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719893), IconOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719885), IconOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719871), IconOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719825), HasIconShadow(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719813), IconShadowOffsetX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719804), IconShadowOffsetY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719791), IconShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719749), IconShadowOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719715), HasBorder(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719712), BorderColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722804), BorderWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720151), HasGloss(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720116), GlossColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720111), GlossOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720003), GlossCenterX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719973), GlossCenterY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720054), IsTextRotated(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027720044), TextAngle(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719941), IsRounded(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722491), GradientEnd(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722454), RoundingRadius(), string.Empty);
@@ -510,9 +510,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722381), IsToggle(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722367), TextBorderWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722324), TextBorderAlpha(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722310), IsPressed(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722367), EffectInset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722310), IsEffectInverted(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722296), IsSelected(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ThumbnailImage()), string.Empty);
@@ -521,11 +521,11 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(TooltipText()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722672), (int)SecondaryMode(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722627), GlowColor(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722624), ShadowColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722627), SecondaryGradientStartColor(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722624), SecondaryGradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722521), FooterText(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722521), SecondaryImageFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.EncodeBitmap(HighlightImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722973), Width(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722940), Height(), string.Empty);
@@ -566,7 +566,7 @@ public sealed class Appearance
 
         // The store receives both the path and the text. The text comes from the caller and is not
         // read from disk here.
-        XmlSettingsStore thingy = new XmlSettingsStore(file, fileText);
+        XmlSettingsStore store = new XmlSettingsStore(file, fileText);
 
         // Init Values
         ResetToDefaults();
@@ -575,134 +575,134 @@ public sealed class Appearance
         FilePath(file);
         // ResetToDefaults above clears FilePath, so FilePath(file) must follow it. Both must come
         // before ImageFile and ImagePath further down, which resolve relative names against
-        // FilePath's directory. WriteTo must run before TryLoad so the layout exists when the text
+        // FilePath's directory. DeclareLayout must run before TryLoad so the layout exists when the text
         // is parsed.
-        WriteTo(thingy);
+        DeclareLayout(store);
 
         // Read data. Text that cannot be parsed leaves every property at its fallback value, and
         // the result is false.
-        returnval = thingy.TryLoad();
+        returnval = store.TryLoad();
 
         // Read settings
-        Name(Button_Shop.Globals.UnescapeText((string)thingy.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
+        Name(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027720543), ResourceStrings.pk(-1027722800))));
         // The second argument of each ReadValue is its fallback. Each result is cast straight to
         // the property type. A stored value of another type throws InvalidCastException midway and
         // leaves the object partly loaded: earlier properties hold file values, and later ones
         // hold reset values.
-        IsDirty((bool)thingy.ReadValue(ResourceStrings.pk(-1027720500), false));
-        IsEnabled((bool)thingy.ReadValue(ResourceStrings.pk(-1027720491), false));
-        IsVisible((bool)thingy.ReadValue(ResourceStrings.pk(-1027720478), true));
-        FontName(Button_Shop.Globals.UnescapeText((string)thingy.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
+        IsDirty((bool)store.ReadValue(ResourceStrings.pk(-1027720500), false));
+        IsEnabled((bool)store.ReadValue(ResourceStrings.pk(-1027720491), false));
+        IsVisible((bool)store.ReadValue(ResourceStrings.pk(-1027720478), true));
+        Caption(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027684523), ResourceStrings.pk(-1027693738))));
         // The reset font and the fallback are released when the stored font replaces them.
         Font resetFont = Font();
         Font fallbackFont = new Font(ResourceStrings.pk(-1027674275), 18, style);
-        Font((Font)thingy.ReadValue(ResourceStrings.pk(-1027685955), fallbackFont));
+        Font((Font)store.ReadValue(ResourceStrings.pk(-1027685955), fallbackFont));
         if (Font() != fallbackFont) fallbackFont.Dispose();
         if (Font() != resetFont) resetFont.Dispose();
-        ForeColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720945), Color.White));
+        ForeColor((Color)store.ReadValue(ResourceStrings.pk(-1027720945), Color.White));
         // Enum fallbacks are boxed ints. Unboxing a boxed int to an enum whose underlying type is
         // int is allowed, so these casts hold only while ReadValue returns int for enum keys.
-        TextAlignment((Button_Shop.Globals.TEXT_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027720929), 1));
-        TextVerticalAlignment((Button_Shop.Globals.TEXT_VALIGN)thingy.ReadValue(ResourceStrings.pk(-1027720921), 1));
-        BorderWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027720884), 1));
-        CornerRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027720870), 1));
-        HasShadow((bool)thingy.ReadValue(ResourceStrings.pk(-1027720856), false));
-        ShadowSpread((int)thingy.ReadValue(ResourceStrings.pk(-1027720842), 1));
-        ShowText((bool)thingy.ReadValue(ResourceStrings.pk(-1027720832), true));
-        TextOffsetX((int)thingy.ReadValue(ResourceStrings.pk(-1027722867), 1));
-        TextOffsetY((int)thingy.ReadValue(ResourceStrings.pk(-1027722858), 1));
-        BorderColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
-        FillAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027720724), 100));
-        HasFill((bool)thingy.ReadValue(ResourceStrings.pk(-1027722845), true));
-        DefaultWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.DefaultButtonWidth));
-        DefaultHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.DefaultButtonHeight));
-        CornerSize((int)thingy.ReadValue(ResourceStrings.pk(-1027721164), 20));
+        TextAlignment((Button_Shop.Globals.TEXT_ALIGN)store.ReadValue(ResourceStrings.pk(-1027720929), 1));
+        TextVerticalAlignment((Button_Shop.Globals.TEXT_VALIGN)store.ReadValue(ResourceStrings.pk(-1027720921), 1));
+        TextOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027720884), 1));
+        TextOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027720870), 1));
+        IsTextOutlined((bool)store.ReadValue(ResourceStrings.pk(-1027720856), false));
+        TextOutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027720842), 1));
+        HasTextShadow((bool)store.ReadValue(ResourceStrings.pk(-1027720832), true));
+        TextShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027722867), 1));
+        TextShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027722858), 1));
+        TextShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
+        TextShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027720724), 100));
+        SizeToText((bool)store.ReadValue(ResourceStrings.pk(-1027722845), true));
+        ButtonHeight((int)store.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.DefaultButtonWidth));
+        ButtonWidth((int)store.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.DefaultButtonHeight));
+        CornerSize((int)store.ReadValue(ResourceStrings.pk(-1027721164), 20));
         // A missing key yields the int fallback shown, which becomes whatever enum member has that
         // number.
-        ShapeKind((Button_Shop.Globals.ShapeType)thingy.ReadValue(ResourceStrings.pk(-1027721126), 0));
-        PrimaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027721109), 0));
-        TextShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
-        OutlineColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
-        GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027721041), 0));
-        GradientWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027721039), 0));
+        ShapeKind((Button_Shop.Globals.ShapeType)store.ReadValue(ResourceStrings.pk(-1027721126), 0));
+        PrimaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027721109), 0));
+        GradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
+        GradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
+        GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027721041), 0));
+        GradientWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
         // Resolved against the FilePath set above. With FilePath "C:\designs\a.xml" and a stored
         // "b.png", the result is "C:\designs", the separator string from ResourceStrings, then
         // "b.png" if that file exists, or empty if it does not. A stored absolute path is kept
         // only if the file exists.
-        ImageFile((string)thingy.ReadValue(ResourceStrings.pk(-1027720997), ""));
-        BackgroundImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027720986), "")));
-        PressedImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027719413), "")));
-        UseCustomImage((bool)thingy.ReadValue(ResourceStrings.pk(-1027719382), false));
-        MinWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719371), 100));
-        MinHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027719360), 100));
-        ShadowOffset((int)thingy.ReadValue(ResourceStrings.pk(-1027719316), 0));
-        // ButtonShape and, further down, SecondaryMode fall back to the int 2 here, while
+        ImageFile((string)store.ReadValue(ResourceStrings.pk(-1027720997), ""));
+        BackgroundImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027720986), "")));
+        PressedImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719413), "")));
+        UseCustomImage((bool)store.ReadValue(ResourceStrings.pk(-1027719382), false));
+        MinWidth((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
+        MinHeight((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
+        ShadowOffset((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
+        // FillEffect and, further down, SecondaryMode fall back to the int 2 here, while
         // ResetToDefaults assigns SOLID. A file missing either key gets the fallback value.
-        ButtonShape((Button_Shop.Globals.FillEffect)thingy.ReadValue(ResourceStrings.pk(-1027719299), 2));
-        HoverColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
-        Elevation((int)thingy.ReadValue(ResourceStrings.pk(-1027719278), 67));
-        ShowBorder((bool)thingy.ReadValue(ResourceStrings.pk(-1027719246), true));
-        BorderRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027719204), 2));
-        BorderStrokeWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027719193), 2));
-        BorderShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
-        ShadowBlur((int)thingy.ReadValue(ResourceStrings.pk(-1027719658), 50));
-        HasIcon((bool)thingy.ReadValue(ResourceStrings.pk(-1027719626), false));
-        SelectedColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
-        ShadowDepth((int)thingy.ReadValue(ResourceStrings.pk(-1027719572), 10));
-        IsHovered((bool)thingy.ReadValue(ResourceStrings.pk(-1027719559), true));
-        PressedColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
-        GradientAngle((int)thingy.ReadValue(ResourceStrings.pk(-1027719509), 1));
-        IsFocused((bool)thingy.ReadValue(ResourceStrings.pk(-1027719502), false));
-        IsChecked((bool)thingy.ReadValue(ResourceStrings.pk(-1027719485), false));
-        DescriptionText((string)thingy.ReadValue(ResourceStrings.pk(-1027719442), ""));
-        IconImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027719427), "")));
-        IconAlignment((Button_Shop.Globals.ICON_ALIGN)thingy.ReadValue(ResourceStrings.pk(-1027719933), 0));
-        PaddingLeft((int)thingy.ReadValue(ResourceStrings.pk(-1027719893), 100));
-        ContentPaddingX((int)thingy.ReadValue(ResourceStrings.pk(-1027719885), 0));
-        ContentPaddingY((int)thingy.ReadValue(ResourceStrings.pk(-1027719871), 0));
-        ShowFocusRing((bool)thingy.ReadValue(ResourceStrings.pk(-1027719825), false));
-        IconSpacing((int)thingy.ReadValue(ResourceStrings.pk(-1027719813), 1));
-        IconSize((int)thingy.ReadValue(ResourceStrings.pk(-1027719804), 1));
-        IconColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
-        ImageOpacity((int)thingy.ReadValue(ResourceStrings.pk(-1027719749), 50));
-        UseGradient((bool)thingy.ReadValue(ResourceStrings.pk(-1027719715), false));
-        FocusColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
-        FocusWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722804), 2));
-        ShowFocus((bool)thingy.ReadValue(ResourceStrings.pk(-1027720151), true));
-        ActiveColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
-        AnimationDuration((int)thingy.ReadValue(ResourceStrings.pk(-1027720111), 100));
-        AnimationSteps((int)thingy.ReadValue(ResourceStrings.pk(-1027720003), 50));
-        AnimationDelay((int)thingy.ReadValue(ResourceStrings.pk(-1027719973), 100));
-        IsAnimated((bool)thingy.ReadValue(ResourceStrings.pk(-1027720054), false));
-        GradientStart((int)thingy.ReadValue(ResourceStrings.pk(-1027720044), 45));
-        IsRounded((bool)thingy.ReadValue(ResourceStrings.pk(-1027719941), false));
-        GradientEnd((int)thingy.ReadValue(ResourceStrings.pk(-1027722491), 40));
-        RoundingRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722454), 0));
-        ShowShadow((bool)thingy.ReadValue(ResourceStrings.pk(-1027722447), false));
-        ImageWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722402), 32));
-        ImageHeight((int)thingy.ReadValue(ResourceStrings.pk(-1027722392), 32));
-        IsToggle((bool)thingy.ReadValue(ResourceStrings.pk(-1027722381), false));
-        TextBorderWidth((int)thingy.ReadValue(ResourceStrings.pk(-1027722367), 2));
-        TextBorderAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722324), 50));
-        IsPressed((bool)thingy.ReadValue(ResourceStrings.pk(-1027722310), false));
-        IsSelected((bool)thingy.ReadValue(ResourceStrings.pk(-1027722296), false));
+        FillEffect((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
+        EffectColor((Color)store.ReadValue(ResourceStrings.pk(-1027719286), Color.White));
+        EffectOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719278), 67));
+        HasDropShadow((bool)store.ReadValue(ResourceStrings.pk(-1027719246), true));
+        DropShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719204), 2));
+        DropShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719193), 2));
+        DropShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719666), Color.Black));
+        DropShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719658), 50));
+        HasGlow((bool)store.ReadValue(ResourceStrings.pk(-1027719626), false));
+        GlowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719614), Color.Yellow));
+        GlowSize((int)store.ReadValue(ResourceStrings.pk(-1027719572), 10));
+        HasOutline((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
+        OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
+        OutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
+        IsFocused((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
+        IsChecked((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
+        IconFile((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
+        IconImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719427), "")));
+        IconAlignment((Button_Shop.Globals.ICON_ALIGN)store.ReadValue(ResourceStrings.pk(-1027719933), 0));
+        IconOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719893), 100));
+        IconOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719885), 0));
+        IconOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719871), 0));
+        HasIconShadow((bool)store.ReadValue(ResourceStrings.pk(-1027719825), false));
+        IconShadowOffsetX((int)store.ReadValue(ResourceStrings.pk(-1027719813), 1));
+        IconShadowOffsetY((int)store.ReadValue(ResourceStrings.pk(-1027719804), 1));
+        IconShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027719791), Color.Black));
+        IconShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027719749), 50));
+        HasBorder((bool)store.ReadValue(ResourceStrings.pk(-1027719715), false));
+        BorderColor((Color)store.ReadValue(ResourceStrings.pk(-1027719712), Color.Gold));
+        BorderWidth((int)store.ReadValue(ResourceStrings.pk(-1027722804), 2));
+        HasGloss((bool)store.ReadValue(ResourceStrings.pk(-1027720151), true));
+        GlossColor((Color)store.ReadValue(ResourceStrings.pk(-1027720116), Color.Blue));
+        GlossOpacity((int)store.ReadValue(ResourceStrings.pk(-1027720111), 100));
+        GlossCenterX((int)store.ReadValue(ResourceStrings.pk(-1027720003), 50));
+        GlossCenterY((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
+        IsTextRotated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
+        TextAngle((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
+        IsRounded((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
+        GradientEnd((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
+        RoundingRadius((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
+        ShowShadow((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
+        ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
+        ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
+        IsToggle((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
+        EffectInset((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
+        EffectLevel((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
+        IsEffectInverted((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
+        IsSelected((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
-        ImagePath((string)thingy.ReadValue(ResourceStrings.pk(-1027722283), ""));
-        ThumbnailImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027722245), "")));
-        GlowRadius((int)thingy.ReadValue(ResourceStrings.pk(-1027722728), 0));
-        SecondaryText((string)thingy.ReadValue(ResourceStrings.pk(-1027722715), ""));
-        TooltipText(Button_Shop.Globals.UnescapeText((string)thingy.ReadValue(ResourceStrings.pk(-1027722700), "")));
-        AccessibleName((string)thingy.ReadValue(ResourceStrings.pk(-1027722687), ""));
-        SecondaryMode((Button_Shop.Globals.BackgroundKind)thingy.ReadValue(ResourceStrings.pk(-1027722672), 2));
-        GlowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
-        ShadowColor((Color)thingy.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
-        SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)thingy.ReadValue(ResourceStrings.pk(-1027722583), 0));
-        SecondaryWrapMode((WrapMode)thingy.ReadValue(ResourceStrings.pk(-1027722553), 0));
-        FooterText((string)thingy.ReadValue(ResourceStrings.pk(-1027722521), ""));
-        HighlightImage(Button_Shop.Globals.DecodeBitmap((string)thingy.ReadValue(ResourceStrings.pk(-1027723000), "")));
-        Width((int)thingy.ReadValue(ResourceStrings.pk(-1027722973), 100));
-        Height((int)thingy.ReadValue(ResourceStrings.pk(-1027722940), 100));
-        OverlayAlpha((int)thingy.ReadValue(ResourceStrings.pk(-1027722906), 0));
+        ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
+        ThumbnailImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
+        GlowRadius((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
+        SecondaryText((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
+        TooltipText(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
+        AccessibleName((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
+        SecondaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027722672), 2));
+        SecondaryGradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
+        SecondaryGradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
+        SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027722583), 0));
+        SecondaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027722553), 0));
+        SecondaryImageFile((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
+        HighlightImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
+        Width((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
+        Height((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
+        OverlayAlpha((int)store.ReadValue(ResourceStrings.pk(-1027722906), 0));
         // End Settings
         return returnval;
     }
@@ -768,13 +768,13 @@ public sealed class Appearance
         isVisible = value;
     }
 
-    public string FontName()
+    public string Caption()
     {
-        return fontName;
+        return caption;
     }
-    public void FontName(string value)
+    public void Caption(string value)
     {
-        fontName = value;
+        caption = value;
     }
 
     public Font Font()
@@ -815,51 +815,6 @@ public sealed class Appearance
         textVerticalAlignment = value;
     }
 
-    public int BorderWidth()
-    {
-        return borderWidth;
-    }
-    public void BorderWidth(int value)
-    {
-        borderWidth = value;
-    }
-
-    public int CornerRadius()
-    {
-        return cornerRadius;
-    }
-    public void CornerRadius(int value)
-    {
-        cornerRadius = value;
-    }
-
-    public bool HasShadow()
-    {
-        return hasShadow;
-    }
-    public void HasShadow(bool value)
-    {
-        hasShadow = value;
-    }
-
-    public int ShadowSpread()
-    {
-        return shadowSpread;
-    }
-    public void ShadowSpread(int value)
-    {
-        shadowSpread = value;
-    }
-
-    public bool ShowText()
-    {
-        return showText;
-    }
-    public void ShowText(bool value)
-    {
-        showText = value;
-    }
-
     public int TextOffsetX()
     {
         return textOffsetX;
@@ -878,49 +833,94 @@ public sealed class Appearance
         textOffsetY = value;
     }
 
-    public Color BorderColor()
+    public bool IsTextOutlined()
     {
-        return borderColor;
+        return isTextOutlined;
     }
-    public void BorderColor(Color value)
+    public void IsTextOutlined(bool value)
     {
-        borderColor = value;
-    }
-
-    public int FillAlpha()
-    {
-        return fillAlpha;
-    }
-    public void FillAlpha(int value)
-    {
-        fillAlpha = value;
+        isTextOutlined = value;
     }
 
-    public bool HasFill()
+    public int TextOutlineWidth()
     {
-        return hasFill;
+        return textOutlineWidth;
     }
-    public void HasFill(bool value)
+    public void TextOutlineWidth(int value)
     {
-        hasFill = value;
-    }
-
-    public int DefaultWidth()
-    {
-        return defaultWidth;
-    }
-    public void DefaultWidth(int value)
-    {
-        defaultWidth = value;
+        textOutlineWidth = value;
     }
 
-    public int DefaultHeight()
+    public bool HasTextShadow()
     {
-        return defaultHeight;
+        return hasTextShadow;
     }
-    public void DefaultHeight(int value)
+    public void HasTextShadow(bool value)
     {
-        defaultHeight = value;
+        hasTextShadow = value;
+    }
+
+    public int TextShadowOffsetX()
+    {
+        return textShadowOffsetX;
+    }
+    public void TextShadowOffsetX(int value)
+    {
+        textShadowOffsetX = value;
+    }
+
+    public int TextShadowOffsetY()
+    {
+        return textShadowOffsetY;
+    }
+    public void TextShadowOffsetY(int value)
+    {
+        textShadowOffsetY = value;
+    }
+
+    public Color TextShadowColor()
+    {
+        return textShadowColor;
+    }
+    public void TextShadowColor(Color value)
+    {
+        textShadowColor = value;
+    }
+
+    public int TextShadowOpacity()
+    {
+        return textShadowOpacity;
+    }
+    public void TextShadowOpacity(int value)
+    {
+        textShadowOpacity = value;
+    }
+
+    public bool SizeToText()
+    {
+        return sizeToText;
+    }
+    public void SizeToText(bool value)
+    {
+        sizeToText = value;
+    }
+
+    public int ButtonHeight()
+    {
+        return buttonHeight;
+    }
+    public void ButtonHeight(int value)
+    {
+        buttonHeight = value;
+    }
+
+    public int ButtonWidth()
+    {
+        return buttonWidth;
+    }
+    public void ButtonWidth(int value)
+    {
+        buttonWidth = value;
     }
 
     public Button_Shop.Globals.ShapeType ShapeKind()
@@ -941,22 +941,22 @@ public sealed class Appearance
         primaryMode = value;
     }
 
-    public Color TextShadowColor()
+    public Color GradientStartColor()
     {
-        return textShadowColor;
+        return gradientStartColor;
     }
-    public void TextShadowColor(Color value)
+    public void GradientStartColor(Color value)
     {
-        textShadowColor = value;
+        gradientStartColor = value;
     }
 
-    public Color OutlineColor()
+    public Color GradientEndColor()
     {
-        return outlineColor;
+        return gradientEndColor;
     }
-    public void OutlineColor(Color value)
+    public void GradientEndColor(Color value)
     {
-        outlineColor = value;
+        gradientEndColor = value;
     }
 
     public Button_Shop.Globals.GRADIENT_DIRECTION GradientDirection()
@@ -1096,103 +1096,103 @@ public sealed class Appearance
         shadowOffset = value;
     }
 
-    public bool ShowBorder()
+    public bool HasDropShadow()
     {
-        return showBorder;
+        return hasDropShadow;
     }
-    public void ShowBorder(bool value)
+    public void HasDropShadow(bool value)
     {
-        showBorder = value;
-    }
-
-    public int BorderRadius()
-    {
-        return borderRadius;
-    }
-    public void BorderRadius(int value)
-    {
-        borderRadius = value;
+        hasDropShadow = value;
     }
 
-    public int BorderStrokeWidth()
+    public int DropShadowOffsetX()
     {
-        return borderStrokeWidth;
+        return dropShadowOffsetX;
     }
-    public void BorderStrokeWidth(int value)
+    public void DropShadowOffsetX(int value)
     {
-        borderStrokeWidth = value;
-    }
-
-    public Color BorderShadowColor()
-    {
-        return borderShadowColor;
-    }
-    public void BorderShadowColor(Color value)
-    {
-        borderShadowColor = value;
+        dropShadowOffsetX = value;
     }
 
-    public int ShadowBlur()
+    public int DropShadowOffsetY()
     {
-        return shadowBlur;
+        return dropShadowOffsetY;
     }
-    public void ShadowBlur(int value)
+    public void DropShadowOffsetY(int value)
     {
-        shadowBlur = value;
-    }
-
-    public bool HasIcon()
-    {
-        return hasIcon;
-    }
-    public void HasIcon(bool value)
-    {
-        hasIcon = value;
+        dropShadowOffsetY = value;
     }
 
-    public Color SelectedColor()
+    public Color DropShadowColor()
     {
-        return selectedColor;
+        return dropShadowColor;
     }
-    public void SelectedColor(Color value)
+    public void DropShadowColor(Color value)
     {
-        selectedColor = value;
-    }
-
-    public int ShadowDepth()
-    {
-        return shadowDepth;
-    }
-    public void ShadowDepth(int value)
-    {
-        shadowDepth = value;
+        dropShadowColor = value;
     }
 
-    public bool IsHovered()
+    public int DropShadowOpacity()
     {
-        return isHovered;
+        return dropShadowOpacity;
     }
-    public void IsHovered(bool value)
+    public void DropShadowOpacity(int value)
     {
-        isHovered = value;
-    }
-
-    public Color PressedColor()
-    {
-        return pressedColor;
-    }
-    public void PressedColor(Color value)
-    {
-        pressedColor = value;
+        dropShadowOpacity = value;
     }
 
-    public int GradientAngle()
+    public bool HasGlow()
     {
-        return gradientAngle;
+        return hasGlow;
     }
-    public void GradientAngle(int value)
+    public void HasGlow(bool value)
     {
-        gradientAngle = value;
+        hasGlow = value;
+    }
+
+    public Color GlowColor()
+    {
+        return glowColor;
+    }
+    public void GlowColor(Color value)
+    {
+        glowColor = value;
+    }
+
+    public int GlowSize()
+    {
+        return glowSize;
+    }
+    public void GlowSize(int value)
+    {
+        glowSize = value;
+    }
+
+    public bool HasOutline()
+    {
+        return hasOutline;
+    }
+    public void HasOutline(bool value)
+    {
+        hasOutline = value;
+    }
+
+    public Color OutlineColor()
+    {
+        return outlineColor;
+    }
+    public void OutlineColor(Color value)
+    {
+        outlineColor = value;
+    }
+
+    public int OutlineWidth()
+    {
+        return outlineWidth;
+    }
+    public void OutlineWidth(int value)
+    {
+        outlineWidth = value;
     }
 
     public bool IsFocused()
@@ -1222,13 +1222,13 @@ public sealed class Appearance
         cornerSize = value;
     }
 
-    public string DescriptionText()
+    public string IconFile()
     {
-        return descriptionText;
+        return iconFile;
     }
-    public void DescriptionText(string value)
+    public void IconFile(string value)
     {
-        descriptionText = value;
+        iconFile = value;
     }
 
     public Bitmap IconImage()
@@ -1258,58 +1258,13 @@ public sealed class Appearance
         iconAlignment = value;
     }
 
-    public int PaddingLeft()
+    public int IconOpacity()
     {
-        return paddingLeft;
+        return iconOpacity;
     }
-    public void PaddingLeft(int value)
+    public void IconOpacity(int value)
     {
-        paddingLeft = value;
-    }
-
-    public int ContentPaddingX()
-    {
-        return contentPaddingX;
-    }
-    public void ContentPaddingX(int value)
-    {
-        contentPaddingX = value;
-    }
-
-    public int ContentPaddingY()
-    {
-        return contentPaddingY;
-    }
-    public void ContentPaddingY(int value)
-    {
-        contentPaddingY = value;
-    }
-
-    public Bitmap ImageOverlay()
-    {
-        return imageOverlay;
-    }
-    public void ImageOverlay(Bitmap value)
-    {
-        imageOverlay = value;
-    }
-
-    public Button_Shop.Globals.ICON_ALIGN SecondaryIconAlignment()
-    {
-        return secondaryIconAlignment;
-    }
-    public void SecondaryIconAlignment(Button_Shop.Globals.ICON_ALIGN value)
-    {
-        secondaryIconAlignment = value;
-    }
-
-    public int PaddingRight()
-    {
-        return paddingRight;
-    }
-    public void PaddingRight(int value)
-    {
-        paddingRight = value;
+        iconOpacity = value;
     }
 
     public int IconOffsetX()
@@ -1330,166 +1285,211 @@ public sealed class Appearance
         iconOffsetY = value;
     }
 
-    public bool ShowFocusRing()
+    public Bitmap ImageOverlay()
     {
-        return showFocusRing;
+        return imageOverlay;
     }
-    public void ShowFocusRing(bool value)
+    public void ImageOverlay(Bitmap value)
     {
-        showFocusRing = value;
-    }
-
-    public int IconSpacing()
-    {
-        return iconSpacing;
-    }
-    public void IconSpacing(int value)
-    {
-        iconSpacing = value;
+        imageOverlay = value;
     }
 
-    public int IconSize()
+    public Button_Shop.Globals.ICON_ALIGN OverlayAlignment()
     {
-        return iconSize;
+        return overlayAlignment;
     }
-    public void IconSize(int value)
+    public void OverlayAlignment(Button_Shop.Globals.ICON_ALIGN value)
     {
-        iconSize = value;
-    }
-
-    public Color IconColor()
-    {
-        return iconColor;
-    }
-    public void IconColor(Color value)
-    {
-        iconColor = value;
+        overlayAlignment = value;
     }
 
-    public int ImageOpacity()
+    public int OverlayOpacity()
     {
-        return imageOpacity;
+        return overlayOpacity;
     }
-    public void ImageOpacity(int value)
+    public void OverlayOpacity(int value)
     {
-        imageOpacity = value;
-    }
-
-    public Button_Shop.Globals.FillEffect ButtonShape()
-    {
-        return buttonShape;
-    }
-    public void ButtonShape(Button_Shop.Globals.FillEffect value)
-    {
-        buttonShape = value;
+        overlayOpacity = value;
     }
 
-    public Color HoverColor()
+    public int OverlayOffsetX()
     {
-        return hoverColor;
+        return overlayOffsetX;
     }
-    public void HoverColor(Color value)
+    public void OverlayOffsetX(int value)
     {
-        hoverColor = value;
-    }
-
-    public int Elevation()
-    {
-        return elevation;
-    }
-    public void Elevation(int value)
-    {
-        elevation = value;
+        overlayOffsetX = value;
     }
 
-    public bool UseGradient()
+    public int OverlayOffsetY()
     {
-        return useGradient;
+        return overlayOffsetY;
     }
-    public void UseGradient(bool value)
+    public void OverlayOffsetY(int value)
     {
-        useGradient = value;
-    }
-
-    public Color FocusColor()
-    {
-        return focusColor;
-    }
-    public void FocusColor(Color value)
-    {
-        focusColor = value;
+        overlayOffsetY = value;
     }
 
-    public int FocusWidth()
+    public bool HasIconShadow()
     {
-        return focusWidth;
+        return hasIconShadow;
     }
-    public void FocusWidth(int value)
+    public void HasIconShadow(bool value)
     {
-        focusWidth = value;
-    }
-
-    public bool ShowFocus()
-    {
-        return showFocus;
-    }
-    public void ShowFocus(bool value)
-    {
-        showFocus = value;
+        hasIconShadow = value;
     }
 
-    public Color ActiveColor()
+    public int IconShadowOffsetX()
     {
-        return activeColor;
+        return iconShadowOffsetX;
     }
-    public void ActiveColor(Color value)
+    public void IconShadowOffsetX(int value)
     {
-        activeColor = value;
-    }
-
-    public int AnimationDuration()
-    {
-        return animationDuration;
-    }
-    public void AnimationDuration(int value)
-    {
-        animationDuration = value;
+        iconShadowOffsetX = value;
     }
 
-    public int AnimationSteps()
+    public int IconShadowOffsetY()
     {
-        return animationSteps;
+        return iconShadowOffsetY;
     }
-    public void AnimationSteps(int value)
+    public void IconShadowOffsetY(int value)
     {
-        animationSteps = value;
-    }
-
-    public int AnimationDelay()
-    {
-        return animationDelay;
-    }
-    public void AnimationDelay(int value)
-    {
-        animationDelay = value;
+        iconShadowOffsetY = value;
     }
 
-    public bool IsAnimated()
+    public Color IconShadowColor()
     {
-        return isAnimated;
+        return iconShadowColor;
     }
-    public void IsAnimated(bool value)
+    public void IconShadowColor(Color value)
     {
-        isAnimated = value;
+        iconShadowColor = value;
     }
 
-    public int GradientStart()
+    public int IconShadowOpacity()
     {
-        return gradientStart;
+        return iconShadowOpacity;
     }
-    public void GradientStart(int value)
+    public void IconShadowOpacity(int value)
     {
-        gradientStart = value;
+        iconShadowOpacity = value;
+    }
+
+    public Button_Shop.Globals.FillEffect FillEffect()
+    {
+        return fillEffect;
+    }
+    public void FillEffect(Button_Shop.Globals.FillEffect value)
+    {
+        fillEffect = value;
+    }
+
+    public Color EffectColor()
+    {
+        return effectColor;
+    }
+    public void EffectColor(Color value)
+    {
+        effectColor = value;
+    }
+
+    public int EffectOpacity()
+    {
+        return effectOpacity;
+    }
+    public void EffectOpacity(int value)
+    {
+        effectOpacity = value;
+    }
+
+    public bool HasBorder()
+    {
+        return hasBorder;
+    }
+    public void HasBorder(bool value)
+    {
+        hasBorder = value;
+    }
+
+    public Color BorderColor()
+    {
+        return borderColor;
+    }
+    public void BorderColor(Color value)
+    {
+        borderColor = value;
+    }
+
+    public int BorderWidth()
+    {
+        return borderWidth;
+    }
+    public void BorderWidth(int value)
+    {
+        borderWidth = value;
+    }
+
+    public bool HasGloss()
+    {
+        return hasGloss;
+    }
+    public void HasGloss(bool value)
+    {
+        hasGloss = value;
+    }
+
+    public Color GlossColor()
+    {
+        return glossColor;
+    }
+    public void GlossColor(Color value)
+    {
+        glossColor = value;
+    }
+
+    public int GlossOpacity()
+    {
+        return glossOpacity;
+    }
+    public void GlossOpacity(int value)
+    {
+        glossOpacity = value;
+    }
+
+    public int GlossCenterX()
+    {
+        return glossCenterX;
+    }
+    public void GlossCenterX(int value)
+    {
+        glossCenterX = value;
+    }
+
+    public int GlossCenterY()
+    {
+        return glossCenterY;
+    }
+    public void GlossCenterY(int value)
+    {
+        glossCenterY = value;
+    }
+
+    public bool IsTextRotated()
+    {
+        return isTextRotated;
+    }
+    public void IsTextRotated(bool value)
+    {
+        isTextRotated = value;
+    }
+
+    public int TextAngle()
+    {
+        return textAngle;
+    }
+    public void TextAngle(int value)
+    {
+        textAngle = value;
     }
 
     public bool IsRounded()
@@ -1555,31 +1555,31 @@ public sealed class Appearance
         isToggle = value;
     }
 
-    public int TextBorderWidth()
+    public int EffectInset()
     {
-        return textBorderWidth;
+        return effectInset;
     }
-    public void TextBorderWidth(int value)
+    public void EffectInset(int value)
     {
-        textBorderWidth = value;
-    }
-
-    public int TextBorderAlpha()
-    {
-        return textBorderAlpha;
-    }
-    public void TextBorderAlpha(int value)
-    {
-        textBorderAlpha = value;
+        effectInset = value;
     }
 
-    public bool IsPressed()
+    public int EffectLevel()
     {
-        return isPressed;
+        return effectLevel;
     }
-    public void IsPressed(bool value)
+    public void EffectLevel(int value)
     {
-        isPressed = value;
+        effectLevel = value;
+    }
+
+    public bool IsEffectInverted()
+    {
+        return isEffectInverted;
+    }
+    public void IsEffectInverted(bool value)
+    {
+        isEffectInverted = value;
     }
 
     public bool IsSelected()
@@ -1713,31 +1713,31 @@ public sealed class Appearance
         secondaryGradientDirection = value;
     }
 
-    public Color GlowColor()
+    public Color SecondaryGradientStartColor()
     {
-        return glowColor;
+        return secondaryGradientStartColor;
     }
-    public void GlowColor(Color value)
+    public void SecondaryGradientStartColor(Color value)
     {
-        glowColor = value;
-    }
-
-    public Color ShadowColor()
-    {
-        return shadowColor;
-    }
-    public void ShadowColor(Color value)
-    {
-        shadowColor = value;
+        secondaryGradientStartColor = value;
     }
 
-    public string FooterText()
+    public Color SecondaryGradientEndColor()
     {
-        return footerText;
+        return secondaryGradientEndColor;
     }
-    public void FooterText(string value)
+    public void SecondaryGradientEndColor(Color value)
     {
-        footerText = value;
+        secondaryGradientEndColor = value;
+    }
+
+    public string SecondaryImageFile()
+    {
+        return secondaryImageFile;
+    }
+    public void SecondaryImageFile(string value)
+    {
+        secondaryImageFile = value;
     }
 
     public WrapMode SecondaryWrapMode()

@@ -227,16 +227,16 @@ public sealed class ButtonRenderer
 		gradientBounds.Y = 0;
 		int level;
 		// level is the percent of the area height where the effect's lower edge sits. Toggles take
-		// it from TextBorderAlpha and all others use 50.
+		// it from EffectLevel and all others use 50.
 		if (this.GetSettings().IsToggle())
 		{
-			level = this.GetSettings().TextBorderAlpha();
+			level = this.GetSettings().EffectLevel();
 		}
 		else
 		{
 			level = 50;
 		}
-		Globals.FillEffect effect = this.GetSettings().ButtonShape();
+		Globals.FillEffect effect = this.GetSettings().FillEffect();
 		double heightPercent;
 		// heightPercent reaches the lowest point each shape can cover, so the gradient spans the
 		// whole drawn shape. The downward arc and the wave dip 25 percent below level, the ripple
@@ -275,10 +275,10 @@ public sealed class ButtonRenderer
 		// ends before the gradient's last row and never meets the next repeat. Example: a computed
 		// height H gives a brush H + 2 high and a fill H + 1 high.
 		gradientBounds.Height++;
-		// A 0 to 100 percent setting is scaled to alpha 0 to 255. Elevation 40 gives a strong
+		// A 0 to 100 percent setting is scaled to alpha 0 to 255. EffectOpacity 40 gives a strong
 		// alpha of 102 and a weak one of 32 (40 * 82 / 100). Fade drops the weak end to fully
 		// transparent.
-		int strongAlpha = this.GetSettings().Elevation() * 255 / 100;
+		int strongAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
 		int weakAlpha;
 		if (effect == Globals.FillEffect.Fade)
 		{
@@ -286,13 +286,13 @@ public sealed class ButtonRenderer
 		}
 		else
 		{
-			weakAlpha = this.GetSettings().Elevation() * 82 / 100;
+			weakAlpha = this.GetSettings().EffectOpacity() * 82 / 100;
 		}
 		int startAlpha;
 		int endAlpha;
 		// Pressed swaps the ends, so the gradient runs from weak at the top to strong at the
 		// bottom.
-		if (this.GetSettings().IsPressed())
+		if (this.GetSettings().IsEffectInverted())
 		{
 			startAlpha = weakAlpha;
 			endAlpha = strongAlpha;
@@ -302,7 +302,7 @@ public sealed class ButtonRenderer
 			startAlpha = strongAlpha;
 			endAlpha = weakAlpha;
 		}
-		LinearGradientBrush gradientBrush = new LinearGradientBrush(new Rectangle(area.X, area.Y, gradientBounds.Width - area.X, gradientBounds.Height - area.Y), Color.FromArgb(startAlpha, this.GetSettings().HoverColor()), Color.FromArgb(endAlpha, this.GetSettings().HoverColor()), LinearGradientMode.Vertical);
+		LinearGradientBrush gradientBrush = new LinearGradientBrush(new Rectangle(area.X, area.Y, gradientBounds.Width - area.X, gradientBounds.Height - area.Y), Color.FromArgb(startAlpha, this.GetSettings().EffectColor()), Color.FromArgb(endAlpha, this.GetSettings().EffectColor()), LinearGradientMode.Vertical);
 		gradientBounds.Height--;
 		GraphicsPath effectPath = new GraphicsPath();
 		switch (effect)
@@ -450,48 +450,48 @@ public sealed class ButtonRenderer
 		graphics.Clear(backColor);
 		graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
 		graphics.SmoothingMode = SmoothingMode.AntiAlias;
-		if (this.GetSettings().HasFill())
+		if (this.GetSettings().SizeToText())
 		{
 			// Spaces are swapped for dots only for measuring. This way trailing spaces, which
 			// MeasureString leaves out by default, still count toward the button size.
-			SizeF textSize = graphics.MeasureString(this.GetSettings().FontName().Replace(' ', '.'), this.GetSettings().Font());
-			if (this.GetSettings().IsAnimated())
+			SizeF textSize = graphics.MeasureString(this.GetSettings().Caption().Replace(' ', '.'), this.GetSettings().Font());
+			if (this.GetSettings().IsTextRotated())
 			{
 				stringFormat.Alignment = StringAlignment.Center;
 				stringFormat.LineAlignment = StringAlignment.Center;
 				GraphicsPath rotatedText = new GraphicsPath();
-				rotatedText.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF(0f, 0f), stringFormat);
+				rotatedText.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF(0f, 0f), stringFormat);
 				Matrix rotation = new Matrix();
 				// For rotated text the size comes from the bounds of the text rotated by
-				// GradientStart degrees. A margin of text length times TextSizeFactor times font
+				// TextAngle degrees. A margin of text length times TextSizeFactor times font
 				// size is then added to both width and height.
-				rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF(0f, 0f));
+				rotation.RotateAt((float)this.GetSettings().TextAngle(), new PointF(0f, 0f));
 				rotatedText.Transform(rotation);
 				textSize.Height = rotatedText.GetBounds().Height;
-				textSize.Height += this.GetSettings().FontName().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
+				textSize.Height += this.GetSettings().Caption().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
 				textSize.Width = rotatedText.GetBounds().Width;
-				textSize.Width += this.GetSettings().FontName().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
+				textSize.Width += this.GetSettings().Caption().Length * Globals.TextSizeFactor * this.GetSettings().Font().Size;
 				rotation.Dispose();
 				rotatedText.Dispose();
 			}
-			// DefaultWidth receives the measured height and DefaultHeight the measured width. The
+			// ButtonHeight receives the measured height and ButtonWidth the measured width. The
 			// bounds below read them the same crossed way, so both places must change together.
-			this.GetSettings().DefaultWidth((int)textSize.Height);
-			this.GetSettings().DefaultHeight((int)textSize.Width);
+			this.GetSettings().ButtonHeight((int)textSize.Height);
+			this.GetSettings().ButtonWidth((int)textSize.Width);
 			// An empty measurement falls back to Globals.MinimumSize, so blank text does not give
 			// a zero size shape.
-			if (this.GetSettings().DefaultWidth() == 0)
+			if (this.GetSettings().ButtonHeight() == 0)
 			{
-				this.GetSettings().DefaultWidth(Globals.MinimumSize);
+				this.GetSettings().ButtonHeight(Globals.MinimumSize);
 			}
-			if (this.GetSettings().DefaultHeight() == 0)
+			if (this.GetSettings().ButtonWidth() == 0)
 			{
-				this.GetSettings().DefaultHeight(Globals.MinimumSize);
+				this.GetSettings().ButtonWidth(Globals.MinimumSize);
 			}
 		}
 		// The shape is centered in the surface and odd leftovers round down. For example, width
 		// 201 and a size of 120 put X at 40.
-		Rectangle bounds = new Rectangle((width - this.GetSettings().DefaultHeight()) / 2, (height - this.GetSettings().DefaultWidth()) / 2, this.GetSettings().DefaultHeight(), this.GetSettings().DefaultWidth());
+		Rectangle bounds = new Rectangle((width - this.GetSettings().ButtonWidth()) / 2, (height - this.GetSettings().ButtonHeight()) / 2, this.GetSettings().ButtonWidth(), this.GetSettings().ButtonHeight());
 		Rectangle gradientBounds = default(Rectangle);
 		GraphicsPath shapePath = this.CreateShapePath(bounds);
 		LinearGradientBrush backgroundBrush = null;
@@ -510,13 +510,13 @@ public sealed class ButtonRenderer
 					// the start of the next repeat.
 					gradientBounds.X--;
 					gradientBounds.Width += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Horizontal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Horizontal);
 					break;
 				case Globals.GRADIENT_DIRECTION.VERTICALCENTER:
 					gradientBounds = bounds;
 					gradientBounds.Y--;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Vertical);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Vertical);
 					blend = new Blend(9);
 					blend.Positions[0] = 0f;
 					blend.Positions[1] = 0.125f;
@@ -527,8 +527,8 @@ public sealed class ButtonRenderer
 					blend.Positions[6] = 0.75f;
 					blend.Positions[7] = 0.875f;
 					blend.Positions[8] = 1f;
-					// The factors rise from 0 to 1 and fall back, so TextShadowColor shows at both
-					// edges and OutlineColor in the middle.
+					// The factors rise from 0 to 1 and fall back, so GradientStartColor shows at both
+					// edges and GradientEndColor in the middle.
 					blend.Factors[0] = 0f;
 					blend.Factors[1] = 0.25f;
 					blend.Factors[2] = 0.5f;
@@ -544,7 +544,7 @@ public sealed class ButtonRenderer
 					gradientBounds = bounds;
 					gradientBounds.X--;
 					gradientBounds.Width += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Horizontal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Horizontal);
 					blend = new Blend(9);
 					blend.Positions[0] = 0f;
 					blend.Positions[1] = 0.125f;
@@ -572,7 +572,7 @@ public sealed class ButtonRenderer
 					gradientBounds.Y--;
 					gradientBounds.Width += 2;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.BackwardDiagonal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.BackwardDiagonal);
 					break;
 				case Globals.GRADIENT_DIRECTION.DIAGONALRIGHT:
 					gradientBounds = bounds;
@@ -580,14 +580,14 @@ public sealed class ButtonRenderer
 					gradientBounds.Y--;
 					gradientBounds.Width += 2;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.ForwardDiagonal);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.ForwardDiagonal);
 					break;
 				case Globals.GRADIENT_DIRECTION.VERTICAL:
 				default:
 					gradientBounds = bounds;
 					gradientBounds.Y--;
 					gradientBounds.Height += 2;
-					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().TextShadowColor(), this.GetSettings().OutlineColor(), LinearGradientMode.Vertical);
+					backgroundBrush = new LinearGradientBrush(gradientBounds, this.GetSettings().GradientStartColor(), this.GetSettings().GradientEndColor(), LinearGradientMode.Vertical);
 					break;
 				}
 			}
@@ -602,28 +602,28 @@ public sealed class ButtonRenderer
 		Rectangle shadowBounds = default(Rectangle);
 		GraphicsPath shadowPath = null;
 		PathGradientBrush shadowBrush = null;
-		if (this.GetSettings().ShowBorder() && !this.GetSettings().HasIcon() && !this.GetSettings().IsSelected())
+		if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
 		{
 			shadowBounds = bounds;
-			// The drop shadow is the shape moved BorderRadius across and BorderStrokeWidth down.
+			// The drop shadow is the shape moved DropShadowOffsetX across and DropShadowOffsetY down.
 			// It is built only when there is no glow and no selection, the same test used when
 			// painting.
-			shadowBounds.Offset(this.GetSettings().BorderRadius(), this.GetSettings().BorderStrokeWidth());
+			shadowBounds.Offset(this.GetSettings().DropShadowOffsetX(), this.GetSettings().DropShadowOffsetY());
 			shadowPath = this.CreateShapePath(shadowBounds);
 			shadowBrush = new PathGradientBrush(shadowPath);
 			shadowBrush.WrapMode = WrapMode.Clamp;
 			ColorBlend colorBlend = new ColorBlend(3);
-			// ShadowBlur 60 gives alpha 153. Checked buttons use the gray average of the color,
+			// DropShadowOpacity 60 gives alpha 153. Checked buttons use the gray average of the color,
 			// e.g. (200, 100, 30) becomes 110.
-			int shadowAlpha = this.GetSettings().ShadowBlur() * 255 / 100;
+			int shadowAlpha = this.GetSettings().DropShadowOpacity() * 255 / 100;
 			Color shadowColor;
 			if (!this.GetSettings().IsChecked())
 			{
-				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().BorderShadowColor());
+				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().DropShadowColor());
 			}
 			else
 			{
-				Color borderShadow = this.GetSettings().BorderShadowColor();
+				Color borderShadow = this.GetSettings().DropShadowColor();
 				int gray = (borderShadow.R + borderShadow.G + borderShadow.B) / 3;
 				shadowColor = Color.FromArgb(shadowAlpha, Color.FromArgb(gray, gray, gray));
 			}
@@ -651,21 +651,21 @@ public sealed class ButtonRenderer
 		Rectangle glowBounds = default(Rectangle);
 		GraphicsPath glowPath = null;
 		PathGradientBrush glowBrush = null;
-		if (this.GetSettings().HasIcon())
+		if (this.GetSettings().HasGlow())
 		{
 			glowBounds = bounds;
-			// The glow is the shape inflated by ShadowDepth, colored at the center and transparent
-			// at the outline. Checked buttons use the gray average of SelectedColor.
-			glowBounds.Inflate(this.GetSettings().ShadowDepth(), this.GetSettings().ShadowDepth());
+			// The glow is the shape inflated by GlowSize, colored at the center and transparent
+			// at the outline. Checked buttons use the gray average of GlowColor.
+			glowBounds.Inflate(this.GetSettings().GlowSize(), this.GetSettings().GlowSize());
 			glowPath = this.CreateShapePath(glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
 			if (!this.GetSettings().IsChecked())
 			{
-				glowBrush.CenterColor = this.GetSettings().SelectedColor();
+				glowBrush.CenterColor = this.GetSettings().GlowColor();
 			}
 			else
 			{
-				Color selected = this.GetSettings().SelectedColor();
+				Color selected = this.GetSettings().GlowColor();
 				int gray = (selected.R + selected.G + selected.B) / 3;
 				glowBrush.CenterColor = Color.FromArgb(gray, gray, gray);
 			}
@@ -677,47 +677,47 @@ public sealed class ButtonRenderer
 		}
 		Rectangle focusBounds = default(Rectangle);
 		GraphicsPath focusPath = null;
-		if (this.GetSettings().UseGradient())
+		if (this.GetSettings().HasBorder())
 		{
 			focusBounds = bounds;
 			// The path is inset by half the pen width, so the stroke's outer edge lands on the
-			// shape's edge. FocusWidth 6 insets by 3, while odd widths leave half a pixel outside.
-			focusBounds.Inflate(-(this.GetSettings().FocusWidth() / 2), -(this.GetSettings().FocusWidth() / 2));
+			// shape's edge. BorderWidth 6 insets by 3, while odd widths leave half a pixel outside.
+			focusBounds.Inflate(-(this.GetSettings().BorderWidth() / 2), -(this.GetSettings().BorderWidth() / 2));
 			focusPath = this.CreateShapePath(focusBounds);
 			this.ExpandBounds(focusBounds);
 		}
 		Rectangle outlineBounds = default(Rectangle);
 		GraphicsPath outlinePath = null;
-		if (this.GetSettings().IsHovered())
+		if (this.GetSettings().HasOutline())
 		{
 			outlineBounds = bounds;
 			// The hover path lies half the pen width outside the shape, and the pen spreads
 			// another half outward. DirtyBounds therefore takes one more half width plus a pixel:
-			// GradientAngle 8 puts the path 4 out and adds 5 more.
-			outlineBounds.Inflate(this.GetSettings().GradientAngle() / 2, this.GetSettings().GradientAngle() / 2);
+			// OutlineWidth 8 puts the path 4 out and adds 5 more.
+			outlineBounds.Inflate(this.GetSettings().OutlineWidth() / 2, this.GetSettings().OutlineWidth() / 2);
 			outlinePath = this.CreateShapePath(outlineBounds);
 			this.ExpandBounds(outlineBounds);
-			this.DirtyBounds.Inflate(this.GetSettings().GradientAngle() / 2 + 1, this.GetSettings().GradientAngle() / 2 + 1);
+			this.DirtyBounds.Inflate(this.GetSettings().OutlineWidth() / 2 + 1, this.GetSettings().OutlineWidth() / 2 + 1);
 		}
 		Rectangle effectBounds = bounds;
 		GraphicsPath effectPath = null;
 		TextureBrush effectBrush = null;
 		PathGradientBrush radialBrush = null;
-		if (this.GetSettings().ButtonShape() != Globals.FillEffect.None)
+		if (this.GetSettings().FillEffect() != Globals.FillEffect.None)
 		{
 			if (this.GetSettings().IsToggle())
 			{
-				// Toggles shrink the effect inside the shape by TextBorderWidth on each side.
-				effectBounds.Inflate(-this.GetSettings().TextBorderWidth(), -this.GetSettings().TextBorderWidth());
+				// Toggles shrink the effect inside the shape by EffectInset on each side.
+				effectBounds.Inflate(-this.GetSettings().EffectInset(), -this.GetSettings().EffectInset());
 			}
 			effectPath = this.CreateShapePath(effectBounds);
-			if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
+			if (this.GetSettings().FillEffect() == Globals.FillEffect.Radial)
 			{
 				radialBrush = new PathGradientBrush(effectPath);
-				int effectAlpha = this.GetSettings().Elevation() * 255 / 100;
+				int effectAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
 				// Pressed inverts the radial, giving a clear center with a colored outline instead
 				// of a colored center that fades out.
-				if (this.GetSettings().IsPressed())
+				if (this.GetSettings().IsEffectInverted())
 				{
 					radialBrush.CenterColor = Color.Transparent;
 					// The center is half the effect width across and three quarters of its height
@@ -726,12 +726,12 @@ public sealed class ButtonRenderer
 					radialBrush.CenterPoint = new PointF((float)bounds.X + (float)effectBounds.Width * 50f / 100f, (float)bounds.Y + (float)effectBounds.Height * 75f / 100f);
 					radialBrush.SurroundColors = new Color[]
 					{
-						Color.FromArgb(effectAlpha, this.GetSettings().HoverColor())
+						Color.FromArgb(effectAlpha, this.GetSettings().EffectColor())
 					};
 				}
 				else
 				{
-					radialBrush.CenterColor = Color.FromArgb(effectAlpha, this.GetSettings().HoverColor());
+					radialBrush.CenterColor = Color.FromArgb(effectAlpha, this.GetSettings().EffectColor());
 					radialBrush.CenterPoint = new PointF((float)bounds.X + (float)effectBounds.Width * 50f / 100f, (float)bounds.Y + (float)effectBounds.Height * 75f / 100f);
 					radialBrush.SurroundColors = new Color[]
 					{
@@ -781,22 +781,22 @@ public sealed class ButtonRenderer
 		GraphicsPath glossPath = null;
 		PathGradientBrush glossBrush = null;
 		Rectangle glossBounds = bounds;
-		if (this.GetSettings().ShowFocus())
+		if (this.GetSettings().HasGloss())
 		{
 			glossPath = this.CreateShapePath(glossBounds);
-			int glossAlpha = this.GetSettings().AnimationDuration() * 255 / 100;
-			// The gloss centers at AnimationSteps percent across and AnimationDelay percent down,
+			int glossAlpha = this.GetSettings().GlossOpacity() * 255 / 100;
+			// The gloss centers at GlossCenterX percent across and GlossCenterY percent down,
 			// fading to transparent at the outline. For example, bounds (40, 30, 120, 40) with 30
 			// and 20 gives (76, 38).
-			int glossCenterX = bounds.X + this.GetSettings().AnimationSteps() * bounds.Width / 100;
-			int glossCenterY = bounds.Y + this.GetSettings().AnimationDelay() * bounds.Height / 100;
+			int glossCenterX = bounds.X + this.GetSettings().GlossCenterX() * bounds.Width / 100;
+			int glossCenterY = bounds.Y + this.GetSettings().GlossCenterY() * bounds.Height / 100;
 			glossBrush = new PathGradientBrush(glossPath);
 			glossBrush.SurroundColors = new Color[]
 			{
 				Color.Transparent
 			};
 			glossBrush.CenterPoint = new PointF((float)glossCenterX, (float)glossCenterY);
-			glossBrush.CenterColor = Color.FromArgb(glossAlpha, this.GetSettings().ActiveColor());
+			glossBrush.CenterColor = Color.FromArgb(glossAlpha, this.GetSettings().GlossColor());
 			this.ExpandBounds(glossBounds);
 		}
 		Rectangle iconRect = default(Rectangle);
@@ -861,11 +861,11 @@ public sealed class ButtonRenderer
 			iconRect = iconBounds;
 			// The padding offsets apply after alignment, so they move the icon from its aligned
 			// spot.
-			iconRect.X += this.GetSettings().ContentPaddingX();
-			iconRect.Y += this.GetSettings().ContentPaddingY();
-			// PaddingLeft is an opacity percent. The color matrix scales only alpha, so 75 keeps
+			iconRect.X += this.GetSettings().IconOffsetX();
+			iconRect.Y += this.GetSettings().IconOffsetY();
+			// IconOpacity is an opacity percent. The color matrix scales only alpha, so 75 keeps
 			// three quarters of each pixel's alpha.
-			float iconOpacity = (float)this.GetSettings().PaddingLeft() / 100f;
+			float iconOpacity = (float)this.GetSettings().IconOpacity() / 100f;
 			iconAttributes.SetColorMatrix(new ColorMatrix(new float[][]
 			{
 				new float[] { 1f, 0f, 0f, 0f, 0f },
@@ -886,7 +886,7 @@ public sealed class ButtonRenderer
 			// Otherwise that axis keeps the padded box and the image is scaled down to fit it.
 			if (overlayBounds.Width > this.GetSettings().ImageOverlay().Width)
 			{
-				switch (this.GetSettings().SecondaryIconAlignment())
+				switch (this.GetSettings().OverlayAlignment())
 				{
 				case Globals.ICON_ALIGN.TOP:
 					overlayBounds.X += (overlayBounds.Width - this.GetSettings().ImageOverlay().Width) / 2;
@@ -911,7 +911,7 @@ public sealed class ButtonRenderer
 			}
 			if (overlayBounds.Height > this.GetSettings().ImageOverlay().Height)
 			{
-				switch (this.GetSettings().SecondaryIconAlignment())
+				switch (this.GetSettings().OverlayAlignment())
 				{
 				case Globals.ICON_ALIGN.BOTTOM:
 					overlayBounds.Y = overlayBounds.Bottom - this.GetSettings().ImageOverlay().Height;
@@ -935,9 +935,9 @@ public sealed class ButtonRenderer
 				overlayBounds.Height = this.GetSettings().ImageOverlay().Height;
 			}
 			overlayRect = overlayBounds;
-			overlayRect.X += this.GetSettings().IconOffsetX();
-			overlayRect.Y += this.GetSettings().IconOffsetY();
-			float overlayOpacity = (float)this.GetSettings().PaddingRight() / 100f;
+			overlayRect.X += this.GetSettings().OverlayOffsetX();
+			overlayRect.Y += this.GetSettings().OverlayOffsetY();
+			float overlayOpacity = (float)this.GetSettings().OverlayOpacity() / 100f;
 			overlayAttributes.SetColorMatrix(new ColorMatrix(new float[][]
 			{
 				new float[] { 1f, 0f, 0f, 0f, 0f },
@@ -951,11 +951,11 @@ public sealed class ButtonRenderer
 		Region iconRegion = null;
 		Rectangle iconShadowBounds = iconRect;
 		System.Drawing.Bitmap iconBitmap = null;
-		if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null)
+		if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null)
 		{
-			// The shadow sits at the placed icon rectangle moved IconSpacing across and IconSize
+			// The shadow sits at the placed icon rectangle moved IconShadowOffsetX across and IconShadowOffsetY
 			// down.
-			iconShadowBounds.Offset(this.GetSettings().IconSpacing(), this.GetSettings().IconSize());
+			iconShadowBounds.Offset(this.GetSettings().IconShadowOffsetX(), this.GetSettings().IconShadowOffsetY());
 			if (iconShadowBounds.Width >= 1 && iconShadowBounds.Height >= 1)
 			{
 				// The blurred icon shadow is built once and reused on every later call, whatever
@@ -985,9 +985,9 @@ public sealed class ButtonRenderer
 					iconGraphics = System.Drawing.Graphics.FromImage(this.CachedShadow);
 					iconGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 					iconGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-					// ImageOpacity is a percent mapped to 0 to 255 for the shadow fill.
-					int shadowOpacity = this.GetSettings().ImageOpacity() * 255 / 100;
-					iconGraphics.FillRegion(new SolidBrush(Color.FromArgb(shadowOpacity, this.GetSettings().IconColor())), iconRegion);
+					// IconShadowOpacity is a percent mapped to 0 to 255 for the shadow fill.
+					int shadowOpacity = this.GetSettings().IconShadowOpacity() * 255 / 100;
+					iconGraphics.FillRegion(new SolidBrush(Color.FromArgb(shadowOpacity, this.GetSettings().IconShadowColor())), iconRegion);
 					iconGraphics.Dispose();
 					this.CachedShadow = this.ApplyBlur(this.CachedShadow, 4);
 				}
@@ -1001,7 +1001,7 @@ public sealed class ButtonRenderer
 		RectangleF shapeBounds = shapePath.GetBounds();
 		// Text is laid out in the shape path's bounds, truncated to whole pixels.
 		Rectangle textBounds = new Rectangle((int)shapeBounds.X, (int)shapeBounds.Y, (int)shapeBounds.Width, (int)shapeBounds.Height);
-		if (this.GetSettings().FontName().Length != 0)
+		if (this.GetSettings().Caption().Length != 0)
 		{
 			hasText = true;
 			switch (this.GetSettings().TextAlignment())
@@ -1030,28 +1030,28 @@ public sealed class ButtonRenderer
 			}
 			// Rotated text is always centered both ways, so rotating about the middle of the text
 			// rectangle keeps it in place.
-			if (this.GetSettings().IsAnimated())
+			if (this.GetSettings().IsTextRotated())
 			{
 				stringFormat.Alignment = StringAlignment.Center;
 				stringFormat.LineAlignment = StringAlignment.Center;
 			}
 			Rectangle textRect = textBounds;
-			// BorderWidth and CornerRadius shift the text box right and down. The text shadow adds
+			// TextOffsetX and TextOffsetY shift the text box right and down. The text shadow adds
 			// the same shift on top of its own offset.
-			textRect.X += this.GetSettings().BorderWidth();
-			textRect.Y += this.GetSettings().CornerRadius();
-			if (this.GetSettings().IsAnimated())
+			textRect.X += this.GetSettings().TextOffsetX();
+			textRect.Y += this.GetSettings().TextOffsetY();
+			if (this.GetSettings().IsTextRotated())
 			{
-				textPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)), stringFormat);
+				textPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)), stringFormat);
 			}
 			else
 			{
-				textPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, textRect, stringFormat);
+				textPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, textRect, stringFormat);
 			}
-			if (this.GetSettings().IsAnimated())
+			if (this.GetSettings().IsTextRotated())
 			{
 				Matrix rotation = new Matrix();
-				rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)));
+				rotation.RotateAt((float)this.GetSettings().TextAngle(), new PointF((float)(textRect.X + textRect.Width / 2), (float)(textRect.Y + textRect.Height / 2)));
 				textPath.Transform(rotation);
 			}
 			this.ExpandBounds(textRect);
@@ -1063,13 +1063,13 @@ public sealed class ButtonRenderer
 		Rectangle textShadowBounds = textBounds;
 		GraphicsPath textShadowPath = new GraphicsPath();
 		System.Drawing.Bitmap textShadowBitmap = null;
-		if (this.GetSettings().ShowText())
+		if (this.GetSettings().HasTextShadow())
 		{
 			if (hasText)
 			{
-				textShadowBounds.Offset(this.GetSettings().TextOffsetX(), this.GetSettings().TextOffsetY());
-				textShadowBounds.X += this.GetSettings().BorderWidth();
-				textShadowBounds.Y += this.GetSettings().CornerRadius();
+				textShadowBounds.Offset(this.GetSettings().TextShadowOffsetX(), this.GetSettings().TextShadowOffsetY());
+				textShadowBounds.X += this.GetSettings().TextOffsetX();
+				textShadowBounds.Y += this.GetSettings().TextOffsetY();
 				if (textShadowBounds.Width >= 1 && textShadowBounds.Height >= 1)
 				{
 					textShadowBitmap = new System.Drawing.Bitmap(textShadowBounds.Width, textShadowBounds.Height);
@@ -1086,31 +1086,31 @@ public sealed class ButtonRenderer
 					Rectangle localRect = textShadowBounds;
 					localRect.X = 0;
 					localRect.Y = 0;
-					if (this.GetSettings().IsAnimated())
+					if (this.GetSettings().IsTextRotated())
 					{
-						textShadowPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)), stringFormat);
+						textShadowPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)), stringFormat);
 					}
 					else
 					{
-						textShadowPath.AddString(this.GetSettings().FontName(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, localRect, stringFormat);
+						textShadowPath.AddString(this.GetSettings().Caption(), this.GetSettings().Font().FontFamily, (int)this.GetSettings().Font().Style, this.GetSettings().Font().Size, localRect, stringFormat);
 					}
-					if (this.GetSettings().IsAnimated())
+					if (this.GetSettings().IsTextRotated())
 					{
 						Matrix rotation = new Matrix();
-						rotation.RotateAt((float)this.GetSettings().GradientStart(), new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)));
+						rotation.RotateAt((float)this.GetSettings().TextAngle(), new PointF((float)(localRect.X + localRect.Width / 2), (float)(localRect.Y + localRect.Height / 2)));
 						textShadowPath.Transform(rotation);
 					}
-					int textShadowAlpha = this.GetSettings().FillAlpha() * 255 / 100;
-					Pen textShadowPen = new Pen(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor()), (float)this.GetSettings().ShadowSpread());
-					// HasShadow switches both the text and its shadow from filled glyphs to
-					// outlines stroked ShadowSpread wide.
-					if (this.GetSettings().HasShadow())
+					int textShadowAlpha = this.GetSettings().TextShadowOpacity() * 255 / 100;
+					Pen textShadowPen = new Pen(Color.FromArgb(textShadowAlpha, this.GetSettings().TextShadowColor()), (float)this.GetSettings().TextOutlineWidth());
+					// IsTextOutlined switches both the text and its shadow from filled glyphs to
+					// outlines stroked TextOutlineWidth wide.
+					if (this.GetSettings().IsTextOutlined())
 					{
 						shadowGraphics.DrawPath(textShadowPen, textShadowPath);
 					}
 					else
 					{
-						shadowGraphics.FillPath(new SolidBrush(Color.FromArgb(textShadowAlpha, this.GetSettings().BorderColor())), textShadowPath);
+						shadowGraphics.FillPath(new SolidBrush(Color.FromArgb(textShadowAlpha, this.GetSettings().TextShadowColor())), textShadowPath);
 					}
 					shadowGraphics.Dispose();
 				}
@@ -1125,17 +1125,17 @@ public sealed class ButtonRenderer
 			// Layers are painted back to front: shadow, glow, hover fill, background, gloss, fill
 			// effect, focus stroke, hover stroke, icon shadow, icon, overlay, text shadow, text
 			// and badge.
-			if (this.GetSettings().ShowBorder() && !this.GetSettings().HasIcon() && !this.GetSettings().IsSelected())
+			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
 			{
 				graphics.FillPath(shadowBrush, shadowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasIcon())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGlow())
 			{
 				graphics.FillPath(glowBrush, glowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().IsHovered())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
 			{
-				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().PressedColor());
+				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().OutlineColor());
 				graphics.FillPath(outlineBrush, outlinePath);
 			}
 			if (!this.GetSettings().IsSelected())
@@ -1156,37 +1156,37 @@ public sealed class ButtonRenderer
 				// top.
 				graphics.DrawImage(this.document.GetSession().GetSettings().ShadowImage(), bounds);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().ShowFocus())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGloss())
 			{
 				graphics.FillPath(glossBrush, glossPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().ButtonShape() != Globals.FillEffect.None)
+			if (!this.GetSettings().IsSelected() && this.GetSettings().FillEffect() != Globals.FillEffect.None)
 			{
-				if (this.GetSettings().ButtonShape() == Globals.FillEffect.Radial)
+				if (this.GetSettings().FillEffect() == Globals.FillEffect.Radial)
 				{
 					// The path brush paints nothing outside its outline, so filling the rectangle
 					// colors only the effect shape. A one pixel outline at the same alpha is drawn
 					// after it.
 					graphics.FillRectangle(radialBrush, effectBounds);
-					int effectAlpha = this.GetSettings().Elevation() * 255 / 100;
-					graphics.DrawPath(new Pen(Color.FromArgb(effectAlpha, this.GetSettings().HoverColor()), 1f), effectPath);
+					int effectAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
+					graphics.DrawPath(new Pen(Color.FromArgb(effectAlpha, this.GetSettings().EffectColor()), 1f), effectPath);
 				}
 				else if (effectBrush != null && effectPath != null)
 				{
 					graphics.FillPath(effectBrush, effectPath);
 				}
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().UseGradient())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasBorder())
 			{
-				Pen focusPen = new Pen(this.GetSettings().FocusColor(), (float)this.GetSettings().FocusWidth());
+				Pen focusPen = new Pen(this.GetSettings().BorderColor(), (float)this.GetSettings().BorderWidth());
 				graphics.DrawPath(focusPen, focusPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().IsHovered())
+			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
 			{
-				Pen outlinePen = new Pen(this.GetSettings().PressedColor(), (float)this.GetSettings().GradientAngle());
+				Pen outlinePen = new Pen(this.GetSettings().OutlineColor(), (float)this.GetSettings().OutlineWidth());
 				graphics.DrawPath(outlinePen, outlinePath);
 			}
-			if (this.GetSettings().ShowFocusRing() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
+			if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
 			{
 				// The cached shadow is drawn at its own size, from the position worked out when
 				// the shadow was prepared.
@@ -1200,7 +1200,7 @@ public sealed class ButtonRenderer
 			{
 				graphics.DrawImage(this.GetSettings().ImageOverlay(), overlayRect, 0, 0, this.GetSettings().ImageOverlay().Width, this.GetSettings().ImageOverlay().Height, GraphicsUnit.Pixel, overlayAttributes);
 			}
-			if (this.GetSettings().ShowText())
+			if (this.GetSettings().HasTextShadow())
 			{
 				if (hasText && textShadowBitmap != null)
 				{
@@ -1212,8 +1212,8 @@ public sealed class ButtonRenderer
 			}
 			if (hasText)
 			{
-				Pen textPen = new Pen(this.GetSettings().ForeColor(), (float)this.GetSettings().ShadowSpread());
-				if (this.GetSettings().HasShadow())
+				Pen textPen = new Pen(this.GetSettings().ForeColor(), (float)this.GetSettings().TextOutlineWidth());
+				if (this.GetSettings().IsTextOutlined())
 				{
 					graphics.DrawPath(textPen, textPath);
 				}

@@ -1136,7 +1136,7 @@ public sealed class DocumentModel
                 + (item.GetNormal().SecondaryText().Length != 0 ? item.GetNormal().SecondaryText() : ResourceStrings.GetString(-1027698520))
                 + ResourceStrings.GetString(-1027698528) + file.OutputPath
                 + ResourceStrings.GetString(-1027698507)
-                + Globals.HtmlEncode(item.GetNormal().FontName());
+                + Globals.HtmlEncode(item.GetNormal().Caption());
 
             if (item.GetChildren().Count == 0)
             {
@@ -1266,29 +1266,29 @@ public sealed class DocumentModel
                 if (item.GetNormal() != null)
                 {
                     item.GetNormal().ImageOverlay(arrowImage);
-                    item.GetNormal().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetNormal().FontName(item.GetNormal().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetNormal().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetNormal().Caption(item.GetNormal().Caption() + ResourceStrings.GetString(-1027697655));
                     primaryMarked = true;
                 }
                 if (item.GetHover() != null)
                 {
                     item.GetHover().ImageOverlay(arrowImage);
-                    item.GetHover().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetHover().FontName(item.GetHover().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetHover().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetHover().Caption(item.GetHover().Caption() + ResourceStrings.GetString(-1027697655));
                     secondaryMarked = true;
                 }
                 if (item.GetPressed() != null)
                 {
                     item.GetPressed().ImageOverlay(arrowImage);
-                    item.GetPressed().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetPressed().FontName(item.GetPressed().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetPressed().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetPressed().Caption(item.GetPressed().Caption() + ResourceStrings.GetString(-1027697655));
                     tertiaryMarked = true;
                 }
                 if (item.GetDisabled() != null)
                 {
                     item.GetDisabled().ImageOverlay(arrowImage);
-                    item.GetDisabled().SecondaryIconAlignment(Globals.ICON_ALIGN.RIGHT);
-                    item.GetDisabled().FontName(item.GetDisabled().FontName() + ResourceStrings.GetString(-1027697655));
+                    item.GetDisabled().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
+                    item.GetDisabled().Caption(item.GetDisabled().Caption() + ResourceStrings.GetString(-1027697655));
                     quaternaryMarked = true;
                 }
             }
@@ -1368,7 +1368,7 @@ public sealed class DocumentModel
                 item.GetNormal().ImageOverlay(null);
                 if (primaryMarked)
                 {
-                    item.GetNormal().FontName(item.GetNormal().FontName().Remove(item.GetNormal().FontName().Length - 1, 1));
+                    item.GetNormal().Caption(item.GetNormal().Caption().Remove(item.GetNormal().Caption().Length - 1, 1));
                 }
             }
             if (item.GetHover() != null)
@@ -1376,7 +1376,7 @@ public sealed class DocumentModel
                 item.GetHover().ImageOverlay(null);
                 if (secondaryMarked)
                 {
-                    item.GetHover().FontName(item.GetHover().FontName().Remove(item.GetHover().FontName().Length - 1, 1));
+                    item.GetHover().Caption(item.GetHover().Caption().Remove(item.GetHover().Caption().Length - 1, 1));
                 }
             }
             if (item.GetPressed() != null)
@@ -1384,7 +1384,7 @@ public sealed class DocumentModel
                 item.GetPressed().ImageOverlay(null);
                 if (tertiaryMarked)
                 {
-                    item.GetPressed().FontName(item.GetPressed().FontName().Remove(item.GetPressed().FontName().Length - 1, 1));
+                    item.GetPressed().Caption(item.GetPressed().Caption().Remove(item.GetPressed().Caption().Length - 1, 1));
                 }
             }
             if (item.GetDisabled() != null)
@@ -1392,7 +1392,7 @@ public sealed class DocumentModel
                 item.GetDisabled().ImageOverlay(null);
                 if (quaternaryMarked)
                 {
-                    item.GetDisabled().FontName(item.GetDisabled().FontName().Remove(item.GetDisabled().FontName().Length - 1, 1));
+                    item.GetDisabled().Caption(item.GetDisabled().Caption().Remove(item.GetDisabled().Caption().Length - 1, 1));
                 }
             }
 
@@ -1439,9 +1439,9 @@ public sealed class DocumentModel
             backgroundColor = GetConfig().GetSaveBackgroundColor();
         }
 
-        if (settings.DescriptionText().Length != 0)
+        if (settings.IconFile().Length != 0)
         {
-            if (!File.Exists(settings.DescriptionText()))
+            if (!File.Exists(settings.IconFile()))
             {
                 if (settings.IconImage() == null && settings.IconHoverImage() != null)
                 {
@@ -1457,7 +1457,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadIconImage(settings.DescriptionText());
+                LoadIconImage(settings.IconFile());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -1550,9 +1550,9 @@ public sealed class DocumentModel
             backgroundColor = GetConfig().GetSaveBackgroundColor();
         }
 
-        if (settings.DescriptionText().Length != 0)
+        if (settings.IconFile().Length != 0)
         {
-            if (!File.Exists(settings.DescriptionText()))
+            if (!File.Exists(settings.IconFile()))
             {
                 if (settings.IconImage() == null && settings.IconHoverImage() != null)
                 {
@@ -1568,7 +1568,7 @@ public sealed class DocumentModel
             {
                 Appearance previousSettings = GetSession().GetSettings();
                 GetSession().SetSettings(settings);
-                LoadIconImage(settings.DescriptionText());
+                LoadIconImage(settings.IconFile());
                 GetSession().SetSettings(previousSettings);
             }
         }
@@ -2214,25 +2214,25 @@ public sealed class DocumentModel
                 if (primary != null)
                 {
                     GetSession().SetSettings(primary);
-                    hasFill = GetSession().GetSettings().HasFill();
-                    height = GetSession().GetSettings().DefaultHeight();
-                    width = GetSession().GetSettings().DefaultWidth();
+                    hasFill = GetSession().GetSettings().SizeToText();
+                    height = GetSession().GetSettings().ButtonWidth();
+                    width = GetSession().GetSettings().ButtonHeight();
                     font = GetSession().GetSettings().Font();
-                    GetSession().GetSettings().HasFill(false);
-                    GetSession().GetSettings().DefaultHeight(Globals.PageThumbnailItemHeight);
-                    GetSession().GetSettings().DefaultWidth(Globals.PageThumbnailItemWidth);
+                    GetSession().GetSettings().SizeToText(false);
+                    GetSession().GetSettings().ButtonWidth(Globals.PageThumbnailItemHeight);
+                    GetSession().GetSettings().ButtonHeight(Globals.PageThumbnailItemWidth);
                     GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 18f, GetSession().GetSettings().Font().Style));
                     if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                     {
                         LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                     }
-                    if (GetSession().GetSettings().FooterText().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                    if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
                     {
-                        LoadSecondaryImage(GetSession().GetSettings().FooterText());
+                        LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                     }
-                    if (GetSession().GetSettings().DescriptionText().Length != 0 && GetSession().GetSettings().IconImage() == null)
+                    if (GetSession().GetSettings().IconFile().Length != 0 && GetSession().GetSettings().IconImage() == null)
                     {
-                        LoadIconImage(GetSession().GetSettings().DescriptionText());
+                        LoadIconImage(GetSession().GetSettings().IconFile());
                     }
                     if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                     {
@@ -2240,9 +2240,9 @@ public sealed class DocumentModel
                     }
                     thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                     thumbnail = PadBitmap(thumbnail, new Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight));
-                    GetSession().GetSettings().HasFill(hasFill);
-                    GetSession().GetSettings().DefaultHeight(height);
-                    GetSession().GetSettings().DefaultWidth(width);
+                    GetSession().GetSettings().SizeToText(hasFill);
+                    GetSession().GetSettings().ButtonWidth(height);
+                    GetSession().GetSettings().ButtonHeight(width);
                     GetSession().GetSettings().Font(font);
                     GetPageImages().Images.Add(thumbnail);
                 }
@@ -2287,25 +2287,25 @@ public sealed class DocumentModel
                 thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                 renderedWidth = thumbnail.Width;
                 renderedHeight = thumbnail.Height;
-                hasFill = GetSession().GetSettings().HasFill();
-                height = GetSession().GetSettings().DefaultHeight();
-                width = GetSession().GetSettings().DefaultWidth();
+                hasFill = GetSession().GetSettings().SizeToText();
+                height = GetSession().GetSettings().ButtonWidth();
+                width = GetSession().GetSettings().ButtonHeight();
                 font = GetSession().GetSettings().Font();
-                GetSession().GetSettings().HasFill(false);
-                GetSession().GetSettings().DefaultWidth(Globals.ItemPreviewMaxHeight);
-                GetSession().GetSettings().DefaultHeight(Globals.ItemPreviewMaxWidth);
+                GetSession().GetSettings().SizeToText(false);
+                GetSession().GetSettings().ButtonHeight(Globals.ItemPreviewMaxHeight);
+                GetSession().GetSettings().ButtonWidth(Globals.ItemPreviewMaxWidth);
                 GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 16f, GetSession().GetSettings().Font().Style));
                 if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                 {
                     LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                 }
-                if (GetSession().GetSettings().FooterText().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
                 {
-                    LoadSecondaryImage(GetSession().GetSettings().FooterText());
+                    LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                 }
-                if (GetSession().GetSettings().DescriptionText().Length != 0)
+                if (GetSession().GetSettings().IconFile().Length != 0)
                 {
-                    LoadIconImage(GetSession().GetSettings().DescriptionText());
+                    LoadIconImage(GetSession().GetSettings().IconFile());
                 }
                 if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
                 {
@@ -2317,9 +2317,9 @@ public sealed class DocumentModel
                         new Size(Globals.ItemPreviewMaxWidth, Globals.ItemPreviewMaxHeight)));
                 }
                 thumbnail = PadBitmap(thumbnail, new Size(Globals.ItemThumbnailWidth, Globals.ItemThumbnailHeight));
-                GetSession().GetSettings().HasFill(hasFill);
-                GetSession().GetSettings().DefaultWidth(width);
-                GetSession().GetSettings().DefaultHeight(height);
+                GetSession().GetSettings().SizeToText(hasFill);
+                GetSession().GetSettings().ButtonHeight(width);
+                GetSession().GetSettings().ButtonWidth(height);
                 GetSession().GetSettings().Font(font);
                 GetItemImages().Images.Add(thumbnail);
                 label = string.Format(ResourceStrings.GetString(-1027697435), GetSession().GetSettings().Name(), renderedWidth, renderedHeight);
@@ -2342,7 +2342,7 @@ public sealed class DocumentModel
                 item.width = renderedWidth;
                 item.height = renderedHeight;
                 item.states = states;
-                item.code = GetSession().GetSettings().FontName();
+                item.code = GetSession().GetSettings().Caption();
             }
         }
         GetSession().SetSettings(previousSettings);
@@ -2424,17 +2424,17 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    previousColor = settings.TextShadowColor();
-                    settings.TextShadowColor(ColorMath.Darken(settings.TextShadowColor(), 1d + Globals.ColorStepFactor));
-                    if (previousColor == settings.TextShadowColor())
+                    previousColor = settings.GradientStartColor();
+                    settings.GradientStartColor(ColorMath.Darken(settings.GradientStartColor(), 1d + Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientStartColor())
                     {
-                        settings.TextShadowColor(ColorMath.Lighten(settings.TextShadowColor(), 1d + Globals.ColorStepFactor));
+                        settings.GradientStartColor(ColorMath.Lighten(settings.GradientStartColor(), 1d + Globals.ColorStepFactor));
                     }
-                    previousColor = settings.OutlineColor();
-                    settings.OutlineColor(ColorMath.Darken(settings.OutlineColor(), 1d + Globals.ColorStepFactor));
-                    if (previousColor == settings.OutlineColor())
+                    previousColor = settings.GradientEndColor();
+                    settings.GradientEndColor(ColorMath.Darken(settings.GradientEndColor(), 1d + Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientEndColor())
                     {
-                        settings.OutlineColor(ColorMath.Lighten(settings.OutlineColor(), 1d + Globals.ColorStepFactor));
+                        settings.GradientEndColor(ColorMath.Lighten(settings.GradientEndColor(), 1d + Globals.ColorStepFactor));
                     }
                 }
                 break;
@@ -2471,17 +2471,17 @@ public sealed class DocumentModel
                 }
                 else
                 {
-                    previousColor = settings.TextShadowColor();
-                    settings.TextShadowColor(ColorMath.Darken(settings.TextShadowColor(), 1d - Globals.ColorStepFactor));
-                    if (previousColor == settings.TextShadowColor())
+                    previousColor = settings.GradientStartColor();
+                    settings.GradientStartColor(ColorMath.Darken(settings.GradientStartColor(), 1d - Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientStartColor())
                     {
-                        settings.TextShadowColor(ColorMath.Lighten(settings.TextShadowColor(), 1d - Globals.ColorStepFactor));
+                        settings.GradientStartColor(ColorMath.Lighten(settings.GradientStartColor(), 1d - Globals.ColorStepFactor));
                     }
-                    previousColor = settings.OutlineColor();
-                    settings.OutlineColor(ColorMath.Darken(settings.OutlineColor(), 1d - Globals.ColorStepFactor));
-                    if (previousColor == settings.OutlineColor())
+                    previousColor = settings.GradientEndColor();
+                    settings.GradientEndColor(ColorMath.Darken(settings.GradientEndColor(), 1d - Globals.ColorStepFactor));
+                    if (previousColor == settings.GradientEndColor())
                     {
-                        settings.OutlineColor(ColorMath.Lighten(settings.OutlineColor(), 1d - Globals.ColorStepFactor));
+                        settings.GradientEndColor(ColorMath.Lighten(settings.GradientEndColor(), 1d - Globals.ColorStepFactor));
                     }
                 }
                 break;
@@ -2818,14 +2818,14 @@ public sealed class DocumentModel
                     brushArea = area;
                     brushArea.X -= 1;
                     brushArea.Width += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Horizontal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Horizontal);
                     break;
 
                 case Globals.GRADIENT_DIRECTION.VERTICALCENTER:
                     brushArea = area;
                     brushArea.Y -= 1;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Vertical);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Vertical);
                     blend = new Blend(9);
                     blend.Positions = new float[] { 0f, 0.125f, 0.25f, 0.375f, 0.5f, 0.625f, 0.75f, 0.875f, 1f };
                     blend.Factors = new float[] { 0f, 0.25f, 0.5f, 0.85f, 1f, 0.85f, 0.5f, 0.25f, 0f };
@@ -2836,7 +2836,7 @@ public sealed class DocumentModel
                     brushArea = area;
                     brushArea.X -= 1;
                     brushArea.Width += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Horizontal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Horizontal);
                     blend = new Blend(9);
                     blend.Positions = new float[] { 0f, 0.125f, 0.25f, 0.375f, 0.5f, 0.625f, 0.75f, 0.875f, 1f };
                     blend.Factors = new float[] { 0f, 0.25f, 0.5f, 0.85f, 1f, 0.85f, 0.5f, 0.25f, 0f };
@@ -2849,7 +2849,7 @@ public sealed class DocumentModel
                     brushArea.Y -= 1;
                     brushArea.Width += 2;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.BackwardDiagonal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.BackwardDiagonal);
                     break;
 
                 case Globals.GRADIENT_DIRECTION.DIAGONALRIGHT:
@@ -2858,14 +2858,14 @@ public sealed class DocumentModel
                     brushArea.Y -= 1;
                     brushArea.Width += 2;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.ForwardDiagonal);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.ForwardDiagonal);
                     break;
 
                 default:
                     brushArea = area;
                     brushArea.Y -= 1;
                     brushArea.Height += 2;
-                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().GlowColor(), GetSession().GetSettings().ShadowColor(), LinearGradientMode.Vertical);
+                    gradientBrush = new LinearGradientBrush(brushArea, GetSession().GetSettings().SecondaryGradientStartColor(), GetSession().GetSettings().SecondaryGradientEndColor(), LinearGradientMode.Vertical);
                     break;
             }
         }
@@ -2880,7 +2880,7 @@ public sealed class DocumentModel
         {
             graphics.FillRectangle(gradientBrush, area);
         }
-        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().FooterText().Length != 0 && textureBrush != null)
+        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().SecondaryImageFile().Length != 0 && textureBrush != null)
         {
             graphics.FillRectangle(textureBrush, area);
         }

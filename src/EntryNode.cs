@@ -54,12 +54,12 @@ public sealed class EntryNode
 	/// Writes each child recursively, each wrapped in its own entry element. An empty child list
 	/// yields an empty string.
 	/// </summary>
-	public string SerializeChildren(string pXml)
+	public string SerializeChildren(string pFileName)
 	{
 		string strResult = string.Empty;
 		foreach (EntryNode child in this.GetChildren())
 		{
-			strResult = strResult + "<entry>" + child.Write(pXml) + "</entry>";
+			strResult = strResult + "<entry>" + child.Write(pFileName) + "</entry>";
 		}
 		return strResult;
 	} //SerializeChildren
@@ -67,33 +67,33 @@ public sealed class EntryNode
 	/// <summary>
 	/// Write and Load both call this before touching values, so both use the same element names.
 	/// </summary>
-	public void WriteFields(XmlSettingsStore store)
+	public void DeclareLayout(XmlSettingsStore store)
 	{
 		store.BeginSection("Button_Shop_Layout");
-		store.EndSection("name");
-		store.EndSection("descriptions");
-		store.EndSection("version");
-		store.EndSection("createdby");
-		store.EndSection("emailaddress");
-		store.EndSection("isdefaultlayout");
-		store.EndSection("sections");
-		store.StartElement("Button_Shop_Layout");
-	} //WriteFields
+		store.AddElement("name");
+		store.AddElement("descriptions");
+		store.AddElement("version");
+		store.AddElement("createdby");
+		store.AddElement("emailaddress");
+		store.AddElement("isdefaultlayout");
+		store.AddElement("sections");
+		store.EndSection("Button_Shop_Layout");
+	} //DeclareLayout
 
-	public string Write(string pXml)
+	public string Write(string pFileName)
 	{
-		XmlSettingsStore store = new XmlSettingsStore(pXml);
-		this.WriteFields(store);
+		XmlSettingsStore store = new XmlSettingsStore(pFileName);
+		this.DeclareLayout(store);
 		store.LoadFromPendingXml();
 		// Stored names differ from the field names: source is kept under "version", target under
 		// "createdby" and comment under "emailaddress".
-		store.WriteValue("name", (object)this.GetName(), string.Empty);
-		store.WriteValue("descriptions", (object)this.GetDescription(), string.Empty);
-		store.WriteValue("version", (object)this.GetSource(), string.Empty);
-		store.WriteValue("createdby", (object)this.GetTarget(), string.Empty);
-		store.WriteValue("emailaddress", (object)this.GetComment(), string.Empty);
-		store.WriteValue("isdefaultlayout", (object)this.IsDefaultFlag(), string.Empty);
-		store.WriteValue("sections", (object)this.SerializeChildren(pXml), string.Empty);
+		store.WriteValue("name", this.GetName(), string.Empty);
+		store.WriteValue("descriptions", this.GetDescription(), string.Empty);
+		store.WriteValue("version", this.GetSource(), string.Empty);
+		store.WriteValue("createdby", this.GetTarget(), string.Empty);
+		store.WriteValue("emailaddress", this.GetComment(), string.Empty);
+		store.WriteValue("isdefaultlayout", this.IsDefaultFlag(), string.Empty);
+		store.WriteValue("sections", this.SerializeChildren(pFileName), string.Empty);
 		return store.GetBodyXml();
 	} //Write
 
@@ -118,14 +118,14 @@ public sealed class EntryNode
 		// Reset also empties the child list, and only the flat fields are read back below; the
 		// page's ReadNodes reads the entries under sections into the child list after this.
 		this.Reset();
-		this.WriteFields(store);
+		this.DeclareLayout(store);
 		isLoaded = store.TryLoad();
-		this.SetName((string)store.ReadValue("name", (object)string.Empty));
-		this.SetDescription((string)store.ReadValue("descriptions", (object)string.Empty));
-		this.SetSource((string)store.ReadValue("version", (object)string.Empty));
-		this.SetTarget((string)store.ReadValue("createdby", (object)string.Empty));
-		this.SetComment((string)store.ReadValue("emailaddress", (object)string.Empty));
-		this.SetIsDefault((bool)store.ReadValue("isdefaultlayout", (object)false));
+		this.SetName((string)store.ReadValue("name", string.Empty));
+		this.SetDescription((string)store.ReadValue("descriptions", string.Empty));
+		this.SetSource((string)store.ReadValue("version", string.Empty));
+		this.SetTarget((string)store.ReadValue("createdby", string.Empty));
+		this.SetComment((string)store.ReadValue("emailaddress", string.Empty));
+		this.SetIsDefault((bool)store.ReadValue("isdefaultlayout", false));
 		store = null;
 		// False when the content could not be parsed; the fields then hold their defaults.
 		return isLoaded;
@@ -141,7 +141,7 @@ public sealed class EntryNode
 			copy.SetChildren(new ArrayList());
 			foreach (EntryNode child in this.GetChildren())
 			{
-				copy.GetChildren().Add((object)child.Clone());
+				copy.GetChildren().Add(child.Clone());
 			}
 		}
 		return copy;

@@ -695,28 +695,28 @@ public sealed partial class ImageEditorForm : RibbonForm {
     private void ShowSettings() {
         Appearance settings = document.GetSession().GetSettings();
         suppressEvents = true;
-        barEditItem1.EditValue = settings.FontName();
+        barEditItem1.EditValue = settings.Caption();
         barEditItem13.EditValue = settings.Font();
         barEditItem2.EditValue = settings.ForeColor();
         barEditItem7.EditValue = settings.PrimaryMode().ToString();
-        barEditItem9.EditValue = settings.TextShadowColor();
-        barEditItem10.EditValue = settings.OutlineColor();
+        barEditItem9.EditValue = settings.GradientStartColor();
+        barEditItem10.EditValue = settings.GradientEndColor();
         barEditItem11.EditValue = settings.GradientDirection().ToString();
         barEditItem8.EditValue = settings.ShapeKind().ToString();
-        barEditItem3.EditValue = settings.DefaultHeight();
-        barEditItem4.EditValue = settings.DefaultWidth();
+        barEditItem3.EditValue = settings.ButtonWidth();
+        barEditItem4.EditValue = settings.ButtonHeight();
         barEditItem5.EditValue = settings.CornerSize();
-        barEditItem17.EditValue = settings.UseGradient();
-        barEditItem16.EditValue = settings.FocusWidth();
-        barEditItem15.EditValue = settings.FocusColor();
+        barEditItem17.EditValue = settings.HasBorder();
+        barEditItem16.EditValue = settings.BorderWidth();
+        barEditItem15.EditValue = settings.BorderColor();
         barEditItem12.EditValue = settings.IconAlignment().ToString();
         barEditItem6.EditValue = settings.IsFocused();
         suppressEvents = false;
     }
 
     // A value changed in an editor goes to the current settings through its setter, as one undo step.
-    // DrawButton draws DefaultHeight across and DefaultWidth down, and measures both from the text
-    // while HasFill is on: a size typed turns that off.
+    // DrawButton draws ButtonWidth across and ButtonHeight down, and measures both from the text
+    // while SizeToText is on: a size typed turns that off.
     private void Editor_EditValueChanged(object sender, EventArgs e) {
         Appearance settings = document.GetSession().GetSettings();
         object value = ((BarEditItem)sender).EditValue;
@@ -725,7 +725,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         }
         SaveUndo();
         if (sender == barEditItem1) {
-            settings.FontName((string)value);
+            settings.Caption((string)value);
         } else if (sender == barEditItem13) {
             settings.Font((Font)value);
         } else if (sender == barEditItem2) {
@@ -733,27 +733,27 @@ public sealed partial class ImageEditorForm : RibbonForm {
         } else if (sender == barEditItem7) {
             settings.PrimaryMode((Globals.BackgroundKind)Enum.Parse(typeof(Globals.BackgroundKind), (string)value));
         } else if (sender == barEditItem9) {
-            settings.TextShadowColor((Color)value);
+            settings.GradientStartColor((Color)value);
         } else if (sender == barEditItem10) {
-            settings.OutlineColor((Color)value);
+            settings.GradientEndColor((Color)value);
         } else if (sender == barEditItem11) {
             settings.GradientDirection((Globals.GRADIENT_DIRECTION)Enum.Parse(typeof(Globals.GRADIENT_DIRECTION), (string)value));
         } else if (sender == barEditItem8) {
             settings.ShapeKind((Globals.ShapeType)Enum.Parse(typeof(Globals.ShapeType), (string)value));
         } else if (sender == barEditItem3) {
-            settings.HasFill(false);
-            settings.DefaultHeight(Convert.ToInt32(value));
+            settings.SizeToText(false);
+            settings.ButtonWidth(Convert.ToInt32(value));
         } else if (sender == barEditItem4) {
-            settings.HasFill(false);
-            settings.DefaultWidth(Convert.ToInt32(value));
+            settings.SizeToText(false);
+            settings.ButtonHeight(Convert.ToInt32(value));
         } else if (sender == barEditItem5) {
             settings.CornerSize(Convert.ToInt32(value));
         } else if (sender == barEditItem17) {
-            settings.UseGradient((bool)value);
+            settings.HasBorder((bool)value);
         } else if (sender == barEditItem16) {
-            settings.FocusWidth(Convert.ToInt32(value));
+            settings.BorderWidth(Convert.ToInt32(value));
         } else if (sender == barEditItem15) {
-            settings.FocusColor((Color)value);
+            settings.BorderColor((Color)value);
         } else if (sender == barEditItem12) {
             settings.IconAlignment((Globals.ICON_ALIGN)Enum.Parse(typeof(Globals.ICON_ALIGN), (string)value));
         } else {
@@ -891,10 +891,10 @@ public sealed partial class ImageEditorForm : RibbonForm {
             document.LoadPrimaryImage(filename);
         } else if (item == barButtonItem5) {
             settings.SecondaryMode(Globals.BackgroundKind.Texture);
-            settings.FooterText(filename);
+            settings.SecondaryImageFile(filename);
             document.LoadSecondaryImage(filename);
         } else if (item == barButtonItem6) {
-            settings.DescriptionText(filename);
+            settings.IconFile(filename);
             document.LoadIconImage(filename);
         } else {
             settings.IsSelected(true);

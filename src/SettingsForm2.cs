@@ -1985,7 +1985,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             if (item.GetNormal() != null)
             {
                 newItem = new TreeNode();
-                newItem.Text = item.GetNormal().FontName();
+                newItem.Text = item.GetNormal().Caption();
                 newItem.SelectedImageIndex = 0;
                 newItem.ImageIndex = 0;
                 newItem.Tag = item;

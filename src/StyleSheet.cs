@@ -135,29 +135,29 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().BorderWidth(source.GetNormal().BorderWidth());
-                        target.GetNormal().CornerRadius(source.GetNormal().CornerRadius());
+                        target.GetNormal().TextOffsetX(source.GetNormal().TextOffsetX());
+                        target.GetNormal().TextOffsetY(source.GetNormal().TextOffsetY());
                         target.GetNormal().TextAlignment(source.GetNormal().TextAlignment());
                         target.GetNormal().TextVerticalAlignment(source.GetNormal().TextVerticalAlignment());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().BorderWidth(source.GetHover().BorderWidth());
-                        target.GetHover().CornerRadius(source.GetHover().CornerRadius());
+                        target.GetHover().TextOffsetX(source.GetHover().TextOffsetX());
+                        target.GetHover().TextOffsetY(source.GetHover().TextOffsetY());
                         target.GetHover().TextAlignment(source.GetHover().TextAlignment());
                         target.GetHover().TextVerticalAlignment(source.GetHover().TextVerticalAlignment());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().BorderWidth(source.GetPressed().BorderWidth());
-                        target.GetPressed().CornerRadius(source.GetPressed().CornerRadius());
+                        target.GetPressed().TextOffsetX(source.GetPressed().TextOffsetX());
+                        target.GetPressed().TextOffsetY(source.GetPressed().TextOffsetY());
                         target.GetPressed().TextAlignment(source.GetPressed().TextAlignment());
                         target.GetPressed().TextVerticalAlignment(source.GetPressed().TextVerticalAlignment());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().BorderWidth(source.GetDisabled().BorderWidth());
-                        target.GetDisabled().CornerRadius(source.GetDisabled().CornerRadius());
+                        target.GetDisabled().TextOffsetX(source.GetDisabled().TextOffsetX());
+                        target.GetDisabled().TextOffsetY(source.GetDisabled().TextOffsetY());
                         target.GetDisabled().TextAlignment(source.GetDisabled().TextAlignment());
                         target.GetDisabled().TextVerticalAlignment(source.GetDisabled().TextVerticalAlignment());
                     }
@@ -224,10 +224,10 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetNormal().Font(new Font(target.GetNormal().Font().FontFamily, target.GetNormal().Font().Size, style));
-                        target.GetNormal().HasShadow(source.GetNormal().HasShadow());
-                        target.GetNormal().ShadowSpread(source.GetNormal().ShadowSpread());
-                        target.GetNormal().IsAnimated(source.GetNormal().IsAnimated());
-                        target.GetNormal().GradientStart(source.GetNormal().GradientStart());
+                        target.GetNormal().IsTextOutlined(source.GetNormal().IsTextOutlined());
+                        target.GetNormal().TextOutlineWidth(source.GetNormal().TextOutlineWidth());
+                        target.GetNormal().IsTextRotated(source.GetNormal().IsTextRotated());
+                        target.GetNormal().TextAngle(source.GetNormal().TextAngle());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
@@ -245,10 +245,10 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetHover().Font(new Font(target.GetHover().Font().FontFamily, target.GetHover().Font().Size, style));
-                        target.GetHover().HasShadow(source.GetHover().HasShadow());
-                        target.GetHover().ShadowSpread(source.GetHover().ShadowSpread());
-                        target.GetHover().IsAnimated(source.GetHover().IsAnimated());
-                        target.GetHover().GradientStart(source.GetHover().GradientStart());
+                        target.GetHover().IsTextOutlined(source.GetHover().IsTextOutlined());
+                        target.GetHover().TextOutlineWidth(source.GetHover().TextOutlineWidth());
+                        target.GetHover().IsTextRotated(source.GetHover().IsTextRotated());
+                        target.GetHover().TextAngle(source.GetHover().TextAngle());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
@@ -266,10 +266,10 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetPressed().Font(new Font(target.GetPressed().Font().FontFamily, target.GetPressed().Font().Size, style));
-                        target.GetPressed().HasShadow(source.GetPressed().HasShadow());
-                        target.GetPressed().ShadowSpread(source.GetPressed().ShadowSpread());
-                        target.GetPressed().IsAnimated(source.GetPressed().IsAnimated());
-                        target.GetPressed().GradientStart(source.GetPressed().GradientStart());
+                        target.GetPressed().IsTextOutlined(source.GetPressed().IsTextOutlined());
+                        target.GetPressed().TextOutlineWidth(source.GetPressed().TextOutlineWidth());
+                        target.GetPressed().IsTextRotated(source.GetPressed().IsTextRotated());
+                        target.GetPressed().TextAngle(source.GetPressed().TextAngle());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
@@ -287,45 +287,45 @@ public sealed class StyleSheet
                             style |= FontStyle.Underline;
                         }
                         target.GetDisabled().Font(new Font(target.GetDisabled().Font().FontFamily, target.GetDisabled().Font().Size, style));
-                        target.GetDisabled().HasShadow(source.GetDisabled().HasShadow());
-                        target.GetDisabled().ShadowSpread(source.GetDisabled().ShadowSpread());
-                        target.GetDisabled().IsAnimated(source.GetDisabled().IsAnimated());
-                        target.GetDisabled().GradientStart(source.GetDisabled().GradientStart());
+                        target.GetDisabled().IsTextOutlined(source.GetDisabled().IsTextOutlined());
+                        target.GetDisabled().TextOutlineWidth(source.GetDisabled().TextOutlineWidth());
+                        target.GetDisabled().IsTextRotated(source.GetDisabled().IsTextRotated());
+                        target.GetDisabled().TextAngle(source.GetDisabled().TextAngle());
                     }
                 }
                 if (copySection18)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().ShowText(source.GetNormal().ShowText());
-                        target.GetNormal().FillAlpha(source.GetNormal().FillAlpha());
-                        target.GetNormal().BorderColor(source.GetNormal().BorderColor());
-                        target.GetNormal().TextOffsetX(source.GetNormal().TextOffsetX());
-                        target.GetNormal().TextOffsetY(source.GetNormal().TextOffsetY());
+                        target.GetNormal().HasTextShadow(source.GetNormal().HasTextShadow());
+                        target.GetNormal().TextShadowOpacity(source.GetNormal().TextShadowOpacity());
+                        target.GetNormal().TextShadowColor(source.GetNormal().TextShadowColor());
+                        target.GetNormal().TextShadowOffsetX(source.GetNormal().TextShadowOffsetX());
+                        target.GetNormal().TextShadowOffsetY(source.GetNormal().TextShadowOffsetY());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().ShowText(source.GetHover().ShowText());
-                        target.GetHover().FillAlpha(source.GetHover().FillAlpha());
-                        target.GetHover().BorderColor(source.GetHover().BorderColor());
-                        target.GetHover().TextOffsetX(source.GetHover().TextOffsetX());
-                        target.GetHover().TextOffsetY(source.GetHover().TextOffsetY());
+                        target.GetHover().HasTextShadow(source.GetHover().HasTextShadow());
+                        target.GetHover().TextShadowOpacity(source.GetHover().TextShadowOpacity());
+                        target.GetHover().TextShadowColor(source.GetHover().TextShadowColor());
+                        target.GetHover().TextShadowOffsetX(source.GetHover().TextShadowOffsetX());
+                        target.GetHover().TextShadowOffsetY(source.GetHover().TextShadowOffsetY());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().ShowText(source.GetPressed().ShowText());
-                        target.GetPressed().FillAlpha(source.GetPressed().FillAlpha());
-                        target.GetPressed().BorderColor(source.GetPressed().BorderColor());
-                        target.GetPressed().TextOffsetX(source.GetPressed().TextOffsetX());
-                        target.GetPressed().TextOffsetY(source.GetPressed().TextOffsetY());
+                        target.GetPressed().HasTextShadow(source.GetPressed().HasTextShadow());
+                        target.GetPressed().TextShadowOpacity(source.GetPressed().TextShadowOpacity());
+                        target.GetPressed().TextShadowColor(source.GetPressed().TextShadowColor());
+                        target.GetPressed().TextShadowOffsetX(source.GetPressed().TextShadowOffsetX());
+                        target.GetPressed().TextShadowOffsetY(source.GetPressed().TextShadowOffsetY());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().ShowText(source.GetDisabled().ShowText());
-                        target.GetDisabled().FillAlpha(source.GetDisabled().FillAlpha());
-                        target.GetDisabled().BorderColor(source.GetDisabled().BorderColor());
-                        target.GetDisabled().TextOffsetX(source.GetDisabled().TextOffsetX());
-                        target.GetDisabled().TextOffsetY(source.GetDisabled().TextOffsetY());
+                        target.GetDisabled().HasTextShadow(source.GetDisabled().HasTextShadow());
+                        target.GetDisabled().TextShadowOpacity(source.GetDisabled().TextShadowOpacity());
+                        target.GetDisabled().TextShadowColor(source.GetDisabled().TextShadowColor());
+                        target.GetDisabled().TextShadowOffsetX(source.GetDisabled().TextShadowOffsetX());
+                        target.GetDisabled().TextShadowOffsetY(source.GetDisabled().TextShadowOffsetY());
                     }
                 }
                 if (copyFontSize)
@@ -351,33 +351,33 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().HasFill(source.GetNormal().HasFill());
-                        target.GetNormal().DefaultHeight(source.GetNormal().DefaultHeight());
-                        target.GetNormal().DefaultWidth(source.GetNormal().DefaultWidth());
+                        target.GetNormal().SizeToText(source.GetNormal().SizeToText());
+                        target.GetNormal().ButtonWidth(source.GetNormal().ButtonWidth());
+                        target.GetNormal().ButtonHeight(source.GetNormal().ButtonHeight());
                         target.GetNormal().CornerSize(source.GetNormal().CornerSize());
                         target.GetNormal().ShapeKind(source.GetNormal().ShapeKind());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().HasFill(source.GetHover().HasFill());
-                        target.GetHover().DefaultHeight(source.GetHover().DefaultHeight());
-                        target.GetHover().DefaultWidth(source.GetHover().DefaultWidth());
+                        target.GetHover().SizeToText(source.GetHover().SizeToText());
+                        target.GetHover().ButtonWidth(source.GetHover().ButtonWidth());
+                        target.GetHover().ButtonHeight(source.GetHover().ButtonHeight());
                         target.GetHover().CornerSize(source.GetHover().CornerSize());
                         target.GetHover().ShapeKind(source.GetHover().ShapeKind());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().HasFill(source.GetPressed().HasFill());
-                        target.GetPressed().DefaultHeight(source.GetPressed().DefaultHeight());
-                        target.GetPressed().DefaultWidth(source.GetPressed().DefaultWidth());
+                        target.GetPressed().SizeToText(source.GetPressed().SizeToText());
+                        target.GetPressed().ButtonWidth(source.GetPressed().ButtonWidth());
+                        target.GetPressed().ButtonHeight(source.GetPressed().ButtonHeight());
                         target.GetPressed().CornerSize(source.GetPressed().CornerSize());
                         target.GetPressed().ShapeKind(source.GetPressed().ShapeKind());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().HasFill(source.GetDisabled().HasFill());
-                        target.GetDisabled().DefaultHeight(source.GetDisabled().DefaultHeight());
-                        target.GetDisabled().DefaultWidth(source.GetDisabled().DefaultWidth());
+                        target.GetDisabled().SizeToText(source.GetDisabled().SizeToText());
+                        target.GetDisabled().ButtonWidth(source.GetDisabled().ButtonWidth());
+                        target.GetDisabled().ButtonHeight(source.GetDisabled().ButtonHeight());
                         target.GetDisabled().CornerSize(source.GetDisabled().CornerSize());
                         target.GetDisabled().ShapeKind(source.GetDisabled().ShapeKind());
                     }
@@ -386,19 +386,19 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().FontName(source.GetNormal().FontName());
+                        target.GetNormal().Caption(source.GetNormal().Caption());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().FontName(source.GetHover().FontName());
+                        target.GetHover().Caption(source.GetHover().Caption());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().FontName(source.GetPressed().FontName());
+                        target.GetPressed().Caption(source.GetPressed().Caption());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().FontName(source.GetDisabled().FontName());
+                        target.GetDisabled().Caption(source.GetDisabled().Caption());
                     }
                 }
                 if (copySection3)
@@ -444,8 +444,8 @@ public sealed class StyleSheet
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
                         target.GetNormal().PrimaryMode(source.GetNormal().PrimaryMode());
-                        target.GetNormal().TextShadowColor(source.GetNormal().TextShadowColor());
-                        target.GetNormal().OutlineColor(source.GetNormal().OutlineColor());
+                        target.GetNormal().GradientStartColor(source.GetNormal().GradientStartColor());
+                        target.GetNormal().GradientEndColor(source.GetNormal().GradientEndColor());
                         target.GetNormal().GradientDirection(source.GetNormal().GradientDirection());
                         target.GetNormal().ImageFile(source.GetNormal().ImageFile());
                         target.GetNormal().GradientWrapMode(source.GetNormal().GradientWrapMode());
@@ -460,8 +460,8 @@ public sealed class StyleSheet
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
                         target.GetHover().PrimaryMode(source.GetHover().PrimaryMode());
-                        target.GetHover().TextShadowColor(source.GetHover().TextShadowColor());
-                        target.GetHover().OutlineColor(source.GetHover().OutlineColor());
+                        target.GetHover().GradientStartColor(source.GetHover().GradientStartColor());
+                        target.GetHover().GradientEndColor(source.GetHover().GradientEndColor());
                         target.GetHover().GradientDirection(source.GetHover().GradientDirection());
                         target.GetHover().ImageFile(source.GetHover().ImageFile());
                         target.GetHover().GradientWrapMode(source.GetHover().GradientWrapMode());
@@ -476,8 +476,8 @@ public sealed class StyleSheet
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
                         target.GetPressed().PrimaryMode(source.GetPressed().PrimaryMode());
-                        target.GetPressed().TextShadowColor(source.GetPressed().TextShadowColor());
-                        target.GetPressed().OutlineColor(source.GetPressed().OutlineColor());
+                        target.GetPressed().GradientStartColor(source.GetPressed().GradientStartColor());
+                        target.GetPressed().GradientEndColor(source.GetPressed().GradientEndColor());
                         target.GetPressed().GradientDirection(source.GetPressed().GradientDirection());
                         target.GetPressed().ImageFile(source.GetPressed().ImageFile());
                         target.GetPressed().GradientWrapMode(source.GetPressed().GradientWrapMode());
@@ -492,8 +492,8 @@ public sealed class StyleSheet
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
                         target.GetDisabled().PrimaryMode(source.GetDisabled().PrimaryMode());
-                        target.GetDisabled().TextShadowColor(source.GetDisabled().TextShadowColor());
-                        target.GetDisabled().OutlineColor(source.GetDisabled().OutlineColor());
+                        target.GetDisabled().GradientStartColor(source.GetDisabled().GradientStartColor());
+                        target.GetDisabled().GradientEndColor(source.GetDisabled().GradientEndColor());
                         target.GetDisabled().GradientDirection(source.GetDisabled().GradientDirection());
                         target.GetDisabled().ImageFile(source.GetDisabled().ImageFile());
                         target.GetDisabled().GradientWrapMode(source.GetDisabled().GradientWrapMode());
@@ -510,72 +510,72 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().DescriptionText(source.GetNormal().DescriptionText());
+                        target.GetNormal().IconFile(source.GetNormal().IconFile());
                         target.GetNormal().IconImage((source.GetNormal().IconImage() == null) ? null : ((Bitmap) source.GetNormal().IconImage().Clone()));
                         target.GetNormal().IconHoverImage((source.GetNormal().IconHoverImage() == null) ? null : ((Bitmap) source.GetNormal().IconHoverImage().Clone()));
                         target.GetNormal().IconAlignment(source.GetNormal().IconAlignment());
-                        target.GetNormal().PaddingLeft(source.GetNormal().PaddingLeft());
-                        target.GetNormal().ContentPaddingX(source.GetNormal().ContentPaddingX());
-                        target.GetNormal().ContentPaddingY(source.GetNormal().ContentPaddingY());
-                        target.GetNormal().ShowFocusRing(source.GetNormal().ShowFocusRing());
-                        target.GetNormal().ImageOpacity(source.GetNormal().ImageOpacity());
-                        target.GetNormal().IconColor(source.GetNormal().IconColor());
-                        target.GetNormal().IconSpacing(source.GetNormal().IconSpacing());
-                        target.GetNormal().IconSize(source.GetNormal().IconSize());
+                        target.GetNormal().IconOpacity(source.GetNormal().IconOpacity());
+                        target.GetNormal().IconOffsetX(source.GetNormal().IconOffsetX());
+                        target.GetNormal().IconOffsetY(source.GetNormal().IconOffsetY());
+                        target.GetNormal().HasIconShadow(source.GetNormal().HasIconShadow());
+                        target.GetNormal().IconShadowOpacity(source.GetNormal().IconShadowOpacity());
+                        target.GetNormal().IconShadowColor(source.GetNormal().IconShadowColor());
+                        target.GetNormal().IconShadowOffsetX(source.GetNormal().IconShadowOffsetX());
+                        target.GetNormal().IconShadowOffsetY(source.GetNormal().IconShadowOffsetY());
                         target.GetNormal().ShowShadow(source.GetNormal().ShowShadow());
                         target.GetNormal().ImageWidth(source.GetNormal().ImageWidth());
                         target.GetNormal().ImageHeight(source.GetNormal().ImageHeight());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().DescriptionText(source.GetHover().DescriptionText());
+                        target.GetHover().IconFile(source.GetHover().IconFile());
                         target.GetHover().IconImage((source.GetHover().IconImage() == null) ? null : ((Bitmap) source.GetHover().IconImage().Clone()));
                         target.GetHover().IconHoverImage((source.GetHover().IconHoverImage() == null) ? null : ((Bitmap) source.GetHover().IconHoverImage().Clone()));
                         target.GetHover().IconAlignment(source.GetHover().IconAlignment());
-                        target.GetHover().PaddingLeft(source.GetHover().PaddingLeft());
-                        target.GetHover().ContentPaddingX(source.GetHover().ContentPaddingX());
-                        target.GetHover().ContentPaddingY(source.GetHover().ContentPaddingY());
-                        target.GetHover().ShowFocusRing(source.GetHover().ShowFocusRing());
-                        target.GetHover().ImageOpacity(source.GetHover().ImageOpacity());
-                        target.GetHover().IconColor(source.GetHover().IconColor());
-                        target.GetHover().IconSpacing(source.GetHover().IconSpacing());
-                        target.GetHover().IconSize(source.GetHover().IconSize());
+                        target.GetHover().IconOpacity(source.GetHover().IconOpacity());
+                        target.GetHover().IconOffsetX(source.GetHover().IconOffsetX());
+                        target.GetHover().IconOffsetY(source.GetHover().IconOffsetY());
+                        target.GetHover().HasIconShadow(source.GetHover().HasIconShadow());
+                        target.GetHover().IconShadowOpacity(source.GetHover().IconShadowOpacity());
+                        target.GetHover().IconShadowColor(source.GetHover().IconShadowColor());
+                        target.GetHover().IconShadowOffsetX(source.GetHover().IconShadowOffsetX());
+                        target.GetHover().IconShadowOffsetY(source.GetHover().IconShadowOffsetY());
                         target.GetHover().ShowShadow(source.GetHover().ShowShadow());
                         target.GetHover().ImageWidth(source.GetHover().ImageWidth());
                         target.GetHover().ImageHeight(source.GetHover().ImageHeight());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().DescriptionText(source.GetPressed().DescriptionText());
+                        target.GetPressed().IconFile(source.GetPressed().IconFile());
                         target.GetPressed().IconImage((source.GetPressed().IconImage() == null) ? null : ((Bitmap) source.GetPressed().IconImage().Clone()));
                         target.GetPressed().IconHoverImage((source.GetPressed().IconHoverImage() == null) ? null : ((Bitmap) source.GetPressed().IconHoverImage().Clone()));
                         target.GetPressed().IconAlignment(source.GetPressed().IconAlignment());
-                        target.GetPressed().PaddingLeft(source.GetPressed().PaddingLeft());
-                        target.GetPressed().ContentPaddingX(source.GetPressed().ContentPaddingX());
-                        target.GetPressed().ContentPaddingY(source.GetPressed().ContentPaddingY());
-                        target.GetPressed().ShowFocusRing(source.GetPressed().ShowFocusRing());
-                        target.GetPressed().ImageOpacity(source.GetPressed().ImageOpacity());
-                        target.GetPressed().IconColor(source.GetPressed().IconColor());
-                        target.GetPressed().IconSpacing(source.GetPressed().IconSpacing());
-                        target.GetPressed().IconSize(source.GetPressed().IconSize());
+                        target.GetPressed().IconOpacity(source.GetPressed().IconOpacity());
+                        target.GetPressed().IconOffsetX(source.GetPressed().IconOffsetX());
+                        target.GetPressed().IconOffsetY(source.GetPressed().IconOffsetY());
+                        target.GetPressed().HasIconShadow(source.GetPressed().HasIconShadow());
+                        target.GetPressed().IconShadowOpacity(source.GetPressed().IconShadowOpacity());
+                        target.GetPressed().IconShadowColor(source.GetPressed().IconShadowColor());
+                        target.GetPressed().IconShadowOffsetX(source.GetPressed().IconShadowOffsetX());
+                        target.GetPressed().IconShadowOffsetY(source.GetPressed().IconShadowOffsetY());
                         target.GetPressed().ShowShadow(source.GetPressed().ShowShadow());
                         target.GetPressed().ImageWidth(source.GetPressed().ImageWidth());
                         target.GetPressed().ImageHeight(source.GetPressed().ImageHeight());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().DescriptionText(source.GetDisabled().DescriptionText());
+                        target.GetDisabled().IconFile(source.GetDisabled().IconFile());
                         target.GetDisabled().IconImage((source.GetDisabled().IconImage() == null) ? null : ((Bitmap) source.GetDisabled().IconImage().Clone()));
                         target.GetDisabled().IconHoverImage((source.GetDisabled().IconHoverImage() == null) ? null : ((Bitmap) source.GetDisabled().IconHoverImage().Clone()));
                         target.GetDisabled().IconAlignment(source.GetDisabled().IconAlignment());
-                        target.GetDisabled().PaddingLeft(source.GetDisabled().PaddingLeft());
-                        target.GetDisabled().ContentPaddingX(source.GetDisabled().ContentPaddingX());
-                        target.GetDisabled().ContentPaddingY(source.GetDisabled().ContentPaddingY());
-                        target.GetDisabled().ShowFocusRing(source.GetDisabled().ShowFocusRing());
-                        target.GetDisabled().ImageOpacity(source.GetDisabled().ImageOpacity());
-                        target.GetDisabled().IconColor(source.GetDisabled().IconColor());
-                        target.GetDisabled().IconSpacing(source.GetDisabled().IconSpacing());
-                        target.GetDisabled().IconSize(source.GetDisabled().IconSize());
+                        target.GetDisabled().IconOpacity(source.GetDisabled().IconOpacity());
+                        target.GetDisabled().IconOffsetX(source.GetDisabled().IconOffsetX());
+                        target.GetDisabled().IconOffsetY(source.GetDisabled().IconOffsetY());
+                        target.GetDisabled().HasIconShadow(source.GetDisabled().HasIconShadow());
+                        target.GetDisabled().IconShadowOpacity(source.GetDisabled().IconShadowOpacity());
+                        target.GetDisabled().IconShadowColor(source.GetDisabled().IconShadowColor());
+                        target.GetDisabled().IconShadowOffsetX(source.GetDisabled().IconShadowOffsetX());
+                        target.GetDisabled().IconShadowOffsetY(source.GetDisabled().IconShadowOffsetY());
                         target.GetDisabled().ShowShadow(source.GetDisabled().ShowShadow());
                         target.GetDisabled().ImageWidth(source.GetDisabled().ImageWidth());
                         target.GetDisabled().ImageHeight(source.GetDisabled().ImageHeight());
@@ -585,35 +585,35 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().ShowBorder(source.GetNormal().ShowBorder());
-                        target.GetNormal().ShadowBlur(source.GetNormal().ShadowBlur());
-                        target.GetNormal().BorderShadowColor(source.GetNormal().BorderShadowColor());
-                        target.GetNormal().BorderRadius(source.GetNormal().BorderRadius());
-                        target.GetNormal().BorderStrokeWidth(source.GetNormal().BorderStrokeWidth());
+                        target.GetNormal().HasDropShadow(source.GetNormal().HasDropShadow());
+                        target.GetNormal().DropShadowOpacity(source.GetNormal().DropShadowOpacity());
+                        target.GetNormal().DropShadowColor(source.GetNormal().DropShadowColor());
+                        target.GetNormal().DropShadowOffsetX(source.GetNormal().DropShadowOffsetX());
+                        target.GetNormal().DropShadowOffsetY(source.GetNormal().DropShadowOffsetY());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().ShowBorder(source.GetHover().ShowBorder());
-                        target.GetHover().ShadowBlur(source.GetHover().ShadowBlur());
-                        target.GetHover().BorderShadowColor(source.GetHover().BorderShadowColor());
-                        target.GetHover().BorderRadius(source.GetHover().BorderRadius());
-                        target.GetHover().BorderStrokeWidth(source.GetHover().BorderStrokeWidth());
+                        target.GetHover().HasDropShadow(source.GetHover().HasDropShadow());
+                        target.GetHover().DropShadowOpacity(source.GetHover().DropShadowOpacity());
+                        target.GetHover().DropShadowColor(source.GetHover().DropShadowColor());
+                        target.GetHover().DropShadowOffsetX(source.GetHover().DropShadowOffsetX());
+                        target.GetHover().DropShadowOffsetY(source.GetHover().DropShadowOffsetY());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().ShowBorder(source.GetPressed().ShowBorder());
-                        target.GetPressed().ShadowBlur(source.GetPressed().ShadowBlur());
-                        target.GetPressed().BorderShadowColor(source.GetPressed().BorderShadowColor());
-                        target.GetPressed().BorderRadius(source.GetPressed().BorderRadius());
-                        target.GetPressed().BorderStrokeWidth(source.GetPressed().BorderStrokeWidth());
+                        target.GetPressed().HasDropShadow(source.GetPressed().HasDropShadow());
+                        target.GetPressed().DropShadowOpacity(source.GetPressed().DropShadowOpacity());
+                        target.GetPressed().DropShadowColor(source.GetPressed().DropShadowColor());
+                        target.GetPressed().DropShadowOffsetX(source.GetPressed().DropShadowOffsetX());
+                        target.GetPressed().DropShadowOffsetY(source.GetPressed().DropShadowOffsetY());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().ShowBorder(source.GetDisabled().ShowBorder());
-                        target.GetDisabled().ShadowBlur(source.GetDisabled().ShadowBlur());
-                        target.GetDisabled().BorderShadowColor(source.GetDisabled().BorderShadowColor());
-                        target.GetDisabled().BorderRadius(source.GetDisabled().BorderRadius());
-                        target.GetDisabled().BorderStrokeWidth(source.GetDisabled().BorderStrokeWidth());
+                        target.GetDisabled().HasDropShadow(source.GetDisabled().HasDropShadow());
+                        target.GetDisabled().DropShadowOpacity(source.GetDisabled().DropShadowOpacity());
+                        target.GetDisabled().DropShadowColor(source.GetDisabled().DropShadowColor());
+                        target.GetDisabled().DropShadowOffsetX(source.GetDisabled().DropShadowOffsetX());
+                        target.GetDisabled().DropShadowOffsetY(source.GetDisabled().DropShadowOffsetY());
                     }
                 }
                 if (copySection9)
@@ -659,132 +659,132 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().ButtonShape(source.GetNormal().ButtonShape());
-                        target.GetNormal().HoverColor(source.GetNormal().HoverColor());
-                        target.GetNormal().Elevation(source.GetNormal().Elevation());
+                        target.GetNormal().FillEffect(source.GetNormal().FillEffect());
+                        target.GetNormal().EffectColor(source.GetNormal().EffectColor());
+                        target.GetNormal().EffectOpacity(source.GetNormal().EffectOpacity());
                         target.GetNormal().IsToggle(source.GetNormal().IsToggle());
-                        target.GetNormal().TextBorderWidth(source.GetNormal().TextBorderWidth());
-                        target.GetNormal().TextBorderAlpha(source.GetNormal().TextBorderAlpha());
-                        target.GetNormal().IsPressed(source.GetNormal().IsPressed());
+                        target.GetNormal().EffectInset(source.GetNormal().EffectInset());
+                        target.GetNormal().EffectLevel(source.GetNormal().EffectLevel());
+                        target.GetNormal().IsEffectInverted(source.GetNormal().IsEffectInverted());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().ButtonShape(source.GetHover().ButtonShape());
-                        target.GetHover().HoverColor(source.GetHover().HoverColor());
-                        target.GetHover().Elevation(source.GetHover().Elevation());
+                        target.GetHover().FillEffect(source.GetHover().FillEffect());
+                        target.GetHover().EffectColor(source.GetHover().EffectColor());
+                        target.GetHover().EffectOpacity(source.GetHover().EffectOpacity());
                         target.GetHover().IsToggle(source.GetHover().IsToggle());
-                        target.GetHover().TextBorderWidth(source.GetHover().TextBorderWidth());
-                        target.GetHover().TextBorderAlpha(source.GetHover().TextBorderAlpha());
-                        target.GetHover().IsPressed(source.GetHover().IsPressed());
+                        target.GetHover().EffectInset(source.GetHover().EffectInset());
+                        target.GetHover().EffectLevel(source.GetHover().EffectLevel());
+                        target.GetHover().IsEffectInverted(source.GetHover().IsEffectInverted());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().ButtonShape(source.GetPressed().ButtonShape());
-                        target.GetPressed().HoverColor(source.GetPressed().HoverColor());
-                        target.GetPressed().Elevation(source.GetPressed().Elevation());
+                        target.GetPressed().FillEffect(source.GetPressed().FillEffect());
+                        target.GetPressed().EffectColor(source.GetPressed().EffectColor());
+                        target.GetPressed().EffectOpacity(source.GetPressed().EffectOpacity());
                         target.GetPressed().IsToggle(source.GetPressed().IsToggle());
-                        target.GetPressed().TextBorderWidth(source.GetPressed().TextBorderWidth());
-                        target.GetPressed().TextBorderAlpha(source.GetPressed().TextBorderAlpha());
-                        target.GetPressed().IsPressed(source.GetPressed().IsPressed());
+                        target.GetPressed().EffectInset(source.GetPressed().EffectInset());
+                        target.GetPressed().EffectLevel(source.GetPressed().EffectLevel());
+                        target.GetPressed().IsEffectInverted(source.GetPressed().IsEffectInverted());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().ButtonShape(source.GetDisabled().ButtonShape());
-                        target.GetDisabled().HoverColor(source.GetDisabled().HoverColor());
-                        target.GetDisabled().Elevation(source.GetDisabled().Elevation());
+                        target.GetDisabled().FillEffect(source.GetDisabled().FillEffect());
+                        target.GetDisabled().EffectColor(source.GetDisabled().EffectColor());
+                        target.GetDisabled().EffectOpacity(source.GetDisabled().EffectOpacity());
                         target.GetDisabled().IsToggle(source.GetDisabled().IsToggle());
-                        target.GetDisabled().TextBorderWidth(source.GetDisabled().TextBorderWidth());
-                        target.GetDisabled().TextBorderAlpha(source.GetDisabled().TextBorderAlpha());
-                        target.GetDisabled().IsPressed(source.GetDisabled().IsPressed());
+                        target.GetDisabled().EffectInset(source.GetDisabled().EffectInset());
+                        target.GetDisabled().EffectLevel(source.GetDisabled().EffectLevel());
+                        target.GetDisabled().IsEffectInverted(source.GetDisabled().IsEffectInverted());
                     }
                 }
                 if (copySection8)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().HasIcon(source.GetNormal().HasIcon());
-                        target.GetNormal().SelectedColor(source.GetNormal().SelectedColor());
-                        target.GetNormal().ShadowDepth(source.GetNormal().ShadowDepth());
+                        target.GetNormal().HasGlow(source.GetNormal().HasGlow());
+                        target.GetNormal().GlowColor(source.GetNormal().GlowColor());
+                        target.GetNormal().GlowSize(source.GetNormal().GlowSize());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().HasIcon(source.GetHover().HasIcon());
-                        target.GetHover().SelectedColor(source.GetHover().SelectedColor());
-                        target.GetHover().ShadowDepth(source.GetHover().ShadowDepth());
+                        target.GetHover().HasGlow(source.GetHover().HasGlow());
+                        target.GetHover().GlowColor(source.GetHover().GlowColor());
+                        target.GetHover().GlowSize(source.GetHover().GlowSize());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().HasIcon(source.GetPressed().HasIcon());
-                        target.GetPressed().SelectedColor(source.GetPressed().SelectedColor());
-                        target.GetPressed().ShadowDepth(source.GetPressed().ShadowDepth());
+                        target.GetPressed().HasGlow(source.GetPressed().HasGlow());
+                        target.GetPressed().GlowColor(source.GetPressed().GlowColor());
+                        target.GetPressed().GlowSize(source.GetPressed().GlowSize());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().HasIcon(source.GetDisabled().HasIcon());
-                        target.GetDisabled().SelectedColor(source.GetDisabled().SelectedColor());
-                        target.GetDisabled().ShadowDepth(source.GetDisabled().ShadowDepth());
+                        target.GetDisabled().HasGlow(source.GetDisabled().HasGlow());
+                        target.GetDisabled().GlowColor(source.GetDisabled().GlowColor());
+                        target.GetDisabled().GlowSize(source.GetDisabled().GlowSize());
                     }
                 }
                 if (copySection10)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().UseGradient(source.GetNormal().UseGradient());
-                        target.GetNormal().FocusColor(source.GetNormal().FocusColor());
-                        target.GetNormal().FocusWidth(source.GetNormal().FocusWidth());
+                        target.GetNormal().HasBorder(source.GetNormal().HasBorder());
+                        target.GetNormal().BorderColor(source.GetNormal().BorderColor());
+                        target.GetNormal().BorderWidth(source.GetNormal().BorderWidth());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().UseGradient(source.GetHover().UseGradient());
-                        target.GetHover().FocusColor(source.GetHover().FocusColor());
-                        target.GetHover().FocusWidth(source.GetHover().FocusWidth());
+                        target.GetHover().HasBorder(source.GetHover().HasBorder());
+                        target.GetHover().BorderColor(source.GetHover().BorderColor());
+                        target.GetHover().BorderWidth(source.GetHover().BorderWidth());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().UseGradient(source.GetPressed().UseGradient());
-                        target.GetPressed().FocusColor(source.GetPressed().FocusColor());
-                        target.GetPressed().FocusWidth(source.GetPressed().FocusWidth());
+                        target.GetPressed().HasBorder(source.GetPressed().HasBorder());
+                        target.GetPressed().BorderColor(source.GetPressed().BorderColor());
+                        target.GetPressed().BorderWidth(source.GetPressed().BorderWidth());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().UseGradient(source.GetDisabled().UseGradient());
-                        target.GetDisabled().FocusColor(source.GetDisabled().FocusColor());
-                        target.GetDisabled().FocusWidth(source.GetDisabled().FocusWidth());
+                        target.GetDisabled().HasBorder(source.GetDisabled().HasBorder());
+                        target.GetDisabled().BorderColor(source.GetDisabled().BorderColor());
+                        target.GetDisabled().BorderWidth(source.GetDisabled().BorderWidth());
                     }
                 }
                 if (copySection11)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().ShowFocus(source.GetNormal().ShowFocus());
-                        target.GetNormal().ActiveColor(source.GetNormal().ActiveColor());
-                        target.GetNormal().AnimationDuration(source.GetNormal().AnimationDuration());
-                        target.GetNormal().AnimationDelay(source.GetNormal().AnimationDelay());
-                        target.GetNormal().AnimationSteps(source.GetNormal().AnimationSteps());
+                        target.GetNormal().HasGloss(source.GetNormal().HasGloss());
+                        target.GetNormal().GlossColor(source.GetNormal().GlossColor());
+                        target.GetNormal().GlossOpacity(source.GetNormal().GlossOpacity());
+                        target.GetNormal().GlossCenterY(source.GetNormal().GlossCenterY());
+                        target.GetNormal().GlossCenterX(source.GetNormal().GlossCenterX());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().ShowFocus(source.GetHover().ShowFocus());
-                        target.GetHover().ActiveColor(source.GetHover().ActiveColor());
-                        target.GetHover().AnimationDuration(source.GetHover().AnimationDuration());
-                        target.GetHover().AnimationDelay(source.GetHover().AnimationDelay());
-                        target.GetHover().AnimationSteps(source.GetHover().AnimationSteps());
+                        target.GetHover().HasGloss(source.GetHover().HasGloss());
+                        target.GetHover().GlossColor(source.GetHover().GlossColor());
+                        target.GetHover().GlossOpacity(source.GetHover().GlossOpacity());
+                        target.GetHover().GlossCenterY(source.GetHover().GlossCenterY());
+                        target.GetHover().GlossCenterX(source.GetHover().GlossCenterX());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().ShowFocus(source.GetPressed().ShowFocus());
-                        target.GetPressed().ActiveColor(source.GetPressed().ActiveColor());
-                        target.GetPressed().AnimationDuration(source.GetPressed().AnimationDuration());
-                        target.GetPressed().AnimationDelay(source.GetPressed().AnimationDelay());
-                        target.GetPressed().AnimationSteps(source.GetPressed().AnimationSteps());
+                        target.GetPressed().HasGloss(source.GetPressed().HasGloss());
+                        target.GetPressed().GlossColor(source.GetPressed().GlossColor());
+                        target.GetPressed().GlossOpacity(source.GetPressed().GlossOpacity());
+                        target.GetPressed().GlossCenterY(source.GetPressed().GlossCenterY());
+                        target.GetPressed().GlossCenterX(source.GetPressed().GlossCenterX());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().ShowFocus(source.GetDisabled().ShowFocus());
-                        target.GetDisabled().ActiveColor(source.GetDisabled().ActiveColor());
-                        target.GetDisabled().AnimationDuration(source.GetDisabled().AnimationDuration());
-                        target.GetDisabled().AnimationDelay(source.GetDisabled().AnimationDelay());
-                        target.GetDisabled().AnimationSteps(source.GetDisabled().AnimationSteps());
+                        target.GetDisabled().HasGloss(source.GetDisabled().HasGloss());
+                        target.GetDisabled().GlossColor(source.GetDisabled().GlossColor());
+                        target.GetDisabled().GlossOpacity(source.GetDisabled().GlossOpacity());
+                        target.GetDisabled().GlossCenterY(source.GetDisabled().GlossCenterY());
+                        target.GetDisabled().GlossCenterX(source.GetDisabled().GlossCenterX());
                     }
                 }
                 if (copySection12)
@@ -818,27 +818,27 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsHovered(source.GetNormal().IsHovered());
-                        target.GetNormal().PressedColor(source.GetNormal().PressedColor());
-                        target.GetNormal().GradientAngle(source.GetNormal().GradientAngle());
+                        target.GetNormal().HasOutline(source.GetNormal().HasOutline());
+                        target.GetNormal().OutlineColor(source.GetNormal().OutlineColor());
+                        target.GetNormal().OutlineWidth(source.GetNormal().OutlineWidth());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsHovered(source.GetHover().IsHovered());
-                        target.GetHover().PressedColor(source.GetHover().PressedColor());
-                        target.GetHover().GradientAngle(source.GetHover().GradientAngle());
+                        target.GetHover().HasOutline(source.GetHover().HasOutline());
+                        target.GetHover().OutlineColor(source.GetHover().OutlineColor());
+                        target.GetHover().OutlineWidth(source.GetHover().OutlineWidth());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsHovered(source.GetPressed().IsHovered());
-                        target.GetPressed().PressedColor(source.GetPressed().PressedColor());
-                        target.GetPressed().GradientAngle(source.GetPressed().GradientAngle());
+                        target.GetPressed().HasOutline(source.GetPressed().HasOutline());
+                        target.GetPressed().OutlineColor(source.GetPressed().OutlineColor());
+                        target.GetPressed().OutlineWidth(source.GetPressed().OutlineWidth());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsHovered(source.GetDisabled().IsHovered());
-                        target.GetDisabled().PressedColor(source.GetDisabled().PressedColor());
-                        target.GetDisabled().GradientAngle(source.GetDisabled().GradientAngle());
+                        target.GetDisabled().HasOutline(source.GetDisabled().HasOutline());
+                        target.GetDisabled().OutlineColor(source.GetDisabled().OutlineColor());
+                        target.GetDisabled().OutlineWidth(source.GetDisabled().OutlineWidth());
                     }
                 }
                 if (copySection20)
@@ -846,10 +846,10 @@ public sealed class StyleSheet
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
                         target.GetNormal().SecondaryMode(source.GetNormal().SecondaryMode());
-                        target.GetNormal().GlowColor(source.GetNormal().GlowColor());
-                        target.GetNormal().ShadowColor(source.GetNormal().ShadowColor());
+                        target.GetNormal().SecondaryGradientStartColor(source.GetNormal().SecondaryGradientStartColor());
+                        target.GetNormal().SecondaryGradientEndColor(source.GetNormal().SecondaryGradientEndColor());
                         target.GetNormal().SecondaryGradientDirection(source.GetNormal().SecondaryGradientDirection());
-                        target.GetNormal().FooterText(source.GetNormal().FooterText());
+                        target.GetNormal().SecondaryImageFile(source.GetNormal().SecondaryImageFile());
                         target.GetNormal().SecondaryWrapMode(source.GetNormal().SecondaryWrapMode());
                         target.GetNormal().HighlightImage((source.GetNormal().HighlightImage() == null) ? null : ((Bitmap) source.GetNormal().HighlightImage().Clone()));
                         target.GetNormal().DisabledImage((source.GetNormal().DisabledImage() == null) ? null : ((Bitmap) source.GetNormal().DisabledImage().Clone()));
@@ -860,10 +860,10 @@ public sealed class StyleSheet
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
                         target.GetHover().SecondaryMode(source.GetHover().SecondaryMode());
-                        target.GetHover().GlowColor(source.GetHover().GlowColor());
-                        target.GetHover().ShadowColor(source.GetHover().ShadowColor());
+                        target.GetHover().SecondaryGradientStartColor(source.GetHover().SecondaryGradientStartColor());
+                        target.GetHover().SecondaryGradientEndColor(source.GetHover().SecondaryGradientEndColor());
                         target.GetHover().SecondaryGradientDirection(source.GetHover().SecondaryGradientDirection());
-                        target.GetHover().FooterText(source.GetHover().FooterText());
+                        target.GetHover().SecondaryImageFile(source.GetHover().SecondaryImageFile());
                         target.GetHover().SecondaryWrapMode(source.GetHover().SecondaryWrapMode());
                         target.GetHover().HighlightImage((source.GetHover().HighlightImage() == null) ? null : ((Bitmap) source.GetHover().HighlightImage().Clone()));
                         target.GetHover().DisabledImage((source.GetHover().DisabledImage() == null) ? null : ((Bitmap) source.GetHover().DisabledImage().Clone()));
@@ -874,10 +874,10 @@ public sealed class StyleSheet
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
                         target.GetPressed().SecondaryMode(source.GetPressed().SecondaryMode());
-                        target.GetPressed().GlowColor(source.GetPressed().GlowColor());
-                        target.GetPressed().ShadowColor(source.GetPressed().ShadowColor());
+                        target.GetPressed().SecondaryGradientStartColor(source.GetPressed().SecondaryGradientStartColor());
+                        target.GetPressed().SecondaryGradientEndColor(source.GetPressed().SecondaryGradientEndColor());
                         target.GetPressed().SecondaryGradientDirection(source.GetPressed().SecondaryGradientDirection());
-                        target.GetPressed().FooterText(source.GetPressed().FooterText());
+                        target.GetPressed().SecondaryImageFile(source.GetPressed().SecondaryImageFile());
                         target.GetPressed().SecondaryWrapMode(source.GetPressed().SecondaryWrapMode());
                         target.GetPressed().HighlightImage((source.GetPressed().HighlightImage() == null) ? null : ((Bitmap) source.GetPressed().HighlightImage().Clone()));
                         target.GetPressed().DisabledImage((source.GetPressed().DisabledImage() == null) ? null : ((Bitmap) source.GetPressed().DisabledImage().Clone()));
@@ -888,10 +888,10 @@ public sealed class StyleSheet
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
                         target.GetDisabled().SecondaryMode(source.GetDisabled().SecondaryMode());
-                        target.GetDisabled().GlowColor(source.GetDisabled().GlowColor());
-                        target.GetDisabled().ShadowColor(source.GetDisabled().ShadowColor());
+                        target.GetDisabled().SecondaryGradientStartColor(source.GetDisabled().SecondaryGradientStartColor());
+                        target.GetDisabled().SecondaryGradientEndColor(source.GetDisabled().SecondaryGradientEndColor());
                         target.GetDisabled().SecondaryGradientDirection(source.GetDisabled().SecondaryGradientDirection());
-                        target.GetDisabled().FooterText(source.GetDisabled().FooterText());
+                        target.GetDisabled().SecondaryImageFile(source.GetDisabled().SecondaryImageFile());
                         target.GetDisabled().SecondaryWrapMode(source.GetDisabled().SecondaryWrapMode());
                         target.GetDisabled().HighlightImage((source.GetDisabled().HighlightImage() == null) ? null : ((Bitmap) source.GetDisabled().HighlightImage().Clone()));
                         target.GetDisabled().DisabledImage((source.GetDisabled().DisabledImage() == null) ? null : ((Bitmap) source.GetDisabled().DisabledImage().Clone()));
@@ -1005,19 +1005,19 @@ public sealed class StyleSheet
                 StyledItem copy = template.Duplicate();
                 if (copy.GetNormal() != null)
                 {
-                    copy.GetNormal().FontName(name);
+                    copy.GetNormal().Caption(name);
                 }
                 if (copy.GetHover() != null)
                 {
-                    copy.GetHover().FontName(name);
+                    copy.GetHover().Caption(name);
                 }
                 if (copy.GetPressed() != null)
                 {
-                    copy.GetPressed().FontName(name);
+                    copy.GetPressed().Caption(name);
                 }
                 if (copy.GetDisabled() != null)
                 {
-                    copy.GetDisabled().FontName(name);
+                    copy.GetDisabled().Caption(name);
                 }
                 // Each state keeps what its name adds to the template's name (a suffix).
                 string baseName = template.GetNormal() != null ? template.GetNormal().Name() : string.Empty;

@@ -242,8 +242,8 @@ using System.Drawing.Imaging;
         /// </summary>
         public void WriteHeader (XmlSettingsStore store) {
             store.BeginSection(ResourceStrings.pk(-1027683191));
-            store.EndSection(ResourceStrings.pk(-1027683178));
-            store.StartElement(ResourceStrings.pk(-1027683191));
+            store.AddElement(ResourceStrings.pk(-1027683178));
+            store.EndSection(ResourceStrings.pk(-1027683191));
         } //WriteHeader
 
         /// <summary>

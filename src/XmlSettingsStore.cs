@@ -230,7 +230,7 @@ public sealed class XmlSettingsStore
     /// </summary>
     /// <param name="Element">Nombre del elemento</param>
     /// <param name="value">Valor del elemento</param>
-    public void WriteValue(string Element, object value, string atrib)
+    public void WriteValue(string Element, object value, string itemTag)
     {
         // Only elements that already exist are rewritten. A missing element, an empty document or
         // an unlisted value type is silently ignored. value must not be null.
@@ -298,7 +298,7 @@ public sealed class XmlSettingsStore
                         // InvalidCastException.
                         foreach (string item in ((ArrayList)value))
                         {
-                            str += "<" + atrib.ToLower() + ">" + System.Security.SecurityElement.Escape(item) + "</" + atrib.ToLower() + ">";
+                            str += "<" + itemTag.ToLower() + ">" + System.Security.SecurityElement.Escape(item) + "</" + itemTag.ToLower() + ">";
                         }
                         if (((ArrayList)value).Count > 0)
                             str += "</els>";
@@ -317,7 +317,7 @@ public sealed class XmlSettingsStore
                             str += "<els>";
                         foreach (bool item in (bool[])value)
                         {
-                            str += "<" + atrib.ToLower() + ">" + item.ToString() + "</" + atrib.ToLower() + ">";
+                            str += "<" + itemTag.ToLower() + ">" + item.ToString() + "</" + itemTag.ToLower() + ">";
                         }
                         if (cnt > 0)
                             str += "</els>";
@@ -347,28 +347,28 @@ public sealed class XmlSettingsStore
     /// <summary>
     /// Inicializa la sección
     /// </summary>
-    public void BeginSection(string cat)
+    public void BeginSection(string root)
     {
         // This discards any pending text, so it must be the first call when building a document.
         // The declaration is the first top-level node and the root the second, the one GetBodyXml
         // reads; ReadValue and WriteValue look up elements under the root's cat node.
         this._newText = string.Empty;
-        this._newText += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + cat.ToLower() + "><cat>";
+        this._newText += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + root.ToLower() + "><cat>";
     }
     /// <summary>
     /// Agrega un elemento vacío a la sección
     /// </summary>
-    public void EndSection(string cat)
+    public void AddElement(string name)
     {
         // Each name declared here is an element that WriteValue can fill and ReadValue can find.
-        this._newText += "<" + cat.ToLower() + "></" + cat.ToLower() + ">";
+        this._newText += "<" + name.ToLower() + "></" + name.ToLower() + ">";
     }
     /// <summary>
     /// Cierra la sección que abrió BeginSection
     /// </summary>
-    public void StartElement(string cat)
+    public void EndSection(string root)
     {
-        this._newText += "</cat></" + cat.ToLower() + ">";
+        this._newText += "</cat></" + root.ToLower() + ">";
     }
     /// <summary>
     /// Carga los datos del XML
@@ -381,7 +381,7 @@ public sealed class XmlSettingsStore
             // With no resolver, external DTDs and entities are not fetched while loading.
             this._XmlDoc.XmlResolver = null;
             // Precedence: a non-empty XML string from the constructor, then the file, then, if the
-            // file does not exist, the text built by BeginSection, StartElement and EndSection.
+            // file does not exist, the text built by BeginSection, AddElement and EndSection.
             if (_documentXML.Length > 0)
             {
                 this._XmlDoc.LoadXml(this._documentXML);
@@ -466,13 +466,13 @@ public sealed class XmlSettingsStore
         // Empty fields are dropped, so "Arial,,9,1" still yields three fields.
         string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         string name = string.Empty;
-        float sz = 0;
-        FontStyle fn;
+        float size = 0;
+        FontStyle style;
         // Any failure, including fewer than three fields, throws, so ReadValue uses its default.
         name = arrValue[0].Trim();
-        sz = float.Parse(arrValue[1].Trim());
-        fn = ((FontStyle)int.Parse(arrValue[2].Trim()));
-        font = new Font(name, sz, fn);
+        size = float.Parse(arrValue[1].Trim());
+        style = ((FontStyle)int.Parse(arrValue[2].Trim()));
+        font = new Font(name, size, style);
         return font;
     }
     /// <summary>

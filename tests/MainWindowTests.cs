@@ -148,7 +148,7 @@ public class MainWindowTests
         DocumentModel model = TestSupport.NewModel();
         ImageEditorForm form = Open(model);
         StyledItem current = model.GetSession().GetItem();
-        current.GetNormal().CornerRadius(7);
+        current.GetNormal().TextOffsetY(7);
         Click(form, "barButtonItem8");
         string taken = current.GetNormal().Name();
         Get<MemoEdit>(form, "memoEdit1").Text = "Zeta\r\n\r\nAlpha\r\nZeta\r\n" + taken;
@@ -157,14 +157,14 @@ public class MainWindowTests
         // A text that a button's name, or an earlier line, already holds adds nothing. Each copy's
         // face shows its name, and its hover state keeps the hover suffix.
         Assert.Equal(new[] { taken, "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Select(i => i.GetNormal().Name()));
-        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetNormal().FontName()));
+        Assert.Equal(new[] { "Zeta", "Alpha" }, Items(model).Cast<StyledItem>().Skip(1).Select(i => i.GetNormal().Caption()));
         string over = model.GetConfig().GetFilenameSuffixOver();
         Assert.Equal(new[] { taken + over, "Zeta" + over, "Alpha" + over }, Items(model).Cast<StyledItem>().Select(i => i.GetHover().Name()));
         string folder = TestSupport.NewFolder();
         ExportTests.Export(model, Items(model), folder, Globals.ImageKind.Png, Globals.OutputFormat.Static);
         Assert.Equal(new[] { "Alpha", "Alpha" + over, taken, taken + over, "Zeta", "Zeta" + over }.OrderBy(n => n, StringComparer.Ordinal),
             Directory.GetFiles(folder.TrimEnd('\\')).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal));
-        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetNormal().CornerRadius()));
+        Assert.All(Items(model).Cast<StyledItem>(), i => Assert.Equal(7, i.GetNormal().TextOffsetY()));
         Assert.Equal(3, Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList.Images.Count);
         Assert.Equal(string.Empty, Get<MemoEdit>(form, "memoEdit1").Text);
 
@@ -212,18 +212,18 @@ public class MainWindowTests
         Appearance settings = model.GetSession().GetSettings();
         ImageList thumbnails = Get<ImageListBoxControl>(form, "imageListBoxControl3").ImageList;
         // A typed caption counts once, on Return, so Undo brings the whole old one back.
-        string caption = settings.FontName();
+        string caption = settings.Caption();
         BaseEdit box = Editor(form, "Caption");
         Assert.Equal(caption, box.EditValue);
         Bitmap before = Shown(form);
         foreach (string typed in new[] { "H", "Ho", "Hom", "Home" }) box.EditValue = typed;
-        Assert.Equal(caption, settings.FontName());
+        Assert.Equal(caption, settings.Caption());
         typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.Controls[0], new object[] { new KeyEventArgs(Keys.Return) });
-        Assert.Equal("Home", settings.FontName());
+        Assert.Equal("Home", settings.Caption());
         Assert.True(Differ(before, Shown(form)));
         Click(form, "barButtonItem3");
         settings = model.GetSession().GetSettings();
-        Assert.Equal(caption, settings.FontName());
+        Assert.Equal(caption, settings.Caption());
         Assert.Equal(caption, box.EditValue);
 
         Action<string, object> change = (name, value) =>
@@ -244,22 +244,22 @@ public class MainWindowTests
         change("Border width", 4);
         change("Border colour", Color.Red);
         Assert.Equal(new object[] { 30f, Color.Yellow, Globals.BackgroundKind.Gradient, Color.Green, Color.Blue, 150, 50, true, 4, Color.Red },
-            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.TextShadowColor(), settings.OutlineColor(), settings.DefaultHeight(), settings.CornerSize(), settings.UseGradient(), settings.FocusWidth(), settings.FocusColor() });
+            new object[] { settings.Font().Size, settings.ForeColor(), settings.PrimaryMode(), settings.GradientStartColor(), settings.GradientEndColor(), settings.ButtonWidth(), settings.CornerSize(), settings.HasBorder(), settings.BorderWidth(), settings.BorderColor() });
         Bitmap shown = Shown(form);
         Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, shown.Width * shown.Height).Select(i => shown.GetPixel(i % shown.Width, i / shown.Width).ToArgb()));
 
         // Undo takes the last change back, and the editor shows the value again.
         Click(form, "barButtonItem3");
         Appearance restored = model.GetSession().GetSettings();
-        Assert.NotEqual(Color.Red, restored.FocusColor());
-        Assert.Equal(4, restored.FocusWidth());
-        Assert.Equal(restored.FocusColor(), Editor(form, "Border colour").EditValue);
+        Assert.NotEqual(Color.Red, restored.BorderColor());
+        Assert.Equal(4, restored.BorderWidth());
+        Assert.Equal(restored.BorderColor(), Editor(form, "Border colour").EditValue);
 
         // Hover starts from such a default state and looks different; its editors show it.
         Click(form, "barButtonItem8");
         StyledItem current = model.GetSession().GetItem();
         Assert.True(Differ(model.RenderItem(current.GetNormal(), null, Color.White, false), model.RenderItem(current.GetHover(), null, Color.White, false)));
-        Assert.Equal(current.GetHover().OutlineColor(), Editor(form, "Colour 2").EditValue);
+        Assert.Equal(current.GetHover().GradientEndColor(), Editor(form, "Colour 2").EditValue);
 
         Editor(form, "Pulsing").EditValue = true;
         Assert.True(current.GetHover().IsFocused());
@@ -287,7 +287,7 @@ public class MainWindowTests
         Assert.Equal(Globals.BackgroundKind.Image, settings.PrimaryMode());
         Assert.Equal(Globals.BackgroundKind.Texture, settings.SecondaryMode());
         Assert.True(settings.IsSelected());
-        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.FooterText(), settings.DescriptionText(), settings.ImagePath() });
+        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ImagePath() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
         Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);
         Assert.Equal(new Size(16, 12), settings.IconImage().Size);
@@ -304,12 +304,12 @@ public class MainWindowTests
         Click(form, "barButtonItem8");
         Appearance hover = button.GetHover();
         Assert.Equal(button.GetNormal().Name() + model.GetConfig().GetFilenameSuffixOver(), hover.Name());
-        Assert.NotEqual(button.GetNormal().OutlineColor(), hover.OutlineColor());
+        Assert.NotEqual(button.GetNormal().GradientEndColor(), hover.GradientEndColor());
         Assert.Same(hover, model.GetSession().GetSettings());
         Assert.Equal(Globals.ButtonStyle.Hover, model.GetSession().GetStyle());
-        Color once = hover.OutlineColor();
+        Color once = hover.GradientEndColor();
         Click(form, "barButtonItem8");
-        Assert.NotEqual(once, button.GetHover().OutlineColor());
+        Assert.NotEqual(once, button.GetHover().GradientEndColor());
 
         Click(form, "barButtonItem10");
         Assert.True(button.GetDisabled().IsChecked());
@@ -432,7 +432,7 @@ public class MainWindowTests
         folders.SelectedIndex = 0;
         Assert.Equal(2, icons.ImageList.Images.Count);
         icons.SelectedIndex = model.GetFilePaths().Cast<string>().ToList().FindIndex(p => p.EndsWith(ResourceStrings.GetString(-1027697575)));
-        Assert.EndsWith("/" + ResourceStrings.GetString(-1027697575), model.GetSession().GetSettings().DescriptionText());
+        Assert.EndsWith("/" + ResourceStrings.GetString(-1027697575), model.GetSession().GetSettings().IconFile());
         Assert.Equal(Color.Blue.ToArgb(), model.GetSession().GetSettings().IconImage().GetPixel(1, 1).ToArgb());
         form.Close();
     }

@@ -10,10 +10,10 @@ using Xunit;
 // Issue 9: each save the hidden strings leave possible, written and read back by the program's own classes.
 public class SaveTests
 {
-    // Serialize leaves these out (see its summary; PaddingRight sits among them in ResetToDefaults
+    // Serialize leaves these out (see its summary; OverlayOpacity sits among them in ResetToDefaults
     // and has no key either); IsVisible is written from the caller's argument instead.
     static readonly string[] Unsaved = { "FilePath", "HoverImage", "IconHoverImage", "ImageOverlay", "ShadowImage",
-        "DisabledImage", "SecondaryIconAlignment", "IconOffsetX", "IconOffsetY", "PaddingRight", "IsVisible" };
+        "DisabledImage", "OverlayAlignment", "OverlayOffsetX", "OverlayOffsetY", "OverlayOpacity", "IsVisible" };
 
     static MethodInfo[] Getters()
     {
@@ -153,9 +153,9 @@ public class SaveTests
         string path = TestSupport.NewFolder() + "lists.xml";
         XmlSettingsStore store = new XmlSettingsStore(path);
         store.BeginSection("root");
-        store.EndSection("names");
-        store.EndSection("flags");
-        store.StartElement("root");
+        store.AddElement("names");
+        store.AddElement("flags");
+        store.EndSection("root");
         store.LoadFromPendingXml();
         store.WriteValue("names", new System.Collections.ArrayList { "Home", "Tools & more", "<b>" }, "item");
         store.WriteValue("flags", new[] { true, false, true }, "flag");

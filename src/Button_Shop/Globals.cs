@@ -14,7 +14,7 @@ namespace Button_Shop
 	{
 		public const string FormText = "Web Button Designer";
 
-		// DefaultButtonWidth feeds Appearance.DefaultWidth and DefaultButtonHeight DefaultHeight (see ButtonTemplate: 150 x 35).
+		// DefaultButtonWidth feeds Appearance.ButtonHeight and DefaultButtonHeight ButtonWidth (see ButtonTemplate: 150 x 35).
 		public const int DefaultButtonWidth = 150;
 		public const int DefaultButtonHeight = 35;
 		// Exports a new configuration allows before a licence is needed.
