@@ -87,8 +87,8 @@ public sealed class Appearance
     private Color textShadowColor = Color.Black;
     private int textShadowOpacity = 100;
     private bool sizeToText = true;
-    private int buttonHeight = Button_Shop.Globals.DefaultButtonWidth;
-    private int buttonWidth = Button_Shop.Globals.DefaultButtonHeight;
+    private int buttonHeight = Button_Shop.Globals.DefaultButtonHeight;
+    private int buttonWidth = Button_Shop.Globals.DefaultButtonWidth;
     private int cornerSize = 20;
     private Color gradientStartColor = Color.Black;
     private Color gradientEndColor = Color.Black;
@@ -181,8 +181,8 @@ public sealed class Appearance
         TextShadowColor(Color.Black);
         TextShadowOpacity(100);
         SizeToText(true);
-        ButtonHeight(Button_Shop.Globals.DefaultButtonWidth);
-        ButtonWidth(Button_Shop.Globals.DefaultButtonHeight);
+        ButtonHeight(Button_Shop.Globals.DefaultButtonHeight);
+        ButtonWidth(Button_Shop.Globals.DefaultButtonWidth);
         CornerSize(20);
         // Enum properties are reset by member name here, while Deserialize falls back to boxed int
         // values. Keep both in mind when renumbering an enum.
@@ -614,8 +614,8 @@ public sealed class Appearance
         TextShadowColor((Color)store.ReadValue(ResourceStrings.pk(-1027720766), Color.Black));
         TextShadowOpacity((int)store.ReadValue(ResourceStrings.pk(-1027720724), 100));
         SizeToText((bool)store.ReadValue(ResourceStrings.pk(-1027722845), true));
-        ButtonHeight((int)store.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.DefaultButtonWidth));
-        ButtonWidth((int)store.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.DefaultButtonHeight));
+        ButtonHeight((int)store.ReadValue(ResourceStrings.pk(-1027721189), Button_Shop.Globals.DefaultButtonHeight));
+        ButtonWidth((int)store.ReadValue(ResourceStrings.pk(-1027721178), Button_Shop.Globals.DefaultButtonWidth));
         CornerSize((int)store.ReadValue(ResourceStrings.pk(-1027721164), 20));
         // A missing key yields the int fallback shown, which becomes whatever enum member has that
         // number.

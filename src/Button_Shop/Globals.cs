@@ -14,7 +14,7 @@ namespace Button_Shop
 	{
 		public const string FormText = "Web Button Designer";
 
-		// DefaultButtonWidth feeds Appearance.ButtonHeight and DefaultButtonHeight ButtonWidth (see ButtonTemplate: 150 x 35).
+		// The size of a new button, Appearance.ButtonWidth and ButtonHeight (as in ButtonTemplate: 150 x 35).
 		public const int DefaultButtonWidth = 150;
 		public const int DefaultButtonHeight = 35;
 		// Exports a new configuration allows before a licence is needed.
