@@ -290,7 +290,7 @@ public sealed class ButtonRenderer
 		}
 		int startAlpha;
 		int endAlpha;
-		// Pressed swaps the ends, so the gradient runs from weak at the top to strong at the
+		// IsEffectInverted swaps the ends, so the gradient runs from weak at the top to strong at the
 		// bottom.
 		if (this.GetSettings().IsEffectInverted())
 		{
@@ -475,7 +475,7 @@ public sealed class ButtonRenderer
 				rotatedText.Dispose();
 			}
 			// ButtonHeight receives the measured height and ButtonWidth the measured width. The
-			// bounds below read them the same crossed way, so both places must change together.
+			// bounds below read them the same way.
 			this.GetSettings().ButtonHeight((int)textSize.Height);
 			this.GetSettings().ButtonWidth((int)textSize.Width);
 			// An empty measurement falls back to Globals.MinimumSize, so blank text does not give
@@ -623,8 +623,8 @@ public sealed class ButtonRenderer
 			}
 			else
 			{
-				Color borderShadow = this.GetSettings().DropShadowColor();
-				int gray = (borderShadow.R + borderShadow.G + borderShadow.B) / 3;
+				Color dropShadowColor = this.GetSettings().DropShadowColor();
+				int gray = (dropShadowColor.R + dropShadowColor.G + dropShadowColor.B) / 3;
 				shadowColor = Color.FromArgb(shadowAlpha, Color.FromArgb(gray, gray, gray));
 			}
 			colorBlend.Colors = new Color[]
@@ -665,8 +665,8 @@ public sealed class ButtonRenderer
 			}
 			else
 			{
-				Color selected = this.GetSettings().GlowColor();
-				int gray = (selected.R + selected.G + selected.B) / 3;
+				Color glowColor = this.GetSettings().GlowColor();
+				int gray = (glowColor.R + glowColor.G + glowColor.B) / 3;
 				glowBrush.CenterColor = Color.FromArgb(gray, gray, gray);
 			}
 			glowBrush.SurroundColors = new Color[]
@@ -675,23 +675,23 @@ public sealed class ButtonRenderer
 			};
 			this.ExpandBounds(glowBounds);
 		}
-		Rectangle focusBounds = default(Rectangle);
-		GraphicsPath focusPath = null;
+		Rectangle borderBounds = default(Rectangle);
+		GraphicsPath borderPath = null;
 		if (this.GetSettings().HasBorder())
 		{
-			focusBounds = bounds;
+			borderBounds = bounds;
 			// The path is inset by half the pen width, so the stroke's outer edge lands on the
 			// shape's edge. BorderWidth 6 insets by 3, while odd widths leave half a pixel outside.
-			focusBounds.Inflate(-(this.GetSettings().BorderWidth() / 2), -(this.GetSettings().BorderWidth() / 2));
-			focusPath = this.CreateShapePath(focusBounds);
-			this.ExpandBounds(focusBounds);
+			borderBounds.Inflate(-(this.GetSettings().BorderWidth() / 2), -(this.GetSettings().BorderWidth() / 2));
+			borderPath = this.CreateShapePath(borderBounds);
+			this.ExpandBounds(borderBounds);
 		}
 		Rectangle outlineBounds = default(Rectangle);
 		GraphicsPath outlinePath = null;
 		if (this.GetSettings().HasOutline())
 		{
 			outlineBounds = bounds;
-			// The hover path lies half the pen width outside the shape, and the pen spreads
+			// The outline path lies half the pen width outside the shape, and the pen spreads
 			// another half outward. DirtyBounds therefore takes one more half width plus a pixel:
 			// OutlineWidth 8 puts the path 4 out and adds 5 more.
 			outlineBounds.Inflate(this.GetSettings().OutlineWidth() / 2, this.GetSettings().OutlineWidth() / 2);
@@ -715,7 +715,7 @@ public sealed class ButtonRenderer
 			{
 				radialBrush = new PathGradientBrush(effectPath);
 				int effectAlpha = this.GetSettings().EffectOpacity() * 255 / 100;
-				// Pressed inverts the radial, giving a clear center with a colored outline instead
+				// IsEffectInverted inverts the radial, giving a clear center with a colored outline instead
 				// of a colored center that fades out.
 				if (this.GetSettings().IsEffectInverted())
 				{
@@ -1122,8 +1122,8 @@ public sealed class ButtonRenderer
 		// CachedShadow are still updated.
 		if (paint)
 		{
-			// Layers are painted back to front: shadow, glow, hover fill, background, gloss, fill
-			// effect, focus stroke, hover stroke, icon shadow, icon, overlay, text shadow, text
+			// Layers are painted back to front: shadow, glow, outline fill, background, gloss, fill
+			// effect, border stroke, outline stroke, icon shadow, icon, overlay, text shadow, text
 			// and badge.
 			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
 			{
@@ -1178,8 +1178,8 @@ public sealed class ButtonRenderer
 			}
 			if (!this.GetSettings().IsSelected() && this.GetSettings().HasBorder())
 			{
-				Pen focusPen = new Pen(this.GetSettings().BorderColor(), (float)this.GetSettings().BorderWidth());
-				graphics.DrawPath(focusPen, focusPath);
+				Pen borderPen = new Pen(this.GetSettings().BorderColor(), (float)this.GetSettings().BorderWidth());
+				graphics.DrawPath(borderPen, borderPath);
 			}
 			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
 			{
