@@ -2198,9 +2198,9 @@ public sealed class DocumentModel
 
     public void RebuildPageThumbnails()
     {
-        bool hasFill = false;
-        int width = 0;
+        bool sizeToText = false;
         int height = 0;
+        int width = 0;
         Font font = null;
         Bitmap thumbnail = null;
         Appearance primary;
@@ -2214,9 +2214,9 @@ public sealed class DocumentModel
                 if (primary != null)
                 {
                     GetSession().SetSettings(primary);
-                    hasFill = GetSession().GetSettings().SizeToText();
-                    height = GetSession().GetSettings().ButtonWidth();
-                    width = GetSession().GetSettings().ButtonHeight();
+                    sizeToText = GetSession().GetSettings().SizeToText();
+                    width = GetSession().GetSettings().ButtonWidth();
+                    height = GetSession().GetSettings().ButtonHeight();
                     font = GetSession().GetSettings().Font();
                     GetSession().GetSettings().SizeToText(false);
                     GetSession().GetSettings().ButtonWidth(Globals.PageThumbnailItemHeight);
@@ -2240,9 +2240,9 @@ public sealed class DocumentModel
                     }
                     thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                     thumbnail = PadBitmap(thumbnail, new Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight));
-                    GetSession().GetSettings().SizeToText(hasFill);
-                    GetSession().GetSettings().ButtonWidth(height);
-                    GetSession().GetSettings().ButtonHeight(width);
+                    GetSession().GetSettings().SizeToText(sizeToText);
+                    GetSession().GetSettings().ButtonWidth(width);
+                    GetSession().GetSettings().ButtonHeight(height);
                     GetSession().GetSettings().Font(font);
                     GetPageImages().Images.Add(thumbnail);
                 }
@@ -2253,9 +2253,9 @@ public sealed class DocumentModel
 
     public void RebuildItemThumbnails()
     {
-        bool hasFill = false;
-        int width = 0;
+        bool sizeToText = false;
         int height = 0;
+        int width = 0;
         int renderedHeight = 0;
         int renderedWidth = 0;
         Font font = null;
@@ -2287,9 +2287,9 @@ public sealed class DocumentModel
                 thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                 renderedWidth = thumbnail.Width;
                 renderedHeight = thumbnail.Height;
-                hasFill = GetSession().GetSettings().SizeToText();
-                height = GetSession().GetSettings().ButtonWidth();
-                width = GetSession().GetSettings().ButtonHeight();
+                sizeToText = GetSession().GetSettings().SizeToText();
+                width = GetSession().GetSettings().ButtonWidth();
+                height = GetSession().GetSettings().ButtonHeight();
                 font = GetSession().GetSettings().Font();
                 GetSession().GetSettings().SizeToText(false);
                 GetSession().GetSettings().ButtonHeight(Globals.ItemPreviewMaxHeight);
@@ -2317,9 +2317,9 @@ public sealed class DocumentModel
                         new Size(Globals.ItemPreviewMaxWidth, Globals.ItemPreviewMaxHeight)));
                 }
                 thumbnail = PadBitmap(thumbnail, new Size(Globals.ItemThumbnailWidth, Globals.ItemThumbnailHeight));
-                GetSession().GetSettings().SizeToText(hasFill);
-                GetSession().GetSettings().ButtonHeight(width);
-                GetSession().GetSettings().ButtonWidth(height);
+                GetSession().GetSettings().SizeToText(sizeToText);
+                GetSession().GetSettings().ButtonHeight(height);
+                GetSession().GetSettings().ButtonWidth(width);
                 GetSession().GetSettings().Font(font);
                 GetItemImages().Images.Add(thumbnail);
                 label = string.Format(ResourceStrings.GetString(-1027697435), GetSession().GetSettings().Name(), renderedWidth, renderedHeight);
