@@ -1217,10 +1217,10 @@ public sealed class DocumentModel
         FormatOptions file = new FormatOptions();
         Bitmap arrowImage = null;
         int counter = 1;
-        bool primaryMarked = false;
-        bool secondaryMarked = false;
-        bool tertiaryMarked = false;
-        bool quaternaryMarked = false;
+        bool normalMarked = false;
+        bool hoverMarked = false;
+        bool pressedMarked = false;
+        bool disabledMarked = false;
 
         if (items == null || (items != null && items.Count == 0 || folderName.Length == 0))
         {
@@ -1254,10 +1254,10 @@ public sealed class DocumentModel
                 worker.ReportProgress((int)((double)counter / (double)items.Count * 100d));
             }
             file = new FormatOptions();
-            primaryMarked = false;
-            secondaryMarked = false;
-            tertiaryMarked = false;
-            quaternaryMarked = false;
+            normalMarked = false;
+            hoverMarked = false;
+            pressedMarked = false;
+            disabledMarked = false;
             file.OutputPath = ResourceStrings.GetString(-1027697167) + counter.ToString();
             counter++;
 
@@ -1268,28 +1268,28 @@ public sealed class DocumentModel
                     item.GetNormal().ImageOverlay(arrowImage);
                     item.GetNormal().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetNormal().Caption(item.GetNormal().Caption() + ResourceStrings.GetString(-1027697655));
-                    primaryMarked = true;
+                    normalMarked = true;
                 }
                 if (item.GetHover() != null)
                 {
                     item.GetHover().ImageOverlay(arrowImage);
                     item.GetHover().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetHover().Caption(item.GetHover().Caption() + ResourceStrings.GetString(-1027697655));
-                    secondaryMarked = true;
+                    hoverMarked = true;
                 }
                 if (item.GetPressed() != null)
                 {
                     item.GetPressed().ImageOverlay(arrowImage);
                     item.GetPressed().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetPressed().Caption(item.GetPressed().Caption() + ResourceStrings.GetString(-1027697655));
-                    tertiaryMarked = true;
+                    pressedMarked = true;
                 }
                 if (item.GetDisabled() != null)
                 {
                     item.GetDisabled().ImageOverlay(arrowImage);
                     item.GetDisabled().OverlayAlignment(Globals.ICON_ALIGN.RIGHT);
                     item.GetDisabled().Caption(item.GetDisabled().Caption() + ResourceStrings.GetString(-1027697655));
-                    quaternaryMarked = true;
+                    disabledMarked = true;
                 }
             }
             else
@@ -1366,7 +1366,7 @@ public sealed class DocumentModel
             if (item.GetNormal() != null)
             {
                 item.GetNormal().ImageOverlay(null);
-                if (primaryMarked)
+                if (normalMarked)
                 {
                     item.GetNormal().Caption(item.GetNormal().Caption().Remove(item.GetNormal().Caption().Length - 1, 1));
                 }
@@ -1374,7 +1374,7 @@ public sealed class DocumentModel
             if (item.GetHover() != null)
             {
                 item.GetHover().ImageOverlay(null);
-                if (secondaryMarked)
+                if (hoverMarked)
                 {
                     item.GetHover().Caption(item.GetHover().Caption().Remove(item.GetHover().Caption().Length - 1, 1));
                 }
@@ -1382,7 +1382,7 @@ public sealed class DocumentModel
             if (item.GetPressed() != null)
             {
                 item.GetPressed().ImageOverlay(null);
-                if (tertiaryMarked)
+                if (pressedMarked)
                 {
                     item.GetPressed().Caption(item.GetPressed().Caption().Remove(item.GetPressed().Caption().Length - 1, 1));
                 }
@@ -1390,7 +1390,7 @@ public sealed class DocumentModel
             if (item.GetDisabled() != null)
             {
                 item.GetDisabled().ImageOverlay(null);
-                if (quaternaryMarked)
+                if (disabledMarked)
                 {
                     item.GetDisabled().Caption(item.GetDisabled().Caption().Remove(item.GetDisabled().Caption().Length - 1, 1));
                 }
@@ -2203,17 +2203,17 @@ public sealed class DocumentModel
         int width = 0;
         Font font = null;
         Bitmap thumbnail = null;
-        Appearance primary;
+        Appearance normal;
         Appearance previousSettings = GetSession().GetSettings();
         GetPageImages().Images.Clear();
         foreach (StyleSheet page in GetPages())
         {
             if (page.GetItems().Count != 0)
             {
-                primary = ((StyledItem)page.GetItems()[0]).GetNormal();
-                if (primary != null)
+                normal = ((StyledItem)page.GetItems()[0]).GetNormal();
+                if (normal != null)
                 {
-                    GetSession().SetSettings(primary);
+                    GetSession().SetSettings(normal);
                     sizeToText = GetSession().GetSettings().SizeToText();
                     width = GetSession().GetSettings().ButtonWidth();
                     height = GetSession().GetSettings().ButtonHeight();
