@@ -1818,42 +1818,42 @@ public sealed class DocumentModel
         return files;
     }
 
-    public string FindPageFile(string page, string name)
+    public string FindPageFile(string folder, string name)
     {
         string filename = string.Empty;
-        filename = GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
+        filename = GetTemplateFolder(folder) + name + ResourceStrings.GetString(-1027695759);
         if (File.Exists(filename))
         {
             return filename;
         }
-        filename = GetFullPagePath(page) + name + ResourceStrings.GetString(-1027701648);
+        filename = GetTemplateFolder(folder) + name + ResourceStrings.GetString(-1027701648);
         if (File.Exists(filename))
         {
             return filename;
         }
-        return GetFullPagePath(page) + name + ResourceStrings.GetString(-1027695759);
+        return GetTemplateFolder(folder) + name + ResourceStrings.GetString(-1027695759);
     }
 
-    public string GetFullPagePath(string page)
+    public string GetTemplateFolder(string folder)
     {
-        return GetConfig().GetTemplatesPath() + page + "\\";
+        return GetConfig().GetTemplatesPath() + folder + "\\";
     }
 
-    public void OpenPage(string page)
+    public void OpenTemplateFolder(string folder)
     {
-        if (page == null || page.Length == 0)
+        if (folder == null || folder.Length == 0)
         {
             return;
         }
-        LoadPagesFrom(page);
+        LoadPagesFrom(folder);
         RebuildPageThumbnails();
     }
 
-    public void LoadPagesFrom(string page)
+    public void LoadPagesFrom(string folder)
     {
         StyleSheet sheet = null;
         GetPages().Clear();
-        foreach (string file in GetPageFiles(GetFullPagePath(page)))
+        foreach (string file in GetPageFiles(GetTemplateFolder(folder)))
         {
             sheet = new StyleSheet();
             if (sheet.LoadFromFile(file))
@@ -1863,15 +1863,15 @@ public sealed class DocumentModel
         }
     }
 
-    public bool RenamePage(string oldName, string newName)
+    public bool RenameTemplateFolder(string oldName, string newName)
     {
-        if (oldName.Length == 0 || newName.Length == 0 || oldName.CompareTo(newName) == 0 || !Directory.Exists(GetFullPagePath(oldName)))
+        if (oldName.Length == 0 || newName.Length == 0 || oldName.CompareTo(newName) == 0 || !Directory.Exists(GetTemplateFolder(oldName)))
         {
             return false;
         }
         try
         {
-            Directory.Move(GetFullPagePath(oldName), GetFullPagePath(newName));
+            Directory.Move(GetTemplateFolder(oldName), GetTemplateFolder(newName));
             return true;
         }
         catch (Exception xcp)
@@ -1880,7 +1880,7 @@ public sealed class DocumentModel
         }
     }
 
-    public bool CreatePage(string name)
+    public bool CreateTemplateFolder(string name)
     {
         if (name.Length == 0)
         {
@@ -1888,7 +1888,7 @@ public sealed class DocumentModel
         }
         try
         {
-            Directory.CreateDirectory(GetFullPagePath(name));
+            Directory.CreateDirectory(GetTemplateFolder(name));
             return true;
         }
         catch (Exception xcp)
@@ -1897,15 +1897,15 @@ public sealed class DocumentModel
         }
     }
 
-    public bool DeletePage(string name)
+    public bool DeleteTemplateFolder(string name)
     {
-        if (name.Length == 0 || !Directory.Exists(GetFullPagePath(name)))
+        if (name.Length == 0 || !Directory.Exists(GetTemplateFolder(name)))
         {
             return false;
         }
         try
         {
-            Directory.Delete(GetFullPagePath(name), true);
+            Directory.Delete(GetTemplateFolder(name), true);
             return true;
         }
         catch (Exception xcp)
@@ -1914,16 +1914,16 @@ public sealed class DocumentModel
         }
     }
 
-    public bool MoveFileToPage(string fromPage, string toPage, string file)
+    public bool MoveFileToFolder(string fromFolder, string toFolder, string file)
     {
-        if (fromPage.Length == 0 || toPage.Length == 0 || file.Length == 0 || fromPage.CompareTo(toPage) == 0)
+        if (fromFolder.Length == 0 || toFolder.Length == 0 || file.Length == 0 || fromFolder.CompareTo(toFolder) == 0)
         {
             return false;
         }
         try
         {
             string target = string.Empty;
-            target = GetFullPagePath(toPage) + Path.GetFileName(file);
+            target = GetTemplateFolder(toFolder) + Path.GetFileName(file);
             if (File.Exists(file))
             {
                 File.Move(file, target);
@@ -1936,9 +1936,9 @@ public sealed class DocumentModel
         }
     }
 
-    public bool DeleteFileAt(string page, string file)
+    public bool DeleteFileAt(string folder, string file)
     {
-        if (page.Length == 0 || file.Length == 0 || !File.Exists(file))
+        if (folder.Length == 0 || file.Length == 0 || !File.Exists(file))
         {
             return false;
         }

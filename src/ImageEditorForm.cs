@@ -674,7 +674,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     // The pages of the template folder; a page without buttons has no thumbnail.
     private void ShowPages() {
         int image = 0;
-        document.OpenPage(CurrentFolder());
+        document.OpenTemplateFolder(CurrentFolder());
         imageListBoxControl1.Items.Clear();
         imageListBoxControl1.ImageList = document.GetPageImages();
         foreach (StyleSheet page in document.GetPages()) {
@@ -957,7 +957,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
     }
 
     private void MovePage_Click(object sender, EventArgs e) {
-        document.MoveFileToPage(CurrentFolder(), ((ToolStripItem)sender).Text, SelectedPageFile());
+        document.MoveFileToFolder(CurrentFolder(), ((ToolStripItem)sender).Text, SelectedPageFile());
         ShowPages();
     }
 

@@ -237,7 +237,7 @@ public sealed class ItemManagerForm : Form {
             return;
         }
 
-        document.DeletePage(selectedName);
+        document.DeleteTemplateFolder(selectedName);
         RefreshItems();
     }
 
@@ -245,7 +245,7 @@ public sealed class ItemManagerForm : Form {
         // An empty name opens the editor for a new entry rather than an existing one.
         FileNameDialog editForm = new FileNameDialog(document, string.Empty, string.Empty);
         if (editForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-            document.CreatePage(editForm.FileName);
+            document.CreateTemplateFolder(editForm.FileName);
             RefreshItems();
         }
 
@@ -264,7 +264,7 @@ public sealed class ItemManagerForm : Form {
         if (editForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
             // The entry is addressed by the name selected before editing, and the edited value
             // from the editor is passed alongside it.
-            document.RenamePage(selectedName, editForm.FileName);
+            document.RenameTemplateFolder(selectedName, editForm.FileName);
             RefreshItems();
         }
 

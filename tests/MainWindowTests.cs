@@ -109,7 +109,7 @@ public class MainWindowTests
     static string NewPage(DocumentModel model, string folder, int pattern, int buttons)
     {
         NewFolder(model.GetConfig().GetTemplatesPath(), folder);
-        string file = model.GetFullPagePath(folder) + ResourceStrings.GetString(pattern);
+        string file = model.GetTemplateFolder(folder) + ResourceStrings.GetString(pattern);
         File.WriteAllText(file, "<page><" + ResourceStrings.pk(-1027711143) + ">" + folder + "</" + ResourceStrings.pk(-1027711143) + "><"
             + ResourceStrings.pk(-1027714123) + ">" + string.Concat(Enumerable.Repeat("<item/>", buttons)) + "</" + ResourceStrings.pk(-1027714123) + "></page>");
         return file;
@@ -329,7 +329,7 @@ public class MainWindowTests
         DocumentModel model = TestSupport.NewModel();
         string first = NewPage(model, Listed, -1027695747, 3);
         string second = NewPage(model, Listed, -1027697455, 0);
-        Directory.CreateDirectory(model.GetFullPagePath("Other"));
+        Directory.CreateDirectory(model.GetTemplateFolder("Other"));
         ImageEditorForm form = Open(model);
         ComboBoxEdit folders = Get<ComboBoxEdit>(form, "comboBoxEdit1");
         ImageListBoxControl pages = Get<ImageListBoxControl>(form, "imageListBoxControl1");
@@ -347,7 +347,7 @@ public class MainWindowTests
         // The move menu lists the same folders; its entry for another folder moves the page there.
         Assert.Equal(new[] { Listed }, Get<RibbonPageGroup>(form, "ribbonPageGroup5").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
         typeof(ImageEditorForm).GetMethod("MovePage_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new ToolStripMenuItem("Other"), EventArgs.Empty });
-        Assert.True(File.Exists(model.GetFullPagePath("Other") + ResourceStrings.GetString(-1027695747)));
+        Assert.True(File.Exists(model.GetTemplateFolder("Other") + ResourceStrings.GetString(-1027695747)));
         Assert.False(File.Exists(first));
         Assert.Single(model.GetPages().Cast<StyleSheet>());
 
@@ -413,7 +413,7 @@ public class MainWindowTests
         }
         ImageEditorForm form = Open(model);
         ClickWithFile(form, "barButtonItem13", pack);
-        Assert.True(File.Exists(model.GetFullPagePath(Listed) + ResourceStrings.GetString(-1027695747)));
+        Assert.True(File.Exists(model.GetTemplateFolder(Listed) + ResourceStrings.GetString(-1027695747)));
         Assert.Equal(new[] { Listed }, Get<ComboBoxEdit>(form, "comboBoxEdit1").Properties.Items.Cast<string>());
         form.Close();
     }
