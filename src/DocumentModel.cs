@@ -780,7 +780,7 @@ public sealed class DocumentModel
     }//end function
 
     public bool ExportPage(StyleSheet page, string folderName, Globals.ImageKind imageKind,
-           bool productiveMode)
+           bool overwrite)
     {
         string baseFolder = folderName;
 
@@ -867,7 +867,7 @@ public sealed class DocumentModel
 
 
 
-        ExportItemImages(page.GetItems(), exportFolder, Globals.OutputFormat.Static, imageKind, ref exportedFiles, page, null, productiveMode, !CheckLicense(), false);
+        ExportItemImages(page.GetItems(), exportFolder, Globals.OutputFormat.Static, imageKind, ref exportedFiles, page, null, overwrite, !CheckLicense(), false);
 
 
 
@@ -1212,7 +1212,7 @@ public sealed class DocumentModel
     }
 
     public bool ExportItemImages(System.Collections.ArrayList items, string folderName, Globals.OutputFormat outputFormat, Globals.ImageKind imageKind,
-        ref System.Collections.ArrayList exportedFiles, StyleSheet page, BackgroundWorker worker, bool productiveMode, bool watermark, bool countExport)
+        ref System.Collections.ArrayList exportedFiles, StyleSheet page, BackgroundWorker worker, bool overwrite, bool watermark, bool countExport)
     {
         FormatOptions file = new FormatOptions();
         Bitmap arrowImage = null;
@@ -1317,22 +1317,22 @@ public sealed class DocumentModel
                 case Globals.OutputFormat.Animated:
                     if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, productiveMode);
+                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, overwrite);
                         RenderAnimatedItem(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
                     }
                     if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, productiveMode);
+                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, overwrite);
                         RenderAnimatedItem(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
                     }
                     if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, productiveMode);
+                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, overwrite);
                         RenderAnimatedItem(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
                     }
                     if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, productiveMode);
+                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, overwrite);
                         RenderAnimatedItem(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
                     }
                     break;
@@ -1340,22 +1340,22 @@ public sealed class DocumentModel
                 default:
                     if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, productiveMode);
+                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, overwrite);
                         RenderItemImage(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
                     }
                     if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, productiveMode);
+                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, overwrite);
                         RenderItemImage(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
                     }
                     if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, productiveMode);
+                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, overwrite);
                         RenderItemImage(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
                     }
                     if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, productiveMode);
+                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, overwrite);
                         RenderItemImage(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
                     }
                     break;
