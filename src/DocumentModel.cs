@@ -911,9 +911,9 @@ public sealed class DocumentModel
                System.Collections.ArrayList exportedFiles)
     {
         string content = ImageResources.GetTemplate();
-        string normalImages = string.Empty;
         string hoverImages = string.Empty;
-        string disabledImages = string.Empty;
+        string pressedImages = string.Empty;
+        string normalImages = string.Empty;
         string stopImages = string.Empty;
 
         int width = 0;
@@ -1033,7 +1033,7 @@ public sealed class DocumentModel
         {
             if (file.Creator.Length != 0)
             {
-                normalImages = normalImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
+                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
                     + ResourceStrings.GetString(-1027695480) + file.OutputPath
                     + ResourceStrings.GetString(-1027695472) + file.ThumbnailSize.Width
                     + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Creator), false, true)
@@ -1042,7 +1042,7 @@ public sealed class DocumentModel
             }
             else if (file.Title.Length != 0)
             {
-                normalImages = normalImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
+                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
                     + ResourceStrings.GetString(-1027695480) + file.OutputPath
                     + ResourceStrings.GetString(-1027695472) + file.CanvasSize.Width
                     + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Title), false, true)
@@ -1052,7 +1052,7 @@ public sealed class DocumentModel
 
             if (file.Description.Length != 0)
             {
-                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
+                pressedImages = pressedImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
                     + ResourceStrings.GetString(-1027697890) + file.PreviewSize.Width
                     + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Description), false, true)
                     + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
@@ -1060,7 +1060,7 @@ public sealed class DocumentModel
             }
             else if (file.Title.Length != 0)
             {
-                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
+                pressedImages = pressedImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
                     + ResourceStrings.GetString(-1027697890) + file.CanvasSize.Width
                     + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Title), false, true)
                     + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
@@ -1069,7 +1069,7 @@ public sealed class DocumentModel
 
             if (file.Title.Length != 0)
             {
-                disabledImages = disabledImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
+                normalImages = normalImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
                     + ResourceStrings.GetString(-1027697880) + file.CanvasSize.Width
                     + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Title), false, true)
                     + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
@@ -1080,12 +1080,12 @@ public sealed class DocumentModel
             }
         }//end foreach
 
-        normalImages = normalImages.TrimEnd(new char[] { ',', '\r', '\n' });
-        content = content.Replace("#HOVER_OPEN_IMAGE_FILE", normalImages);
         hoverImages = hoverImages.TrimEnd(new char[] { ',', '\r', '\n' });
-        content = content.Replace("#WRAP_OPEN_IMAGE_FILE", hoverImages);
-        disabledImages = disabledImages.TrimEnd(new char[] { ',', '\r', '\n' });
-        content = content.Replace("#DISABLED_OPEN_IMAGE_FILE", disabledImages);
+        content = content.Replace("#HOVER_OPEN_IMAGE_FILE", hoverImages);
+        pressedImages = pressedImages.TrimEnd(new char[] { ',', '\r', '\n' });
+        content = content.Replace("#WRAP_OPEN_IMAGE_FILE", pressedImages);
+        normalImages = normalImages.TrimEnd(new char[] { ',', '\r', '\n' });
+        content = content.Replace("#DISABLED_OPEN_IMAGE_FILE", normalImages);
         stopImages = stopImages.TrimEnd(new char[] { ',', '\r', '\n' });
 
         if (stopImages.Length != 0)
