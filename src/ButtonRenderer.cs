@@ -401,11 +401,11 @@ public sealed class ButtonRenderer
 			else if (area.Width < area.Height)
 			{
 				float diameter = area.Width;
-				SizeF size2 = new SizeF(diameter, diameter);
-				RectangleF rect2 = new RectangleF(area.Location, size2);
-				graphicsPath.AddArc(rect2, 180f, 180f);
-				rect2.Y = area.Bottom - diameter;
-				graphicsPath.AddArc(rect2, 0f, 180f);
+				SizeF size = new SizeF(diameter, diameter);
+				RectangleF rect = new RectangleF(area.Location, size);
+				graphicsPath.AddArc(rect, 180f, 180f);
+				rect.Y = area.Bottom - diameter;
+				graphicsPath.AddArc(rect, 0f, 180f);
 			}
 			else
 			{
