@@ -977,8 +977,8 @@ public sealed class DocumentModel
 
         if (exportedFiles.Count >= 1)
         {
-            width = ((FormatOptions)exportedFiles[0]).CanvasSize.Width;
-            height = ((FormatOptions)exportedFiles[0]).CanvasSize.Height;
+            width = ((FormatOptions)exportedFiles[0]).NormalSize.Width;
+            height = ((FormatOptions)exportedFiles[0]).NormalSize.Height;
             lineHeight = height;
         }
 
@@ -1031,51 +1031,51 @@ public sealed class DocumentModel
 
         foreach (FormatOptions file in exportedFiles)
         {
-            if (file.Creator.Length != 0)
+            if (file.HoverImageFile.Length != 0)
             {
-                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
-                    + ResourceStrings.GetString(-1027695480) + file.OutputPath
-                    + ResourceStrings.GetString(-1027695472) + file.ThumbnailSize.Width
-                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Creator), false, true)
+                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.Id
+                    + ResourceStrings.GetString(-1027695480) + file.Id
+                    + ResourceStrings.GetString(-1027695472) + file.HoverSize.Width
+                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.HoverImageFile), false, true)
                     + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
                     + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
             }
-            else if (file.Title.Length != 0)
+            else if (file.NormalImageFile.Length != 0)
             {
-                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
-                    + ResourceStrings.GetString(-1027695480) + file.OutputPath
-                    + ResourceStrings.GetString(-1027695472) + file.CanvasSize.Width
-                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Title), false, true)
-                    + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
-                    + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
-            }
-
-            if (file.Description.Length != 0)
-            {
-                pressedImages = pressedImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
-                    + ResourceStrings.GetString(-1027697890) + file.PreviewSize.Width
-                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Description), false, true)
-                    + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
-                    + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
-            }
-            else if (file.Title.Length != 0)
-            {
-                pressedImages = pressedImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
-                    + ResourceStrings.GetString(-1027697890) + file.CanvasSize.Width
-                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Title), false, true)
+                hoverImages = hoverImages + ResourceStrings.GetString(-1027695494) + file.Id
+                    + ResourceStrings.GetString(-1027695480) + file.Id
+                    + ResourceStrings.GetString(-1027695472) + file.NormalSize.Width
+                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.NormalImageFile), false, true)
                     + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
                     + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
             }
 
-            if (file.Title.Length != 0)
+            if (file.PressedImageFile.Length != 0)
             {
-                normalImages = normalImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
-                    + ResourceStrings.GetString(-1027697880) + file.CanvasSize.Width
-                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.Title), false, true)
+                pressedImages = pressedImages + ResourceStrings.GetString(-1027695494) + file.Id
+                    + ResourceStrings.GetString(-1027697890) + file.PressedSize.Width
+                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.PressedImageFile), false, true)
                     + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
                     + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
-                stopImages = stopImages + ResourceStrings.GetString(-1027695494) + file.OutputPath
-                    + ResourceStrings.GetString(-1027697861) + file.OutputPath
+            }
+            else if (file.NormalImageFile.Length != 0)
+            {
+                pressedImages = pressedImages + ResourceStrings.GetString(-1027695494) + file.Id
+                    + ResourceStrings.GetString(-1027697890) + file.NormalSize.Width
+                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.NormalImageFile), false, true)
+                    + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
+                    + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
+            }
+
+            if (file.NormalImageFile.Length != 0)
+            {
+                normalImages = normalImages + ResourceStrings.GetString(-1027695494) + file.Id
+                    + ResourceStrings.GetString(-1027697880) + file.NormalSize.Width
+                    + ResourceStrings.GetString(-1027695427) + Globals.ToWebPath(Path.GetFileName(file.NormalImageFile), false, true)
+                    + ResourceStrings.GetString(-1027695424) + lineHeight.ToString()
+                    + ResourceStrings.GetString(-1027697909) + Environment.NewLine;
+                stopImages = stopImages + ResourceStrings.GetString(-1027695494) + file.Id
+                    + ResourceStrings.GetString(-1027697861) + file.Id
                     + ResourceStrings.GetString(-1027697829) + Environment.NewLine;
             }
         }//end foreach
@@ -1129,12 +1129,12 @@ public sealed class DocumentModel
             file = (FormatOptions)exportedFiles[index];
             string entry = ResourceStrings.GetString(-1027698624)
                 + Globals.HtmlEncode(item.GetNormal().AccessibleName())
-                + ResourceStrings.GetString(-1027698577) + file.OutputPath
+                + ResourceStrings.GetString(-1027698577) + file.Id
                 + ResourceStrings.GetString(-1027698565)
                 + (item.GetNormal().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
                 + ResourceStrings.GetString(-1027698537)
                 + (item.GetNormal().SecondaryText().Length != 0 ? item.GetNormal().SecondaryText() : ResourceStrings.GetString(-1027698520))
-                + ResourceStrings.GetString(-1027698528) + file.OutputPath
+                + ResourceStrings.GetString(-1027698528) + file.Id
                 + ResourceStrings.GetString(-1027698507)
                 + Globals.HtmlEncode(item.GetNormal().Caption());
 
@@ -1258,7 +1258,7 @@ public sealed class DocumentModel
             hoverMarked = false;
             pressedMarked = false;
             disabledMarked = false;
-            file.OutputPath = ResourceStrings.GetString(-1027697167) + counter.ToString();
+            file.Id = ResourceStrings.GetString(-1027697167) + counter.ToString();
             counter++;
 
             if (page != null && page.GetShowArrows() && item.GetChildren().Count > 0)
@@ -1317,46 +1317,46 @@ public sealed class DocumentModel
                 case Globals.OutputFormat.Animated:
                     if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, overwrite);
-                        RenderAnimatedItem(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
+                        file.NormalImageFile = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, overwrite);
+                        RenderAnimatedItem(item.GetNormal(), file.NormalImageFile, imageKind, ref file.NormalSize, watermark);
                     }
                     if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, overwrite);
-                        RenderAnimatedItem(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
+                        file.HoverImageFile = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, overwrite);
+                        RenderAnimatedItem(item.GetHover(), file.HoverImageFile, imageKind, ref file.HoverSize, watermark);
                     }
                     if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, overwrite);
-                        RenderAnimatedItem(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
+                        file.PressedImageFile = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, overwrite);
+                        RenderAnimatedItem(item.GetPressed(), file.PressedImageFile, imageKind, ref file.PressedSize, watermark);
                     }
                     if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, overwrite);
-                        RenderAnimatedItem(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
+                        file.DisabledImageFile = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, overwrite);
+                        RenderAnimatedItem(item.GetDisabled(), file.DisabledImageFile, imageKind, ref file.DisabledSize, watermark);
                     }
                     break;
 
                 default:
                     if (item.GetNormal() != null)
                     {
-                        file.Title = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, overwrite);
-                        RenderItemImage(item.GetNormal(), file.Title, imageKind, ref file.CanvasSize, watermark);
+                        file.NormalImageFile = Globals.BuildOutputFilename(folderName, item.GetNormal().Name(), imageKind, overwrite);
+                        RenderItemImage(item.GetNormal(), file.NormalImageFile, imageKind, ref file.NormalSize, watermark);
                     }
                     if (item.GetHover() != null)
                     {
-                        file.Creator = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, overwrite);
-                        RenderItemImage(item.GetHover(), file.Creator, imageKind, ref file.ThumbnailSize, watermark);
+                        file.HoverImageFile = Globals.BuildOutputFilename(folderName, item.GetHover().Name(), imageKind, overwrite);
+                        RenderItemImage(item.GetHover(), file.HoverImageFile, imageKind, ref file.HoverSize, watermark);
                     }
                     if (item.GetPressed() != null)
                     {
-                        file.Description = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, overwrite);
-                        RenderItemImage(item.GetPressed(), file.Description, imageKind, ref file.PreviewSize, watermark);
+                        file.PressedImageFile = Globals.BuildOutputFilename(folderName, item.GetPressed().Name(), imageKind, overwrite);
+                        RenderItemImage(item.GetPressed(), file.PressedImageFile, imageKind, ref file.PressedSize, watermark);
                     }
                     if (item.GetDisabled() != null)
                     {
-                        file.Comment = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, overwrite);
-                        RenderItemImage(item.GetDisabled(), file.Comment, imageKind, ref file.IconSize, watermark);
+                        file.DisabledImageFile = Globals.BuildOutputFilename(folderName, item.GetDisabled().Name(), imageKind, overwrite);
+                        RenderItemImage(item.GetDisabled(), file.DisabledImageFile, imageKind, ref file.DisabledSize, watermark);
                     }
                     break;
             }

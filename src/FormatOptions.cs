@@ -1,19 +1,19 @@
 using System.Drawing;
 
 /// <summary>
-/// Export settings: title, author, description, comment, four image sizes and output path.
+/// One exported button: the image file and size of each of its four states, and its id in the page.
 /// </summary>
 public sealed class FormatOptions
 {
-	public string Title=string.Empty;
-	public string Creator=string.Empty;
-	public string Description=string.Empty;
-    public string Comment = string.Empty;
-	public Size CanvasSize = new System.Drawing.Size(0,0);
-    public Size ThumbnailSize = new System.Drawing.Size(0,0);
-    public Size PreviewSize = new System.Drawing.Size(0,0);
-    public Size IconSize = new System.Drawing.Size(0,0);
-	public string OutputPath = string.Empty;
+	public string NormalImageFile=string.Empty;
+	public string HoverImageFile=string.Empty;
+	public string PressedImageFile=string.Empty;
+    public string DisabledImageFile = string.Empty;
+	public Size NormalSize = new System.Drawing.Size(0,0);
+    public Size HoverSize = new System.Drawing.Size(0,0);
+    public Size PressedSize = new System.Drawing.Size(0,0);
+    public Size DisabledSize = new System.Drawing.Size(0,0);
+	public string Id = string.Empty;
 
 	/// <summary>
 	/// Starts from the same empty state that Reset produces.
@@ -29,14 +29,14 @@ public sealed class FormatOptions
 	/// </summary>
 	public void Reset()
 	{
-		Title=string.Empty;
-		Creator=string.Empty;
-		Description=string.Empty;
-        Comment = string.Empty;
-		CanvasSize = new System.Drawing.Size(0,0);
-        ThumbnailSize = new System.Drawing.Size(0, 0);
-        PreviewSize = new System.Drawing.Size(0, 0);
-        IconSize = new System.Drawing.Size(0, 0);
-		OutputPath = string.Empty;
+		NormalImageFile=string.Empty;
+		HoverImageFile=string.Empty;
+		PressedImageFile=string.Empty;
+        DisabledImageFile = string.Empty;
+		NormalSize = new System.Drawing.Size(0,0);
+        HoverSize = new System.Drawing.Size(0, 0);
+        PressedSize = new System.Drawing.Size(0, 0);
+        DisabledSize = new System.Drawing.Size(0, 0);
+		Id = string.Empty;
 	}
 }

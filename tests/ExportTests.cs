@@ -59,10 +59,10 @@ public class ExportTests
             Assert.Equal(2, exported.Count);
             Assert.Equal(2, Files(folder, "*" + Globals.GetFileExtension(kind.Key)).Length);
             foreach (FormatOptions file in exported)
-                Read(file.Title, image =>
+                Read(file.NormalImageFile, image =>
                 {
                     Assert.Equal(kind.Value.Guid, image.RawFormat.Guid);
-                    Assert.Equal(file.CanvasSize, image.Size);
+                    Assert.Equal(file.NormalSize, image.Size);
                     // Only PNG keeps the transparent background; JPEG and BMP get the save colour.
                     Assert.Equal(kind.Key == Globals.ImageKind.Png ? 0 : 255, image.GetPixel(0, 0).A);
                 });
@@ -80,10 +80,10 @@ public class ExportTests
 
         Assert.Equal(2, Files(folder, "*.gif").Length);
         foreach (FormatOptions file in exported)
-            Read(file.Title, image =>
+            Read(file.NormalImageFile, image =>
             {
                 Assert.Equal(ImageFormat.Gif.Guid, image.RawFormat.Guid);
-                Assert.Equal(file.CanvasSize, image.Size);
+                Assert.Equal(file.NormalSize, image.Size);
                 Assert.Equal(PixelFormat.Format8bppIndexed, image.PixelFormat);
                 Assert.Equal(256, image.Palette.Entries.Length);
                 // The background pixel uses slot 255, which PaletteReducer fills with (0, 0, 0, 0).
@@ -106,10 +106,10 @@ public class ExportTests
         Assert.Equal(2, Files(folder, "*.ico").Length);
         foreach (FormatOptions file in exported)
         {
-            Assert.Equal(new Size(32, 32), file.CanvasSize);
-            using (Icon icon = new Icon(file.Title))
+            Assert.Equal(new Size(32, 32), file.NormalSize);
+            using (Icon icon = new Icon(file.NormalImageFile))
                 Assert.Equal(new Size(32, 32), icon.Size);
-            Read(file.Title, image => Assert.Equal(ImageFormat.Icon.Guid, image.RawFormat.Guid));
+            Read(file.NormalImageFile, image => Assert.Equal(ImageFormat.Icon.Guid, image.RawFormat.Guid));
         }
     }
 
@@ -125,7 +125,7 @@ public class ExportTests
         Func<FormatOptions, bool> hasIcon = file =>
         {
             bool found = false;
-            Read(file.Title, image => found = Enumerable.Range(0, image.Width * image.Height).Any(i => image.GetPixel(i % image.Width, i / image.Width).ToArgb() == Color.Red.ToArgb()));
+            Read(file.NormalImageFile, image => found = Enumerable.Range(0, image.Width * image.Height).Any(i => image.GetPixel(i % image.Width, i / image.Width).ToArgb() == Color.Red.ToArgb()));
             return found;
         };
         Assert.True(hasIcon((FormatOptions)exported[0]));
