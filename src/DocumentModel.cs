@@ -2219,8 +2219,8 @@ public sealed class DocumentModel
                     height = GetSession().GetSettings().ButtonHeight();
                     font = GetSession().GetSettings().Font();
                     GetSession().GetSettings().SizeToText(false);
-                    GetSession().GetSettings().ButtonWidth(Globals.PageThumbnailItemHeight);
-                    GetSession().GetSettings().ButtonHeight(Globals.PageThumbnailItemWidth);
+                    GetSession().GetSettings().ButtonWidth(Globals.PageThumbnailItemWidth);
+                    GetSession().GetSettings().ButtonHeight(Globals.PageThumbnailItemHeight);
                     GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 18f, GetSession().GetSettings().Font().Style));
                     if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                     {

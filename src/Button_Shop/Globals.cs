@@ -24,8 +24,8 @@ namespace Button_Shop
 
 		public const int PageThumbnailWidth = 128;
 		public const int PageThumbnailHeight = 64;
-		public const int PageThumbnailItemWidth = 48;
-		public const int PageThumbnailItemHeight = 112;
+		public const int PageThumbnailItemWidth = 112;
+		public const int PageThumbnailItemHeight = 48;
 		public const int ItemThumbnailWidth = 96;
 		public const int ItemThumbnailHeight = 48;
 		public const int ItemPreviewMaxWidth = 88;
