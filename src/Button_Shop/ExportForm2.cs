@@ -35,7 +35,7 @@ namespace Button_Shop {
     private GroupControl progressGroup;
     private ProgressBarControl progressBar;
     private BackgroundWorker exportWorker;
-    private CheckEdit optionCheckEdit;
+    private CheckEdit overwriteCheckEdit;
     private LabelControl doneLabel;
 
     public ExportForm2(DocumentModel model, ArrayList items) {
@@ -69,7 +69,7 @@ namespace Button_Shop {
       formatRadioGroup.SelectedIndex = model.GetConfig().GetLastUsedSaveButtonStyle();
       progressBar.Position = 0;
       folderEdit.Text = model.GetConfig().GetLastUsedSaveButtonFolder();
-      optionCheckEdit.Checked = model.GetConfig().GetLastUsedSaveButtonOverwrite();
+      overwriteCheckEdit.Checked = model.GetConfig().GetLastUsedSaveButtonOverwrite();
       doneLabel.Visible = false;
     }
 
@@ -117,11 +117,11 @@ namespace Button_Shop {
       }
 
       // The worker gets the choices as they are now, since it may not read the controls.
-      exportWorker.RunWorkerAsync(new object[] { imageKindCombo.SelectedIndex, folderEdit.Text, formatRadioGroup.SelectedIndex, optionCheckEdit.Checked });
+      exportWorker.RunWorkerAsync(new object[] { imageKindCombo.SelectedIndex, folderEdit.Text, formatRadioGroup.SelectedIndex, overwriteCheckEdit.Checked });
     }
 
     private void CancelButton_Click(object sender, EventArgs e) {
-      model.GetConfig().SetLastUsedSaveButtonOverwrite(optionCheckEdit.Checked);
+      model.GetConfig().SetLastUsedSaveButtonOverwrite(overwriteCheckEdit.Checked);
       model.GetConfig().SetLastUsedSaveButtonStyle(formatRadioGroup.SelectedIndex);
       DialogResult = DialogResult.Cancel;
       Close();
@@ -236,7 +236,7 @@ namespace Button_Shop {
       cancelButton = new DevExpress.XtraEditors.SimpleButton();
       folderBrowserDialog = new FolderBrowserDialog();
       settingsGroup = new DevExpress.XtraEditors.GroupControl();
-      optionCheckEdit = new DevExpress.XtraEditors.CheckEdit();
+      overwriteCheckEdit = new DevExpress.XtraEditors.CheckEdit();
       formatLabel = new DevExpress.XtraEditors.LabelControl();
       formatRadioGroup = new DevExpress.XtraEditors.RadioGroup();
       imageKindCombo = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -253,7 +253,7 @@ namespace Button_Shop {
       doneLabel = new DevExpress.XtraEditors.LabelControl();
       ((System.ComponentModel.ISupportInitialize)(settingsGroup)).BeginInit();
       settingsGroup.SuspendLayout();
-      ((System.ComponentModel.ISupportInitialize)(optionCheckEdit.Properties)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(overwriteCheckEdit.Properties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(formatRadioGroup.Properties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(imageKindCombo.Properties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(folderEdit.Properties)).BeginInit();
@@ -288,7 +288,7 @@ namespace Button_Shop {
       // 
       // settingsGroup
       // 
-      settingsGroup.Controls.Add(optionCheckEdit);
+      settingsGroup.Controls.Add(overwriteCheckEdit);
       settingsGroup.Controls.Add(formatLabel);
       settingsGroup.Controls.Add(formatRadioGroup);
       settingsGroup.Controls.Add(imageKindCombo);
@@ -301,15 +301,15 @@ namespace Button_Shop {
       settingsGroup.TabIndex = 71;
       settingsGroup.Text = ResourceStrings.pk(-1027693314);
       // 
-      // optionCheckEdit
+      // overwriteCheckEdit
       // 
-      optionCheckEdit.Location = new System.Drawing.Point(371, 52);
-      optionCheckEdit.Name = ResourceStrings.pk(-1027699048);
-      optionCheckEdit.Properties.Caption = ResourceStrings.pk(-1027687669);
-      optionCheckEdit.Properties.GlyphAlignment = DevExpress.Utils.HorzAlignment.Far;
-      optionCheckEdit.Size = new System.Drawing.Size(152, 19);
-      optionCheckEdit.TabIndex = 7;
-      optionCheckEdit.ToolTip = ResourceStrings.pk(-1027687639);
+      overwriteCheckEdit.Location = new System.Drawing.Point(371, 52);
+      overwriteCheckEdit.Name = ResourceStrings.pk(-1027699048);
+      overwriteCheckEdit.Properties.Caption = ResourceStrings.pk(-1027687669);
+      overwriteCheckEdit.Properties.GlyphAlignment = DevExpress.Utils.HorzAlignment.Far;
+      overwriteCheckEdit.Size = new System.Drawing.Size(152, 19);
+      overwriteCheckEdit.TabIndex = 7;
+      overwriteCheckEdit.ToolTip = ResourceStrings.pk(-1027687639);
       // 
       // formatLabel
       // 
@@ -472,7 +472,7 @@ namespace Button_Shop {
       ((System.ComponentModel.ISupportInitialize)(settingsGroup)).EndInit();
       settingsGroup.ResumeLayout(false);
       settingsGroup.PerformLayout();
-      ((System.ComponentModel.ISupportInitialize)(optionCheckEdit.Properties)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(overwriteCheckEdit.Properties)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(formatRadioGroup.Properties)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(imageKindCombo.Properties)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(folderEdit.Properties)).EndInit();
