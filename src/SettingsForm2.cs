@@ -129,12 +129,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.ColorEdit colorTextBackground;
     private DevExpress.XtraEditors.LabelControl labelTextShadow;
     private DevExpress.XtraEditors.LabelControl labelTextBackground;
-    private DevExpress.XtraEditors.LabelControl labelHtmlFile;
-    private DevExpress.XtraEditors.ButtonEdit textAspFile;
-    private DevExpress.XtraEditors.ButtonEdit textPhpFile;
-    private DevExpress.XtraEditors.ButtonEdit textHtmlFile;
-    private DevExpress.XtraEditors.CheckEdit checkAsp;
-    private DevExpress.XtraEditors.CheckEdit checkPhp;
+    private DevExpress.XtraEditors.LabelControl labelSeparatorFile;
+    private DevExpress.XtraEditors.ButtonEdit textShadowFile;
+    private DevExpress.XtraEditors.ButtonEdit textArrowFile;
+    private DevExpress.XtraEditors.ButtonEdit textSeparatorFile;
+    private DevExpress.XtraEditors.CheckEdit checkShadows;
+    private DevExpress.XtraEditors.CheckEdit checkArrows;
     private System.Windows.Forms.WebBrowser webBrowser1;
     private DevExpress.XtraEditors.SimpleButton btnDelete;
     private DevExpress.XtraEditors.SimpleButton btnAdd;
@@ -205,15 +205,15 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupPreview = new DevExpress.XtraEditors.GroupControl();
         this.webBrowser1 = new System.Windows.Forms.WebBrowser();
         this.groupOptions = new DevExpress.XtraEditors.GroupControl();
-        this.labelHtmlFile = new DevExpress.XtraEditors.LabelControl();
-        this.textAspFile = new DevExpress.XtraEditors.ButtonEdit();
+        this.labelSeparatorFile = new DevExpress.XtraEditors.LabelControl();
+        this.textShadowFile = new DevExpress.XtraEditors.ButtonEdit();
         this.spinImageQuality = new DevExpress.XtraEditors.SpinEdit();
-        this.textPhpFile = new DevExpress.XtraEditors.ButtonEdit();
+        this.textArrowFile = new DevExpress.XtraEditors.ButtonEdit();
         this.labelQuality = new DevExpress.XtraEditors.LabelControl();
-        this.textHtmlFile = new DevExpress.XtraEditors.ButtonEdit();
-        this.checkAsp = new DevExpress.XtraEditors.CheckEdit();
+        this.textSeparatorFile = new DevExpress.XtraEditors.ButtonEdit();
+        this.checkShadows = new DevExpress.XtraEditors.CheckEdit();
         this.comboPlacement = new DevExpress.XtraEditors.ComboBoxEdit();
-        this.checkPhp = new DevExpress.XtraEditors.CheckEdit();
+        this.checkArrows = new DevExpress.XtraEditors.CheckEdit();
         this.labelPlacement = new DevExpress.XtraEditors.LabelControl();
         this.groupOutput = new DevExpress.XtraEditors.GroupControl();
         this.checkWriteLogFile = new DevExpress.XtraEditors.CheckEdit();
@@ -281,13 +281,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupPreview.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.groupOptions)).BeginInit();
         this.groupOptions.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.textAspFile.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textShadowFile.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.spinImageQuality.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textPhpFile.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textHtmlFile.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.checkAsp.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textArrowFile.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textSeparatorFile.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.checkShadows.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboPlacement.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.checkPhp.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.checkArrows.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupOutput)).BeginInit();
         this.groupOutput.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).BeginInit();
@@ -600,15 +600,15 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // groupOptions
         // 
         this.groupOptions.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.groupOptions.Controls.Add(this.labelHtmlFile);
-        this.groupOptions.Controls.Add(this.textAspFile);
+        this.groupOptions.Controls.Add(this.labelSeparatorFile);
+        this.groupOptions.Controls.Add(this.textShadowFile);
         this.groupOptions.Controls.Add(this.spinImageQuality);
-        this.groupOptions.Controls.Add(this.textPhpFile);
+        this.groupOptions.Controls.Add(this.textArrowFile);
         this.groupOptions.Controls.Add(this.labelQuality);
-        this.groupOptions.Controls.Add(this.textHtmlFile);
-        this.groupOptions.Controls.Add(this.checkAsp);
+        this.groupOptions.Controls.Add(this.textSeparatorFile);
+        this.groupOptions.Controls.Add(this.checkShadows);
         this.groupOptions.Controls.Add(this.comboPlacement);
-        this.groupOptions.Controls.Add(this.checkPhp);
+        this.groupOptions.Controls.Add(this.checkArrows);
         this.groupOptions.Controls.Add(this.labelPlacement);
         this.groupOptions.Location = new System.Drawing.Point(12, 331);
         this.groupOptions.Name = ResourceStrings.Get(-1027700488);
@@ -616,26 +616,26 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOptions.TabIndex = 69;
         this.groupOptions.Text = ResourceStrings.Get(-1027698941);
         // 
-        // labelHtmlFile
+        // labelSeparatorFile
         // 
-        this.labelHtmlFile.Location = new System.Drawing.Point(5, 52);
-        this.labelHtmlFile.Name = ResourceStrings.Get(-1027698898);
-        this.labelHtmlFile.Size = new System.Drawing.Size(85, 13);
-        this.labelHtmlFile.TabIndex = 6;
-        this.labelHtmlFile.Text = ResourceStrings.Get(-1027698890);
+        this.labelSeparatorFile.Location = new System.Drawing.Point(5, 52);
+        this.labelSeparatorFile.Name = ResourceStrings.Get(-1027698898);
+        this.labelSeparatorFile.Size = new System.Drawing.Size(85, 13);
+        this.labelSeparatorFile.TabIndex = 6;
+        this.labelSeparatorFile.Text = ResourceStrings.Get(-1027698890);
         // 
-        // textAspFile
+        // textShadowFile
         // 
-        this.textAspFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.textAspFile.Location = new System.Drawing.Point(149, 101);
-        this.textAspFile.Name = ResourceStrings.Get(-1027698879);
-        this.textAspFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.textShadowFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.textShadowFile.Location = new System.Drawing.Point(149, 101);
+        this.textShadowFile.Name = ResourceStrings.Get(-1027698879);
+        this.textShadowFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Right)});
-        this.textAspFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.textAspFile.Size = new System.Drawing.Size(223, 20);
-        this.textAspFile.TabIndex = 5;
-        this.textAspFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textAspFile_ButtonClick);
+        this.textShadowFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.textShadowFile.Size = new System.Drawing.Size(223, 20);
+        this.textShadowFile.TabIndex = 5;
+        this.textShadowFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textShadowFile_ButtonClick);
         // 
         // spinImageQuality
         // 
@@ -651,18 +651,18 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.spinImageQuality.Size = new System.Drawing.Size(63, 20);
         this.spinImageQuality.TabIndex = 3;
         // 
-        // textPhpFile
+        // textArrowFile
         // 
-        this.textPhpFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.textPhpFile.Location = new System.Drawing.Point(149, 75);
-        this.textPhpFile.Name = ResourceStrings.Get(-1027698805);
-        this.textPhpFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.textArrowFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.textArrowFile.Location = new System.Drawing.Point(149, 75);
+        this.textArrowFile.Name = ResourceStrings.Get(-1027698805);
+        this.textArrowFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Right)});
-        this.textPhpFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.textPhpFile.Size = new System.Drawing.Size(223, 20);
-        this.textPhpFile.TabIndex = 4;
-        this.textPhpFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textPhpFile_ButtonClick);
+        this.textArrowFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.textArrowFile.Size = new System.Drawing.Size(223, 20);
+        this.textArrowFile.TabIndex = 4;
+        this.textArrowFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textArrowFile_ButtonClick);
         // 
         // labelQuality
         // 
@@ -673,27 +673,27 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.labelQuality.TabIndex = 2;
         this.labelQuality.Text = ResourceStrings.Get(-1027698783);
         // 
-        // textHtmlFile
+        // textSeparatorFile
         // 
-        this.textHtmlFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.textHtmlFile.Location = new System.Drawing.Point(149, 49);
-        this.textHtmlFile.Name = ResourceStrings.Get(-1027698765);
-        this.textHtmlFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.textSeparatorFile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+        this.textSeparatorFile.Location = new System.Drawing.Point(149, 49);
+        this.textSeparatorFile.Name = ResourceStrings.Get(-1027698765);
+        this.textSeparatorFile.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Right)});
-        this.textHtmlFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.textHtmlFile.Size = new System.Drawing.Size(223, 20);
-        this.textHtmlFile.TabIndex = 3;
-        this.textHtmlFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textHtmlFile_ButtonClick);
+        this.textSeparatorFile.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.textSeparatorFile.Size = new System.Drawing.Size(223, 20);
+        this.textSeparatorFile.TabIndex = 3;
+        this.textSeparatorFile.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.textSeparatorFile_ButtonClick);
         // 
-        // checkAsp
+        // checkShadows
         // 
-        this.checkAsp.Location = new System.Drawing.Point(5, 101);
-        this.checkAsp.Name = ResourceStrings.Get(-1027698725);
-        this.checkAsp.Properties.Caption = ResourceStrings.Get(-1027698690);
-        this.checkAsp.Size = new System.Drawing.Size(138, 19);
-        this.checkAsp.TabIndex = 2;
-        this.checkAsp.CheckedChanged += new System.EventHandler(this.checkAsp_CheckedChanged);
+        this.checkShadows.Location = new System.Drawing.Point(5, 101);
+        this.checkShadows.Name = ResourceStrings.Get(-1027698725);
+        this.checkShadows.Properties.Caption = ResourceStrings.Get(-1027698690);
+        this.checkShadows.Size = new System.Drawing.Size(138, 19);
+        this.checkShadows.TabIndex = 2;
+        this.checkShadows.CheckedChanged += new System.EventHandler(this.checkShadows_CheckedChanged);
         // 
         // comboPlacement
         // 
@@ -706,14 +706,14 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboPlacement.Size = new System.Drawing.Size(112, 20);
         this.comboPlacement.TabIndex = 1;
         // 
-        // checkPhp
+        // checkArrows
         // 
-        this.checkPhp.Location = new System.Drawing.Point(5, 75);
-        this.checkPhp.Name = ResourceStrings.Get(-1027699183);
-        this.checkPhp.Properties.Caption = ResourceStrings.Get(-1027699145);
-        this.checkPhp.Size = new System.Drawing.Size(124, 19);
-        this.checkPhp.TabIndex = 1;
-        this.checkPhp.CheckedChanged += new System.EventHandler(this.checkPhp_CheckedChanged);
+        this.checkArrows.Location = new System.Drawing.Point(5, 75);
+        this.checkArrows.Name = ResourceStrings.Get(-1027699183);
+        this.checkArrows.Properties.Caption = ResourceStrings.Get(-1027699145);
+        this.checkArrows.Size = new System.Drawing.Size(124, 19);
+        this.checkArrows.TabIndex = 1;
+        this.checkArrows.CheckedChanged += new System.EventHandler(this.checkArrows_CheckedChanged);
         // 
         // labelPlacement
         // 
@@ -1343,13 +1343,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         ((System.ComponentModel.ISupportInitialize)(this.groupOptions)).EndInit();
         this.groupOptions.ResumeLayout(false);
         this.groupOptions.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.textAspFile.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textShadowFile.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.spinImageQuality.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textPhpFile.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.textHtmlFile.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.checkAsp.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textArrowFile.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.textSeparatorFile.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.checkShadows.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboPlacement.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.checkPhp.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.checkArrows.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupOutput)).EndInit();
         this.groupOutput.ResumeLayout(false);
         this.groupOutput.PerformLayout();
@@ -1454,13 +1454,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The stored index must lie within 0 to 3 to select one of the four image types.
         this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
         this.spinImageQuality.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
-        this.textHtmlFile.Text = this.model.GetSession().GetStyleSheet().GetSeparatorImageFile();
-        this.textPhpFile.Text = this.model.GetSession().GetStyleSheet().GetArrowImageFile();
-        this.textAspFile.Text = this.model.GetSession().GetStyleSheet().GetShadowImageFile();
-        this.checkPhp.Checked = this.model.GetSession().GetStyleSheet().GetShowArrows();
-        this.checkAsp.Checked = this.model.GetSession().GetStyleSheet().GetShowShadows();
-        this.textPhpFile.Enabled = this.checkPhp.Checked;
-        this.textAspFile.Enabled = this.checkAsp.Checked;
+        this.textSeparatorFile.Text = this.model.GetSession().GetStyleSheet().GetSeparatorImageFile();
+        this.textArrowFile.Text = this.model.GetSession().GetStyleSheet().GetArrowImageFile();
+        this.textShadowFile.Text = this.model.GetSession().GetStyleSheet().GetShadowImageFile();
+        this.checkArrows.Checked = this.model.GetSession().GetStyleSheet().GetShowArrows();
+        this.checkShadows.Checked = this.model.GetSession().GetStyleSheet().GetShowShadows();
+        this.textArrowFile.Enabled = this.checkArrows.Checked;
+        this.textShadowFile.Enabled = this.checkShadows.Checked;
         this.spinBorder.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryMargin();
         this.colorTitleBackground.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBackColor();
         this.spinRadius.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryMargin();
@@ -2229,11 +2229,11 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
     //-------------------------------------------------------------------
     /// <summary>
-    /// Selects a script file or restores the default one.
+    /// Selects an image file or restores the default one.
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void textPhpFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textArrowFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 is the second, right-arrow button and restores
         // the default file name.
@@ -2246,22 +2246,22 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             this.selectFileDialog.FileName = String.Empty;
             if (this.selectFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.textPhpFile.Text = this.selectFileDialog.FileName;
+                this.textArrowFile.Text = this.selectFileDialog.FileName;
             }
         }
 
         if (e.Button.Index == 1)
         {
-            this.textPhpFile.Text = ResourceStrings.Get(-1027701309);
+            this.textArrowFile.Text = ResourceStrings.Get(-1027701309);
         }
     }
     //-------------------------------------------------------------------
     /// <summary>
-    /// Selects a script file or restores the default one.
+    /// Selects an image file or restores the default one.
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void textHtmlFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textSeparatorFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 restores the default file name.
         if (e.Button.Index == 0)
@@ -2271,22 +2271,22 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             this.selectFileDialog.FileName = String.Empty;
             if (this.selectFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.textHtmlFile.Text = this.selectFileDialog.FileName;
+                this.textSeparatorFile.Text = this.selectFileDialog.FileName;
             }
         }
 
         if (e.Button.Index == 1)
         {
-            this.textHtmlFile.Text = ResourceStrings.Get(-1027701309);
+            this.textSeparatorFile.Text = ResourceStrings.Get(-1027701309);
         }
     }
     //-------------------------------------------------------------------
     /// <summary>
-    /// Selects a script file or restores the default one.
+    /// Selects an image file or restores the default one.
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void textAspFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
+    private void textShadowFile_ButtonClick( object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e )
     {
         // Button 0 opens the file dialog. Button 1 restores the default file name.
         if (e.Button.Index == 0)
@@ -2296,13 +2296,13 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             this.selectFileDialog.FileName = String.Empty;
             if (this.selectFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.textAspFile.Text = this.selectFileDialog.FileName;
+                this.textShadowFile.Text = this.selectFileDialog.FileName;
             }
         }
 
         if (e.Button.Index == 1)
         {
-            this.textAspFile.Text = ResourceStrings.Get(-1027701309);
+            this.textShadowFile.Text = ResourceStrings.Get(-1027701309);
         }
     }
 
@@ -2312,11 +2312,11 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void checkPhp_CheckedChanged( object sender, EventArgs e )
+    private void checkArrows_CheckedChanged( object sender, EventArgs e )
     {
         // The event fires only when Checked actually changes, so the load sets the box's state
         // itself.
-        this.textPhpFile.Enabled = this.checkPhp.Checked;
+        this.textArrowFile.Enabled = this.checkArrows.Checked;
     }
     //-------------------------------------------------------------------
     /// <summary>
@@ -2324,9 +2324,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void checkAsp_CheckedChanged( object sender, EventArgs e )
+    private void checkShadows_CheckedChanged( object sender, EventArgs e )
     {
-        this.textAspFile.Enabled = this.checkAsp.Checked;
+        this.textShadowFile.Enabled = this.checkShadows.Checked;
     }
 
     //-------------------------------------------------------------------
@@ -2475,11 +2475,11 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
         this.model.GetSession().GetStyleSheet().SetPrimaryBorderWidth((int)(decimal)this.spinImageQuality.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSeparatorImageFile(this.textHtmlFile.Text);
-        this.model.GetSession().GetStyleSheet().SetArrowImageFile(this.textPhpFile.Text);
-        this.model.GetSession().GetStyleSheet().SetShadowImageFile(this.textAspFile.Text);
-        this.model.GetSession().GetStyleSheet().SetShowArrows(this.checkPhp.Checked);
-        this.model.GetSession().GetStyleSheet().SetShowShadows(this.checkAsp.Checked);
+        this.model.GetSession().GetStyleSheet().SetSeparatorImageFile(this.textSeparatorFile.Text);
+        this.model.GetSession().GetStyleSheet().SetArrowImageFile(this.textArrowFile.Text);
+        this.model.GetSession().GetStyleSheet().SetShadowImageFile(this.textShadowFile.Text);
+        this.model.GetSession().GetStyleSheet().SetShowArrows(this.checkArrows.Checked);
+        this.model.GetSession().GetStyleSheet().SetShowShadows(this.checkShadows.Checked);
         this.model.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.

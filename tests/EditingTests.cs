@@ -64,7 +64,7 @@ public class EditingTests
             Get<ComboBoxEdit>(form, "comboPlacement").SelectedItem = ResourceStrings.Get(-1027700795);
             Get<ColorEdit>(form, "colorTitle").EditValue = color;
             Get<SpinEdit>(form, "spinTitleHeight").EditValue = 7;
-            Get<CheckEdit>(form, "checkAsp").Checked = false;
+            Get<CheckEdit>(form, "checkShadows").Checked = false;
             form.Close();
         }
         Assert.Equal(Globals.Placement.Vertical, page.GetAlignment());
@@ -108,7 +108,7 @@ public class EditingTests
             Get<SimpleButton>(form, "btnMoveDown").PerformClick();
             Assert.Equal(new object[] { hidden, last, first }, items.ToArray());
 
-            Get<CheckEdit>(form, "checkAsp").Checked = !asp;
+            Get<CheckEdit>(form, "checkShadows").Checked = !asp;
             Get<SimpleButton>(form, "btnCancel").PerformClick();
         }
         Assert.Equal(asp, page.GetShowShadows());
