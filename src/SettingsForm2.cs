@@ -1505,29 +1505,29 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// <summary>
     /// Adds the entries of an item to the tree by recursing.
     /// </summary>
-    /// <param name="rootItem">The item at the level above this one.</param>
+    /// <param name="parentNode">The tree node at the level above this one.</param>
     /// <param name="children">The children items at this level.</param>
     /// <returns>N/A</returns>
     //-------------------------------------------------------------------
-    private void AddEntriesToTree( TreeNode rootItem, ArrayList children )
+    private void AddEntriesToTree( TreeNode parentNode, ArrayList children )
     {
-        TreeNode newItem = null;
+        TreeNode newNode = null;
 
         // Children are added in list order, so each tree node's Index equals its entry's position
         // in the list. FindNode depends on this.
         foreach (EntryNode child in children)
         {
-            newItem = new TreeNode();
-            newItem.Text = child.GetName();
-            newItem.SelectedImageIndex = 0;
-            newItem.ImageIndex = 0;
-            rootItem.Nodes.Add(newItem);
+            newNode = new TreeNode();
+            newNode.Text = child.GetName();
+            newNode.SelectedImageIndex = 0;
+            newNode.ImageIndex = 0;
+            parentNode.Nodes.Add(newNode);
 
             if (child.GetChildren().Count != 0)
             {
-                // The last node in rootItem.Nodes is the one just added, so the recursion attaches
+                // The last node in parentNode.Nodes is the one just added, so the recursion attaches
                 // grandchildren under the right parent.
-                this.AddEntriesToTree(rootItem.Nodes[rootItem.Nodes.Count - 1], child.GetChildren());
+                this.AddEntriesToTree(parentNode.Nodes[parentNode.Nodes.Count - 1], child.GetChildren());
             }
         }
     }
@@ -1970,7 +1970,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private void RefreshTreeView()
     {
         ArrayList children = null;
-        TreeNode newItem = null;
+        TreeNode newNode = null;
 
         // The tree is rebuilt from scratch, so any selection and expand state is replaced by
         // ExpandAll below.
@@ -1984,12 +1984,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             // Items without a primary entry get no tree node.
             if (item.GetNormal() != null)
             {
-                newItem = new TreeNode();
-                newItem.Text = item.GetNormal().Caption();
-                newItem.SelectedImageIndex = 0;
-                newItem.ImageIndex = 0;
-                newItem.Tag = item;
-                this.treeViewItems.Nodes.Add(newItem);
+                newNode = new TreeNode();
+                newNode.Text = item.GetNormal().Caption();
+                newNode.SelectedImageIndex = 0;
+                newNode.ImageIndex = 0;
+                newNode.Tag = item;
+                this.treeViewItems.Nodes.Add(newNode);
 
                 children = item.GetChildren();
                 this.AddEntriesToTree(this.treeViewItems.Nodes[this.treeViewItems.Nodes.Count - 1], children);
@@ -2012,8 +2012,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         StyledItem item = null;
         EntryNode entry = null;
         EntryNode newEntry = new EntryNode();
-        ArrayList items = null;
-        ArrayList parentItems = null;
+        ArrayList children = null;
+        ArrayList container = null;
 
         newNode.Text = this.textCaption.Text;
         newNode.SelectedImageIndex = 0;
@@ -2022,7 +2022,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With nothing selected there is no parent to add to, and nothing happens.
         if (selectedNode != null )
         {
-            this.FindNode( selectedNode, ref item, ref items, ref entry, ref parentItems );
+            this.FindNode( selectedNode, ref item, ref children, ref entry, ref container );
 
             newEntry.SetName(String.Empty);
             newEntry.SetTarget(String.Empty);
@@ -2031,10 +2031,10 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             newEntry.SetComment(String.Empty);
             newEntry.SetIsDefault(false);
 
-            // items holds the children of the selected node, so the new entry becomes its last
+            // children holds the entries of the selected node, so the new entry becomes its last
             // child. This matches the tree node appended below, which keeps positions aligned for
             // FindNode.
-            items.Add( newEntry );
+            children.Add( newEntry );
             // This overwrites the caption text assigned above, so the new node always starts
             // unnamed.
             newNode.Text = String.Empty;
@@ -2059,8 +2059,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         StyledItem item = null;
         EntryNode entry = null;
         EntryNode newEntry = new EntryNode();
-        ArrayList items = null;
-        ArrayList parentItems = null;
+        ArrayList children = null;
+        ArrayList container = null;
 
         newNode.Text = this.textCaption.Text;
         newNode.SelectedImageIndex = 0;
@@ -2068,7 +2068,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         if (selectedNode != null )
         {
-            this.FindNode( selectedNode, ref item, ref items, ref entry, ref parentItems );
+            this.FindNode( selectedNode, ref item, ref children, ref entry, ref container );
 
             newEntry.SetName(ResourceStrings.Get(-1027701296));
             newEntry.SetTarget(String.Empty);
@@ -2080,7 +2080,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
             // The entry is appended as the last child, as is its tree node, so model and tree
             // positions stay aligned.
-            items.Add( newEntry );
+            children.Add( newEntry );
             newNode.Text = ResourceStrings.Get(-1027701296);
 
             selectedNode.Nodes.Add(newNode);
@@ -2517,32 +2517,32 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     /// Converts the index of the image type box to an image kind.
     /// </summary>
     //-------------------------------------------------------------------
-    private Button_Shop.Globals.ImageKind toImageEnum( int argument )
+    private Button_Shop.Globals.ImageKind toImageEnum( int index )
     {
-        Button_Shop.Globals.ImageKind image = Button_Shop.Globals.ImageKind.Gif;
+        Button_Shop.Globals.ImageKind kind = Button_Shop.Globals.ImageKind.Gif;
 
         // Index 0 gives Bmp, 2 gives Jpeg and 3 gives Png. Index 1, -1 for no selection, and any
         // other value give Gif.
-        switch (argument)
+        switch (index)
         {
             case 0:
-                image = Button_Shop.Globals.ImageKind.Bmp;
+                kind = Button_Shop.Globals.ImageKind.Bmp;
                 break;
 
             default:
-                image = Button_Shop.Globals.ImageKind.Gif;
+                kind = Button_Shop.Globals.ImageKind.Gif;
                 break;
 
             case 2:
-                image = Button_Shop.Globals.ImageKind.Jpeg;
+                kind = Button_Shop.Globals.ImageKind.Jpeg;
                 break;
 
             case 3:
-                image = Button_Shop.Globals.ImageKind.Png;
+                kind = Button_Shop.Globals.ImageKind.Png;
                 break;
         }
 
-        return( image );
+        return( kind );
     }
 
     #endregion
