@@ -599,7 +599,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		// pictureEditSmall
 		// 
 		this.pictureEditSmall.BackColor = System.Drawing.Color.White;
-		this.pictureEditSmall.Image = ((System.Drawing.Image)(ImageResources.GetHufftree9()));
+		this.pictureEditSmall.Image = ImageResources.GetHufftree9();
 		this.pictureEditSmall.Location = new System.Drawing.Point(16, 16);
 		this.pictureEditSmall.Name = "pictureEditSmall";
 		this.pictureEditSmall.Size = new System.Drawing.Size(48, 48);
@@ -695,7 +695,7 @@ public sealed class ExportForm : System.Windows.Forms.Form
 		this.textEditLink.Location = new System.Drawing.Point(136, 101);
 		this.textEditLink.Name = "buttonEditOut";
 		this.textEditLink.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-																											  new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetHufftree4())), ((DevExpress.Utils.SuperToolTip)(null)))});
+																											  new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetHufftree4(), ((DevExpress.Utils.SuperToolTip)(null)))});
 		this.textEditLink.Size = new System.Drawing.Size(340, 22);
 		this.textEditLink.TabIndex = 7;
 		this.textEditLink.ToolTip = "You can type the website address which this button links to, and open it with th" +

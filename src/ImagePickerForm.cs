@@ -59,7 +59,7 @@ btnDuplicate.Anchor=(AnchorStyles.Bottom|AnchorStyles.Right);btnDuplicate.Locati
 btnDuplicate.TabIndex=75;btnDuplicate.Text="Duplizieren";btnDuplicate.Click+=new EventHandler(btnDuplicate_Click);
 btnCancel.Anchor=(AnchorStyles.Bottom|AnchorStyles.Right);btnCancel.DialogResult=System.Windows.Forms.DialogResult.Cancel;btnCancel.Location=new System.Drawing.Point(327,418);
 btnCancel.Name="btnCancel";btnCancel.Size=new System.Drawing.Size(78,23);btnCancel.TabIndex=76;btnCancel.Text="Abbrechen";btnCancel.Click+=new EventHandler(btnCancel_Click);
-pnlIcon.BackColor=System.Drawing.Color.White;pnlIcon.Image=(System.Drawing.Image)ImageResources.GetBitmap81();pnlIcon.Location=new System.Drawing.Point(16,15);pnlIcon.Name="pnlIcon";pnlIcon.Size=new System.Drawing.Size(48,48);
+pnlIcon.BackColor=System.Drawing.Color.White;pnlIcon.Image=ImageResources.GetBitmap81();pnlIcon.Location=new System.Drawing.Point(16,15);pnlIcon.Name="pnlIcon";pnlIcon.Size=new System.Drawing.Size(48,48);
 pnlIcon.TabIndex=74;pnlIcon.TabStop=false;
 lblDetailHeadText1.Anchor=(((System.Windows.Forms.AnchorStyles.Top|System.Windows.Forms.AnchorStyles.Left)|System.Windows.Forms.AnchorStyles.Right));lblDetailHeadText1.BackColor=System.Drawing.Color.White;lblDetailHeadText1.Font
 =new System.Drawing.Font("Verdana",8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));lblDetailHeadText1.ForeColor=Color.Blue;lblDetailHeadText1.Location

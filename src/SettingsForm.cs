@@ -241,7 +241,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
         // logoPictureBox
         //
         this.logoPictureBox.BackColor = System.Drawing.Color.White;
-        this.logoPictureBox.Image = ((System.Drawing.Image)(ImageResources.GetBitmap74()));
+        this.logoPictureBox.Image = ImageResources.GetBitmap74();
         this.logoPictureBox.Location = new System.Drawing.Point(16, 16);
         this.logoPictureBox.Name = ResourceStrings.pk(-1027691331);
         this.logoPictureBox.Size = new System.Drawing.Size(48, 48);
@@ -312,7 +312,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetCustomer_16x16())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), null)
             });
         this.previewBackgroundColorEdit.Size = new System.Drawing.Size(100, 20);
         this.previewBackgroundColorEdit.TabIndex = 6;
@@ -368,7 +368,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetCustomer_16x16())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), null)
             });
         this.backgroundColorEdit.Size = new System.Drawing.Size(100, 20);
         this.backgroundColorEdit.TabIndex = 3;
@@ -450,7 +450,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
                 new DevExpress.XtraEditors.Controls.EditorButton(
-                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ((System.Drawing.Image)(ImageResources.GetCustomer_16x16())), null)
+                    DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, ImageResources.GetCustomer_16x16(), null)
             });
         this.saveBackgroundColorEdit.Size = new System.Drawing.Size(85, 20);
         this.saveBackgroundColorEdit.TabIndex = 11;

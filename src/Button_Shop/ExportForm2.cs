@@ -373,7 +373,7 @@ namespace Button_Shop {
       // headerPicture
       // 
       headerPicture.BackColor = System.Drawing.Color.White;
-      headerPicture.Image = ((System.Drawing.Image)(ImageResources.GetWatermark_16x16()));
+      headerPicture.Image = ImageResources.GetWatermark_16x16();
       headerPicture.Location = new System.Drawing.Point(16, 15);
       headerPicture.Name = ResourceStrings.pk(-1027699860);
       headerPicture.Size = new System.Drawing.Size(48, 48);
