@@ -673,12 +673,12 @@ public sealed partial class ImageEditorForm : RibbonForm {
 
     // The pages of the template folder; a page without buttons has no thumbnail.
     private void ShowPages() {
-        int image = 0;
+        int imageIndex = 0;
         document.OpenPage(CurrentFolder());
         imageListBoxControl1.Items.Clear();
         imageListBoxControl1.ImageList = document.GetPageImages();
         foreach (StyleSheet page in document.GetPages()) {
-            imageListBoxControl1.Items.Add(Path.GetFileNameWithoutExtension(page.GetFilePath()), page.GetItems().Count != 0 ? image++ : -1);
+            imageListBoxControl1.Items.Add(Path.GetFileNameWithoutExtension(page.GetFilePath()), page.GetItems().Count != 0 ? imageIndex++ : -1);
         }
     }
 
@@ -907,25 +907,25 @@ public sealed partial class ImageEditorForm : RibbonForm {
     // A missing state starts as a copy of the default one, named with the suffix the settings
     // keep for it; each click then nudges it further, and it becomes the current settings.
     private void DeriveState_ItemClick(object sender, ItemClickEventArgs e) {
-        StyledItem layout = document.GetSession().GetItem();
+        StyledItem button = document.GetSession().GetItem();
         Globals.ButtonStyle style = e.Item == barButtonItem8 ? Globals.ButtonStyle.Hover : e.Item == barButtonItem9 ? Globals.ButtonStyle.Pressed : Globals.ButtonStyle.Active;
         SaveUndo();
-        if (layout.GetPart(style) == null) {
-            Appearance part = layout.GetNormal().Clone();
+        if (button.GetPart(style) == null) {
+            Appearance part = button.GetNormal().Clone();
             if (style == Globals.ButtonStyle.Hover) {
                 part.Name(part.Name() + document.GetConfig().GetFilenameSuffixOver());
-                layout.SetHover(part);
+                button.SetHover(part);
             } else if (style == Globals.ButtonStyle.Pressed) {
                 part.Name(part.Name() + document.GetConfig().GetFilenameSuffixDown());
-                layout.SetPressed(part);
+                button.SetPressed(part);
             } else {
                 part.Name(part.Name() + document.GetConfig().GetFilenameSuffixDisabled());
-                layout.SetDisabled(part);
+                button.SetDisabled(part);
             }
         }
         document.NudgeItemProperty(style);
         document.GetSession().SetStyle(style);
-        document.GetSession().SetSettings(layout.GetPart(style));
+        document.GetSession().SetSettings(button.GetPart(style));
         RefreshView();
     }
 
