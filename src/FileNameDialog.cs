@@ -34,10 +34,10 @@ public sealed class FileNameDialog : Form
 	#region Constructor (1)
 
 	/// <summary>
-	/// strCurrentName fills the text box when the form loads. strlayoutDir is the folder checked
+	/// strCurrentName fills the text box when the form loads. strLayoutDir is the folder checked
 	/// for an existing file with the typed name.
 	/// </summary>
-	public FileNameDialog(DocumentModel document, string strCurrentName, string strlayoutDir)
+	public FileNameDialog(DocumentModel document, string strCurrentName, string strLayoutDir)
 	{
 		//
 		// Required for Windows Form Designer support
@@ -46,7 +46,7 @@ public sealed class FileNameDialog : Form
 
 		this.document = document;
 		this.FileName = strCurrentName;
-		this.folderPath = strlayoutDir;
+		this.folderPath = strLayoutDir;
 	} //FileNameDialog
 
 	#endregion //Constructor
