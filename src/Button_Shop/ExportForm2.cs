@@ -47,7 +47,7 @@ namespace Button_Shop {
       this.items = items;
     }
 
-    private void ExportForm_Load(object sender, EventArgs e) {
+    private void ExportForm2_Load(object sender, EventArgs e) {
       imageKindCombo.Properties.Items.Clear();
 
       // Eleven entries, indices 0 to 10. Their order has to match the cases in GetImageKind.
@@ -468,7 +468,7 @@ namespace Button_Shop {
       Name = ResourceStrings.pk(-1027687792);
       StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       Text = ResourceStrings.pk(-1027693314);
-      Load += new System.EventHandler(ExportForm_Load);
+      Load += new System.EventHandler(ExportForm2_Load);
       ((System.ComponentModel.ISupportInitialize)(settingsGroup)).EndInit();
       settingsGroup.ResumeLayout(false);
       settingsGroup.PerformLayout();
