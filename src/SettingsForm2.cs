@@ -151,7 +151,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DocumentModel model;
     // 'true' while the controls are being filled from the selected item.
     private bool updating;
-    // A reference to the currently selected item.
+    // A reference to the currently selected tree node.
     private TreeNode currentNode;
 
     #endregion
