@@ -1450,9 +1450,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFolder.Text = this.model.GetSession().GetStyleSheet().GetHeaderText();
+        this.textDestinationFolder.Text = this.model.GetSession().GetStyleSheet().GetOutputFolder();
         // The stored index must lie within 0 to 3 to select one of the four image types.
-        this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
+        this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetImageTypeIndex();
         this.spinImageQuality.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
         this.textHtmlFile.Text = this.model.GetSession().GetStyleSheet().GetSeparatorImageFile();
         this.textPhpFile.Text = this.model.GetSession().GetStyleSheet().GetArrowImageFile();
@@ -2469,8 +2469,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             this.model.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.model.GetSession().GetStyleSheet().SetHeaderText(this.textDestinationFolder.Text);
-        this.model.GetSession().GetStyleSheet().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
+        this.model.GetSession().GetStyleSheet().SetOutputFolder(this.textDestinationFolder.Text);
+        this.model.GetSession().GetStyleSheet().SetImageTypeIndex(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.

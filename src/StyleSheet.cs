@@ -17,8 +17,8 @@ public sealed class StyleSheet
     private string title = ResourceStrings.pk(-1027689767);
     private string filePath = string.Empty;
     private int primaryBorderWidth = 2;
-    private string headerText = string.Empty;
-    private int secondaryBorderWidth = 1;
+    private string outputFolder = string.Empty;
+    private int imageTypeIndex = 1;
     private string separatorImageFile = ResourceStrings.pk(-1027701309);
     private string arrowImageFile = ResourceStrings.pk(-1027701309);
     private string shadowImageFile = ResourceStrings.pk(-1027701309);
@@ -74,8 +74,8 @@ public sealed class StyleSheet
         this.SetItems(new ArrayList());
         this.SetAlignment(default(Globals.Placement));
         this.SetPrimaryBorderWidth(2);
-        this.SetHeaderText(string.Empty);
-        this.SetSecondaryBorderWidth(1);
+        this.SetOutputFolder(string.Empty);
+        this.SetImageTypeIndex(1);
         this.SetSeparatorImageFile(ResourceStrings.pk(-1027701309));
         this.SetArrowImageFile(ResourceStrings.pk(-1027701309));
         this.SetShadowImageFile(ResourceStrings.pk(-1027701309));
@@ -1069,12 +1069,12 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711082));
             if (node != null)
             {
-                node.InnerText = this.GetHeaderText();
+                node.InnerText = this.GetOutputFolder();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711071));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryBorderWidth().ToString();
+                node.InnerText = this.GetImageTypeIndex().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711032));
             if (node != null)
@@ -1319,18 +1319,18 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711082));
             if (node != null)
             {
-                this.SetHeaderText(node.InnerText.Trim());
+                this.SetOutputFolder(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711071));
             if (node != null)
             {
                 try
                 {
-                    this.SetSecondaryBorderWidth(int.Parse(node.InnerText.Trim()));
+                    this.SetImageTypeIndex(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryBorderWidth(1);
+                    this.SetImageTypeIndex(1);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711032));
@@ -1824,24 +1824,24 @@ public sealed class StyleSheet
         this.primaryBorderWidth = value;
     }
 
-    public string GetHeaderText()
+    public string GetOutputFolder()
     {
-        return this.headerText;
+        return this.outputFolder;
     }
 
-    public void SetHeaderText(string value)
+    public void SetOutputFolder(string value)
     {
-        this.headerText = value;
+        this.outputFolder = value;
     }
 
-    public int GetSecondaryBorderWidth()
+    public int GetImageTypeIndex()
     {
-        return this.secondaryBorderWidth;
+        return this.imageTypeIndex;
     }
 
-    public void SetSecondaryBorderWidth(int value)
+    public void SetImageTypeIndex(int value)
     {
-        this.secondaryBorderWidth = value;
+        this.imageTypeIndex = value;
     }
 
     public string GetSeparatorImageFile()
