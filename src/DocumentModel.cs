@@ -1005,12 +1005,12 @@ public sealed class DocumentModel
         }
 
         content = content.Replace(ResourceStrings.GetString(-1027696525), page.GetPrimaryBorderWidth().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027694751), page.GetPrimaryMargin().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027694707), Globals.ToHtmlColor(page.GetPrimaryBackColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027694703), page.GetSecondaryMargin().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027694663), Globals.ToHtmlColor(page.GetPrimaryBorderColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027694751), page.GetTitleBorderWidth().ToString());
+        content = content.Replace(ResourceStrings.GetString(-1027694707), Globals.ToHtmlColor(page.GetTitleBackColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027694703), page.GetTitleCornerRadius().ToString());
+        content = content.Replace(ResourceStrings.GetString(-1027694663), Globals.ToHtmlColor(page.GetTitleColor()));
         content = content.Replace(ResourceStrings.GetString(-1027694655), page.GetTertiaryMargin().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027694615), page.GetQuaternaryMargin().ToString());
+        content = content.Replace(ResourceStrings.GetString(-1027694615), page.GetTitleFontSize().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetPrimaryFontFamily());
         content = content.Replace(ResourceStrings.GetString(-1027695084), page.GetPrimaryFontSize().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027695041), page.GetBoldPrimary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));

@@ -1461,12 +1461,12 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkAsp.Checked = this.model.GetSession().GetStyleSheet().GetShowShadows();
         this.textPhpFile.Enabled = this.checkPhp.Checked;
         this.textAspFile.Enabled = this.checkAsp.Checked;
-        this.spinBorder.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryMargin();
-        this.colorTitleBackground.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBackColor();
-        this.spinRadius.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryMargin();
-        this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderColor();
+        this.spinBorder.EditValue = this.model.GetSession().GetStyleSheet().GetTitleBorderWidth();
+        this.colorTitleBackground.EditValue = this.model.GetSession().GetStyleSheet().GetTitleBackColor();
+        this.spinRadius.EditValue = this.model.GetSession().GetStyleSheet().GetTitleCornerRadius();
+        this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetTitleColor();
         this.spinTitleHeight.EditValue = this.model.GetSession().GetStyleSheet().GetTertiaryMargin();
-        this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetQuaternaryMargin();
+        this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetTitleFontSize();
         this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetPrimaryFontFamily();
         this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryFontSize();
         this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldPrimary();
@@ -2480,14 +2480,14 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.model.GetSession().GetStyleSheet().SetShadowImageFile(this.textAspFile.Text);
         this.model.GetSession().GetStyleSheet().SetShowArrows(this.checkPhp.Checked);
         this.model.GetSession().GetStyleSheet().SetShowShadows(this.checkAsp.Checked);
-        this.model.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleBorderWidth((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.
-        this.model.GetSession().GetStyleSheet().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
-        this.model.GetSession().GetStyleSheet().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleBackColor((Color)this.colorTitleBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleCornerRadius((int)(decimal)this.spinRadius.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleColor((Color)this.colorTitle.EditValue);
         this.model.GetSession().GetStyleSheet().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
-        this.model.GetSession().GetStyleSheet().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleFontSize((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
         this.model.GetSession().GetStyleSheet().SetPrimaryFontFamily((String)this.comboFont.SelectedItem);

@@ -24,12 +24,12 @@ public sealed class StyleSheet
     private string shadowImageFile = ResourceStrings.pk(-1027701309);
     private bool showArrows = true;
     private bool showShadows = true;
-    private int primaryMargin = 2;
-    private Color primaryBackColor = Color.White;
-    private int secondaryMargin = 1;
-    private Color primaryBorderColor = Color.Gray;
+    private int titleBorderWidth = 2;
+    private Color titleBackColor = Color.White;
+    private int titleCornerRadius = 1;
+    private Color titleColor = Color.Gray;
     private int tertiaryMargin = 2;
-    private int quaternaryMargin = 1;
+    private int titleFontSize = 1;
     private string primaryFontFamily = ResourceStrings.pk(-1027674275);
     private int primaryFontSize = 11;
     private bool boldPrimary;
@@ -81,12 +81,12 @@ public sealed class StyleSheet
         this.SetShadowImageFile(ResourceStrings.pk(-1027701309));
         this.SetShowArrows(true);
         this.SetShowShadows(true);
-        this.SetPrimaryMargin(2);
-        this.SetPrimaryBackColor(Color.White);
-        this.SetSecondaryMargin(1);
-        this.SetPrimaryBorderColor(Color.Gray);
+        this.SetTitleBorderWidth(2);
+        this.SetTitleBackColor(Color.White);
+        this.SetTitleCornerRadius(1);
+        this.SetTitleColor(Color.Gray);
         this.SetTertiaryMargin(2);
-        this.SetQuaternaryMargin(1);
+        this.SetTitleFontSize(1);
         this.SetPrimaryFontFamily(ResourceStrings.pk(-1027674275));
         this.SetPrimaryFontSize(11);
         this.SetBoldPrimary(false);
@@ -1106,22 +1106,22 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711405));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryMargin().ToString();
+                node.InnerText = this.GetTitleBorderWidth().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711361));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPrimaryBackColor());
+                node.InnerText = Globals.FormatColor(this.GetTitleBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711357));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryMargin().ToString();
+                node.InnerText = this.GetTitleCornerRadius().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711317));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPrimaryBorderColor());
+                node.InnerText = Globals.FormatColor(this.GetTitleColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711309));
             if (node != null)
@@ -1131,7 +1131,7 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711269));
             if (node != null)
             {
-                node.InnerText = this.GetQuaternaryMargin().ToString();
+                node.InnerText = this.GetTitleFontSize().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
@@ -1377,11 +1377,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryMargin(int.Parse(node.InnerText.Trim()));
+                    this.SetTitleBorderWidth(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryMargin(2);
+                    this.SetTitleBorderWidth(2);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711361));
@@ -1389,11 +1389,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetTitleBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryBackColor(Color.White);
+                    this.SetTitleBackColor(Color.White);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711357));
@@ -1401,11 +1401,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryMargin(int.Parse(node.InnerText.Trim()));
+                    this.SetTitleCornerRadius(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryMargin(1);
+                    this.SetTitleCornerRadius(1);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711317));
@@ -1413,11 +1413,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryBorderColor(Globals.ParseColor(node.InnerText));
+                    this.SetTitleColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryBorderColor(Color.Gray);
+                    this.SetTitleColor(Color.Gray);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711309));
@@ -1437,11 +1437,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetQuaternaryMargin(int.Parse(node.InnerText.Trim()));
+                    this.SetTitleFontSize(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetQuaternaryMargin(1);
+                    this.SetTitleFontSize(1);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
@@ -1894,44 +1894,44 @@ public sealed class StyleSheet
         this.showShadows = value;
     }
 
-    public int GetPrimaryMargin()
+    public int GetTitleBorderWidth()
     {
-        return this.primaryMargin;
+        return this.titleBorderWidth;
     }
 
-    public void SetPrimaryMargin(int value)
+    public void SetTitleBorderWidth(int value)
     {
-        this.primaryMargin = value;
+        this.titleBorderWidth = value;
     }
 
-    public Color GetPrimaryBackColor()
+    public Color GetTitleBackColor()
     {
-        return this.primaryBackColor;
+        return this.titleBackColor;
     }
 
-    public void SetPrimaryBackColor(Color value)
+    public void SetTitleBackColor(Color value)
     {
-        this.primaryBackColor = value;
+        this.titleBackColor = value;
     }
 
-    public int GetSecondaryMargin()
+    public int GetTitleCornerRadius()
     {
-        return this.secondaryMargin;
+        return this.titleCornerRadius;
     }
 
-    public void SetSecondaryMargin(int value)
+    public void SetTitleCornerRadius(int value)
     {
-        this.secondaryMargin = value;
+        this.titleCornerRadius = value;
     }
 
-    public Color GetPrimaryBorderColor()
+    public Color GetTitleColor()
     {
-        return this.primaryBorderColor;
+        return this.titleColor;
     }
 
-    public void SetPrimaryBorderColor(Color value)
+    public void SetTitleColor(Color value)
     {
-        this.primaryBorderColor = value;
+        this.titleColor = value;
     }
 
     public int GetTertiaryMargin()
@@ -1944,14 +1944,14 @@ public sealed class StyleSheet
         this.tertiaryMargin = value;
     }
 
-    public int GetQuaternaryMargin()
+    public int GetTitleFontSize()
     {
-        return this.quaternaryMargin;
+        return this.titleFontSize;
     }
 
-    public void SetQuaternaryMargin(int value)
+    public void SetTitleFontSize(int value)
     {
-        this.quaternaryMargin = value;
+        this.titleFontSize = value;
     }
 
     public string GetPrimaryFontFamily()

@@ -68,7 +68,7 @@ public class EditingTests
             form.Close();
         }
         Assert.Equal(Globals.Placement.Vertical, page.GetAlignment());
-        Assert.Equal(color.ToArgb(), page.GetPrimaryBorderColor().ToArgb());
+        Assert.Equal(color.ToArgb(), page.GetTitleColor().ToArgb());
         Assert.Equal(7, page.GetTertiaryMargin());
         Assert.False(page.GetShowShadows());
 
