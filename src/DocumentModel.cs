@@ -1011,22 +1011,22 @@ public sealed class DocumentModel
         content = content.Replace(ResourceStrings.GetString(-1027694663), Globals.ToHtmlColor(page.GetTitleColor()));
         content = content.Replace(ResourceStrings.GetString(-1027694655), page.GetTertiaryMargin().ToString());
         content = content.Replace(ResourceStrings.GetString(-1027694615), page.GetTitleFontSize().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetPrimaryFontFamily());
-        content = content.Replace(ResourceStrings.GetString(-1027695084), page.GetPrimaryFontSize().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027695041), page.GetBoldPrimary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
-        content = content.Replace(ResourceStrings.GetString(-1027694992), page.GetItalicPrimary() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
-        content = content.Replace(ResourceStrings.GetString(-1027694909), page.GetUnderlinePrimary() ? ResourceStrings.GetString(-1027695351) : ResourceStrings.GetString(-1027694873));
-        content = content.Replace(ResourceStrings.GetString(-1027695324), Globals.ToHtmlColor(page.GetPrimaryTextColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695288), Globals.ToHtmlColor(page.GetHoverBackColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695254), Globals.ToHtmlColor(page.GetPressedBackColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695224), page.GetSecondaryFontFamily());
-        content = content.Replace(ResourceStrings.GetString(-1027695186), page.GetSecondaryFontSize().ToString());
-        content = content.Replace(ResourceStrings.GetString(-1027695180), page.GetBoldSecondary() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
-        content = content.Replace(ResourceStrings.GetString(-1027695142), page.GetItalicSecondary() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
-        content = content.Replace(ResourceStrings.GetString(-1027695106), page.GetUnderlineSecondary() ? ResourceStrings.GetString(-1027695351) : ResourceStrings.GetString(-1027694873));
-        content = content.Replace(ResourceStrings.GetString(-1027695615), Globals.ToHtmlColor(page.GetSecondaryTextColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695584), Globals.ToHtmlColor(page.GetSecondaryBackColor()));
-        content = content.Replace(ResourceStrings.GetString(-1027695551), Globals.ToHtmlColor(page.GetSecondaryBorderColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027695091), page.GetFontFamily());
+        content = content.Replace(ResourceStrings.GetString(-1027695084), page.GetFontSize().ToString());
+        content = content.Replace(ResourceStrings.GetString(-1027695041), page.GetBold() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
+        content = content.Replace(ResourceStrings.GetString(-1027694992), page.GetItalic() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
+        content = content.Replace(ResourceStrings.GetString(-1027694909), page.GetUnderline() ? ResourceStrings.GetString(-1027695351) : ResourceStrings.GetString(-1027694873));
+        content = content.Replace(ResourceStrings.GetString(-1027695324), Globals.ToHtmlColor(page.GetFontColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027695288), Globals.ToHtmlColor(page.GetBackColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027695254), Globals.ToHtmlColor(page.GetShadowColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027695224), page.GetTextFontFamily());
+        content = content.Replace(ResourceStrings.GetString(-1027695186), page.GetTextFontSize().ToString());
+        content = content.Replace(ResourceStrings.GetString(-1027695180), page.GetTextBold() ? ResourceStrings.GetString(-1027694998) : ResourceStrings.GetString(-1027695034));
+        content = content.Replace(ResourceStrings.GetString(-1027695142), page.GetTextItalic() ? ResourceStrings.GetString(-1027694916) : ResourceStrings.GetString(-1027694951));
+        content = content.Replace(ResourceStrings.GetString(-1027695106), page.GetTextUnderline() ? ResourceStrings.GetString(-1027695351) : ResourceStrings.GetString(-1027694873));
+        content = content.Replace(ResourceStrings.GetString(-1027695615), Globals.ToHtmlColor(page.GetTextColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027695584), Globals.ToHtmlColor(page.GetTextBackColor()));
+        content = content.Replace(ResourceStrings.GetString(-1027695551), Globals.ToHtmlColor(page.GetTextShadowColor()));
 
 
         foreach (FormatOptions file in exportedFiles)

@@ -1467,22 +1467,22 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetTitleColor();
         this.spinTitleHeight.EditValue = this.model.GetSession().GetStyleSheet().GetTertiaryMargin();
         this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetTitleFontSize();
-        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetPrimaryFontFamily();
-        this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryFontSize();
-        this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldPrimary();
-        this.checkItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicPrimary();
-        this.checkUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderlinePrimary();
-        this.colorFont.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryTextColor();
-        this.colorBackground.EditValue = this.model.GetSession().GetStyleSheet().GetHoverBackColor();
-        this.colorShadow.EditValue = this.model.GetSession().GetStyleSheet().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetSecondaryFontFamily();
-        this.spinTextFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryFontSize();
-        this.checkTextBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldSecondary();
-        this.checkTextItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicSecondary();
-        this.checkTextUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderlineSecondary();
-        this.colorText.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryTextColor();
-        this.colorTextBackground.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryBackColor();
-        this.colorTextShadow.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryBorderColor();
+        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetFontFamily();
+        this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetFontSize();
+        this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBold();
+        this.checkItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalic();
+        this.checkUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderline();
+        this.colorFont.EditValue = this.model.GetSession().GetStyleSheet().GetFontColor();
+        this.colorBackground.EditValue = this.model.GetSession().GetStyleSheet().GetBackColor();
+        this.colorShadow.EditValue = this.model.GetSession().GetStyleSheet().GetShadowColor();
+        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetTextFontFamily();
+        this.spinTextFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetTextFontSize();
+        this.checkTextBold.Checked = this.model.GetSession().GetStyleSheet().GetTextBold();
+        this.checkTextItalic.Checked = this.model.GetSession().GetStyleSheet().GetTextItalic();
+        this.checkTextUnderline.Checked = this.model.GetSession().GetStyleSheet().GetTextUnderline();
+        this.colorText.EditValue = this.model.GetSession().GetStyleSheet().GetTextColor();
+        this.colorTextBackground.EditValue = this.model.GetSession().GetStyleSheet().GetTextBackColor();
+        this.colorTextShadow.EditValue = this.model.GetSession().GetStyleSheet().GetTextShadowColor();
         // The log option always starts checked and is not read back from the page.
         this.checkWriteLogFile.Checked = true;
     }
@@ -2490,22 +2490,22 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.model.GetSession().GetStyleSheet().SetTitleFontSize((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.model.GetSession().GetStyleSheet().SetPrimaryFontFamily((String)this.comboFont.SelectedItem);
-        this.model.GetSession().GetStyleSheet().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
-        this.model.GetSession().GetStyleSheet().SetBoldPrimary(this.checkBold.Checked);
-        this.model.GetSession().GetStyleSheet().SetItalicPrimary(this.checkItalic.Checked);
-        this.model.GetSession().GetStyleSheet().SetUnderlinePrimary(this.checkUnderline.Checked);
-        this.model.GetSession().GetStyleSheet().SetPrimaryTextColor((Color)this.colorFont.EditValue);
-        this.model.GetSession().GetStyleSheet().SetHoverBackColor((Color)this.colorBackground.EditValue);
-        this.model.GetSession().GetStyleSheet().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryFontFamily((String)this.comboTextFont.SelectedItem);
-        this.model.GetSession().GetStyleSheet().SetSecondaryFontSize((int)(decimal)this.spinTextFontSize.EditValue);
-        this.model.GetSession().GetStyleSheet().SetBoldSecondary(this.checkTextBold.Checked);
-        this.model.GetSession().GetStyleSheet().SetItalicSecondary(this.checkTextItalic.Checked);
-        this.model.GetSession().GetStyleSheet().SetUnderlineSecondary(this.checkTextUnderline.Checked);
-        this.model.GetSession().GetStyleSheet().SetSecondaryTextColor((Color)this.colorText.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
+        this.model.GetSession().GetStyleSheet().SetFontFamily((String)this.comboFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetFontSize((int)(decimal)this.spinFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetBold(this.checkBold.Checked);
+        this.model.GetSession().GetStyleSheet().SetItalic(this.checkItalic.Checked);
+        this.model.GetSession().GetStyleSheet().SetUnderline(this.checkUnderline.Checked);
+        this.model.GetSession().GetStyleSheet().SetFontColor((Color)this.colorFont.EditValue);
+        this.model.GetSession().GetStyleSheet().SetBackColor((Color)this.colorBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetShadowColor((Color)this.colorShadow.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextFontFamily((String)this.comboTextFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetTextFontSize((int)(decimal)this.spinTextFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextBold(this.checkTextBold.Checked);
+        this.model.GetSession().GetStyleSheet().SetTextItalic(this.checkTextItalic.Checked);
+        this.model.GetSession().GetStyleSheet().SetTextUnderline(this.checkTextUnderline.Checked);
+        this.model.GetSession().GetStyleSheet().SetTextColor((Color)this.colorText.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextBackColor((Color)this.colorTextBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextShadowColor((Color)this.colorTextShadow.EditValue);
     }
 
 

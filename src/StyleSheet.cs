@@ -30,22 +30,22 @@ public sealed class StyleSheet
     private Color titleColor = Color.Gray;
     private int tertiaryMargin = 2;
     private int titleFontSize = 1;
-    private string primaryFontFamily = ResourceStrings.pk(-1027674275);
-    private int primaryFontSize = 11;
-    private bool boldPrimary;
-    private bool italicPrimary;
-    private bool underlinePrimary;
-    private Color primaryTextColor = Color.Black;
-    private Color hoverBackColor = Color.White;
-    private Color pressedBackColor = Color.White;
-    private string secondaryFontFamily = ResourceStrings.pk(-1027674275);
-    private int secondaryFontSize = 11;
-    private bool boldSecondary;
-    private bool italicSecondary;
-    private bool underlineSecondary;
-    private Color secondaryTextColor = Color.Black;
-    private Color secondaryBackColor = Color.FromArgb(190, 210, 214);
-    private Color secondaryBorderColor = Color.FromArgb(214, 238, 244);
+    private string fontFamily = ResourceStrings.pk(-1027674275);
+    private int fontSize = 11;
+    private bool bold;
+    private bool italic;
+    private bool underline;
+    private Color fontColor = Color.Black;
+    private Color backColor = Color.White;
+    private Color shadowColor = Color.White;
+    private string textFontFamily = ResourceStrings.pk(-1027674275);
+    private int textFontSize = 11;
+    private bool textBold;
+    private bool textItalic;
+    private bool textUnderline;
+    private Color textColor = Color.Black;
+    private Color textBackColor = Color.FromArgb(190, 210, 214);
+    private Color textShadowColor = Color.FromArgb(214, 238, 244);
     public int SeparatorWidth;
     public int SeparatorHeight;
     public int ShadowWidth;
@@ -87,22 +87,22 @@ public sealed class StyleSheet
         this.SetTitleColor(Color.Gray);
         this.SetTertiaryMargin(2);
         this.SetTitleFontSize(1);
-        this.SetPrimaryFontFamily(ResourceStrings.pk(-1027674275));
-        this.SetPrimaryFontSize(11);
-        this.SetBoldPrimary(false);
-        this.SetItalicPrimary(false);
-        this.SetUnderlinePrimary(false);
-        this.SetPrimaryTextColor(Color.Black);
-        this.SetHoverBackColor(Color.White);
-        this.SetPressedBackColor(Color.White);
-        this.SetSecondaryFontFamily(ResourceStrings.pk(-1027674275));
-        this.SetSecondaryFontSize(11);
-        this.SetBoldSecondary(false);
-        this.SetItalicSecondary(false);
-        this.SetUnderlineSecondary(false);
-        this.SetSecondaryTextColor(Color.Black);
-        this.SetSecondaryBackColor(Color.FromArgb(190, 210, 214));
-        this.SetSecondaryBorderColor(Color.FromArgb(214, 238, 244));
+        this.SetFontFamily(ResourceStrings.pk(-1027674275));
+        this.SetFontSize(11);
+        this.SetBold(false);
+        this.SetItalic(false);
+        this.SetUnderline(false);
+        this.SetFontColor(Color.Black);
+        this.SetBackColor(Color.White);
+        this.SetShadowColor(Color.White);
+        this.SetTextFontFamily(ResourceStrings.pk(-1027674275));
+        this.SetTextFontSize(11);
+        this.SetTextBold(false);
+        this.SetTextItalic(false);
+        this.SetTextUnderline(false);
+        this.SetTextColor(Color.Black);
+        this.SetTextBackColor(Color.FromArgb(190, 210, 214));
+        this.SetTextShadowColor(Color.FromArgb(214, 238, 244));
     }
 
     /// <summary>
@@ -952,13 +952,13 @@ public sealed class StyleSheet
                 maxLength = length;
             }
         }
-        if (this.GetPrimaryFontSize() >= this.GetSecondaryFontSize())
+        if (this.GetFontSize() >= this.GetTextFontSize())
         {
-            maxLength *= this.GetPrimaryFontSize();
+            maxLength *= this.GetFontSize();
         }
         else
         {
-            maxLength *= this.GetSecondaryFontSize();
+            maxLength *= this.GetTextFontSize();
         }
         return maxLength;
     }
@@ -1136,82 +1136,82 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryFontFamily();
+                node.InnerText = this.GetFontFamily();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711738));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryFontSize().ToString();
+                node.InnerText = this.GetFontSize().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711727));
             if (node != null)
             {
-                node.InnerText = this.GetBoldPrimary().ToString();
+                node.InnerText = this.GetBold().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711688));
             if (node != null)
             {
-                node.InnerText = this.GetItalicPrimary().ToString();
+                node.InnerText = this.GetItalic().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711679));
             if (node != null)
             {
-                node.InnerText = this.GetUnderlinePrimary().ToString();
+                node.InnerText = this.GetUnderline().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711643));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPrimaryTextColor());
+                node.InnerText = Globals.FormatColor(this.GetFontColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711607));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetHoverBackColor());
+                node.InnerText = Globals.FormatColor(this.GetBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711573));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPressedBackColor());
+                node.InnerText = Globals.FormatColor(this.GetShadowColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryFontFamily();
+                node.InnerText = this.GetTextFontFamily();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711505));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryFontSize().ToString();
+                node.InnerText = this.GetTextFontSize().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711499));
             if (node != null)
             {
-                node.InnerText = this.GetBoldSecondary().ToString();
+                node.InnerText = this.GetTextBold().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711973));
             if (node != null)
             {
-                node.InnerText = this.GetItalicSecondary().ToString();
+                node.InnerText = this.GetTextItalic().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711937));
             if (node != null)
             {
-                node.InnerText = this.GetUnderlineSecondary().ToString();
+                node.InnerText = this.GetTextUnderline().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711906));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetSecondaryTextColor());
+                node.InnerText = Globals.FormatColor(this.GetTextColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711903));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetSecondaryBackColor());
+                node.InnerText = Globals.FormatColor(this.GetTextBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711842));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetSecondaryBorderColor());
+                node.InnerText = Globals.FormatColor(this.GetTextShadowColor());
             }
         }
         IEnumerator enumerator = this.GetItems().GetEnumerator();
@@ -1447,18 +1447,18 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
             {
-                this.SetPrimaryFontFamily(node.InnerText.Trim());
+                this.SetFontFamily(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711738));
             if (node != null)
             {
                 try
                 {
-                    this.SetPrimaryFontSize(int.Parse(node.InnerText.Trim()));
+                    this.SetFontSize(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryFontSize(11);
+                    this.SetFontSize(11);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711727));
@@ -1466,11 +1466,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetBoldPrimary(bool.Parse(node.InnerText.Trim()));
+                    this.SetBold(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetBoldPrimary(false);
+                    this.SetBold(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711688));
@@ -1478,11 +1478,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetItalicPrimary(bool.Parse(node.InnerText.Trim()));
+                    this.SetItalic(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetItalicPrimary(false);
+                    this.SetItalic(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711679));
@@ -1490,11 +1490,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetUnderlinePrimary(bool.Parse(node.InnerText.Trim()));
+                    this.SetUnderline(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetUnderlinePrimary(false);
+                    this.SetUnderline(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711643));
@@ -1502,11 +1502,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryTextColor(Globals.ParseColor(node.InnerText));
+                    this.SetFontColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryTextColor(Color.Black);
+                    this.SetFontColor(Color.Black);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711607));
@@ -1514,11 +1514,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetHoverBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetHoverBackColor(Color.White);
+                    this.SetBackColor(Color.White);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711573));
@@ -1526,28 +1526,28 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPressedBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetShadowColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPressedBackColor(Color.White);
+                    this.SetShadowColor(Color.White);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
             {
-                this.SetSecondaryFontFamily(node.InnerText.Trim());
+                this.SetTextFontFamily(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711505));
             if (node != null)
             {
                 try
                 {
-                    this.SetSecondaryFontSize(int.Parse(node.InnerText.Trim()));
+                    this.SetTextFontSize(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryFontSize(11);
+                    this.SetTextFontSize(11);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711499));
@@ -1555,11 +1555,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetBoldSecondary(bool.Parse(node.InnerText.Trim()));
+                    this.SetTextBold(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetBoldSecondary(false);
+                    this.SetTextBold(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711973));
@@ -1567,11 +1567,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetItalicSecondary(bool.Parse(node.InnerText.Trim()));
+                    this.SetTextItalic(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetItalicSecondary(false);
+                    this.SetTextItalic(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711937));
@@ -1579,11 +1579,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetUnderlineSecondary(bool.Parse(node.InnerText.Trim()));
+                    this.SetTextUnderline(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetUnderlineSecondary(false);
+                    this.SetTextUnderline(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711906));
@@ -1591,11 +1591,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryTextColor(Globals.ParseColor(node.InnerText));
+                    this.SetTextColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryTextColor(Color.Black);
+                    this.SetTextColor(Color.Black);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711903));
@@ -1603,11 +1603,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetTextBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryBackColor(Color.FromArgb(190, 210, 214));
+                    this.SetTextBackColor(Color.FromArgb(190, 210, 214));
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711842));
@@ -1615,11 +1615,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryBorderColor(Globals.ParseColor(node.InnerText));
+                    this.SetTextShadowColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryBorderColor(Color.FromArgb(214, 238, 244));
+                    this.SetTextShadowColor(Color.FromArgb(214, 238, 244));
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027714123));
@@ -1954,163 +1954,163 @@ public sealed class StyleSheet
         this.titleFontSize = value;
     }
 
-    public string GetPrimaryFontFamily()
+    public string GetFontFamily()
     {
-        return this.primaryFontFamily;
+        return this.fontFamily;
     }
 
-    public void SetPrimaryFontFamily(string value)
+    public void SetFontFamily(string value)
     {
-        this.primaryFontFamily = value;
+        this.fontFamily = value;
     }
 
-    public int GetPrimaryFontSize()
+    public int GetFontSize()
     {
-        return this.primaryFontSize;
+        return this.fontSize;
     }
 
-    public void SetPrimaryFontSize(int value)
+    public void SetFontSize(int value)
     {
-        this.primaryFontSize = value;
+        this.fontSize = value;
     }
 
-    public bool GetBoldPrimary()
+    public bool GetBold()
     {
-        return this.boldPrimary;
+        return this.bold;
     }
 
-    public void SetBoldPrimary(bool value)
+    public void SetBold(bool value)
     {
-        this.boldPrimary = value;
+        this.bold = value;
     }
 
-    public bool GetItalicPrimary()
+    public bool GetItalic()
     {
-        return this.italicPrimary;
+        return this.italic;
     }
 
-    public void SetItalicPrimary(bool value)
+    public void SetItalic(bool value)
     {
-        this.italicPrimary = value;
+        this.italic = value;
     }
 
-    public bool GetUnderlinePrimary()
+    public bool GetUnderline()
     {
-        return this.underlinePrimary;
+        return this.underline;
     }
 
-    public void SetUnderlinePrimary(bool value)
+    public void SetUnderline(bool value)
     {
-        this.underlinePrimary = value;
+        this.underline = value;
     }
 
-    public Color GetPrimaryTextColor()
+    public Color GetFontColor()
     {
-        return this.primaryTextColor;
+        return this.fontColor;
     }
 
-    public void SetPrimaryTextColor(Color value)
+    public void SetFontColor(Color value)
     {
-        this.primaryTextColor = value;
+        this.fontColor = value;
     }
 
-    public Color GetHoverBackColor()
+    public Color GetBackColor()
     {
-        return this.hoverBackColor;
+        return this.backColor;
     }
 
-    public void SetHoverBackColor(Color value)
+    public void SetBackColor(Color value)
     {
-        this.hoverBackColor = value;
+        this.backColor = value;
     }
 
-    public Color GetPressedBackColor()
+    public Color GetShadowColor()
     {
-        return this.pressedBackColor;
+        return this.shadowColor;
     }
 
-    public void SetPressedBackColor(Color value)
+    public void SetShadowColor(Color value)
     {
-        this.pressedBackColor = value;
+        this.shadowColor = value;
     }
 
-    public string GetSecondaryFontFamily()
+    public string GetTextFontFamily()
     {
-        return this.secondaryFontFamily;
+        return this.textFontFamily;
     }
 
-    public void SetSecondaryFontFamily(string value)
+    public void SetTextFontFamily(string value)
     {
-        this.secondaryFontFamily = value;
+        this.textFontFamily = value;
     }
 
-    public int GetSecondaryFontSize()
+    public int GetTextFontSize()
     {
-        return this.secondaryFontSize;
+        return this.textFontSize;
     }
 
-    public void SetSecondaryFontSize(int value)
+    public void SetTextFontSize(int value)
     {
-        this.secondaryFontSize = value;
+        this.textFontSize = value;
     }
 
-    public bool GetBoldSecondary()
+    public bool GetTextBold()
     {
-        return this.boldSecondary;
+        return this.textBold;
     }
 
-    public void SetBoldSecondary(bool value)
+    public void SetTextBold(bool value)
     {
-        this.boldSecondary = value;
+        this.textBold = value;
     }
 
-    public bool GetItalicSecondary()
+    public bool GetTextItalic()
     {
-        return this.italicSecondary;
+        return this.textItalic;
     }
 
-    public void SetItalicSecondary(bool value)
+    public void SetTextItalic(bool value)
     {
-        this.italicSecondary = value;
+        this.textItalic = value;
     }
 
-    public bool GetUnderlineSecondary()
+    public bool GetTextUnderline()
     {
-        return this.underlineSecondary;
+        return this.textUnderline;
     }
 
-    public void SetUnderlineSecondary(bool value)
+    public void SetTextUnderline(bool value)
     {
-        this.underlineSecondary = value;
+        this.textUnderline = value;
     }
 
-    public Color GetSecondaryTextColor()
+    public Color GetTextColor()
     {
-        return this.secondaryTextColor;
+        return this.textColor;
     }
 
-    public void SetSecondaryTextColor(Color value)
+    public void SetTextColor(Color value)
     {
-        this.secondaryTextColor = value;
+        this.textColor = value;
     }
 
-    public Color GetSecondaryBackColor()
+    public Color GetTextBackColor()
     {
-        return this.secondaryBackColor;
+        return this.textBackColor;
     }
 
-    public void SetSecondaryBackColor(Color value)
+    public void SetTextBackColor(Color value)
     {
-        this.secondaryBackColor = value;
+        this.textBackColor = value;
     }
 
-    public Color GetSecondaryBorderColor()
+    public Color GetTextShadowColor()
     {
-        return this.secondaryBorderColor;
+        return this.textShadowColor;
     }
 
-    public void SetSecondaryBorderColor(Color value)
+    public void SetTextShadowColor(Color value)
     {
-        this.secondaryBorderColor = value;
+        this.textShadowColor = value;
     }
 }
