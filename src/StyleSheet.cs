@@ -121,7 +121,7 @@ public sealed class StyleSheet
     /// four parts is copied only when both source and target have it, and a part missing on either
     /// side is skipped without notice.
     /// </summary>
-    public void ApplyAttributes(ArrayList indices, StyledItem source, bool copySection1, bool copySection2, bool copySection3, bool copySection4, bool copySection5, bool copySection6, bool copySection7, bool copySection8, bool copySection9, bool copySection10, bool copySection11, bool copySection12, bool copySection13, bool copySection14, bool copySection15, bool copyFontFamily, bool copyFontStyle, bool copySection18, bool copyFontSize, bool copySection20, bool copySection21)
+    public void ApplyAttributes(ArrayList indices, StyledItem source, bool copyShape, bool copyCaption, bool copyButtonImage, bool copyFill, bool copyIcon, bool copyDropShadow, bool copyFillEffect, bool copyGlow, bool copyGrayscale, bool copyBorder, bool copyGloss, bool copyReflection, bool copyOutline, bool copyTextPosition, bool copyTextColor, bool copyFontFamily, bool copyFontStyle, bool copyTextShadow, bool copyFontSize, bool copySecondaryFill, bool copyPulsing)
     {
         FontStyle style = FontStyle.Regular;
         if ((((indices != null) && (indices.Count != 0)) && (source != null)))
@@ -131,7 +131,7 @@ public sealed class StyleSheet
                 // The entries in indices are positions in the current list, so a sort done between
                 // choosing the items and calling this method changes which items are hit.
                 StyledItem target = (StyledItem) this.GetItems()[index];
-                if (copySection14)
+                if (copyTextPosition)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -162,7 +162,7 @@ public sealed class StyleSheet
                         target.GetDisabled().TextVerticalAlignment(source.GetDisabled().TextVerticalAlignment());
                     }
                 }
-                if (copySection15)
+                if (copyTextColor)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -293,7 +293,7 @@ public sealed class StyleSheet
                         target.GetDisabled().TextAngle(source.GetDisabled().TextAngle());
                     }
                 }
-                if (copySection18)
+                if (copyTextShadow)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -347,7 +347,7 @@ public sealed class StyleSheet
                         target.GetDisabled().Font(new Font(target.GetDisabled().Font().FontFamily, source.GetDisabled().Font().Size, target.GetDisabled().Font().Style));
                     }
                 }
-                if (copySection1)
+                if (copyShape)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -382,7 +382,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ShapeKind(source.GetDisabled().ShapeKind());
                     }
                 }
-                if (copySection2)
+                if (copyCaption)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -401,7 +401,7 @@ public sealed class StyleSheet
                         target.GetDisabled().Caption(source.GetDisabled().Caption());
                     }
                 }
-                if (copySection3)
+                if (copyButtonImage)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -439,7 +439,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ShadowImage((source.GetDisabled().ShadowImage() == null) ? null : ((Bitmap) source.GetDisabled().ShadowImage().Clone()));
                     }
                 }
-                if (copySection4)
+                if (copyFill)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -506,7 +506,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ShadowOffset(source.GetDisabled().ShadowOffset());
                     }
                 }
-                if (copySection5)
+                if (copyIcon)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -581,7 +581,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ImageHeight(source.GetDisabled().ImageHeight());
                     }
                 }
-                if (copySection6)
+                if (copyDropShadow)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -616,7 +616,7 @@ public sealed class StyleSheet
                         target.GetDisabled().DropShadowOffsetY(source.GetDisabled().DropShadowOffsetY());
                     }
                 }
-                if (copySection9)
+                if (copyGrayscale)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -636,7 +636,7 @@ public sealed class StyleSheet
                     }
                 }
                 // The pulsing flag sits beside grayscale, as in ButtonTemplate, and is copied on its own.
-                if (copySection21)
+                if (copyPulsing)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -655,7 +655,7 @@ public sealed class StyleSheet
                         target.GetDisabled().IsFocused(source.GetDisabled().IsFocused());
                     }
                 }
-                if (copySection7)
+                if (copyFillEffect)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -698,7 +698,7 @@ public sealed class StyleSheet
                         target.GetDisabled().IsEffectInverted(source.GetDisabled().IsEffectInverted());
                     }
                 }
-                if (copySection8)
+                if (copyGlow)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -725,7 +725,7 @@ public sealed class StyleSheet
                         target.GetDisabled().GlowSize(source.GetDisabled().GlowSize());
                     }
                 }
-                if (copySection10)
+                if (copyBorder)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -752,7 +752,7 @@ public sealed class StyleSheet
                         target.GetDisabled().BorderWidth(source.GetDisabled().BorderWidth());
                     }
                 }
-                if (copySection11)
+                if (copyGloss)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -787,7 +787,7 @@ public sealed class StyleSheet
                         target.GetDisabled().GlossCenterX(source.GetDisabled().GlossCenterX());
                     }
                 }
-                if (copySection12)
+                if (copyReflection)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -814,7 +814,7 @@ public sealed class StyleSheet
                         target.GetDisabled().RoundingRadius(source.GetDisabled().RoundingRadius());
                     }
                 }
-                if (copySection13)
+                if (copyOutline)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -841,7 +841,7 @@ public sealed class StyleSheet
                         target.GetDisabled().OutlineWidth(source.GetDisabled().OutlineWidth());
                     }
                 }
-                if (copySection20)
+                if (copySecondaryFill)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
