@@ -7,11 +7,11 @@ using System.Windows.Forms;
 /// Dialog for picking icons to duplicate. The 21 option flags are fixed at construction and passed
 /// unchanged to the session when Duplicate is pressed.
 /// </summary>
-public sealed class ImagePickerForm : System.Windows.Forms.Form{private DocumentModel model;private bool option1;
-private bool option2;private bool option3;private bool option4;private bool option5;private bool option6;private bool option7;
-private bool option8;private bool option9;private bool option10;private bool option11;private bool option12;private bool option13;
-private bool option14;private bool option15;private bool option16;private bool option17;private bool option18;private bool option19;
-private bool option20;private bool option21;private System.ComponentModel.IContainer components;
+public sealed class ImagePickerForm : System.Windows.Forms.Form{private DocumentModel model;private bool copyShape;
+private bool copyCaption;private bool copyButtonImage;private bool copyFill;private bool copyIcon;private bool copyDropShadow;private bool copyFillEffect;
+private bool copyGlow;private bool copyGrayscale;private bool copyBorder;private bool copyGloss;private bool copyReflection;private bool copyOutline;
+private bool copyTextPosition;private bool copyTextColor;private bool copyFontFamily;private bool copyFontStyle;private bool copyTextShadow;private bool copyFontSize;
+private bool copySecondaryFill;private bool copyPulsing;private System.ComponentModel.IContainer components;
 private DevExpress.XtraEditors.SimpleButton btnDuplicate;private DevExpress.XtraEditors.SimpleButton btnCancel;
 private System.Windows.Forms.PictureBox pnlIcon;
 private System.Windows.Forms.Label lblDetailHeadText1;
@@ -21,14 +21,14 @@ private DevExpress.XtraEditors.GroupControl groupControl1;
 private DevExpress.XtraEditors.ImageListBoxControl lstImages;
 public ImagePickerForm(DocumentModel documentModel,bool value1,bool value2,bool value3,bool value4,bool value5,bool value6,bool value7,bool value8,bool value9,bool value10,
 bool value11,bool value12,bool value13,bool value14,bool value15,bool value16,bool value17,bool value18,bool value19,bool value20,bool value21)
-{InitializeComponent();model=documentModel;option1=value1;option2=value2;option3=value3;option4=value4;option5=value5;option6=value6;option7=value7;option8=value8;option9=value9;option10=value10;option11=value11;
-option12=value12;option13=value13;option14=value14;option15=value15;option16=value16;option17=value17;option18=value18;option19=value19;option20=value20;option21=value21;}
+{InitializeComponent();model=documentModel;copyShape=value1;copyCaption=value2;copyButtonImage=value3;copyFill=value4;copyIcon=value5;copyDropShadow=value6;copyFillEffect=value7;copyGlow=value8;copyGrayscale=value9;copyBorder=value10;copyGloss=value11;
+copyReflection=value12;copyOutline=value13;copyTextPosition=value14;copyTextColor=value15;copyFontFamily=value16;copyFontStyle=value17;copyTextShadow=value18;copyFontSize=value19;copySecondaryFill=value20;copyPulsing=value21;}
 private void Form_Load(object sender,EventArgs args){LoadImages();this.lstImages.LookAndFeel.SetSkinStyle(string.Empty);this.lstImages.LookAndFeel.SetSkinStyle(model.GetConfig().GetGuiSkinName());}
 /// <summary>
 /// A null selection means a warning was already shown, so the dialog stays open. OK is set and the
 /// form closed only after ApplyAttributes returns.
 /// </summary>
-private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=GetSelectedIndices();if(selection!=null){model.GetSession().GetStyleSheet().ApplyAttributes(selection,model.GetSession().GetItem(),option1,option2,option3,option4,option5,option6,option7,option8,option9,option10,option11,option12,option13,option14,option15,option16,option17,option18,option19,option20,option21);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
+private void btnDuplicate_Click(object sender,EventArgs args){System.Collections.ArrayList selection=GetSelectedIndices();if(selection!=null){model.GetSession().GetStyleSheet().ApplyAttributes(selection,model.GetSession().GetItem(),copyShape,copyCaption,copyButtonImage,copyFill,copyIcon,copyDropShadow,copyFillEffect,copyGlow,copyGrayscale,copyBorder,copyGloss,copyReflection,copyOutline,copyTextPosition,copyTextColor,copyFontFamily,copyFontStyle,copyTextShadow,copyFontSize,copySecondaryFill,copyPulsing);DialogResult=System.Windows.Forms.DialogResult.OK;Close();}}
 private void btnCancel_Click(object sender,EventArgs args){DialogResult=System.Windows.Forms.DialogResult.Cancel;Close();}
 /// <summary>
 /// Item i pairs label GetItemLabels()[i] with image i. The label list therefore needs at least as

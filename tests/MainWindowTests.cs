@@ -455,7 +455,7 @@ public class MainWindowTests
                 .Single(f => f.FieldType == typeof(DocumentModel)).GetValue(dialog));
         }
         Form picker = ClickModal(form, "barButtonItem19", open => open.DialogResult = DialogResult.Cancel);
-        Assert.Equal(new[] { true, false, true }, new[] { "option1", "option2", "option21" }.Select(o => Get<bool>(picker, o)));
+        Assert.Equal(new[] { true, false, true }, new[] { "copyShape", "copyCaption", "copyPulsing" }.Select(o => Get<bool>(picker, o)));
         Form export = ClickModal(form, "barButtonItem17", open => open.DialogResult = DialogResult.Cancel);
         Assert.Equal(Items(model).Cast<object>(), Get<ArrayList>(export, "items").Cast<object>());
         Assert.NotSame(Items(model), Get<ArrayList>(export, "items"));
