@@ -2338,11 +2338,11 @@ public sealed class DocumentModel
                 }
                 label += states;
                 GetItemLabels().Add(label.Trim());
-                item.title = GetSession().GetSettings().Name();
+                item.name = GetSession().GetSettings().Name();
                 item.width = renderedWidth;
                 item.height = renderedHeight;
                 item.states = states;
-                item.code = GetSession().GetSettings().Caption();
+                item.caption = GetSession().GetSettings().Caption();
             }
         }
         GetSession().SetSettings(previousSettings);

@@ -34,12 +34,12 @@ namespace Button_Shop
 			
 			switch(sortField)
 			{
-				case SortOrder.Name: value = ((StyledItem)x).title.CompareTo(((StyledItem)y).title); break;
+				case SortOrder.Name: value = ((StyledItem)x).name.CompareTo(((StyledItem)y).name); break;
 				case SortOrder.Index: value = ((StyledItem)x).width.CompareTo(((StyledItem)y).width); break;
 				case SortOrder.BasicType: value = ((StyledItem)x).height.CompareTo(((StyledItem)y).height); break;
 				case SortOrder.TypeDisplayName: value = ((StyledItem)x).states.CompareTo(((StyledItem)y).states); break;
 				default:
-				case SortOrder.File: value = ((StyledItem)x).code.CompareTo(((StyledItem)y).code); break;
+				case SortOrder.File: value = ((StyledItem)x).caption.CompareTo(((StyledItem)y).caption); break;
 			}
 
 			return value * direction;

@@ -160,10 +160,10 @@ namespace Button_Shop
 		private Appearance pressed;
 		private Appearance disabled;
 		private ArrayList children;
-		public string title = String.Empty;	// Used for sorting.
+		public string name = String.Empty;	// Used for sorting.
 		public int width = 0;					// Likewise.
 		public int height = 0;					// Likewise
 		public string states = String.Empty;
-		public string code = String.Empty;
+		public string caption = String.Empty;
 	}
 }
