@@ -682,7 +682,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         }
     }
 
-    // As ListingState.LoadItem selects a button: its default state becomes the current settings.
+    // As ListingState.RestoreTo selects a button: its default state becomes the current settings.
     private void SelectItem(int index) {
         ButtonRenderer session = document.GetSession();
         session.SetItem(index < session.GetStyleSheet().GetItems().Count ? (StyledItem)session.GetStyleSheet().GetItems()[index] : new StyledItem());
@@ -868,7 +868,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
 
     private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e) {
         if (undoState.GetPage() != null) {
-            undoState.LoadItem(document, ref selectedIndex);
+            undoState.RestoreTo(document, ref selectedIndex);
             undoState.Reset();
             RefreshView();
         }

@@ -169,7 +169,7 @@ public class EditingTests
         session.SetStyleSheet(new StyleSheet());
 
         int selected = -1;
-        state.LoadItem(model, ref selected);
+        state.RestoreTo(model, ref selected);
         Assert.Equal(1, selected);
         Assert.Equal(Globals.ButtonStyle.Hover, session.GetStyle());
         Assert.Equal(3, session.GetStyleSheet().GetItems().Count);

@@ -31,7 +31,7 @@ namespace Button_Shop
 			SetIndex(selectedIndex);
 		}
 		
-		public void LoadItem(DocumentModel document, ref int selectedIndex)
+		public void RestoreTo(DocumentModel document, ref int selectedIndex)
 		{
 			document.GetSession().SetStyle(GetStyle());
 			document.GetSession().SetStyleSheet(GetPage().Clone());
