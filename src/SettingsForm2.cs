@@ -1450,9 +1450,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
                 break;
         }
 
-        this.textDestinationFolder.Text = this.model.GetSession().GetStyleSheet().GetHeaderText();
+        this.textDestinationFolder.Text = this.model.GetSession().GetStyleSheet().GetOutputFolder();
         // The stored index must lie within 0 to 3 to select one of the four image types.
-        this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetSecondaryBorderWidth();
+        this.comboImageType.SelectedIndex = this.model.GetSession().GetStyleSheet().GetImageTypeIndex();
         this.spinImageQuality.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderWidth();
         this.textSeparatorFile.Text = this.model.GetSession().GetStyleSheet().GetSeparatorImageFile();
         this.textArrowFile.Text = this.model.GetSession().GetStyleSheet().GetArrowImageFile();
@@ -1461,28 +1461,28 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkShadows.Checked = this.model.GetSession().GetStyleSheet().GetShowShadows();
         this.textArrowFile.Enabled = this.checkArrows.Checked;
         this.textShadowFile.Enabled = this.checkShadows.Checked;
-        this.spinBorder.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryMargin();
-        this.colorTitleBackground.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBackColor();
-        this.spinRadius.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryMargin();
-        this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryBorderColor();
+        this.spinBorder.EditValue = this.model.GetSession().GetStyleSheet().GetTitleBorderWidth();
+        this.colorTitleBackground.EditValue = this.model.GetSession().GetStyleSheet().GetTitleBackColor();
+        this.spinRadius.EditValue = this.model.GetSession().GetStyleSheet().GetTitleCornerRadius();
+        this.colorTitle.EditValue = this.model.GetSession().GetStyleSheet().GetTitleColor();
         this.spinTitleHeight.EditValue = this.model.GetSession().GetStyleSheet().GetTertiaryMargin();
-        this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetQuaternaryMargin();
-        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetPrimaryFontFamily();
-        this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryFontSize();
-        this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldPrimary();
-        this.checkItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicPrimary();
-        this.checkUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderlinePrimary();
-        this.colorFont.EditValue = this.model.GetSession().GetStyleSheet().GetPrimaryTextColor();
-        this.colorBackground.EditValue = this.model.GetSession().GetStyleSheet().GetHoverBackColor();
-        this.colorShadow.EditValue = this.model.GetSession().GetStyleSheet().GetPressedBackColor();
-        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetSecondaryFontFamily();
-        this.spinTextFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryFontSize();
-        this.checkTextBold.Checked = this.model.GetSession().GetStyleSheet().GetBoldSecondary();
-        this.checkTextItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalicSecondary();
-        this.checkTextUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderlineSecondary();
-        this.colorText.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryTextColor();
-        this.colorTextBackground.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryBackColor();
-        this.colorTextShadow.EditValue = this.model.GetSession().GetStyleSheet().GetSecondaryBorderColor();
+        this.spinTitleFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetTitleFontSize();
+        this.comboFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetFontFamily();
+        this.spinFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetFontSize();
+        this.checkBold.Checked = this.model.GetSession().GetStyleSheet().GetBold();
+        this.checkItalic.Checked = this.model.GetSession().GetStyleSheet().GetItalic();
+        this.checkUnderline.Checked = this.model.GetSession().GetStyleSheet().GetUnderline();
+        this.colorFont.EditValue = this.model.GetSession().GetStyleSheet().GetFontColor();
+        this.colorBackground.EditValue = this.model.GetSession().GetStyleSheet().GetBackColor();
+        this.colorShadow.EditValue = this.model.GetSession().GetStyleSheet().GetShadowColor();
+        this.comboTextFont.SelectedItem = this.model.GetSession().GetStyleSheet().GetTextFontFamily();
+        this.spinTextFontSize.EditValue = this.model.GetSession().GetStyleSheet().GetTextFontSize();
+        this.checkTextBold.Checked = this.model.GetSession().GetStyleSheet().GetTextBold();
+        this.checkTextItalic.Checked = this.model.GetSession().GetStyleSheet().GetTextItalic();
+        this.checkTextUnderline.Checked = this.model.GetSession().GetStyleSheet().GetTextUnderline();
+        this.colorText.EditValue = this.model.GetSession().GetStyleSheet().GetTextColor();
+        this.colorTextBackground.EditValue = this.model.GetSession().GetStyleSheet().GetTextBackColor();
+        this.colorTextShadow.EditValue = this.model.GetSession().GetStyleSheet().GetTextShadowColor();
         // The log option always starts checked and is not read back from the page.
         this.checkWriteLogFile.Checked = true;
     }
@@ -2469,8 +2469,8 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             this.model.GetSession().GetStyleSheet().SetAlignment(Button_Shop.Globals.Placement.Horizontal);
         }
 
-        this.model.GetSession().GetStyleSheet().SetHeaderText(this.textDestinationFolder.Text);
-        this.model.GetSession().GetStyleSheet().SetSecondaryBorderWidth(this.comboImageType.SelectedIndex);
+        this.model.GetSession().GetStyleSheet().SetOutputFolder(this.textDestinationFolder.Text);
+        this.model.GetSession().GetStyleSheet().SetImageTypeIndex(this.comboImageType.SelectedIndex);
         // The double cast unboxes EditValue as decimal and then truncates to int. EditValue must
         // hold a boxed decimal or the unboxing throws. The spin boxes allow whole numbers up to
         // 100.
@@ -2480,32 +2480,32 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.model.GetSession().GetStyleSheet().SetShadowImageFile(this.textShadowFile.Text);
         this.model.GetSession().GetStyleSheet().SetShowArrows(this.checkArrows.Checked);
         this.model.GetSession().GetStyleSheet().SetShowShadows(this.checkShadows.Checked);
-        this.model.GetSession().GetStyleSheet().SetPrimaryMargin((int)(decimal)this.spinBorder.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleBorderWidth((int)(decimal)this.spinBorder.EditValue);
         // Color casts require EditValue to hold a Color. The editors start as Color.Empty and are
         // loaded from the page.
-        this.model.GetSession().GetStyleSheet().SetPrimaryBackColor((Color)this.colorTitleBackground.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryMargin((int)(decimal)this.spinRadius.EditValue);
-        this.model.GetSession().GetStyleSheet().SetPrimaryBorderColor((Color)this.colorTitle.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleBackColor((Color)this.colorTitleBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleCornerRadius((int)(decimal)this.spinRadius.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleColor((Color)this.colorTitle.EditValue);
         this.model.GetSession().GetStyleSheet().SetTertiaryMargin((int)(decimal)this.spinTitleHeight.EditValue);
-        this.model.GetSession().GetStyleSheet().SetQuaternaryMargin((int)(decimal)this.spinTitleFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTitleFontSize((int)(decimal)this.spinTitleFontSize.EditValue);
         // SelectedItem is null when the stored font name is not in the list, and null is then
         // passed on.
-        this.model.GetSession().GetStyleSheet().SetPrimaryFontFamily((String)this.comboFont.SelectedItem);
-        this.model.GetSession().GetStyleSheet().SetPrimaryFontSize((int)(decimal)this.spinFontSize.EditValue);
-        this.model.GetSession().GetStyleSheet().SetBoldPrimary(this.checkBold.Checked);
-        this.model.GetSession().GetStyleSheet().SetItalicPrimary(this.checkItalic.Checked);
-        this.model.GetSession().GetStyleSheet().SetUnderlinePrimary(this.checkUnderline.Checked);
-        this.model.GetSession().GetStyleSheet().SetPrimaryTextColor((Color)this.colorFont.EditValue);
-        this.model.GetSession().GetStyleSheet().SetHoverBackColor((Color)this.colorBackground.EditValue);
-        this.model.GetSession().GetStyleSheet().SetPressedBackColor((Color)this.colorShadow.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryFontFamily((String)this.comboTextFont.SelectedItem);
-        this.model.GetSession().GetStyleSheet().SetSecondaryFontSize((int)(decimal)this.spinTextFontSize.EditValue);
-        this.model.GetSession().GetStyleSheet().SetBoldSecondary(this.checkTextBold.Checked);
-        this.model.GetSession().GetStyleSheet().SetItalicSecondary(this.checkTextItalic.Checked);
-        this.model.GetSession().GetStyleSheet().SetUnderlineSecondary(this.checkTextUnderline.Checked);
-        this.model.GetSession().GetStyleSheet().SetSecondaryTextColor((Color)this.colorText.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryBackColor((Color)this.colorTextBackground.EditValue);
-        this.model.GetSession().GetStyleSheet().SetSecondaryBorderColor((Color)this.colorTextShadow.EditValue);
+        this.model.GetSession().GetStyleSheet().SetFontFamily((String)this.comboFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetFontSize((int)(decimal)this.spinFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetBold(this.checkBold.Checked);
+        this.model.GetSession().GetStyleSheet().SetItalic(this.checkItalic.Checked);
+        this.model.GetSession().GetStyleSheet().SetUnderline(this.checkUnderline.Checked);
+        this.model.GetSession().GetStyleSheet().SetFontColor((Color)this.colorFont.EditValue);
+        this.model.GetSession().GetStyleSheet().SetBackColor((Color)this.colorBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetShadowColor((Color)this.colorShadow.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextFontFamily((String)this.comboTextFont.SelectedItem);
+        this.model.GetSession().GetStyleSheet().SetTextFontSize((int)(decimal)this.spinTextFontSize.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextBold(this.checkTextBold.Checked);
+        this.model.GetSession().GetStyleSheet().SetTextItalic(this.checkTextItalic.Checked);
+        this.model.GetSession().GetStyleSheet().SetTextUnderline(this.checkTextUnderline.Checked);
+        this.model.GetSession().GetStyleSheet().SetTextColor((Color)this.colorText.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextBackColor((Color)this.colorTextBackground.EditValue);
+        this.model.GetSession().GetStyleSheet().SetTextShadowColor((Color)this.colorTextShadow.EditValue);
     }
 
 

@@ -17,35 +17,35 @@ public sealed class StyleSheet
     private string title = ResourceStrings.pk(-1027689767);
     private string filePath = string.Empty;
     private int primaryBorderWidth = 2;
-    private string headerText = string.Empty;
-    private int secondaryBorderWidth = 1;
+    private string outputFolder = string.Empty;
+    private int imageTypeIndex = 1;
     private string separatorImageFile = ResourceStrings.pk(-1027701309);
     private string arrowImageFile = ResourceStrings.pk(-1027701309);
     private string shadowImageFile = ResourceStrings.pk(-1027701309);
     private bool showArrows = true;
     private bool showShadows = true;
-    private int primaryMargin = 2;
-    private Color primaryBackColor = Color.White;
-    private int secondaryMargin = 1;
-    private Color primaryBorderColor = Color.Gray;
+    private int titleBorderWidth = 2;
+    private Color titleBackColor = Color.White;
+    private int titleCornerRadius = 1;
+    private Color titleColor = Color.Gray;
     private int tertiaryMargin = 2;
-    private int quaternaryMargin = 1;
-    private string primaryFontFamily = ResourceStrings.pk(-1027674275);
-    private int primaryFontSize = 11;
-    private bool boldPrimary;
-    private bool italicPrimary;
-    private bool underlinePrimary;
-    private Color primaryTextColor = Color.Black;
-    private Color hoverBackColor = Color.White;
-    private Color pressedBackColor = Color.White;
-    private string secondaryFontFamily = ResourceStrings.pk(-1027674275);
-    private int secondaryFontSize = 11;
-    private bool boldSecondary;
-    private bool italicSecondary;
-    private bool underlineSecondary;
-    private Color secondaryTextColor = Color.Black;
-    private Color secondaryBackColor = Color.FromArgb(190, 210, 214);
-    private Color secondaryBorderColor = Color.FromArgb(214, 238, 244);
+    private int titleFontSize = 1;
+    private string fontFamily = ResourceStrings.pk(-1027674275);
+    private int fontSize = 11;
+    private bool bold;
+    private bool italic;
+    private bool underline;
+    private Color fontColor = Color.Black;
+    private Color backColor = Color.White;
+    private Color shadowColor = Color.White;
+    private string textFontFamily = ResourceStrings.pk(-1027674275);
+    private int textFontSize = 11;
+    private bool textBold;
+    private bool textItalic;
+    private bool textUnderline;
+    private Color textColor = Color.Black;
+    private Color textBackColor = Color.FromArgb(190, 210, 214);
+    private Color textShadowColor = Color.FromArgb(214, 238, 244);
     public int SeparatorWidth;
     public int SeparatorHeight;
     public int ShadowWidth;
@@ -74,35 +74,35 @@ public sealed class StyleSheet
         this.SetItems(new ArrayList());
         this.SetAlignment(default(Globals.Placement));
         this.SetPrimaryBorderWidth(2);
-        this.SetHeaderText(string.Empty);
-        this.SetSecondaryBorderWidth(1);
+        this.SetOutputFolder(string.Empty);
+        this.SetImageTypeIndex(1);
         this.SetSeparatorImageFile(ResourceStrings.pk(-1027701309));
         this.SetArrowImageFile(ResourceStrings.pk(-1027701309));
         this.SetShadowImageFile(ResourceStrings.pk(-1027701309));
         this.SetShowArrows(true);
         this.SetShowShadows(true);
-        this.SetPrimaryMargin(2);
-        this.SetPrimaryBackColor(Color.White);
-        this.SetSecondaryMargin(1);
-        this.SetPrimaryBorderColor(Color.Gray);
+        this.SetTitleBorderWidth(2);
+        this.SetTitleBackColor(Color.White);
+        this.SetTitleCornerRadius(1);
+        this.SetTitleColor(Color.Gray);
         this.SetTertiaryMargin(2);
-        this.SetQuaternaryMargin(1);
-        this.SetPrimaryFontFamily(ResourceStrings.pk(-1027674275));
-        this.SetPrimaryFontSize(11);
-        this.SetBoldPrimary(false);
-        this.SetItalicPrimary(false);
-        this.SetUnderlinePrimary(false);
-        this.SetPrimaryTextColor(Color.Black);
-        this.SetHoverBackColor(Color.White);
-        this.SetPressedBackColor(Color.White);
-        this.SetSecondaryFontFamily(ResourceStrings.pk(-1027674275));
-        this.SetSecondaryFontSize(11);
-        this.SetBoldSecondary(false);
-        this.SetItalicSecondary(false);
-        this.SetUnderlineSecondary(false);
-        this.SetSecondaryTextColor(Color.Black);
-        this.SetSecondaryBackColor(Color.FromArgb(190, 210, 214));
-        this.SetSecondaryBorderColor(Color.FromArgb(214, 238, 244));
+        this.SetTitleFontSize(1);
+        this.SetFontFamily(ResourceStrings.pk(-1027674275));
+        this.SetFontSize(11);
+        this.SetBold(false);
+        this.SetItalic(false);
+        this.SetUnderline(false);
+        this.SetFontColor(Color.Black);
+        this.SetBackColor(Color.White);
+        this.SetShadowColor(Color.White);
+        this.SetTextFontFamily(ResourceStrings.pk(-1027674275));
+        this.SetTextFontSize(11);
+        this.SetTextBold(false);
+        this.SetTextItalic(false);
+        this.SetTextUnderline(false);
+        this.SetTextColor(Color.Black);
+        this.SetTextBackColor(Color.FromArgb(190, 210, 214));
+        this.SetTextShadowColor(Color.FromArgb(214, 238, 244));
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ public sealed class StyleSheet
     /// four parts is copied only when both source and target have it, and a part missing on either
     /// side is skipped without notice.
     /// </summary>
-    public void ApplyAttributes(ArrayList indices, StyledItem source, bool copySection1, bool copySection2, bool copySection3, bool copySection4, bool copySection5, bool copySection6, bool copySection7, bool copySection8, bool copySection9, bool copySection10, bool copySection11, bool copySection12, bool copySection13, bool copySection14, bool copySection15, bool copyFontFamily, bool copyFontStyle, bool copySection18, bool copyFontSize, bool copySection20, bool copySection21)
+    public void ApplyAttributes(ArrayList indices, StyledItem source, bool copyShape, bool copyCaption, bool copyButtonImage, bool copyFill, bool copyIcon, bool copyDropShadow, bool copyFillEffect, bool copyGlow, bool copyGrayscale, bool copyBorder, bool copyGloss, bool copyReflection, bool copyOutline, bool copyTextPosition, bool copyTextColor, bool copyFontFamily, bool copyFontStyle, bool copyTextShadow, bool copyFontSize, bool copySecondaryFill, bool copyPulsing)
     {
         FontStyle style = FontStyle.Regular;
         if ((((indices != null) && (indices.Count != 0)) && (source != null)))
@@ -131,7 +131,7 @@ public sealed class StyleSheet
                 // The entries in indices are positions in the current list, so a sort done between
                 // choosing the items and calling this method changes which items are hit.
                 StyledItem target = (StyledItem) this.GetItems()[index];
-                if (copySection14)
+                if (copyTextPosition)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -162,7 +162,7 @@ public sealed class StyleSheet
                         target.GetDisabled().TextVerticalAlignment(source.GetDisabled().TextVerticalAlignment());
                     }
                 }
-                if (copySection15)
+                if (copyTextColor)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -293,7 +293,7 @@ public sealed class StyleSheet
                         target.GetDisabled().TextAngle(source.GetDisabled().TextAngle());
                     }
                 }
-                if (copySection18)
+                if (copyTextShadow)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -347,7 +347,7 @@ public sealed class StyleSheet
                         target.GetDisabled().Font(new Font(target.GetDisabled().Font().FontFamily, source.GetDisabled().Font().Size, target.GetDisabled().Font().Style));
                     }
                 }
-                if (copySection1)
+                if (copyShape)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -382,7 +382,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ShapeKind(source.GetDisabled().ShapeKind());
                     }
                 }
-                if (copySection2)
+                if (copyCaption)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -401,7 +401,7 @@ public sealed class StyleSheet
                         target.GetDisabled().Caption(source.GetDisabled().Caption());
                     }
                 }
-                if (copySection3)
+                if (copyButtonImage)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -439,7 +439,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ShadowImage((source.GetDisabled().ShadowImage() == null) ? null : ((Bitmap) source.GetDisabled().ShadowImage().Clone()));
                     }
                 }
-                if (copySection4)
+                if (copyFill)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -506,7 +506,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ShadowOffset(source.GetDisabled().ShadowOffset());
                     }
                 }
-                if (copySection5)
+                if (copyIcon)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -581,7 +581,7 @@ public sealed class StyleSheet
                         target.GetDisabled().ImageHeight(source.GetDisabled().ImageHeight());
                     }
                 }
-                if (copySection6)
+                if (copyDropShadow)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -616,7 +616,7 @@ public sealed class StyleSheet
                         target.GetDisabled().DropShadowOffsetY(source.GetDisabled().DropShadowOffsetY());
                     }
                 }
-                if (copySection9)
+                if (copyGrayscale)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -636,7 +636,7 @@ public sealed class StyleSheet
                     }
                 }
                 // The pulsing flag sits beside grayscale, as in ButtonTemplate, and is copied on its own.
-                if (copySection21)
+                if (copyPulsing)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -655,7 +655,7 @@ public sealed class StyleSheet
                         target.GetDisabled().IsFocused(source.GetDisabled().IsFocused());
                     }
                 }
-                if (copySection7)
+                if (copyFillEffect)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -698,7 +698,7 @@ public sealed class StyleSheet
                         target.GetDisabled().IsEffectInverted(source.GetDisabled().IsEffectInverted());
                     }
                 }
-                if (copySection8)
+                if (copyGlow)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -725,7 +725,7 @@ public sealed class StyleSheet
                         target.GetDisabled().GlowSize(source.GetDisabled().GlowSize());
                     }
                 }
-                if (copySection10)
+                if (copyBorder)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -752,7 +752,7 @@ public sealed class StyleSheet
                         target.GetDisabled().BorderWidth(source.GetDisabled().BorderWidth());
                     }
                 }
-                if (copySection11)
+                if (copyGloss)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -787,7 +787,7 @@ public sealed class StyleSheet
                         target.GetDisabled().GlossCenterX(source.GetDisabled().GlossCenterX());
                     }
                 }
-                if (copySection12)
+                if (copyReflection)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -814,7 +814,7 @@ public sealed class StyleSheet
                         target.GetDisabled().RoundingRadius(source.GetDisabled().RoundingRadius());
                     }
                 }
-                if (copySection13)
+                if (copyOutline)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -841,7 +841,7 @@ public sealed class StyleSheet
                         target.GetDisabled().OutlineWidth(source.GetDisabled().OutlineWidth());
                     }
                 }
-                if (copySection20)
+                if (copySecondaryFill)
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
@@ -952,13 +952,13 @@ public sealed class StyleSheet
                 maxLength = length;
             }
         }
-        if (this.GetPrimaryFontSize() >= this.GetSecondaryFontSize())
+        if (this.GetFontSize() >= this.GetTextFontSize())
         {
-            maxLength *= this.GetPrimaryFontSize();
+            maxLength *= this.GetFontSize();
         }
         else
         {
-            maxLength *= this.GetSecondaryFontSize();
+            maxLength *= this.GetTextFontSize();
         }
         return maxLength;
     }
@@ -1069,12 +1069,12 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711082));
             if (node != null)
             {
-                node.InnerText = this.GetHeaderText();
+                node.InnerText = this.GetOutputFolder();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711071));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryBorderWidth().ToString();
+                node.InnerText = this.GetImageTypeIndex().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711032));
             if (node != null)
@@ -1106,22 +1106,22 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711405));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryMargin().ToString();
+                node.InnerText = this.GetTitleBorderWidth().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711361));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPrimaryBackColor());
+                node.InnerText = Globals.FormatColor(this.GetTitleBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711357));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryMargin().ToString();
+                node.InnerText = this.GetTitleCornerRadius().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711317));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPrimaryBorderColor());
+                node.InnerText = Globals.FormatColor(this.GetTitleColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711309));
             if (node != null)
@@ -1131,87 +1131,87 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711269));
             if (node != null)
             {
-                node.InnerText = this.GetQuaternaryMargin().ToString();
+                node.InnerText = this.GetTitleFontSize().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryFontFamily();
+                node.InnerText = this.GetFontFamily();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711738));
             if (node != null)
             {
-                node.InnerText = this.GetPrimaryFontSize().ToString();
+                node.InnerText = this.GetFontSize().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711727));
             if (node != null)
             {
-                node.InnerText = this.GetBoldPrimary().ToString();
+                node.InnerText = this.GetBold().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711688));
             if (node != null)
             {
-                node.InnerText = this.GetItalicPrimary().ToString();
+                node.InnerText = this.GetItalic().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711679));
             if (node != null)
             {
-                node.InnerText = this.GetUnderlinePrimary().ToString();
+                node.InnerText = this.GetUnderline().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711643));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPrimaryTextColor());
+                node.InnerText = Globals.FormatColor(this.GetFontColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711607));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetHoverBackColor());
+                node.InnerText = Globals.FormatColor(this.GetBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711573));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetPressedBackColor());
+                node.InnerText = Globals.FormatColor(this.GetShadowColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryFontFamily();
+                node.InnerText = this.GetTextFontFamily();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711505));
             if (node != null)
             {
-                node.InnerText = this.GetSecondaryFontSize().ToString();
+                node.InnerText = this.GetTextFontSize().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711499));
             if (node != null)
             {
-                node.InnerText = this.GetBoldSecondary().ToString();
+                node.InnerText = this.GetTextBold().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711973));
             if (node != null)
             {
-                node.InnerText = this.GetItalicSecondary().ToString();
+                node.InnerText = this.GetTextItalic().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711937));
             if (node != null)
             {
-                node.InnerText = this.GetUnderlineSecondary().ToString();
+                node.InnerText = this.GetTextUnderline().ToString();
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711906));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetSecondaryTextColor());
+                node.InnerText = Globals.FormatColor(this.GetTextColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711903));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetSecondaryBackColor());
+                node.InnerText = Globals.FormatColor(this.GetTextBackColor());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711842));
             if (node != null)
             {
-                node.InnerText = Globals.FormatColor(this.GetSecondaryBorderColor());
+                node.InnerText = Globals.FormatColor(this.GetTextShadowColor());
             }
         }
         IEnumerator enumerator = this.GetItems().GetEnumerator();
@@ -1319,18 +1319,18 @@ public sealed class StyleSheet
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711082));
             if (node != null)
             {
-                this.SetHeaderText(node.InnerText.Trim());
+                this.SetOutputFolder(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711071));
             if (node != null)
             {
                 try
                 {
-                    this.SetSecondaryBorderWidth(int.Parse(node.InnerText.Trim()));
+                    this.SetImageTypeIndex(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryBorderWidth(1);
+                    this.SetImageTypeIndex(1);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711032));
@@ -1377,11 +1377,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryMargin(int.Parse(node.InnerText.Trim()));
+                    this.SetTitleBorderWidth(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryMargin(2);
+                    this.SetTitleBorderWidth(2);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711361));
@@ -1389,11 +1389,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetTitleBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryBackColor(Color.White);
+                    this.SetTitleBackColor(Color.White);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711357));
@@ -1401,11 +1401,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryMargin(int.Parse(node.InnerText.Trim()));
+                    this.SetTitleCornerRadius(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryMargin(1);
+                    this.SetTitleCornerRadius(1);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711317));
@@ -1413,11 +1413,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryBorderColor(Globals.ParseColor(node.InnerText));
+                    this.SetTitleColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryBorderColor(Color.Gray);
+                    this.SetTitleColor(Color.Gray);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711309));
@@ -1437,28 +1437,28 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetQuaternaryMargin(int.Parse(node.InnerText.Trim()));
+                    this.SetTitleFontSize(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetQuaternaryMargin(1);
+                    this.SetTitleFontSize(1);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711233));
             if (node != null)
             {
-                this.SetPrimaryFontFamily(node.InnerText.Trim());
+                this.SetFontFamily(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711738));
             if (node != null)
             {
                 try
                 {
-                    this.SetPrimaryFontSize(int.Parse(node.InnerText.Trim()));
+                    this.SetFontSize(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryFontSize(11);
+                    this.SetFontSize(11);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711727));
@@ -1466,11 +1466,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetBoldPrimary(bool.Parse(node.InnerText.Trim()));
+                    this.SetBold(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetBoldPrimary(false);
+                    this.SetBold(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711688));
@@ -1478,11 +1478,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetItalicPrimary(bool.Parse(node.InnerText.Trim()));
+                    this.SetItalic(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetItalicPrimary(false);
+                    this.SetItalic(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711679));
@@ -1490,11 +1490,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetUnderlinePrimary(bool.Parse(node.InnerText.Trim()));
+                    this.SetUnderline(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetUnderlinePrimary(false);
+                    this.SetUnderline(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711643));
@@ -1502,11 +1502,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPrimaryTextColor(Globals.ParseColor(node.InnerText));
+                    this.SetFontColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPrimaryTextColor(Color.Black);
+                    this.SetFontColor(Color.Black);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711607));
@@ -1514,11 +1514,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetHoverBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetHoverBackColor(Color.White);
+                    this.SetBackColor(Color.White);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711573));
@@ -1526,28 +1526,28 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetPressedBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetShadowColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetPressedBackColor(Color.White);
+                    this.SetShadowColor(Color.White);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711543));
             if (node != null)
             {
-                this.SetSecondaryFontFamily(node.InnerText.Trim());
+                this.SetTextFontFamily(node.InnerText.Trim());
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711505));
             if (node != null)
             {
                 try
                 {
-                    this.SetSecondaryFontSize(int.Parse(node.InnerText.Trim()));
+                    this.SetTextFontSize(int.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryFontSize(11);
+                    this.SetTextFontSize(11);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711499));
@@ -1555,11 +1555,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetBoldSecondary(bool.Parse(node.InnerText.Trim()));
+                    this.SetTextBold(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetBoldSecondary(false);
+                    this.SetTextBold(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711973));
@@ -1567,11 +1567,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetItalicSecondary(bool.Parse(node.InnerText.Trim()));
+                    this.SetTextItalic(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetItalicSecondary(false);
+                    this.SetTextItalic(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711937));
@@ -1579,11 +1579,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetUnderlineSecondary(bool.Parse(node.InnerText.Trim()));
+                    this.SetTextUnderline(bool.Parse(node.InnerText.Trim()));
                 }
                 catch (Exception)
                 {
-                    this.SetUnderlineSecondary(false);
+                    this.SetTextUnderline(false);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711906));
@@ -1591,11 +1591,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryTextColor(Globals.ParseColor(node.InnerText));
+                    this.SetTextColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryTextColor(Color.Black);
+                    this.SetTextColor(Color.Black);
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711903));
@@ -1603,11 +1603,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryBackColor(Globals.ParseColor(node.InnerText));
+                    this.SetTextBackColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryBackColor(Color.FromArgb(190, 210, 214));
+                    this.SetTextBackColor(Color.FromArgb(190, 210, 214));
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027711842));
@@ -1615,11 +1615,11 @@ public sealed class StyleSheet
             {
                 try
                 {
-                    this.SetSecondaryBorderColor(Globals.ParseColor(node.InnerText));
+                    this.SetTextShadowColor(Globals.ParseColor(node.InnerText));
                 }
                 catch (Exception)
                 {
-                    this.SetSecondaryBorderColor(Color.FromArgb(214, 238, 244));
+                    this.SetTextShadowColor(Color.FromArgb(214, 238, 244));
                 }
             }
             node = root.SelectSingleNode(ResourceStrings.pk(-1027714123));
@@ -1824,24 +1824,24 @@ public sealed class StyleSheet
         this.primaryBorderWidth = value;
     }
 
-    public string GetHeaderText()
+    public string GetOutputFolder()
     {
-        return this.headerText;
+        return this.outputFolder;
     }
 
-    public void SetHeaderText(string value)
+    public void SetOutputFolder(string value)
     {
-        this.headerText = value;
+        this.outputFolder = value;
     }
 
-    public int GetSecondaryBorderWidth()
+    public int GetImageTypeIndex()
     {
-        return this.secondaryBorderWidth;
+        return this.imageTypeIndex;
     }
 
-    public void SetSecondaryBorderWidth(int value)
+    public void SetImageTypeIndex(int value)
     {
-        this.secondaryBorderWidth = value;
+        this.imageTypeIndex = value;
     }
 
     public string GetSeparatorImageFile()
@@ -1894,44 +1894,44 @@ public sealed class StyleSheet
         this.showShadows = value;
     }
 
-    public int GetPrimaryMargin()
+    public int GetTitleBorderWidth()
     {
-        return this.primaryMargin;
+        return this.titleBorderWidth;
     }
 
-    public void SetPrimaryMargin(int value)
+    public void SetTitleBorderWidth(int value)
     {
-        this.primaryMargin = value;
+        this.titleBorderWidth = value;
     }
 
-    public Color GetPrimaryBackColor()
+    public Color GetTitleBackColor()
     {
-        return this.primaryBackColor;
+        return this.titleBackColor;
     }
 
-    public void SetPrimaryBackColor(Color value)
+    public void SetTitleBackColor(Color value)
     {
-        this.primaryBackColor = value;
+        this.titleBackColor = value;
     }
 
-    public int GetSecondaryMargin()
+    public int GetTitleCornerRadius()
     {
-        return this.secondaryMargin;
+        return this.titleCornerRadius;
     }
 
-    public void SetSecondaryMargin(int value)
+    public void SetTitleCornerRadius(int value)
     {
-        this.secondaryMargin = value;
+        this.titleCornerRadius = value;
     }
 
-    public Color GetPrimaryBorderColor()
+    public Color GetTitleColor()
     {
-        return this.primaryBorderColor;
+        return this.titleColor;
     }
 
-    public void SetPrimaryBorderColor(Color value)
+    public void SetTitleColor(Color value)
     {
-        this.primaryBorderColor = value;
+        this.titleColor = value;
     }
 
     public int GetTertiaryMargin()
@@ -1944,173 +1944,173 @@ public sealed class StyleSheet
         this.tertiaryMargin = value;
     }
 
-    public int GetQuaternaryMargin()
+    public int GetTitleFontSize()
     {
-        return this.quaternaryMargin;
+        return this.titleFontSize;
     }
 
-    public void SetQuaternaryMargin(int value)
+    public void SetTitleFontSize(int value)
     {
-        this.quaternaryMargin = value;
+        this.titleFontSize = value;
     }
 
-    public string GetPrimaryFontFamily()
+    public string GetFontFamily()
     {
-        return this.primaryFontFamily;
+        return this.fontFamily;
     }
 
-    public void SetPrimaryFontFamily(string value)
+    public void SetFontFamily(string value)
     {
-        this.primaryFontFamily = value;
+        this.fontFamily = value;
     }
 
-    public int GetPrimaryFontSize()
+    public int GetFontSize()
     {
-        return this.primaryFontSize;
+        return this.fontSize;
     }
 
-    public void SetPrimaryFontSize(int value)
+    public void SetFontSize(int value)
     {
-        this.primaryFontSize = value;
+        this.fontSize = value;
     }
 
-    public bool GetBoldPrimary()
+    public bool GetBold()
     {
-        return this.boldPrimary;
+        return this.bold;
     }
 
-    public void SetBoldPrimary(bool value)
+    public void SetBold(bool value)
     {
-        this.boldPrimary = value;
+        this.bold = value;
     }
 
-    public bool GetItalicPrimary()
+    public bool GetItalic()
     {
-        return this.italicPrimary;
+        return this.italic;
     }
 
-    public void SetItalicPrimary(bool value)
+    public void SetItalic(bool value)
     {
-        this.italicPrimary = value;
+        this.italic = value;
     }
 
-    public bool GetUnderlinePrimary()
+    public bool GetUnderline()
     {
-        return this.underlinePrimary;
+        return this.underline;
     }
 
-    public void SetUnderlinePrimary(bool value)
+    public void SetUnderline(bool value)
     {
-        this.underlinePrimary = value;
+        this.underline = value;
     }
 
-    public Color GetPrimaryTextColor()
+    public Color GetFontColor()
     {
-        return this.primaryTextColor;
+        return this.fontColor;
     }
 
-    public void SetPrimaryTextColor(Color value)
+    public void SetFontColor(Color value)
     {
-        this.primaryTextColor = value;
+        this.fontColor = value;
     }
 
-    public Color GetHoverBackColor()
+    public Color GetBackColor()
     {
-        return this.hoverBackColor;
+        return this.backColor;
     }
 
-    public void SetHoverBackColor(Color value)
+    public void SetBackColor(Color value)
     {
-        this.hoverBackColor = value;
+        this.backColor = value;
     }
 
-    public Color GetPressedBackColor()
+    public Color GetShadowColor()
     {
-        return this.pressedBackColor;
+        return this.shadowColor;
     }
 
-    public void SetPressedBackColor(Color value)
+    public void SetShadowColor(Color value)
     {
-        this.pressedBackColor = value;
+        this.shadowColor = value;
     }
 
-    public string GetSecondaryFontFamily()
+    public string GetTextFontFamily()
     {
-        return this.secondaryFontFamily;
+        return this.textFontFamily;
     }
 
-    public void SetSecondaryFontFamily(string value)
+    public void SetTextFontFamily(string value)
     {
-        this.secondaryFontFamily = value;
+        this.textFontFamily = value;
     }
 
-    public int GetSecondaryFontSize()
+    public int GetTextFontSize()
     {
-        return this.secondaryFontSize;
+        return this.textFontSize;
     }
 
-    public void SetSecondaryFontSize(int value)
+    public void SetTextFontSize(int value)
     {
-        this.secondaryFontSize = value;
+        this.textFontSize = value;
     }
 
-    public bool GetBoldSecondary()
+    public bool GetTextBold()
     {
-        return this.boldSecondary;
+        return this.textBold;
     }
 
-    public void SetBoldSecondary(bool value)
+    public void SetTextBold(bool value)
     {
-        this.boldSecondary = value;
+        this.textBold = value;
     }
 
-    public bool GetItalicSecondary()
+    public bool GetTextItalic()
     {
-        return this.italicSecondary;
+        return this.textItalic;
     }
 
-    public void SetItalicSecondary(bool value)
+    public void SetTextItalic(bool value)
     {
-        this.italicSecondary = value;
+        this.textItalic = value;
     }
 
-    public bool GetUnderlineSecondary()
+    public bool GetTextUnderline()
     {
-        return this.underlineSecondary;
+        return this.textUnderline;
     }
 
-    public void SetUnderlineSecondary(bool value)
+    public void SetTextUnderline(bool value)
     {
-        this.underlineSecondary = value;
+        this.textUnderline = value;
     }
 
-    public Color GetSecondaryTextColor()
+    public Color GetTextColor()
     {
-        return this.secondaryTextColor;
+        return this.textColor;
     }
 
-    public void SetSecondaryTextColor(Color value)
+    public void SetTextColor(Color value)
     {
-        this.secondaryTextColor = value;
+        this.textColor = value;
     }
 
-    public Color GetSecondaryBackColor()
+    public Color GetTextBackColor()
     {
-        return this.secondaryBackColor;
+        return this.textBackColor;
     }
 
-    public void SetSecondaryBackColor(Color value)
+    public void SetTextBackColor(Color value)
     {
-        this.secondaryBackColor = value;
+        this.textBackColor = value;
     }
 
-    public Color GetSecondaryBorderColor()
+    public Color GetTextShadowColor()
     {
-        return this.secondaryBorderColor;
+        return this.textShadowColor;
     }
 
-    public void SetSecondaryBorderColor(Color value)
+    public void SetTextShadowColor(Color value)
     {
-        this.secondaryBorderColor = value;
+        this.textShadowColor = value;
     }
 }

@@ -68,7 +68,7 @@ public class EditingTests
             form.Close();
         }
         Assert.Equal(Globals.Placement.Vertical, page.GetAlignment());
-        Assert.Equal(color.ToArgb(), page.GetPrimaryBorderColor().ToArgb());
+        Assert.Equal(color.ToArgb(), page.GetTitleColor().ToArgb());
         Assert.Equal(7, page.GetTertiaryMargin());
         Assert.False(page.GetShowShadows());
 
@@ -169,7 +169,7 @@ public class EditingTests
         session.SetStyleSheet(new StyleSheet());
 
         int selected = -1;
-        state.LoadItem(model, ref selected);
+        state.RestoreTo(model, ref selected);
         Assert.Equal(1, selected);
         Assert.Equal(Globals.ButtonStyle.Hover, session.GetStyle());
         Assert.Equal(3, session.GetStyleSheet().GetItems().Count);
