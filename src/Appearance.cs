@@ -32,8 +32,8 @@ public sealed class Appearance
     private bool useCustomImage;
     private int shadowOffset;
     private bool hasGlow;
-    private bool isFocused;
-    private bool isChecked;
+    private bool isPulsing;
+    private bool isGrayscale;
     private Bitmap iconImage;
     private Bitmap iconHoverImage;
     private Button_Shop.Globals.ICON_ALIGN iconAlignment;
@@ -216,8 +216,8 @@ public sealed class Appearance
         // FromArgb with three arguments is fully opaque: alpha 255, red 77, green 79, blue 81.
         OutlineColor(Color.FromArgb(77, 79, 81));
         OutlineWidth(1);
-        IsFocused(false);
-        IsChecked(false);
+        IsPulsing(false);
+        IsGrayscale(false);
         IconFile("");
         IconImage(null);
         IconHoverImage(null);
@@ -480,8 +480,8 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719559), HasOutline(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719549), OutlineColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719509), OutlineWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719502), IsPulsing(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719485), IsGrayscale(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719442), IconFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.EncodeBitmap(IconImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
@@ -652,8 +652,8 @@ public sealed class Appearance
         HasOutline((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
         OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
         OutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
-        IsFocused((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
-        IsChecked((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
+        IsPulsing((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
+        IsGrayscale((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
         IconFile((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
         IconImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719427), "")));
         IconAlignment((Button_Shop.Globals.ICON_ALIGN)store.ReadValue(ResourceStrings.pk(-1027719933), 0));
@@ -1195,22 +1195,22 @@ public sealed class Appearance
         outlineWidth = value;
     }
 
-    public bool IsFocused()
+    public bool IsPulsing()
     {
-        return isFocused;
+        return isPulsing;
     }
-    public void IsFocused(bool value)
+    public void IsPulsing(bool value)
     {
-        isFocused = value;
+        isPulsing = value;
     }
 
-    public bool IsChecked()
+    public bool IsGrayscale()
     {
-        return isChecked;
+        return isGrayscale;
     }
-    public void IsChecked(bool value)
+    public void IsGrayscale(bool value)
     {
-        isChecked = value;
+        isGrayscale = value;
     }
 
     public int CornerSize()

@@ -617,7 +617,7 @@ public sealed class ButtonRenderer
 			// e.g. (200, 100, 30) becomes 110.
 			int shadowAlpha = this.GetSettings().DropShadowOpacity() * 255 / 100;
 			Color shadowColor;
-			if (!this.GetSettings().IsChecked())
+			if (!this.GetSettings().IsGrayscale())
 			{
 				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().DropShadowColor());
 			}
@@ -659,7 +659,7 @@ public sealed class ButtonRenderer
 			glowBounds.Inflate(this.GetSettings().GlowSize(), this.GetSettings().GlowSize());
 			glowPath = this.CreateShapePath(glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
-			if (!this.GetSettings().IsChecked())
+			if (!this.GetSettings().IsGrayscale())
 			{
 				glowBrush.CenterColor = this.GetSettings().GlowColor();
 			}

@@ -2486,7 +2486,7 @@ public sealed class DocumentModel
                 }
                 break;
             case Globals.ButtonStyle.Active:
-                settings.IsChecked(true);
+                settings.IsGrayscale(true);
                 break;
         }
     }
@@ -2676,7 +2676,7 @@ public sealed class DocumentModel
         Bitmap image = null;
         GetSession().SetSettings(settings);
         ComposeItemImages();
-        if (GetSession().GetSettings().IsFocused() && animationTimer != null)
+        if (GetSession().GetSettings().IsPulsing() && animationTimer != null)
         {
             animationTimer.Stop();
             animationTimer.Enabled = false;
@@ -2741,7 +2741,7 @@ public sealed class DocumentModel
         GetSession().DrawButton(GetSession().DirtyBounds.Width, GetSession().DirtyBounds.Height, graphics, backgroundColor, true, watermark);
         graphics.Dispose();
 
-        if (GetSession().GetSettings().IsChecked())
+        if (GetSession().GetSettings().IsGrayscale())
         {
             float[][] grayMatrix = new float[][]
             {
@@ -2788,7 +2788,7 @@ public sealed class DocumentModel
             image = ApplyGradientFill(image);
         }
 
-        if (GetSession().GetSettings().IsFocused())
+        if (GetSession().GetSettings().IsPulsing())
         {
             SetCurrentFrame((Bitmap)image.Clone());
             if (animationTimer != null)

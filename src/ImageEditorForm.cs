@@ -710,7 +710,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         barEditItem16.EditValue = settings.BorderWidth();
         barEditItem15.EditValue = settings.BorderColor();
         barEditItem12.EditValue = settings.IconAlignment().ToString();
-        barEditItem6.EditValue = settings.IsFocused();
+        barEditItem6.EditValue = settings.IsPulsing();
         suppressEvents = false;
     }
 
@@ -757,7 +757,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         } else if (sender == barEditItem12) {
             settings.IconAlignment((Globals.ICON_ALIGN)Enum.Parse(typeof(Globals.ICON_ALIGN), (string)value));
         } else {
-            settings.IsFocused((bool)value);
+            settings.IsPulsing((bool)value);
         }
         RefreshView();
     }

@@ -620,19 +620,19 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsChecked(source.GetNormal().IsChecked());
+                        target.GetNormal().IsGrayscale(source.GetNormal().IsGrayscale());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsChecked(source.GetHover().IsChecked());
+                        target.GetHover().IsGrayscale(source.GetHover().IsGrayscale());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsChecked(source.GetPressed().IsChecked());
+                        target.GetPressed().IsGrayscale(source.GetPressed().IsGrayscale());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsChecked(source.GetDisabled().IsChecked());
+                        target.GetDisabled().IsGrayscale(source.GetDisabled().IsGrayscale());
                     }
                 }
                 // The pulsing flag sits beside grayscale, as in ButtonTemplate, and is copied on its own.
@@ -640,19 +640,19 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsFocused(source.GetNormal().IsFocused());
+                        target.GetNormal().IsPulsing(source.GetNormal().IsPulsing());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsFocused(source.GetHover().IsFocused());
+                        target.GetHover().IsPulsing(source.GetHover().IsPulsing());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsFocused(source.GetPressed().IsFocused());
+                        target.GetPressed().IsPulsing(source.GetPressed().IsPulsing());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsFocused(source.GetDisabled().IsFocused());
+                        target.GetDisabled().IsPulsing(source.GetDisabled().IsPulsing());
                     }
                 }
                 if (copySection7)

@@ -120,7 +120,7 @@ public class MainWindowTests
     {
         DocumentModel model = TestSupport.NewModel();
         StyledItem pulsing = new StyledItem();
-        pulsing.GetNormal().IsFocused(true);
+        pulsing.GetNormal().IsPulsing(true);
         Items(model).Add(pulsing);
         ImageEditorForm form = Open(model);
         ImageListBoxControl list = Get<ImageListBoxControl>(form, "imageListBoxControl3");
@@ -262,7 +262,7 @@ public class MainWindowTests
         Assert.Equal(current.GetHover().GradientEndColor(), Editor(form, "Colour 2").EditValue);
 
         Editor(form, "Pulsing").EditValue = true;
-        Assert.True(current.GetHover().IsFocused());
+        Assert.True(current.GetHover().IsPulsing());
         Assert.True(Get<Timer>(form, "timer1").Enabled);
         form.Close();
     }
@@ -312,7 +312,7 @@ public class MainWindowTests
         Assert.NotEqual(once, button.GetHover().GradientEndColor());
 
         Click(form, "barButtonItem10");
-        Assert.True(button.GetDisabled().IsChecked());
+        Assert.True(button.GetDisabled().IsGrayscale());
         Assert.EndsWith(model.GetConfig().GetFilenameSuffixDisabled(), button.GetDisabled().Name());
 
         Click(form, "barButtonItem3");
