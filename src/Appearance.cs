@@ -46,8 +46,8 @@ public sealed class Appearance
     private bool hasIconShadow;
     private bool hasBorder;
     private bool isTextRotated;
-    private bool isRounded;
-    private int roundingRadius;
+    private bool hasReflection;
+    private int reflectionGap;
     private bool showShadow;
     private bool isToggle;
     private bool isEffectInverted;
@@ -123,7 +123,7 @@ public sealed class Appearance
     private int glossCenterX = 50;
     private int glossCenterY = 100;
     private int textAngle = 45;
-    private int gradientEnd = 40;
+    private int reflectionOpacity = 40;
     private int imageWidth = 32;
     private int imageHeight = 32;
     private int effectInset = 2;
@@ -245,9 +245,9 @@ public sealed class Appearance
         GlossCenterY(100);
         IsTextRotated(false);
         TextAngle(45);
-        IsRounded(false);
-        GradientEnd(40);
-        RoundingRadius(0);
+        HasReflection(false);
+        ReflectionOpacity(40);
+        ReflectionGap(0);
         ShowShadow(false);
         ImageWidth(32);
         ImageHeight(32);
@@ -503,9 +503,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719973), GlossCenterY(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720054), IsTextRotated(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720044), TextAngle(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719941), IsRounded(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722491), GradientEnd(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722454), RoundingRadius(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719941), HasReflection(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722491), ReflectionOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722454), ReflectionGap(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722447), ShowShadow(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
@@ -675,9 +675,9 @@ public sealed class Appearance
         GlossCenterY((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
         IsTextRotated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
         TextAngle((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
-        IsRounded((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
-        GradientEnd((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
-        RoundingRadius((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
+        HasReflection((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
+        ReflectionOpacity((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
+        ReflectionGap((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
         ShowShadow((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
         ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
         ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
@@ -1492,31 +1492,31 @@ public sealed class Appearance
         textAngle = value;
     }
 
-    public bool IsRounded()
+    public bool HasReflection()
     {
-        return isRounded;
+        return hasReflection;
     }
-    public void IsRounded(bool value)
+    public void HasReflection(bool value)
     {
-        isRounded = value;
-    }
-
-    public int GradientEnd()
-    {
-        return gradientEnd;
-    }
-    public void GradientEnd(int value)
-    {
-        gradientEnd = value;
+        hasReflection = value;
     }
 
-    public int RoundingRadius()
+    public int ReflectionOpacity()
     {
-        return roundingRadius;
+        return reflectionOpacity;
     }
-    public void RoundingRadius(int value)
+    public void ReflectionOpacity(int value)
     {
-        roundingRadius = value;
+        reflectionOpacity = value;
+    }
+
+    public int ReflectionGap()
+    {
+        return reflectionGap;
+    }
+    public void ReflectionGap(int value)
+    {
+        reflectionGap = value;
     }
 
     public bool ShowShadow()

@@ -2764,18 +2764,18 @@ public sealed class DocumentModel
             graphics.Dispose();
         }
 
-        if (GetSession().GetSettings().IsRounded())
+        if (GetSession().GetSettings().HasReflection())
         {
             image = TrimTransparentBorder(image, image);
-            int fadeOffset = 255 - GetSession().GetSettings().GradientEnd() * 255 / 100;
+            int fadeOffset = 255 - GetSession().GetSettings().ReflectionOpacity() * 255 / 100;
             Bitmap original = (Bitmap)image.Clone();
             Bitmap reflection = ApplyFadeMask(image, fadeOffset);
             int totalWidth = original.Width;
-            int totalHeight = original.Height + reflection.Height + GetSession().GetSettings().RoundingRadius();
+            int totalHeight = original.Height + reflection.Height + GetSession().GetSettings().ReflectionGap();
             image.Dispose();
             image = new Bitmap(totalWidth, totalHeight);
             graphics = Graphics.FromImage(image);
-            graphics.DrawImage(reflection, new Point(0, original.Height + GetSession().GetSettings().RoundingRadius()));
+            graphics.DrawImage(reflection, new Point(0, original.Height + GetSession().GetSettings().ReflectionGap()));
             graphics.DrawImage(original, new Point(0, 0));
             graphics.Dispose();
             original.Dispose();

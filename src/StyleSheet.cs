@@ -791,27 +791,27 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsRounded(source.GetNormal().IsRounded());
-                        target.GetNormal().GradientEnd(source.GetNormal().GradientEnd());
-                        target.GetNormal().RoundingRadius(source.GetNormal().RoundingRadius());
+                        target.GetNormal().HasReflection(source.GetNormal().HasReflection());
+                        target.GetNormal().ReflectionOpacity(source.GetNormal().ReflectionOpacity());
+                        target.GetNormal().ReflectionGap(source.GetNormal().ReflectionGap());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsRounded(source.GetHover().IsRounded());
-                        target.GetHover().GradientEnd(source.GetHover().GradientEnd());
-                        target.GetHover().RoundingRadius(source.GetHover().RoundingRadius());
+                        target.GetHover().HasReflection(source.GetHover().HasReflection());
+                        target.GetHover().ReflectionOpacity(source.GetHover().ReflectionOpacity());
+                        target.GetHover().ReflectionGap(source.GetHover().ReflectionGap());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsRounded(source.GetPressed().IsRounded());
-                        target.GetPressed().GradientEnd(source.GetPressed().GradientEnd());
-                        target.GetPressed().RoundingRadius(source.GetPressed().RoundingRadius());
+                        target.GetPressed().HasReflection(source.GetPressed().HasReflection());
+                        target.GetPressed().ReflectionOpacity(source.GetPressed().ReflectionOpacity());
+                        target.GetPressed().ReflectionGap(source.GetPressed().ReflectionGap());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsRounded(source.GetDisabled().IsRounded());
-                        target.GetDisabled().GradientEnd(source.GetDisabled().GradientEnd());
-                        target.GetDisabled().RoundingRadius(source.GetDisabled().RoundingRadius());
+                        target.GetDisabled().HasReflection(source.GetDisabled().HasReflection());
+                        target.GetDisabled().ReflectionOpacity(source.GetDisabled().ReflectionOpacity());
+                        target.GetDisabled().ReflectionGap(source.GetDisabled().ReflectionGap());
                     }
                 }
                 if (copySection13)
