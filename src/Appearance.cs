@@ -49,7 +49,7 @@ public sealed class Appearance
     private bool hasReflection;
     private int reflectionGap;
     private bool showShadow;
-    private bool isToggle;
+    private bool hasCustomEffectSize;
     private bool isEffectInverted;
     private bool isSelected;
     private Bitmap thumbnailImage;
@@ -251,7 +251,7 @@ public sealed class Appearance
         ShowShadow(false);
         ImageWidth(32);
         ImageHeight(32);
-        IsToggle(false);
+        HasCustomEffectSize(false);
         EffectInset(2);
         EffectLevel(50);
         IsEffectInverted(false);
@@ -509,7 +509,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722447), ShowShadow(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722381), IsToggle(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722381), HasCustomEffectSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722367), EffectInset(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722310), IsEffectInverted(), string.Empty);
@@ -681,7 +681,7 @@ public sealed class Appearance
         ShowShadow((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
         ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
         ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
-        IsToggle((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
+        HasCustomEffectSize((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
         EffectInset((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
         EffectLevel((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
         IsEffectInverted((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
@@ -1546,13 +1546,13 @@ public sealed class Appearance
         imageHeight = value;
     }
 
-    public bool IsToggle()
+    public bool HasCustomEffectSize()
     {
-        return isToggle;
+        return hasCustomEffectSize;
     }
-    public void IsToggle(bool value)
+    public void HasCustomEffectSize(bool value)
     {
-        isToggle = value;
+        hasCustomEffectSize = value;
     }
 
     public int EffectInset()

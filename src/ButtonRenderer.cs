@@ -228,7 +228,7 @@ public sealed class ButtonRenderer
 		int level;
 		// level is the percent of the area height where the effect's lower edge sits. Toggles take
 		// it from EffectLevel and all others use 50.
-		if (this.GetSettings().IsToggle())
+		if (this.GetSettings().HasCustomEffectSize())
 		{
 			level = this.GetSettings().EffectLevel();
 		}
@@ -705,7 +705,7 @@ public sealed class ButtonRenderer
 		PathGradientBrush radialBrush = null;
 		if (this.GetSettings().FillEffect() != Globals.FillEffect.None)
 		{
-			if (this.GetSettings().IsToggle())
+			if (this.GetSettings().HasCustomEffectSize())
 			{
 				// Toggles shrink the effect inside the shape by EffectInset on each side.
 				effectBounds.Inflate(-this.GetSettings().EffectInset(), -this.GetSettings().EffectInset());

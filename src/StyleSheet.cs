@@ -662,7 +662,7 @@ public sealed class StyleSheet
                         target.GetNormal().FillEffect(source.GetNormal().FillEffect());
                         target.GetNormal().EffectColor(source.GetNormal().EffectColor());
                         target.GetNormal().EffectOpacity(source.GetNormal().EffectOpacity());
-                        target.GetNormal().IsToggle(source.GetNormal().IsToggle());
+                        target.GetNormal().HasCustomEffectSize(source.GetNormal().HasCustomEffectSize());
                         target.GetNormal().EffectInset(source.GetNormal().EffectInset());
                         target.GetNormal().EffectLevel(source.GetNormal().EffectLevel());
                         target.GetNormal().IsEffectInverted(source.GetNormal().IsEffectInverted());
@@ -672,7 +672,7 @@ public sealed class StyleSheet
                         target.GetHover().FillEffect(source.GetHover().FillEffect());
                         target.GetHover().EffectColor(source.GetHover().EffectColor());
                         target.GetHover().EffectOpacity(source.GetHover().EffectOpacity());
-                        target.GetHover().IsToggle(source.GetHover().IsToggle());
+                        target.GetHover().HasCustomEffectSize(source.GetHover().HasCustomEffectSize());
                         target.GetHover().EffectInset(source.GetHover().EffectInset());
                         target.GetHover().EffectLevel(source.GetHover().EffectLevel());
                         target.GetHover().IsEffectInverted(source.GetHover().IsEffectInverted());
@@ -682,7 +682,7 @@ public sealed class StyleSheet
                         target.GetPressed().FillEffect(source.GetPressed().FillEffect());
                         target.GetPressed().EffectColor(source.GetPressed().EffectColor());
                         target.GetPressed().EffectOpacity(source.GetPressed().EffectOpacity());
-                        target.GetPressed().IsToggle(source.GetPressed().IsToggle());
+                        target.GetPressed().HasCustomEffectSize(source.GetPressed().HasCustomEffectSize());
                         target.GetPressed().EffectInset(source.GetPressed().EffectInset());
                         target.GetPressed().EffectLevel(source.GetPressed().EffectLevel());
                         target.GetPressed().IsEffectInverted(source.GetPressed().IsEffectInverted());
@@ -692,7 +692,7 @@ public sealed class StyleSheet
                         target.GetDisabled().FillEffect(source.GetDisabled().FillEffect());
                         target.GetDisabled().EffectColor(source.GetDisabled().EffectColor());
                         target.GetDisabled().EffectOpacity(source.GetDisabled().EffectOpacity());
-                        target.GetDisabled().IsToggle(source.GetDisabled().IsToggle());
+                        target.GetDisabled().HasCustomEffectSize(source.GetDisabled().HasCustomEffectSize());
                         target.GetDisabled().EffectInset(source.GetDisabled().EffectInset());
                         target.GetDisabled().EffectLevel(source.GetDisabled().EffectLevel());
                         target.GetDisabled().IsEffectInverted(source.GetDisabled().IsEffectInverted());
