@@ -51,10 +51,10 @@ public sealed class Appearance
     private bool showShadow;
     private bool hasCustomEffectSize;
     private bool isEffectInverted;
-    private bool isSelected;
-    private Bitmap thumbnailImage;
-    private Bitmap shadowImage;
-    private int glowRadius;
+    private bool isImageButton;
+    private Bitmap buttonImage;
+    private Bitmap adjustedButtonImage;
+    private int buttonImageBrightness;
     private Button_Shop.Globals.GRADIENT_DIRECTION secondaryGradientDirection;
     private WrapMode secondaryWrapMode;
     private Bitmap highlightImage;
@@ -255,11 +255,11 @@ public sealed class Appearance
         EffectInset(2);
         EffectLevel(50);
         IsEffectInverted(false);
-        IsSelected(false);
+        IsImageButton(false);
         ImagePath("");
-        ThumbnailImage(null);
-        ShadowImage(null);
-        GlowRadius(0);
+        ButtonImage(null);
+        AdjustedButtonImage(null);
+        ButtonImageBrightness(0);
         SecondaryText("");
         TooltipText("");
         AccessibleName("");
@@ -407,7 +407,7 @@ public sealed class Appearance
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// HoverImage, IconHoverImage, ImageOverlay, OverlayOpacity, ShadowImage,
+    /// HoverImage, IconHoverImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
     /// DisabledImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
@@ -458,7 +458,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
         // Bitmaps go through EncodeBitmap when saved and DecodeBitmap when loaded, and the two calls must stay a
-        // matched pair. Only BackgroundImage, PressedImage, IconImage, ThumbnailImage and
+        // matched pair. Only BackgroundImage, PressedImage, IconImage, ButtonImage and
         // HighlightImage are written.
         store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.EncodeBitmap(BackgroundImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(PressedImage()), string.Empty);
@@ -513,10 +513,10 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722367), EffectInset(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722310), IsEffectInverted(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722296), IsSelected(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722296), IsImageButton(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ThumbnailImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722728), GlowRadius(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ButtonImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722728), ButtonImageBrightness(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722715), SecondaryText(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(TooltipText()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
@@ -685,11 +685,11 @@ public sealed class Appearance
         EffectInset((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
         EffectLevel((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
         IsEffectInverted((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
-        IsSelected((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
+        IsImageButton((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
         ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
-        ThumbnailImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
-        GlowRadius((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
+        ButtonImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
+        ButtonImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
         SecondaryText((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
         TooltipText(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
         AccessibleName((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
@@ -1582,13 +1582,13 @@ public sealed class Appearance
         isEffectInverted = value;
     }
 
-    public bool IsSelected()
+    public bool IsImageButton()
     {
-        return isSelected;
+        return isImageButton;
     }
-    public void IsSelected(bool value)
+    public void IsImageButton(bool value)
     {
-        isSelected = value;
+        isImageButton = value;
     }
 
     public string ImagePath()
@@ -1641,31 +1641,31 @@ public sealed class Appearance
         }
     }
 
-    public Bitmap ThumbnailImage()
+    public Bitmap ButtonImage()
     {
-        return thumbnailImage;
+        return buttonImage;
     }
-    public void ThumbnailImage(Bitmap value)
+    public void ButtonImage(Bitmap value)
     {
-        thumbnailImage = value;
-    }
-
-    public Bitmap ShadowImage()
-    {
-        return shadowImage;
-    }
-    public void ShadowImage(Bitmap value)
-    {
-        shadowImage = value;
+        buttonImage = value;
     }
 
-    public int GlowRadius()
+    public Bitmap AdjustedButtonImage()
     {
-        return glowRadius;
+        return adjustedButtonImage;
     }
-    public void GlowRadius(int value)
+    public void AdjustedButtonImage(Bitmap value)
     {
-        glowRadius = value;
+        adjustedButtonImage = value;
+    }
+
+    public int ButtonImageBrightness()
+    {
+        return buttonImageBrightness;
+    }
+    public void ButtonImageBrightness(int value)
+    {
+        buttonImageBrightness = value;
     }
 
     public string SecondaryText()

@@ -497,7 +497,7 @@ public sealed class ButtonRenderer
 		LinearGradientBrush backgroundBrush = null;
 		TextureBrush imageBrush = null;
 		Blend blend = null;
-		if (!this.GetSettings().IsSelected())
+		if (!this.GetSettings().IsImageButton())
 		{
 			if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Color)
 			{
@@ -602,7 +602,7 @@ public sealed class ButtonRenderer
 		Rectangle shadowBounds = default(Rectangle);
 		GraphicsPath shadowPath = null;
 		PathGradientBrush shadowBrush = null;
-		if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
+		if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsImageButton())
 		{
 			shadowBounds = bounds;
 			// The drop shadow is the shape moved DropShadowOffsetX across and DropShadowOffsetY down.
@@ -1125,20 +1125,20 @@ public sealed class ButtonRenderer
 			// Layers are painted back to front: shadow, glow, hover fill, background, gloss, fill
 			// effect, focus stroke, hover stroke, icon shadow, icon, overlay, text shadow, text
 			// and badge.
-			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
+			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsImageButton())
 			{
 				graphics.FillPath(shadowBrush, shadowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGlow())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasGlow())
 			{
 				graphics.FillPath(glowBrush, glowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasOutline())
 			{
 				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().OutlineColor());
 				graphics.FillPath(outlineBrush, outlinePath);
 			}
-			if (!this.GetSettings().IsSelected())
+			if (!this.GetSettings().IsImageButton())
 			{
 				if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Color)
 				{
@@ -1149,18 +1149,18 @@ public sealed class ButtonRenderer
 					graphics.FillPath(imageBrush, shapePath);
 				}
 			}
-			else if (this.document.GetSession().GetSettings().ShadowImage() != null)
+			else if (this.document.GetSession().GetSettings().AdjustedButtonImage() != null)
 			{
 				// A selected button replaces the background and every shape layer with the
-				// session's ShadowImage, stretched over bounds. Icons and text are still drawn on
+				// session's AdjustedButtonImage, stretched over bounds. Icons and text are still drawn on
 				// top.
-				graphics.DrawImage(this.document.GetSession().GetSettings().ShadowImage(), bounds);
+				graphics.DrawImage(this.document.GetSession().GetSettings().AdjustedButtonImage(), bounds);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGloss())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasGloss())
 			{
 				graphics.FillPath(glossBrush, glossPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().FillEffect() != Globals.FillEffect.None)
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().FillEffect() != Globals.FillEffect.None)
 			{
 				if (this.GetSettings().FillEffect() == Globals.FillEffect.Radial)
 				{
@@ -1176,12 +1176,12 @@ public sealed class ButtonRenderer
 					graphics.FillPath(effectBrush, effectPath);
 				}
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasBorder())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasBorder())
 			{
 				Pen focusPen = new Pen(this.GetSettings().BorderColor(), (float)this.GetSettings().BorderWidth());
 				graphics.DrawPath(focusPen, focusPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasOutline())
 			{
 				Pen outlinePen = new Pen(this.GetSettings().OutlineColor(), (float)this.GetSettings().OutlineWidth());
 				graphics.DrawPath(outlinePen, outlinePath);

@@ -2081,7 +2081,7 @@ public sealed class DocumentModel
         string extension = string.Empty;
         if (filename.Length == 0)
         {
-            GetSession().GetSettings().ThumbnailImage(null);
+            GetSession().GetSettings().ButtonImage(null);
             return;
         }
         try
@@ -2091,24 +2091,24 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().ThumbnailImage(icon.ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().ButtonImage(icon.ToBitmap());
                 }
                 else
                 {
                     using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
-                        GetSession().GetSettings().ThumbnailImage(new Bitmap(image));
+                        GetSession().GetSettings().ButtonImage(new Bitmap(image));
                     }
                 }
             }
             else
             {
-                GetSession().GetSettings().ThumbnailImage(null);
+                GetSession().GetSettings().ButtonImage(null);
             }
         }
         catch (Exception xcp)
         {
-            GetSession().GetSettings().ThumbnailImage(null);
+            GetSession().GetSettings().ButtonImage(null);
         }
     }
 
@@ -2178,20 +2178,20 @@ public sealed class DocumentModel
             }
         }
 
-        if (GetSession().GetSettings().ShadowImage() != null)
+        if (GetSession().GetSettings().AdjustedButtonImage() != null)
         {
-            GetSession().GetSettings().ShadowImage().Dispose();
-            GetSession().GetSettings().ShadowImage(null);
+            GetSession().GetSettings().AdjustedButtonImage().Dispose();
+            GetSession().GetSettings().AdjustedButtonImage(null);
         }
-        if (GetSession().GetSettings().ThumbnailImage() != null)
+        if (GetSession().GetSettings().ButtonImage() != null)
         {
-            if (GetSession().GetSettings().GlowRadius() != 0)
+            if (GetSession().GetSettings().ButtonImageBrightness() != 0)
             {
-                GetSession().GetSettings().ShadowImage(AdjustBrightness(GetSession().GetSettings().ThumbnailImage(), GetSession().GetSettings().GlowRadius()));
+                GetSession().GetSettings().AdjustedButtonImage(AdjustBrightness(GetSession().GetSettings().ButtonImage(), GetSession().GetSettings().ButtonImageBrightness()));
             }
             else
             {
-                GetSession().GetSettings().ShadowImage(new Bitmap(GetSession().GetSettings().ThumbnailImage()));
+                GetSession().GetSettings().AdjustedButtonImage(new Bitmap(GetSession().GetSettings().ButtonImage()));
             }
         }
     }
@@ -2234,7 +2234,7 @@ public sealed class DocumentModel
                     {
                         LoadIconImage(GetSession().GetSettings().IconFile());
                     }
-                    if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
+                    if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                     {
                         LoadTertiaryImage(GetSession().GetSettings().ImagePath());
                     }
@@ -2307,7 +2307,7 @@ public sealed class DocumentModel
                 {
                     LoadIconImage(GetSession().GetSettings().IconFile());
                 }
-                if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
+                if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                 {
                     LoadTertiaryImage(GetSession().GetSettings().ImagePath());
                 }
@@ -2400,15 +2400,15 @@ public sealed class DocumentModel
         switch (style)
         {
             case Globals.ButtonStyle.Hover:
-                if (settings.IsSelected())
+                if (settings.IsImageButton())
                 {
-                    if (settings.GlowRadius() + Globals.RotationStep > 180)
+                    if (settings.ButtonImageBrightness() + Globals.RotationStep > 180)
                     {
-                        settings.GlowRadius(settings.GlowRadius() - Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep);
                     }
                     else
                     {
-                        settings.GlowRadius(settings.GlowRadius() + Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.RotationStep);
                     }
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
@@ -2439,19 +2439,19 @@ public sealed class DocumentModel
                 }
                 break;
             case Globals.ButtonStyle.Pressed:
-                if (settings.IsSelected())
+                if (settings.IsImageButton())
                 {
-                    if (settings.GlowRadius() - Globals.RotationStep < -180)
+                    if (settings.ButtonImageBrightness() - Globals.RotationStep < -180)
                     {
-                        settings.GlowRadius(settings.GlowRadius() + Globals.RotationStep * 2);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.RotationStep * 2);
                     }
-                    else if (settings.GlowRadius() + Globals.RotationStep > 180)
+                    else if (settings.ButtonImageBrightness() + Globals.RotationStep > 180)
                     {
-                        settings.GlowRadius(settings.GlowRadius() - Globals.RotationStep * 2);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep * 2);
                     }
                     else
                     {
-                        settings.GlowRadius(settings.GlowRadius() - Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep);
                     }
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
@@ -2700,7 +2700,7 @@ public sealed class DocumentModel
         image = new Bitmap(GetSession().DirtyBounds.Width, GetSession().DirtyBounds.Height);
         graphics = Graphics.FromImage(image);
 
-        if (!GetSession().GetSettings().IsSelected() && GetSession().GetSettings().PrimaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().UseCustomImage())
+        if (!GetSession().GetSettings().IsImageButton() && GetSession().GetSettings().PrimaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().UseCustomImage())
         {
             if (GetSession().GetSettings().PressedImage() != null)
             {

@@ -897,7 +897,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
             settings.IconFile(filename);
             document.LoadIconImage(filename);
         } else {
-            settings.IsSelected(true);
+            settings.IsImageButton(true);
             settings.ImagePath(filename);
             document.LoadTertiaryImage(filename);
         }

@@ -405,38 +405,38 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsSelected(source.GetNormal().IsSelected());
+                        target.GetNormal().IsImageButton(source.GetNormal().IsImageButton());
                         target.GetNormal().ImagePath(source.GetNormal().ImagePath());
-                        target.GetNormal().GlowRadius(source.GetNormal().GlowRadius());
+                        target.GetNormal().ButtonImageBrightness(source.GetNormal().ButtonImageBrightness());
                         // Bitmaps are cloned so the target never holds the same image object as
                         // the source, and disposing one cannot break the other. A null source
                         // image copies as null.
-                        target.GetNormal().ThumbnailImage((source.GetNormal().ThumbnailImage() == null) ? null : ((Bitmap) source.GetNormal().ThumbnailImage().Clone()));
-                        target.GetNormal().ShadowImage((source.GetNormal().ShadowImage() == null) ? null : ((Bitmap) source.GetNormal().ShadowImage().Clone()));
+                        target.GetNormal().ButtonImage((source.GetNormal().ButtonImage() == null) ? null : ((Bitmap) source.GetNormal().ButtonImage().Clone()));
+                        target.GetNormal().AdjustedButtonImage((source.GetNormal().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedButtonImage().Clone()));
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsSelected(source.GetHover().IsSelected());
+                        target.GetHover().IsImageButton(source.GetHover().IsImageButton());
                         target.GetHover().ImagePath(source.GetHover().ImagePath());
-                        target.GetHover().GlowRadius(source.GetHover().GlowRadius());
-                        target.GetHover().ThumbnailImage((source.GetHover().ThumbnailImage() == null) ? null : ((Bitmap) source.GetHover().ThumbnailImage().Clone()));
-                        target.GetHover().ShadowImage((source.GetHover().ShadowImage() == null) ? null : ((Bitmap) source.GetHover().ShadowImage().Clone()));
+                        target.GetHover().ButtonImageBrightness(source.GetHover().ButtonImageBrightness());
+                        target.GetHover().ButtonImage((source.GetHover().ButtonImage() == null) ? null : ((Bitmap) source.GetHover().ButtonImage().Clone()));
+                        target.GetHover().AdjustedButtonImage((source.GetHover().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedButtonImage().Clone()));
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsSelected(source.GetPressed().IsSelected());
+                        target.GetPressed().IsImageButton(source.GetPressed().IsImageButton());
                         target.GetPressed().ImagePath(source.GetPressed().ImagePath());
-                        target.GetPressed().GlowRadius(source.GetPressed().GlowRadius());
-                        target.GetPressed().ThumbnailImage((source.GetPressed().ThumbnailImage() == null) ? null : ((Bitmap) source.GetPressed().ThumbnailImage().Clone()));
-                        target.GetPressed().ShadowImage((source.GetPressed().ShadowImage() == null) ? null : ((Bitmap) source.GetPressed().ShadowImage().Clone()));
+                        target.GetPressed().ButtonImageBrightness(source.GetPressed().ButtonImageBrightness());
+                        target.GetPressed().ButtonImage((source.GetPressed().ButtonImage() == null) ? null : ((Bitmap) source.GetPressed().ButtonImage().Clone()));
+                        target.GetPressed().AdjustedButtonImage((source.GetPressed().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedButtonImage().Clone()));
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsSelected(source.GetDisabled().IsSelected());
+                        target.GetDisabled().IsImageButton(source.GetDisabled().IsImageButton());
                         target.GetDisabled().ImagePath(source.GetDisabled().ImagePath());
-                        target.GetDisabled().GlowRadius(source.GetDisabled().GlowRadius());
-                        target.GetDisabled().ThumbnailImage((source.GetDisabled().ThumbnailImage() == null) ? null : ((Bitmap) source.GetDisabled().ThumbnailImage().Clone()));
-                        target.GetDisabled().ShadowImage((source.GetDisabled().ShadowImage() == null) ? null : ((Bitmap) source.GetDisabled().ShadowImage().Clone()));
+                        target.GetDisabled().ButtonImageBrightness(source.GetDisabled().ButtonImageBrightness());
+                        target.GetDisabled().ButtonImage((source.GetDisabled().ButtonImage() == null) ? null : ((Bitmap) source.GetDisabled().ButtonImage().Clone()));
+                        target.GetDisabled().AdjustedButtonImage((source.GetDisabled().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedButtonImage().Clone()));
                     }
                 }
                 if (copySection4)

@@ -286,12 +286,12 @@ public class MainWindowTests
         }
         Assert.Equal(Globals.BackgroundKind.Image, settings.PrimaryMode());
         Assert.Equal(Globals.BackgroundKind.Texture, settings.SecondaryMode());
-        Assert.True(settings.IsSelected());
+        Assert.True(settings.IsImageButton());
         Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ImagePath() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
         Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);
         Assert.Equal(new Size(16, 12), settings.IconImage().Size);
-        Assert.Equal(new Size(16, 12), settings.ThumbnailImage().Size);
+        Assert.Equal(new Size(16, 12), settings.ButtonImage().Size);
         form.Close();
     }
 
