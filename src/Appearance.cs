@@ -27,10 +27,10 @@ public sealed class Appearance
     private Button_Shop.Globals.GRADIENT_DIRECTION gradientDirection;
     private WrapMode gradientWrapMode;
     private Bitmap backgroundImage;
-    private Bitmap hoverImage;
-    private Bitmap pressedImage;
-    private bool useCustomImage;
-    private int shadowOffset;
+    private Bitmap adjustedBackgroundImage;
+    private Bitmap croppedBackgroundImage;
+    private bool hasRandomBackgroundOffset;
+    private int backgroundImageBrightness;
     private bool hasGlow;
     private bool isPulsing;
     private bool isGrayscale;
@@ -93,8 +93,8 @@ public sealed class Appearance
     private Color gradientStartColor = Color.Black;
     private Color gradientEndColor = Color.Black;
     private string imageFile = "";
-    private int minWidth = 100;
-    private int minHeight = 100;
+    private int backgroundImageScaleX = 100;
+    private int backgroundImageScaleY = 100;
     private Button_Shop.Globals.FillEffect fillEffect = Button_Shop.Globals.FillEffect.SOLID;
     private Color effectColor = Color.White;
     private int effectOpacity = 67;
@@ -195,12 +195,12 @@ public sealed class Appearance
         ImageFile("");
         // Every Bitmap slot is cleared to null, including those that Serialize never writes.
         BackgroundImage(null);
-        HoverImage(null);
-        PressedImage(null);
-        UseCustomImage(false);
-        MinWidth(100);
-        MinHeight(100);
-        ShadowOffset(0);
+        AdjustedBackgroundImage(null);
+        CroppedBackgroundImage(null);
+        HasRandomBackgroundOffset(false);
+        BackgroundImageScaleX(100);
+        BackgroundImageScaleY(100);
+        BackgroundImageBrightness(0);
         FillEffect(Button_Shop.Globals.FillEffect.SOLID);
         EffectColor(Color.White);
         EffectOpacity(67);
@@ -407,7 +407,7 @@ public sealed class Appearance
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// HoverImage, IconHoverImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
+    /// AdjustedBackgroundImage, IconHoverImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
     /// DisabledImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
@@ -458,14 +458,14 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
         // Bitmaps go through EncodeBitmap when saved and DecodeBitmap when loaded, and the two calls must stay a
-        // matched pair. Only BackgroundImage, PressedImage, IconImage, ButtonImage and
+        // matched pair. Only BackgroundImage, CroppedBackgroundImage, IconImage, ButtonImage and
         // HighlightImage are written.
         store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.EncodeBitmap(BackgroundImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(PressedImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719382), UseCustomImage(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719371), MinWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719360), MinHeight(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719316), ShadowOffset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(CroppedBackgroundImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719382), HasRandomBackgroundOffset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719371), BackgroundImageScaleX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719360), BackgroundImageScaleY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719316), BackgroundImageBrightness(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719299), (int)FillEffect(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719286), EffectColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719278), EffectOpacity(), string.Empty);
@@ -631,11 +631,11 @@ public sealed class Appearance
         // only if the file exists.
         ImageFile((string)store.ReadValue(ResourceStrings.pk(-1027720997), ""));
         BackgroundImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027720986), "")));
-        PressedImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719413), "")));
-        UseCustomImage((bool)store.ReadValue(ResourceStrings.pk(-1027719382), false));
-        MinWidth((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
-        MinHeight((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
-        ShadowOffset((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
+        CroppedBackgroundImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719413), "")));
+        HasRandomBackgroundOffset((bool)store.ReadValue(ResourceStrings.pk(-1027719382), false));
+        BackgroundImageScaleX((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
+        BackgroundImageScaleY((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
+        BackgroundImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
         // FillEffect and, further down, SecondaryMode fall back to the int 2 here, while
         // ResetToDefaults assigns SOLID. A file missing either key gets the fallback value.
         FillEffect((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
@@ -1042,58 +1042,58 @@ public sealed class Appearance
         backgroundImage = value;
     }
 
-    public Bitmap HoverImage()
+    public Bitmap AdjustedBackgroundImage()
     {
-        return hoverImage;
+        return adjustedBackgroundImage;
     }
-    public void HoverImage(Bitmap value)
+    public void AdjustedBackgroundImage(Bitmap value)
     {
-        hoverImage = value;
-    }
-
-    public Bitmap PressedImage()
-    {
-        return pressedImage;
-    }
-    public void PressedImage(Bitmap value)
-    {
-        pressedImage = value;
+        adjustedBackgroundImage = value;
     }
 
-    public bool UseCustomImage()
+    public Bitmap CroppedBackgroundImage()
     {
-        return useCustomImage;
+        return croppedBackgroundImage;
     }
-    public void UseCustomImage(bool value)
+    public void CroppedBackgroundImage(Bitmap value)
     {
-        useCustomImage = value;
-    }
-
-    public int MinWidth()
-    {
-        return minWidth;
-    }
-    public void MinWidth(int value)
-    {
-        minWidth = value;
+        croppedBackgroundImage = value;
     }
 
-    public int MinHeight()
+    public bool HasRandomBackgroundOffset()
     {
-        return minHeight;
+        return hasRandomBackgroundOffset;
     }
-    public void MinHeight(int value)
+    public void HasRandomBackgroundOffset(bool value)
     {
-        minHeight = value;
+        hasRandomBackgroundOffset = value;
     }
 
-    public int ShadowOffset()
+    public int BackgroundImageScaleX()
     {
-        return shadowOffset;
+        return backgroundImageScaleX;
     }
-    public void ShadowOffset(int value)
+    public void BackgroundImageScaleX(int value)
     {
-        shadowOffset = value;
+        backgroundImageScaleX = value;
+    }
+
+    public int BackgroundImageScaleY()
+    {
+        return backgroundImageScaleY;
+    }
+    public void BackgroundImageScaleY(int value)
+    {
+        backgroundImageScaleY = value;
+    }
+
+    public int BackgroundImageBrightness()
+    {
+        return backgroundImageBrightness;
+    }
+    public void BackgroundImageBrightness(int value)
+    {
+        backgroundImageBrightness = value;
     }
 
     public bool HasDropShadow()

@@ -591,9 +591,9 @@ public sealed class ButtonRenderer
 					break;
 				}
 			}
-			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.GetSettings().HoverImage() != null)
+			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.GetSettings().AdjustedBackgroundImage() != null)
 			{
-				imageBrush = new TextureBrush(this.GetSettings().HoverImage(), this.GetSettings().GradientWrapMode());
+				imageBrush = new TextureBrush(this.GetSettings().AdjustedBackgroundImage(), this.GetSettings().GradientWrapMode());
 			}
 		}
 		// DirtyBounds restarts at the shape on each call. It then grows to take in every layer

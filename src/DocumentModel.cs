@@ -1977,10 +1977,10 @@ public sealed class DocumentModel
                         GetSession().GetSettings().BackgroundImage(new Bitmap(image));
                     }
                 }
-                if (GetSession().GetSettings().PressedImage() != null)
+                if (GetSession().GetSettings().CroppedBackgroundImage() != null)
                 {
-                    GetSession().GetSettings().PressedImage().Dispose();
-                    GetSession().GetSettings().PressedImage(null);
+                    GetSession().GetSettings().CroppedBackgroundImage().Dispose();
+                    GetSession().GetSettings().CroppedBackgroundImage(null);
                 }
             }
             else
@@ -2132,26 +2132,26 @@ public sealed class DocumentModel
             }
         }
 
-        if (GetSession().GetSettings().HoverImage() != null)
+        if (GetSession().GetSettings().AdjustedBackgroundImage() != null)
         {
-            GetSession().GetSettings().HoverImage().Dispose();
-            GetSession().GetSettings().HoverImage(null);
+            GetSession().GetSettings().AdjustedBackgroundImage().Dispose();
+            GetSession().GetSettings().AdjustedBackgroundImage(null);
         }
         if (GetSession().GetSettings().BackgroundImage() != null)
         {
-            if (GetSession().GetSettings().MinWidth() != 100 || GetSession().GetSettings().MinHeight() != 100)
+            if (GetSession().GetSettings().BackgroundImageScaleX() != 100 || GetSession().GetSettings().BackgroundImageScaleY() != 100)
             {
-                GetSession().GetSettings().HoverImage(ResizeBitmap(GetSession().GetSettings().BackgroundImage(),
-                    new Size(Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Width, GetSession().GetSettings().MinWidth()),
-                             Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Height, GetSession().GetSettings().MinHeight()))));
+                GetSession().GetSettings().AdjustedBackgroundImage(ResizeBitmap(GetSession().GetSettings().BackgroundImage(),
+                    new Size(Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Width, GetSession().GetSettings().BackgroundImageScaleX()),
+                             Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Height, GetSession().GetSettings().BackgroundImageScaleY()))));
             }
             else
             {
-                GetSession().GetSettings().HoverImage(new Bitmap(GetSession().GetSettings().BackgroundImage()));
+                GetSession().GetSettings().AdjustedBackgroundImage(new Bitmap(GetSession().GetSettings().BackgroundImage()));
             }
-            if (GetSession().GetSettings().ShadowOffset() != 0)
+            if (GetSession().GetSettings().BackgroundImageBrightness() != 0)
             {
-                GetSession().GetSettings().HoverImage(AdjustBrightness(GetSession().GetSettings().HoverImage(), GetSession().GetSettings().ShadowOffset()));
+                GetSession().GetSettings().AdjustedBackgroundImage(AdjustBrightness(GetSession().GetSettings().AdjustedBackgroundImage(), GetSession().GetSettings().BackgroundImageBrightness()));
             }
         }
 
@@ -2413,13 +2413,13 @@ public sealed class DocumentModel
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
                 {
-                    if (settings.ShadowOffset() + Globals.AngleStep > 180)
+                    if (settings.BackgroundImageBrightness() + Globals.AngleStep > 180)
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() - Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep);
                     }
                     else
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() + Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.AngleStep);
                     }
                 }
                 else
@@ -2456,17 +2456,17 @@ public sealed class DocumentModel
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
                 {
-                    if (settings.ShadowOffset() - Globals.AngleStep < -180)
+                    if (settings.BackgroundImageBrightness() - Globals.AngleStep < -180)
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() + Globals.AngleStep * 2);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.AngleStep * 2);
                     }
-                    else if (settings.ShadowOffset() + Globals.AngleStep > 180)
+                    else if (settings.BackgroundImageBrightness() + Globals.AngleStep > 180)
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() - Globals.AngleStep * 2);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep * 2);
                     }
                     else
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() - Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep);
                     }
                 }
                 else
@@ -2700,40 +2700,40 @@ public sealed class DocumentModel
         image = new Bitmap(GetSession().DirtyBounds.Width, GetSession().DirtyBounds.Height);
         graphics = Graphics.FromImage(image);
 
-        if (!GetSession().GetSettings().IsImageButton() && GetSession().GetSettings().PrimaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().UseCustomImage())
+        if (!GetSession().GetSettings().IsImageButton() && GetSession().GetSettings().PrimaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().HasRandomBackgroundOffset())
         {
-            if (GetSession().GetSettings().PressedImage() != null)
+            if (GetSession().GetSettings().CroppedBackgroundImage() != null)
             {
                 try
                 {
-                    GetSession().GetSettings().HoverImage((Bitmap)GetSession().GetSettings().PressedImage().Clone());
+                    GetSession().GetSettings().AdjustedBackgroundImage((Bitmap)GetSession().GetSettings().CroppedBackgroundImage().Clone());
                 }
                 catch (Exception xcp)
                 {
                 }
             }
-            else if (GetSession().GetSettings().HoverImage() != null)
+            else if (GetSession().GetSettings().AdjustedBackgroundImage() != null)
             {
                 int rangeX = 0;
                 int rangeY = 0;
                 int offsetX = 0;
                 int offsetY = 0;
                 Random random = new Random();
-                if (GetSession().DirtyBounds.Width < GetSession().GetSettings().HoverImage().Width)
+                if (GetSession().DirtyBounds.Width < GetSession().GetSettings().AdjustedBackgroundImage().Width)
                 {
-                    rangeX = GetSession().GetSettings().HoverImage().Width - GetSession().DirtyBounds.Width;
+                    rangeX = GetSession().GetSettings().AdjustedBackgroundImage().Width - GetSession().DirtyBounds.Width;
                 }
-                if (GetSession().DirtyBounds.Height < GetSession().GetSettings().HoverImage().Height)
+                if (GetSession().DirtyBounds.Height < GetSession().GetSettings().AdjustedBackgroundImage().Height)
                 {
-                    rangeY = GetSession().GetSettings().HoverImage().Height - GetSession().DirtyBounds.Height;
+                    rangeY = GetSession().GetSettings().AdjustedBackgroundImage().Height - GetSession().DirtyBounds.Height;
                 }
                 if (rangeX != 0 || rangeY != 0)
                 {
                     offsetX = random.Next(rangeX);
                     offsetY = random.Next(rangeY);
-                    GetSession().GetSettings().PressedImage(CropBitmap(GetSession().GetSettings().HoverImage(),
-                        new Rectangle(offsetX, offsetY, GetSession().GetSettings().HoverImage().Width - offsetX, GetSession().GetSettings().HoverImage().Height - offsetY)));
-                    GetSession().GetSettings().HoverImage((Bitmap)GetSession().GetSettings().PressedImage().Clone());
+                    GetSession().GetSettings().CroppedBackgroundImage(CropBitmap(GetSession().GetSettings().AdjustedBackgroundImage(),
+                        new Rectangle(offsetX, offsetY, GetSession().GetSettings().AdjustedBackgroundImage().Width - offsetX, GetSession().GetSettings().AdjustedBackgroundImage().Height - offsetY)));
+                    GetSession().GetSettings().AdjustedBackgroundImage((Bitmap)GetSession().GetSettings().CroppedBackgroundImage().Clone());
                 }
             }
         }

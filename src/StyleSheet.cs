@@ -450,12 +450,12 @@ public sealed class StyleSheet
                         target.GetNormal().ImageFile(source.GetNormal().ImageFile());
                         target.GetNormal().GradientWrapMode(source.GetNormal().GradientWrapMode());
                         target.GetNormal().BackgroundImage((source.GetNormal().BackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().BackgroundImage().Clone()));
-                        target.GetNormal().HoverImage((source.GetNormal().HoverImage() == null) ? null : ((Bitmap) source.GetNormal().HoverImage().Clone()));
-                        target.GetNormal().PressedImage((source.GetNormal().PressedImage() == null) ? null : ((Bitmap) source.GetNormal().PressedImage().Clone()));
-                        target.GetNormal().UseCustomImage(source.GetNormal().UseCustomImage());
-                        target.GetNormal().MinWidth(source.GetNormal().MinWidth());
-                        target.GetNormal().MinHeight(source.GetNormal().MinHeight());
-                        target.GetNormal().ShadowOffset(source.GetNormal().ShadowOffset());
+                        target.GetNormal().AdjustedBackgroundImage((source.GetNormal().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedBackgroundImage().Clone()));
+                        target.GetNormal().CroppedBackgroundImage((source.GetNormal().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().CroppedBackgroundImage().Clone()));
+                        target.GetNormal().HasRandomBackgroundOffset(source.GetNormal().HasRandomBackgroundOffset());
+                        target.GetNormal().BackgroundImageScaleX(source.GetNormal().BackgroundImageScaleX());
+                        target.GetNormal().BackgroundImageScaleY(source.GetNormal().BackgroundImageScaleY());
+                        target.GetNormal().BackgroundImageBrightness(source.GetNormal().BackgroundImageBrightness());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
@@ -466,12 +466,12 @@ public sealed class StyleSheet
                         target.GetHover().ImageFile(source.GetHover().ImageFile());
                         target.GetHover().GradientWrapMode(source.GetHover().GradientWrapMode());
                         target.GetHover().BackgroundImage((source.GetHover().BackgroundImage() == null) ? null : ((Bitmap) source.GetHover().BackgroundImage().Clone()));
-                        target.GetHover().HoverImage((source.GetHover().HoverImage() == null) ? null : ((Bitmap) source.GetHover().HoverImage().Clone()));
-                        target.GetHover().PressedImage((source.GetHover().PressedImage() == null) ? null : ((Bitmap) source.GetHover().PressedImage().Clone()));
-                        target.GetHover().UseCustomImage(source.GetHover().UseCustomImage());
-                        target.GetHover().MinWidth(source.GetHover().MinWidth());
-                        target.GetHover().MinHeight(source.GetHover().MinHeight());
-                        target.GetHover().ShadowOffset(source.GetHover().ShadowOffset());
+                        target.GetHover().AdjustedBackgroundImage((source.GetHover().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedBackgroundImage().Clone()));
+                        target.GetHover().CroppedBackgroundImage((source.GetHover().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetHover().CroppedBackgroundImage().Clone()));
+                        target.GetHover().HasRandomBackgroundOffset(source.GetHover().HasRandomBackgroundOffset());
+                        target.GetHover().BackgroundImageScaleX(source.GetHover().BackgroundImageScaleX());
+                        target.GetHover().BackgroundImageScaleY(source.GetHover().BackgroundImageScaleY());
+                        target.GetHover().BackgroundImageBrightness(source.GetHover().BackgroundImageBrightness());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
@@ -482,12 +482,12 @@ public sealed class StyleSheet
                         target.GetPressed().ImageFile(source.GetPressed().ImageFile());
                         target.GetPressed().GradientWrapMode(source.GetPressed().GradientWrapMode());
                         target.GetPressed().BackgroundImage((source.GetPressed().BackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().BackgroundImage().Clone()));
-                        target.GetPressed().HoverImage((source.GetPressed().HoverImage() == null) ? null : ((Bitmap) source.GetPressed().HoverImage().Clone()));
-                        target.GetPressed().PressedImage((source.GetPressed().PressedImage() == null) ? null : ((Bitmap) source.GetPressed().PressedImage().Clone()));
-                        target.GetPressed().UseCustomImage(source.GetPressed().UseCustomImage());
-                        target.GetPressed().MinWidth(source.GetPressed().MinWidth());
-                        target.GetPressed().MinHeight(source.GetPressed().MinHeight());
-                        target.GetPressed().ShadowOffset(source.GetPressed().ShadowOffset());
+                        target.GetPressed().AdjustedBackgroundImage((source.GetPressed().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedBackgroundImage().Clone()));
+                        target.GetPressed().CroppedBackgroundImage((source.GetPressed().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().CroppedBackgroundImage().Clone()));
+                        target.GetPressed().HasRandomBackgroundOffset(source.GetPressed().HasRandomBackgroundOffset());
+                        target.GetPressed().BackgroundImageScaleX(source.GetPressed().BackgroundImageScaleX());
+                        target.GetPressed().BackgroundImageScaleY(source.GetPressed().BackgroundImageScaleY());
+                        target.GetPressed().BackgroundImageBrightness(source.GetPressed().BackgroundImageBrightness());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
@@ -498,12 +498,12 @@ public sealed class StyleSheet
                         target.GetDisabled().ImageFile(source.GetDisabled().ImageFile());
                         target.GetDisabled().GradientWrapMode(source.GetDisabled().GradientWrapMode());
                         target.GetDisabled().BackgroundImage((source.GetDisabled().BackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().BackgroundImage().Clone()));
-                        target.GetDisabled().HoverImage((source.GetDisabled().HoverImage() == null) ? null : ((Bitmap) source.GetDisabled().HoverImage().Clone()));
-                        target.GetDisabled().PressedImage((source.GetDisabled().PressedImage() == null) ? null : ((Bitmap) source.GetDisabled().PressedImage().Clone()));
-                        target.GetDisabled().UseCustomImage(source.GetDisabled().UseCustomImage());
-                        target.GetDisabled().MinWidth(source.GetDisabled().MinWidth());
-                        target.GetDisabled().MinHeight(source.GetDisabled().MinHeight());
-                        target.GetDisabled().ShadowOffset(source.GetDisabled().ShadowOffset());
+                        target.GetDisabled().AdjustedBackgroundImage((source.GetDisabled().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedBackgroundImage().Clone()));
+                        target.GetDisabled().CroppedBackgroundImage((source.GetDisabled().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().CroppedBackgroundImage().Clone()));
+                        target.GetDisabled().HasRandomBackgroundOffset(source.GetDisabled().HasRandomBackgroundOffset());
+                        target.GetDisabled().BackgroundImageScaleX(source.GetDisabled().BackgroundImageScaleX());
+                        target.GetDisabled().BackgroundImageScaleY(source.GetDisabled().BackgroundImageScaleY());
+                        target.GetDisabled().BackgroundImageBrightness(source.GetDisabled().BackgroundImageBrightness());
                     }
                 }
                 if (copySection5)
