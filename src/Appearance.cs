@@ -57,9 +57,9 @@ public sealed class Appearance
     private int buttonImageBrightness;
     private Button_Shop.Globals.GRADIENT_DIRECTION secondaryGradientDirection;
     private WrapMode secondaryWrapMode;
-    private Bitmap highlightImage;
-    private Bitmap disabledImage;
-    private int overlayAlpha;
+    private Bitmap secondaryImage;
+    private Bitmap adjustedSecondaryImage;
+    private int secondaryImageBrightness;
 
     /// <summary>
     /// These initializers are overwritten by ResetToDefaults in the constructor. Where the two
@@ -136,8 +136,8 @@ public sealed class Appearance
     private Color secondaryGradientStartColor = Color.White;
     private Color secondaryGradientEndColor = Color.White;
     private string secondaryImageFile = "";
-    private int width = 100;
-    private int height = 100;
+    private int secondaryImageScaleX = 100;
+    private int secondaryImageScaleY = 100;
 
     //=======================
     // PUBLIC METHODS
@@ -269,11 +269,11 @@ public sealed class Appearance
         SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         SecondaryWrapMode(WrapMode.Tile);
         SecondaryImageFile("");
-        HighlightImage(null);
-        DisabledImage(null);
-        Width(100);
-        Height(100);
-        OverlayAlpha(0);
+        SecondaryImage(null);
+        AdjustedSecondaryImage(null);
+        SecondaryImageScaleX(100);
+        SecondaryImageScaleY(100);
+        SecondaryImageBrightness(0);
     }
 
     // Declares the layout of the settings store
@@ -408,7 +408,7 @@ public sealed class Appearance
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
     /// AdjustedBackgroundImage, IconHoverImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
-    /// DisabledImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
+    /// AdjustedSecondaryImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
     public string Serialize(string codestring, bool visible)
@@ -459,7 +459,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
         // Bitmaps go through EncodeBitmap when saved and DecodeBitmap when loaded, and the two calls must stay a
         // matched pair. Only BackgroundImage, CroppedBackgroundImage, IconImage, ButtonImage and
-        // HighlightImage are written.
+        // SecondaryImage are written.
         store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.EncodeBitmap(BackgroundImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(CroppedBackgroundImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719382), HasRandomBackgroundOffset(), string.Empty);
@@ -526,10 +526,10 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722521), SecondaryImageFile(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.EncodeBitmap(HighlightImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722973), Width(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722940), Height(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722906), OverlayAlpha(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.EncodeBitmap(SecondaryImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722973), SecondaryImageScaleX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722940), SecondaryImageScaleY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722906), SecondaryImageBrightness(), string.Empty);
 
         // Only the body XML is returned. Callers that need a file pass this text to a store, as
         // SaveToFile does.
@@ -699,10 +699,10 @@ public sealed class Appearance
         SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027722583), 0));
         SecondaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027722553), 0));
         SecondaryImageFile((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
-        HighlightImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
-        Width((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
-        Height((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
-        OverlayAlpha((int)store.ReadValue(ResourceStrings.pk(-1027722906), 0));
+        SecondaryImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
+        SecondaryImageScaleX((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
+        SecondaryImageScaleY((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
+        SecondaryImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027722906), 0));
         // End Settings
         return returnval;
     }
@@ -1749,48 +1749,48 @@ public sealed class Appearance
         secondaryWrapMode = value;
     }
 
-    public Bitmap HighlightImage()
+    public Bitmap SecondaryImage()
     {
-        return highlightImage;
+        return secondaryImage;
     }
-    public void HighlightImage(Bitmap value)
+    public void SecondaryImage(Bitmap value)
     {
-        highlightImage = value;
-    }
-
-    public Bitmap DisabledImage()
-    {
-        return disabledImage;
-    }
-    public void DisabledImage(Bitmap value)
-    {
-        disabledImage = value;
+        secondaryImage = value;
     }
 
-    public int Width()
+    public Bitmap AdjustedSecondaryImage()
     {
-        return width;
+        return adjustedSecondaryImage;
     }
-    public void Width(int value)
+    public void AdjustedSecondaryImage(Bitmap value)
     {
-        width = value;
-    }
-
-    public int Height()
-    {
-        return height;
-    }
-    public void Height(int value)
-    {
-        height = value;
+        adjustedSecondaryImage = value;
     }
 
-    public int OverlayAlpha()
+    public int SecondaryImageScaleX()
     {
-        return overlayAlpha;
+        return secondaryImageScaleX;
     }
-    public void OverlayAlpha(int value)
+    public void SecondaryImageScaleX(int value)
     {
-        overlayAlpha = value;
+        secondaryImageScaleX = value;
+    }
+
+    public int SecondaryImageScaleY()
+    {
+        return secondaryImageScaleY;
+    }
+    public void SecondaryImageScaleY(int value)
+    {
+        secondaryImageScaleY = value;
+    }
+
+    public int SecondaryImageBrightness()
+    {
+        return secondaryImageBrightness;
+    }
+    public void SecondaryImageBrightness(int value)
+    {
+        secondaryImageBrightness = value;
     }
 }

@@ -1999,7 +1999,7 @@ public sealed class DocumentModel
         string extension = string.Empty;
         if (filename.Length == 0)
         {
-            GetSession().GetSettings().HighlightImage(null);
+            GetSession().GetSettings().SecondaryImage(null);
             return;
         }
         try
@@ -2009,24 +2009,24 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().HighlightImage(icon.ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().SecondaryImage(icon.ToBitmap());
                 }
                 else
                 {
                     using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
-                        GetSession().GetSettings().HighlightImage(new Bitmap(image));
+                        GetSession().GetSettings().SecondaryImage(new Bitmap(image));
                     }
                 }
             }
             else
             {
-                GetSession().GetSettings().HighlightImage(null);
+                GetSession().GetSettings().SecondaryImage(null);
             }
         }
         catch (Exception xcp)
         {
-            GetSession().GetSettings().HighlightImage(null);
+            GetSession().GetSettings().SecondaryImage(null);
         }
     }
 
@@ -2155,26 +2155,26 @@ public sealed class DocumentModel
             }
         }
 
-        if (GetSession().GetSettings().DisabledImage() != null)
+        if (GetSession().GetSettings().AdjustedSecondaryImage() != null)
         {
-            GetSession().GetSettings().DisabledImage().Dispose();
-            GetSession().GetSettings().DisabledImage(null);
+            GetSession().GetSettings().AdjustedSecondaryImage().Dispose();
+            GetSession().GetSettings().AdjustedSecondaryImage(null);
         }
-        if (GetSession().GetSettings().HighlightImage() != null)
+        if (GetSession().GetSettings().SecondaryImage() != null)
         {
-            if (GetSession().GetSettings().Width() != 100 || GetSession().GetSettings().Height() != 100)
+            if (GetSession().GetSettings().SecondaryImageScaleX() != 100 || GetSession().GetSettings().SecondaryImageScaleY() != 100)
             {
-                GetSession().GetSettings().DisabledImage(ResizeBitmap(GetSession().GetSettings().HighlightImage(),
-                    new Size(Globals.PercentOf(GetSession().GetSettings().HighlightImage().Width, GetSession().GetSettings().Width()),
-                             Globals.PercentOf(GetSession().GetSettings().HighlightImage().Height, GetSession().GetSettings().Height()))));
+                GetSession().GetSettings().AdjustedSecondaryImage(ResizeBitmap(GetSession().GetSettings().SecondaryImage(),
+                    new Size(Globals.PercentOf(GetSession().GetSettings().SecondaryImage().Width, GetSession().GetSettings().SecondaryImageScaleX()),
+                             Globals.PercentOf(GetSession().GetSettings().SecondaryImage().Height, GetSession().GetSettings().SecondaryImageScaleY()))));
             }
             else
             {
-                GetSession().GetSettings().DisabledImage(new Bitmap(GetSession().GetSettings().HighlightImage()));
+                GetSession().GetSettings().AdjustedSecondaryImage(new Bitmap(GetSession().GetSettings().SecondaryImage()));
             }
-            if (GetSession().GetSettings().OverlayAlpha() != 0)
+            if (GetSession().GetSettings().SecondaryImageBrightness() != 0)
             {
-                GetSession().GetSettings().DisabledImage(AdjustBrightness(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().OverlayAlpha()));
+                GetSession().GetSettings().AdjustedSecondaryImage(AdjustBrightness(GetSession().GetSettings().AdjustedSecondaryImage(), GetSession().GetSettings().SecondaryImageBrightness()));
             }
         }
 
@@ -2226,7 +2226,7 @@ public sealed class DocumentModel
                     {
                         LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                     }
-                    if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                    if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().SecondaryImage() == null)
                     {
                         LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                     }
@@ -2299,7 +2299,7 @@ public sealed class DocumentModel
                 {
                     LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                 }
-                if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().SecondaryImage() == null)
                 {
                     LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                 }
@@ -2869,9 +2869,9 @@ public sealed class DocumentModel
                     break;
             }
         }
-        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().DisabledImage() != null)
+        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().AdjustedSecondaryImage() != null)
         {
-            textureBrush = new TextureBrush(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().SecondaryWrapMode());
+            textureBrush = new TextureBrush(GetSession().GetSettings().AdjustedSecondaryImage(), GetSession().GetSettings().SecondaryWrapMode());
         }
 
         result = new Bitmap(image.Width, image.Height);

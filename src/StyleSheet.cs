@@ -851,11 +851,11 @@ public sealed class StyleSheet
                         target.GetNormal().SecondaryGradientDirection(source.GetNormal().SecondaryGradientDirection());
                         target.GetNormal().SecondaryImageFile(source.GetNormal().SecondaryImageFile());
                         target.GetNormal().SecondaryWrapMode(source.GetNormal().SecondaryWrapMode());
-                        target.GetNormal().HighlightImage((source.GetNormal().HighlightImage() == null) ? null : ((Bitmap) source.GetNormal().HighlightImage().Clone()));
-                        target.GetNormal().DisabledImage((source.GetNormal().DisabledImage() == null) ? null : ((Bitmap) source.GetNormal().DisabledImage().Clone()));
-                        target.GetNormal().Width(source.GetNormal().Width());
-                        target.GetNormal().Height(source.GetNormal().Height());
-                        target.GetNormal().OverlayAlpha(source.GetNormal().OverlayAlpha());
+                        target.GetNormal().SecondaryImage((source.GetNormal().SecondaryImage() == null) ? null : ((Bitmap) source.GetNormal().SecondaryImage().Clone()));
+                        target.GetNormal().AdjustedSecondaryImage((source.GetNormal().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedSecondaryImage().Clone()));
+                        target.GetNormal().SecondaryImageScaleX(source.GetNormal().SecondaryImageScaleX());
+                        target.GetNormal().SecondaryImageScaleY(source.GetNormal().SecondaryImageScaleY());
+                        target.GetNormal().SecondaryImageBrightness(source.GetNormal().SecondaryImageBrightness());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
@@ -865,11 +865,11 @@ public sealed class StyleSheet
                         target.GetHover().SecondaryGradientDirection(source.GetHover().SecondaryGradientDirection());
                         target.GetHover().SecondaryImageFile(source.GetHover().SecondaryImageFile());
                         target.GetHover().SecondaryWrapMode(source.GetHover().SecondaryWrapMode());
-                        target.GetHover().HighlightImage((source.GetHover().HighlightImage() == null) ? null : ((Bitmap) source.GetHover().HighlightImage().Clone()));
-                        target.GetHover().DisabledImage((source.GetHover().DisabledImage() == null) ? null : ((Bitmap) source.GetHover().DisabledImage().Clone()));
-                        target.GetHover().Width(source.GetHover().Width());
-                        target.GetHover().Height(source.GetHover().Height());
-                        target.GetHover().OverlayAlpha(source.GetHover().OverlayAlpha());
+                        target.GetHover().SecondaryImage((source.GetHover().SecondaryImage() == null) ? null : ((Bitmap) source.GetHover().SecondaryImage().Clone()));
+                        target.GetHover().AdjustedSecondaryImage((source.GetHover().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedSecondaryImage().Clone()));
+                        target.GetHover().SecondaryImageScaleX(source.GetHover().SecondaryImageScaleX());
+                        target.GetHover().SecondaryImageScaleY(source.GetHover().SecondaryImageScaleY());
+                        target.GetHover().SecondaryImageBrightness(source.GetHover().SecondaryImageBrightness());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
@@ -879,11 +879,11 @@ public sealed class StyleSheet
                         target.GetPressed().SecondaryGradientDirection(source.GetPressed().SecondaryGradientDirection());
                         target.GetPressed().SecondaryImageFile(source.GetPressed().SecondaryImageFile());
                         target.GetPressed().SecondaryWrapMode(source.GetPressed().SecondaryWrapMode());
-                        target.GetPressed().HighlightImage((source.GetPressed().HighlightImage() == null) ? null : ((Bitmap) source.GetPressed().HighlightImage().Clone()));
-                        target.GetPressed().DisabledImage((source.GetPressed().DisabledImage() == null) ? null : ((Bitmap) source.GetPressed().DisabledImage().Clone()));
-                        target.GetPressed().Width(source.GetPressed().Width());
-                        target.GetPressed().Height(source.GetPressed().Height());
-                        target.GetPressed().OverlayAlpha(source.GetPressed().OverlayAlpha());
+                        target.GetPressed().SecondaryImage((source.GetPressed().SecondaryImage() == null) ? null : ((Bitmap) source.GetPressed().SecondaryImage().Clone()));
+                        target.GetPressed().AdjustedSecondaryImage((source.GetPressed().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedSecondaryImage().Clone()));
+                        target.GetPressed().SecondaryImageScaleX(source.GetPressed().SecondaryImageScaleX());
+                        target.GetPressed().SecondaryImageScaleY(source.GetPressed().SecondaryImageScaleY());
+                        target.GetPressed().SecondaryImageBrightness(source.GetPressed().SecondaryImageBrightness());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
@@ -893,11 +893,11 @@ public sealed class StyleSheet
                         target.GetDisabled().SecondaryGradientDirection(source.GetDisabled().SecondaryGradientDirection());
                         target.GetDisabled().SecondaryImageFile(source.GetDisabled().SecondaryImageFile());
                         target.GetDisabled().SecondaryWrapMode(source.GetDisabled().SecondaryWrapMode());
-                        target.GetDisabled().HighlightImage((source.GetDisabled().HighlightImage() == null) ? null : ((Bitmap) source.GetDisabled().HighlightImage().Clone()));
-                        target.GetDisabled().DisabledImage((source.GetDisabled().DisabledImage() == null) ? null : ((Bitmap) source.GetDisabled().DisabledImage().Clone()));
-                        target.GetDisabled().Width(source.GetDisabled().Width());
-                        target.GetDisabled().Height(source.GetDisabled().Height());
-                        target.GetDisabled().OverlayAlpha(source.GetDisabled().OverlayAlpha());
+                        target.GetDisabled().SecondaryImage((source.GetDisabled().SecondaryImage() == null) ? null : ((Bitmap) source.GetDisabled().SecondaryImage().Clone()));
+                        target.GetDisabled().AdjustedSecondaryImage((source.GetDisabled().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedSecondaryImage().Clone()));
+                        target.GetDisabled().SecondaryImageScaleX(source.GetDisabled().SecondaryImageScaleX());
+                        target.GetDisabled().SecondaryImageScaleY(source.GetDisabled().SecondaryImageScaleY());
+                        target.GetDisabled().SecondaryImageBrightness(source.GetDisabled().SecondaryImageBrightness());
                     }
                 }
             }

@@ -289,7 +289,7 @@ public class MainWindowTests
         Assert.True(settings.IsImageButton());
         Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ImagePath() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
-        Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);
+        Assert.Equal(new Size(16, 12), settings.SecondaryImage().Size);
         Assert.Equal(new Size(16, 12), settings.IconImage().Size);
         Assert.Equal(new Size(16, 12), settings.ButtonImage().Size);
         form.Close();
