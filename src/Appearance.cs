@@ -35,7 +35,7 @@ public sealed class Appearance
     private bool isPulsing;
     private bool isGrayscale;
     private Bitmap iconImage;
-    private Bitmap iconHoverImage;
+    private Bitmap scaledIconImage;
     private Button_Shop.Globals.ICON_ALIGN iconAlignment;
     private int iconOffsetX;
     private int iconOffsetY;
@@ -48,7 +48,7 @@ public sealed class Appearance
     private bool isTextRotated;
     private bool hasReflection;
     private int reflectionGap;
-    private bool showShadow;
+    private bool resizeIcon;
     private bool hasCustomEffectSize;
     private bool isEffectInverted;
     private bool isImageButton;
@@ -124,8 +124,8 @@ public sealed class Appearance
     private int glossCenterY = 100;
     private int textAngle = 45;
     private int reflectionOpacity = 40;
-    private int imageWidth = 32;
-    private int imageHeight = 32;
+    private int iconWidth = 32;
+    private int iconHeight = 32;
     private int effectInset = 2;
     private int effectLevel = 50;
     private string imagePath = "";
@@ -220,7 +220,7 @@ public sealed class Appearance
         IsGrayscale(false);
         IconFile("");
         IconImage(null);
-        IconHoverImage(null);
+        ScaledIconImage(null);
         IconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
         IconOpacity(100);
         IconOffsetX(0);
@@ -248,9 +248,9 @@ public sealed class Appearance
         HasReflection(false);
         ReflectionOpacity(40);
         ReflectionGap(0);
-        ShowShadow(false);
-        ImageWidth(32);
-        ImageHeight(32);
+        ResizeIcon(false);
+        IconWidth(32);
+        IconHeight(32);
         HasCustomEffectSize(false);
         EffectInset(2);
         EffectLevel(50);
@@ -506,9 +506,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719941), HasReflection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722491), ReflectionOpacity(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722454), ReflectionGap(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722447), ShowShadow(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722447), ResizeIcon(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722402), IconWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722392), IconHeight(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722381), HasCustomEffectSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722367), EffectInset(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
@@ -678,9 +678,9 @@ public sealed class Appearance
         HasReflection((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
         ReflectionOpacity((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
         ReflectionGap((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
-        ShowShadow((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
-        ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
-        ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
+        ResizeIcon((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
+        IconWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
+        IconHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
         HasCustomEffectSize((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
         EffectInset((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
         EffectLevel((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
@@ -1240,13 +1240,13 @@ public sealed class Appearance
         iconImage = value;
     }
 
-    public Bitmap IconHoverImage()
+    public Bitmap ScaledIconImage()
     {
-        return iconHoverImage;
+        return scaledIconImage;
     }
-    public void IconHoverImage(Bitmap value)
+    public void ScaledIconImage(Bitmap value)
     {
-        iconHoverImage = value;
+        scaledIconImage = value;
     }
 
     public Button_Shop.Globals.ICON_ALIGN IconAlignment()
@@ -1519,31 +1519,31 @@ public sealed class Appearance
         reflectionGap = value;
     }
 
-    public bool ShowShadow()
+    public bool ResizeIcon()
     {
-        return showShadow;
+        return resizeIcon;
     }
-    public void ShowShadow(bool value)
+    public void ResizeIcon(bool value)
     {
-        showShadow = value;
-    }
-
-    public int ImageWidth()
-    {
-        return imageWidth;
-    }
-    public void ImageWidth(int value)
-    {
-        imageWidth = value;
+        resizeIcon = value;
     }
 
-    public int ImageHeight()
+    public int IconWidth()
     {
-        return imageHeight;
+        return iconWidth;
     }
-    public void ImageHeight(int value)
+    public void IconWidth(int value)
     {
-        imageHeight = value;
+        iconWidth = value;
+    }
+
+    public int IconHeight()
+    {
+        return iconHeight;
+    }
+    public void IconHeight(int value)
+    {
+        iconHeight = value;
     }
 
     public bool HasCustomEffectSize()

@@ -803,7 +803,7 @@ public sealed class ButtonRenderer
 		ImageAttributes iconAttributes = new ImageAttributes();
 		bool iconScaledX = true;
 		bool iconScaledY = true;
-		if (this.GetSettings().IconHoverImage() != null)
+		if (this.GetSettings().ScaledIconImage() != null)
 		{
 			iconBounds = bounds;
 			iconBounds.Inflate(-Globals.IconPadding, -Globals.IconPadding);
@@ -814,50 +814,50 @@ public sealed class ButtonRenderer
 			switch (this.GetSettings().IconAlignment())
 			{
 			case Globals.ICON_ALIGN.TOP:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().ScaledIconImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.BOTTOM:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().ScaledIconImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.RIGHT:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().ScaledIconImage().Width;
 				break;
 			case Globals.ICON_ALIGN.CENTER:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().ScaledIconImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.NORTHEAST:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().ScaledIconImage().Width;
 				break;
 			case Globals.ICON_ALIGN.SOUTHEAST:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().ScaledIconImage().Width;
 				break;
 			}
-			iconBounds.Width = this.GetSettings().IconHoverImage().Width;
+			iconBounds.Width = this.GetSettings().ScaledIconImage().Width;
 			iconScaledY = false;
 			// Vertically, BOTTOM, SOUTHWEST and SOUTHEAST bottom-align it, and LEFT, RIGHT and
 			// CENTER center it. Any other value keeps it at the top.
 			switch (this.GetSettings().IconAlignment())
 			{
 			case Globals.ICON_ALIGN.BOTTOM:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().ScaledIconImage().Height;
 				break;
 			case Globals.ICON_ALIGN.LEFT:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().ScaledIconImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.RIGHT:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().ScaledIconImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.CENTER:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().ScaledIconImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.SOUTHWEST:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().ScaledIconImage().Height;
 				break;
 			case Globals.ICON_ALIGN.SOUTHEAST:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().ScaledIconImage().Height;
 				break;
 			}
-			iconBounds.Height = this.GetSettings().IconHoverImage().Height;
+			iconBounds.Height = this.GetSettings().ScaledIconImage().Height;
 			iconRect = iconBounds;
 			// The padding offsets apply after alignment, so they move the icon from its aligned
 			// spot.
@@ -951,7 +951,7 @@ public sealed class ButtonRenderer
 		Region iconRegion = null;
 		Rectangle iconShadowBounds = iconRect;
 		System.Drawing.Bitmap iconBitmap = null;
-		if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null)
+		if (this.GetSettings().HasIconShadow() && this.GetSettings().ScaledIconImage() != null)
 		{
 			// The shadow sits at the placed icon rectangle moved IconShadowOffsetX across and IconShadowOffsetY
 			// down.
@@ -970,12 +970,12 @@ public sealed class ButtonRenderer
 						iconGraphics = System.Drawing.Graphics.FromImage(iconBitmap);
 						iconGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 						iconGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-						iconGraphics.DrawImage(this.GetSettings().IconHoverImage(), new Rectangle(0, 0, iconRect.Width, iconRect.Height), 0, 0, this.GetSettings().IconHoverImage().Width, this.GetSettings().IconHoverImage().Height, GraphicsUnit.Pixel, iconAttributes);
+						iconGraphics.DrawImage(this.GetSettings().ScaledIconImage(), new Rectangle(0, 0, iconRect.Width, iconRect.Height), 0, 0, this.GetSettings().ScaledIconImage().Width, this.GetSettings().ScaledIconImage().Height, GraphicsUnit.Pixel, iconAttributes);
 						iconGraphics.Dispose();
 					}
 					else
 					{
-						iconBitmap = this.GetSettings().IconHoverImage();
+						iconBitmap = this.GetSettings().ScaledIconImage();
 					}
 					iconRegion = Globals.RegionFromBitmap(iconBitmap, Color.Empty, 4, 4);
 					// The eight extra pixels leave a four pixel margin on each side for the radius
@@ -1186,15 +1186,15 @@ public sealed class ButtonRenderer
 				Pen outlinePen = new Pen(this.GetSettings().OutlineColor(), (float)this.GetSettings().OutlineWidth());
 				graphics.DrawPath(outlinePen, outlinePath);
 			}
-			if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
+			if (this.GetSettings().HasIconShadow() && this.GetSettings().ScaledIconImage() != null && this.CachedShadow != null)
 			{
 				// The cached shadow is drawn at its own size, from the position worked out when
 				// the shadow was prepared.
 				graphics.DrawImage(this.CachedShadow, new Rectangle(iconShadowBounds.X, iconShadowBounds.Y, this.CachedShadow.Width, this.CachedShadow.Height), 0, 0, this.CachedShadow.Width, this.CachedShadow.Height, GraphicsUnit.Pixel);
 			}
-			if (this.GetSettings().IconHoverImage() != null)
+			if (this.GetSettings().ScaledIconImage() != null)
 			{
-				graphics.DrawImage(this.GetSettings().IconHoverImage(), iconRect, 0, 0, this.GetSettings().IconHoverImage().Width, this.GetSettings().IconHoverImage().Height, GraphicsUnit.Pixel, iconAttributes);
+				graphics.DrawImage(this.GetSettings().ScaledIconImage(), iconRect, 0, 0, this.GetSettings().ScaledIconImage().Width, this.GetSettings().ScaledIconImage().Height, GraphicsUnit.Pixel, iconAttributes);
 			}
 			if (this.GetSettings().ImageOverlay() != null)
 			{

@@ -1443,9 +1443,9 @@ public sealed class DocumentModel
         {
             if (!File.Exists(settings.IconFile()))
             {
-                if (settings.IconImage() == null && settings.IconHoverImage() != null)
+                if (settings.IconImage() == null && settings.ScaledIconImage() != null)
                 {
-                    settings.IconImage(new Bitmap(settings.IconHoverImage()));
+                    settings.IconImage(new Bitmap(settings.ScaledIconImage()));
                 }
                 if (GetSession().CachedShadow != null)
                 {
@@ -1554,9 +1554,9 @@ public sealed class DocumentModel
         {
             if (!File.Exists(settings.IconFile()))
             {
-                if (settings.IconImage() == null && settings.IconHoverImage() != null)
+                if (settings.IconImage() == null && settings.ScaledIconImage() != null)
                 {
-                    settings.IconImage(new Bitmap(settings.IconHoverImage()));
+                    settings.IconImage(new Bitmap(settings.ScaledIconImage()));
                 }
                 if (GetSession().CachedShadow != null)
                 {
@@ -2114,21 +2114,21 @@ public sealed class DocumentModel
 
     public void ComposeItemImages()
     {
-        if (GetSession().GetSettings().IconHoverImage() != null)
+        if (GetSession().GetSettings().ScaledIconImage() != null)
         {
-            GetSession().GetSettings().IconHoverImage().Dispose();
-            GetSession().GetSettings().IconHoverImage(null);
+            GetSession().GetSettings().ScaledIconImage().Dispose();
+            GetSession().GetSettings().ScaledIconImage(null);
         }
         if (GetSession().GetSettings().IconImage() != null)
         {
-            if (GetSession().GetSettings().ShowShadow())
+            if (GetSession().GetSettings().ResizeIcon())
             {
-                GetSession().GetSettings().IconHoverImage(ResizeBitmap(GetSession().GetSettings().IconImage(),
-                    new Size(GetSession().GetSettings().ImageWidth(), GetSession().GetSettings().ImageHeight())));
+                GetSession().GetSettings().ScaledIconImage(ResizeBitmap(GetSession().GetSettings().IconImage(),
+                    new Size(GetSession().GetSettings().IconWidth(), GetSession().GetSettings().IconHeight())));
             }
             else
             {
-                GetSession().GetSettings().IconHoverImage(new Bitmap(GetSession().GetSettings().IconImage()));
+                GetSession().GetSettings().ScaledIconImage(new Bitmap(GetSession().GetSettings().IconImage()));
             }
         }
 

@@ -512,7 +512,7 @@ public sealed class StyleSheet
                     {
                         target.GetNormal().IconFile(source.GetNormal().IconFile());
                         target.GetNormal().IconImage((source.GetNormal().IconImage() == null) ? null : ((Bitmap) source.GetNormal().IconImage().Clone()));
-                        target.GetNormal().IconHoverImage((source.GetNormal().IconHoverImage() == null) ? null : ((Bitmap) source.GetNormal().IconHoverImage().Clone()));
+                        target.GetNormal().ScaledIconImage((source.GetNormal().ScaledIconImage() == null) ? null : ((Bitmap) source.GetNormal().ScaledIconImage().Clone()));
                         target.GetNormal().IconAlignment(source.GetNormal().IconAlignment());
                         target.GetNormal().IconOpacity(source.GetNormal().IconOpacity());
                         target.GetNormal().IconOffsetX(source.GetNormal().IconOffsetX());
@@ -522,15 +522,15 @@ public sealed class StyleSheet
                         target.GetNormal().IconShadowColor(source.GetNormal().IconShadowColor());
                         target.GetNormal().IconShadowOffsetX(source.GetNormal().IconShadowOffsetX());
                         target.GetNormal().IconShadowOffsetY(source.GetNormal().IconShadowOffsetY());
-                        target.GetNormal().ShowShadow(source.GetNormal().ShowShadow());
-                        target.GetNormal().ImageWidth(source.GetNormal().ImageWidth());
-                        target.GetNormal().ImageHeight(source.GetNormal().ImageHeight());
+                        target.GetNormal().ResizeIcon(source.GetNormal().ResizeIcon());
+                        target.GetNormal().IconWidth(source.GetNormal().IconWidth());
+                        target.GetNormal().IconHeight(source.GetNormal().IconHeight());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
                         target.GetHover().IconFile(source.GetHover().IconFile());
                         target.GetHover().IconImage((source.GetHover().IconImage() == null) ? null : ((Bitmap) source.GetHover().IconImage().Clone()));
-                        target.GetHover().IconHoverImage((source.GetHover().IconHoverImage() == null) ? null : ((Bitmap) source.GetHover().IconHoverImage().Clone()));
+                        target.GetHover().ScaledIconImage((source.GetHover().ScaledIconImage() == null) ? null : ((Bitmap) source.GetHover().ScaledIconImage().Clone()));
                         target.GetHover().IconAlignment(source.GetHover().IconAlignment());
                         target.GetHover().IconOpacity(source.GetHover().IconOpacity());
                         target.GetHover().IconOffsetX(source.GetHover().IconOffsetX());
@@ -540,15 +540,15 @@ public sealed class StyleSheet
                         target.GetHover().IconShadowColor(source.GetHover().IconShadowColor());
                         target.GetHover().IconShadowOffsetX(source.GetHover().IconShadowOffsetX());
                         target.GetHover().IconShadowOffsetY(source.GetHover().IconShadowOffsetY());
-                        target.GetHover().ShowShadow(source.GetHover().ShowShadow());
-                        target.GetHover().ImageWidth(source.GetHover().ImageWidth());
-                        target.GetHover().ImageHeight(source.GetHover().ImageHeight());
+                        target.GetHover().ResizeIcon(source.GetHover().ResizeIcon());
+                        target.GetHover().IconWidth(source.GetHover().IconWidth());
+                        target.GetHover().IconHeight(source.GetHover().IconHeight());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
                         target.GetPressed().IconFile(source.GetPressed().IconFile());
                         target.GetPressed().IconImage((source.GetPressed().IconImage() == null) ? null : ((Bitmap) source.GetPressed().IconImage().Clone()));
-                        target.GetPressed().IconHoverImage((source.GetPressed().IconHoverImage() == null) ? null : ((Bitmap) source.GetPressed().IconHoverImage().Clone()));
+                        target.GetPressed().ScaledIconImage((source.GetPressed().ScaledIconImage() == null) ? null : ((Bitmap) source.GetPressed().ScaledIconImage().Clone()));
                         target.GetPressed().IconAlignment(source.GetPressed().IconAlignment());
                         target.GetPressed().IconOpacity(source.GetPressed().IconOpacity());
                         target.GetPressed().IconOffsetX(source.GetPressed().IconOffsetX());
@@ -558,15 +558,15 @@ public sealed class StyleSheet
                         target.GetPressed().IconShadowColor(source.GetPressed().IconShadowColor());
                         target.GetPressed().IconShadowOffsetX(source.GetPressed().IconShadowOffsetX());
                         target.GetPressed().IconShadowOffsetY(source.GetPressed().IconShadowOffsetY());
-                        target.GetPressed().ShowShadow(source.GetPressed().ShowShadow());
-                        target.GetPressed().ImageWidth(source.GetPressed().ImageWidth());
-                        target.GetPressed().ImageHeight(source.GetPressed().ImageHeight());
+                        target.GetPressed().ResizeIcon(source.GetPressed().ResizeIcon());
+                        target.GetPressed().IconWidth(source.GetPressed().IconWidth());
+                        target.GetPressed().IconHeight(source.GetPressed().IconHeight());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
                         target.GetDisabled().IconFile(source.GetDisabled().IconFile());
                         target.GetDisabled().IconImage((source.GetDisabled().IconImage() == null) ? null : ((Bitmap) source.GetDisabled().IconImage().Clone()));
-                        target.GetDisabled().IconHoverImage((source.GetDisabled().IconHoverImage() == null) ? null : ((Bitmap) source.GetDisabled().IconHoverImage().Clone()));
+                        target.GetDisabled().ScaledIconImage((source.GetDisabled().ScaledIconImage() == null) ? null : ((Bitmap) source.GetDisabled().ScaledIconImage().Clone()));
                         target.GetDisabled().IconAlignment(source.GetDisabled().IconAlignment());
                         target.GetDisabled().IconOpacity(source.GetDisabled().IconOpacity());
                         target.GetDisabled().IconOffsetX(source.GetDisabled().IconOffsetX());
@@ -576,9 +576,9 @@ public sealed class StyleSheet
                         target.GetDisabled().IconShadowColor(source.GetDisabled().IconShadowColor());
                         target.GetDisabled().IconShadowOffsetX(source.GetDisabled().IconShadowOffsetX());
                         target.GetDisabled().IconShadowOffsetY(source.GetDisabled().IconShadowOffsetY());
-                        target.GetDisabled().ShowShadow(source.GetDisabled().ShowShadow());
-                        target.GetDisabled().ImageWidth(source.GetDisabled().ImageWidth());
-                        target.GetDisabled().ImageHeight(source.GetDisabled().ImageHeight());
+                        target.GetDisabled().ResizeIcon(source.GetDisabled().ResizeIcon());
+                        target.GetDisabled().IconWidth(source.GetDisabled().IconWidth());
+                        target.GetDisabled().IconHeight(source.GetDisabled().IconHeight());
                     }
                 }
                 if (copySection6)

@@ -12,7 +12,7 @@ public class SaveTests
 {
     // Serialize leaves these out (see its summary; OverlayOpacity sits among them in ResetToDefaults
     // and has no key either); IsVisible is written from the caller's argument instead.
-    static readonly string[] Unsaved = { "FilePath", "AdjustedBackgroundImage", "IconHoverImage", "ImageOverlay", "AdjustedButtonImage",
+    static readonly string[] Unsaved = { "FilePath", "AdjustedBackgroundImage", "ScaledIconImage", "ImageOverlay", "AdjustedButtonImage",
         "AdjustedSecondaryImage", "OverlayAlignment", "OverlayOffsetX", "OverlayOffsetY", "OverlayOpacity", "IsVisible" };
 
     static MethodInfo[] Getters()
