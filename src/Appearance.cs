@@ -129,9 +129,9 @@ public sealed class Appearance
     private int effectInset = 2;
     private int effectLevel = 50;
     private string imagePath = "";
-    private string secondaryText = "";
-    private string tooltipText = "";
-    private string accessibleName = "";
+    private string linkDescription = "";
+    private string linkSource = "";
+    private string linkTarget = "";
     private Button_Shop.Globals.BackgroundKind secondaryMode = Button_Shop.Globals.BackgroundKind.SOLID;
     private Color secondaryGradientStartColor = Color.White;
     private Color secondaryGradientEndColor = Color.White;
@@ -260,9 +260,9 @@ public sealed class Appearance
         ButtonImage(null);
         AdjustedButtonImage(null);
         ButtonImageBrightness(0);
-        SecondaryText("");
-        TooltipText("");
-        AccessibleName("");
+        LinkDescription("");
+        LinkSource("");
+        LinkTarget("");
         SecondaryMode(Button_Shop.Globals.BackgroundKind.SOLID);
         SecondaryGradientStartColor(Color.White);
         SecondaryGradientEndColor(Color.White);
@@ -421,7 +421,7 @@ public sealed class Appearance
         // the values below are added.
         store.LoadFromPendingXml();
         // Every key here must match the key Deserialize reads for the same property. For example,
-        // TextShadowOffsetX uses -1027722867 in both methods. Name, Caption and TooltipText pass
+        // TextShadowOffsetX uses -1027722867 in both methods. Name, Caption and LinkSource pass
         // through EscapeText here and through UnescapeText when read back, so change either side only together
         // with the other.
         store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.EscapeText(Name()), string.Empty);
@@ -517,9 +517,9 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ButtonImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722728), ButtonImageBrightness(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722715), SecondaryText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(TooltipText()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722715), LinkDescription(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(LinkSource()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722687), LinkTarget(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722672), (int)SecondaryMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722627), SecondaryGradientStartColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722624), SecondaryGradientEndColor(), string.Empty);
@@ -690,9 +690,9 @@ public sealed class Appearance
         ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
         ButtonImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
         ButtonImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
-        SecondaryText((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
-        TooltipText(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
-        AccessibleName((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
+        LinkDescription((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
+        LinkSource(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
+        LinkTarget((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
         SecondaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027722672), 2));
         SecondaryGradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
         SecondaryGradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
@@ -1668,31 +1668,31 @@ public sealed class Appearance
         buttonImageBrightness = value;
     }
 
-    public string SecondaryText()
+    public string LinkDescription()
     {
-        return secondaryText;
+        return linkDescription;
     }
-    public void SecondaryText(string value)
+    public void LinkDescription(string value)
     {
-        secondaryText = value;
-    }
-
-    public string TooltipText()
-    {
-        return tooltipText;
-    }
-    public void TooltipText(string value)
-    {
-        tooltipText = value;
+        linkDescription = value;
     }
 
-    public string AccessibleName()
+    public string LinkSource()
     {
-        return accessibleName;
+        return linkSource;
     }
-    public void AccessibleName(string value)
+    public void LinkSource(string value)
     {
-        accessibleName = value;
+        linkSource = value;
+    }
+
+    public string LinkTarget()
+    {
+        return linkTarget;
+    }
+    public void LinkTarget(string value)
+    {
+        linkTarget = value;
     }
 
     public Button_Shop.Globals.BackgroundKind SecondaryMode()

@@ -1128,12 +1128,12 @@ public sealed class DocumentModel
         {
             file = (FormatOptions)exportedFiles[index];
             string entry = ResourceStrings.GetString(-1027698624)
-                + Globals.HtmlEncode(item.GetNormal().AccessibleName())
+                + Globals.HtmlEncode(item.GetNormal().LinkTarget())
                 + ResourceStrings.GetString(-1027698577) + file.OutputPath
                 + ResourceStrings.GetString(-1027698565)
-                + (item.GetNormal().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
+                + (item.GetNormal().LinkSource().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().LinkSource() + ResourceStrings.GetString(-1027698530) : string.Empty)
                 + ResourceStrings.GetString(-1027698537)
-                + (item.GetNormal().SecondaryText().Length != 0 ? item.GetNormal().SecondaryText() : ResourceStrings.GetString(-1027698520))
+                + (item.GetNormal().LinkDescription().Length != 0 ? item.GetNormal().LinkDescription() : ResourceStrings.GetString(-1027698520))
                 + ResourceStrings.GetString(-1027698528) + file.OutputPath
                 + ResourceStrings.GetString(-1027698507)
                 + Globals.HtmlEncode(item.GetNormal().Caption());

@@ -1613,9 +1613,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = item.GetNormal().SecondaryText();
-            this.textTarget.Text = item.GetNormal().AccessibleName();
-            this.comboSource.SelectedItem = item.GetNormal().TooltipText();
+            this.textDescription.Text = item.GetNormal().LinkDescription();
+            this.textTarget.Text = item.GetNormal().LinkTarget();
+            this.comboSource.SelectedItem = item.GetNormal().LinkSource();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1893,7 +1893,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            item.GetNormal().SecondaryText((String)e.NewValue);
+            item.GetNormal().LinkDescription((String)e.NewValue);
             return;
         }
 
@@ -1922,7 +1922,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            item.GetNormal().AccessibleName((String)e.NewValue);
+            item.GetNormal().LinkTarget((String)e.NewValue);
             return;
         }
 
@@ -1953,7 +1953,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             // The cast needs SelectedItem to be a string or null. Every item added in
             // SettingsForm2_Load is a string.
-            item.GetNormal().TooltipText((String)this.comboSource.SelectedItem);
+            item.GetNormal().LinkSource((String)this.comboSource.SelectedItem);
             return;
         }
 
