@@ -1166,7 +1166,7 @@ public sealed class DocumentModel
     public string BuildSubItemHtml(EntryNode node, string indent, StyleSheet page)
     {
         string html = string.Empty;
-        if (node.IsDefaultFlag())
+        if (node.IsSeparator())
         {
             if (page.GetSeparatorImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) == 0 || page.GetSeparatorImageFile().Length == 0)
             {

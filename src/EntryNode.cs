@@ -7,13 +7,13 @@ using System.IO;
 #region EntryNode
 
 /// <summary>
-/// An entry with five text fields, a default flag and a list of child EntryNode items, written to
+/// An entry with five text fields, a separator flag and a list of child EntryNode items, written to
 /// and read from XML through XmlSettingsStore.
 /// </summary>
 public sealed class EntryNode
 {
 	#region Instance Variables (7)
-	private bool isDefault;
+	private bool isSeparator;
 	private ArrayList alChildren;
 	private string strName = string.Empty;
 	private string strDescription = string.Empty;
@@ -45,7 +45,7 @@ public sealed class EntryNode
 		this.SetSource(string.Empty);
 		this.SetTarget(string.Empty);
 		this.SetComment(string.Empty);
-		this.SetIsDefault(false);
+		this.SetIsSeparator(false);
 		this.SetChildren(new System.Collections.ArrayList());
 	} //Reset
 
@@ -92,7 +92,7 @@ public sealed class EntryNode
 		store.WriteValue("version", this.GetSource(), string.Empty);
 		store.WriteValue("createdby", this.GetTarget(), string.Empty);
 		store.WriteValue("emailaddress", this.GetComment(), string.Empty);
-		store.WriteValue("isdefaultlayout", this.IsDefaultFlag(), string.Empty);
+		store.WriteValue("isdefaultlayout", this.IsSeparator(), string.Empty);
 		store.WriteValue("sections", this.SerializeChildren(pFileName), string.Empty);
 		return store.GetBodyXml();
 	} //Write
@@ -125,7 +125,7 @@ public sealed class EntryNode
 		this.SetSource((string)store.ReadValue("version", string.Empty));
 		this.SetTarget((string)store.ReadValue("createdby", string.Empty));
 		this.SetComment((string)store.ReadValue("emailaddress", string.Empty));
-		this.SetIsDefault((bool)store.ReadValue("isdefaultlayout", false));
+		this.SetIsSeparator((bool)store.ReadValue("isdefaultlayout", false));
 		store = null;
 		// False when the content could not be parsed; the fields then hold their defaults.
 		return isLoaded;
@@ -200,15 +200,15 @@ public sealed class EntryNode
 		strComment = pComment;
 	} //SetComment
 
-	public bool IsDefaultFlag() 
+	public bool IsSeparator() 
 	{
-		return isDefault;
-	} //IsDefaultFlag
+		return isSeparator;
+	} //IsSeparator
 
-	public void SetIsDefault(bool pIsDefault) 
+	public void SetIsSeparator(bool pIsSeparator) 
 	{
-		isDefault = pIsDefault;
-	} //SetIsDefault
+		isSeparator = pIsSeparator;
+	} //SetIsSeparator
 
 	public ArrayList GetChildren() 
 	{

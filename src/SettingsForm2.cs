@@ -1633,7 +1633,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // Default entries are shown read-only. Every detail box is disabled, matching the rename
         // block in treeView_BeforeLabelEdit.
-        if (entry.IsDefaultFlag() == true)
+        if (entry.IsSeparator() == true)
         {
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = false;
@@ -1670,7 +1670,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // Renaming is refused only for default entries. Top-level nodes and ordinary entries may
         // enter label edit.
-        if (entry != null && entry.IsDefaultFlag() == true)
+        if (entry != null && entry.IsSeparator() == true)
         {
             e.CancelEdit = true;
         }
@@ -2029,7 +2029,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             newEntry.SetDescription(String.Empty);
             newEntry.SetSource(String.Empty);
             newEntry.SetComment(String.Empty);
-            newEntry.SetIsDefault(false);
+            newEntry.SetIsSeparator(false);
 
             // items holds the children of the selected node, so the new entry becomes its last
             // child. This matches the tree node appended below, which keeps positions aligned for
@@ -2076,7 +2076,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             newEntry.SetSource(String.Empty);
             newEntry.SetComment(String.Empty);
             // Marking the entry as default makes it read-only and blocks renaming in the tree.
-            newEntry.SetIsDefault(true);
+            newEntry.SetIsSeparator(true);
 
             // The entry is appended as the last child, as is its tree node, so model and tree
             // positions stay aligned.

@@ -120,7 +120,7 @@ public class SaveTests
         entry.SetSource("p.png");
         entry.SetTarget("products.html");
         entry.SetComment("_blank");
-        entry.SetIsDefault(true);
+        entry.SetIsSeparator(true);
         EntryNode child = new EntryNode();
         child.SetName("Tools");
         child.SetTarget("tools.html");
@@ -131,7 +131,7 @@ public class SaveTests
         Assert.True(read.Load("<entry>" + body + "</entry>", path));
         Assert.Equal(new[] { "Products", "All products", "p.png", "products.html", "_blank" },
             new[] { read.GetName(), read.GetDescription(), read.GetSource(), read.GetTarget(), read.GetComment() });
-        Assert.True(read.IsDefaultFlag());
+        Assert.True(read.IsSeparator());
 
         // The submenu is written as entry elements inside the sections element, each one the
         // child's own Write body, which Load reads the same way.
@@ -143,7 +143,7 @@ public class SaveTests
         readChild.Load("<entry>" + children[0].InnerXml + "</entry>", path);
         Assert.Equal("Tools", readChild.GetName());
         Assert.Equal("tools.html", readChild.GetTarget());
-        Assert.False(readChild.IsDefaultFlag());
+        Assert.False(readChild.IsSeparator());
         Assert.False(new EntryNode().Load("<entry><cat>", path));
     }
 
