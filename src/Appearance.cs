@@ -4,7 +4,7 @@ using System.IO;
 
 /// <summary>
 /// Complete design state for one button. Each property is a getter/setter method pair over a
-/// private field. Only the ImageFile and ImagePath setters change what they are given; every other
+/// private field. Only the ImageFile and ButtonImageFile setters change what they are given; every other
 /// setter stores its value with no range check, so negative sizes or alpha values outside 0 to 255
 /// are kept as they are. DeclareLayout declares the stored layout, Serialize writes it and Deserialize
 /// reads it back.
@@ -128,7 +128,7 @@ public sealed class Appearance
     private int iconHeight = 32;
     private int effectInset = 2;
     private int effectLevel = 50;
-    private string imagePath = "";
+    private string buttonImageFile = "";
     private string linkDescription = "";
     private string linkSource = "";
     private string linkTarget = "";
@@ -160,7 +160,7 @@ public sealed class Appearance
         Name(ResourceStrings.pk(-1027693738));
         IsDirty(false);
         IsEnabled(false);
-        // FilePath is cleared here. ImageFile and ImagePath are reset to empty further down, and
+        // FilePath is cleared here. ImageFile and ButtonImageFile are reset to empty further down, and
         // an empty value skips the path lookup, so their order in this method has no effect. Order
         // does matter in Deserialize.
         FilePath("");
@@ -256,7 +256,7 @@ public sealed class Appearance
         EffectLevel(50);
         IsEffectInverted(false);
         IsImageButton(false);
-        ImagePath("");
+        ButtonImageFile("");
         ButtonImage(null);
         AdjustedButtonImage(null);
         ButtonImageBrightness(0);
@@ -514,7 +514,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722310), IsEffectInverted(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722296), IsImageButton(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722283), ButtonImageFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ButtonImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722728), ButtonImageBrightness(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722715), LinkDescription(), string.Empty);
@@ -574,7 +574,7 @@ public sealed class Appearance
         // Set file location and data
         FilePath(file);
         // ResetToDefaults above clears FilePath, so FilePath(file) must follow it. Both must come
-        // before ImageFile and ImagePath further down, which resolve relative names against
+        // before ImageFile and ButtonImageFile further down, which resolve relative names against
         // FilePath's directory. DeclareLayout must run before TryLoad so the layout exists when the text
         // is parsed.
         DeclareLayout(store);
@@ -687,7 +687,7 @@ public sealed class Appearance
         IsEffectInverted((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
         IsImageButton((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
-        ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
+        ButtonImageFile((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
         ButtonImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
         ButtonImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
         LinkDescription((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
@@ -1591,51 +1591,51 @@ public sealed class Appearance
         isImageButton = value;
     }
 
-    public string ImagePath()
+    public string ButtonImageFile()
     {
-        return imagePath;
+        return buttonImageFile;
     }
-    public void ImagePath(string value)
+    public void ButtonImageFile(string value)
     {
         // Same rules as ImageFile: the result is empty, an existing absolute path, or FilePath()'s
         // directory joined to the value. FilePath must already be set for a relative name.
-        imagePath = value;
+        buttonImageFile = value;
 
-        // Sets imagePath to proper full filename.
+        // Sets buttonImageFile to proper full filename.
         // If it's an absolute path and it exists it's untouched.
         // If is a relative path, but file exists it's set to full path.
         // If it doesn't exist at all it's set to empty.
 
-        if (imagePath != string.Empty)
+        if (buttonImageFile != string.Empty)
         {
             // Absolute path.
-            if (Path.IsPathRooted(imagePath) == true)
+            if (Path.IsPathRooted(buttonImageFile) == true)
             {
-                if (File.Exists(imagePath) == false)
+                if (File.Exists(buttonImageFile) == false)
                 {
-                    imagePath = string.Empty;
+                    buttonImageFile = string.Empty;
                 }
             }
             // Relative path.
             else
             {
-                if (imagePath.Length > 0)
+                if (buttonImageFile.Length > 0)
                 {
                     // Checked against the disk at call time. Example: FilePath "D:\work\x.xml" and
                     // value "p.png" look for "D:\work", the separator string, then "p.png".
-                    if (File.Exists(Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imagePath) == false)
+                    if (File.Exists(Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + buttonImageFile) == false)
                     {
-                        imagePath = string.Empty;
+                        buttonImageFile = string.Empty;
                     }
                     else
                     {
                         // The full path replaces the relative name that was passed in.
-                        imagePath = Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imagePath;
+                        buttonImageFile = Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + buttonImageFile;
                     }
                 }
                 else
                 {
-                    imagePath = string.Empty;
+                    buttonImageFile = string.Empty;
                 }
             }
         }

@@ -2234,9 +2234,9 @@ public sealed class DocumentModel
                     {
                         LoadIconImage(GetSession().GetSettings().IconFile());
                     }
-                    if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
+                    if (GetSession().GetSettings().ButtonImageFile().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                     {
-                        LoadTertiaryImage(GetSession().GetSettings().ImagePath());
+                        LoadTertiaryImage(GetSession().GetSettings().ButtonImageFile());
                     }
                     thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                     thumbnail = PadBitmap(thumbnail, new Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight));
@@ -2307,9 +2307,9 @@ public sealed class DocumentModel
                 {
                     LoadIconImage(GetSession().GetSettings().IconFile());
                 }
-                if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
+                if (GetSession().GetSettings().ButtonImageFile().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                 {
-                    LoadTertiaryImage(GetSession().GetSettings().ImagePath());
+                    LoadTertiaryImage(GetSession().GetSettings().ButtonImageFile());
                 }
                 if (thumbnail.Width > Globals.ItemPreviewMaxWidth || thumbnail.Height > Globals.ItemPreviewMaxHeight)
                 {

@@ -898,7 +898,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
             document.LoadIconImage(filename);
         } else {
             settings.IsImageButton(true);
-            settings.ImagePath(filename);
+            settings.ButtonImageFile(filename);
             document.LoadTertiaryImage(filename);
         }
         RefreshView();

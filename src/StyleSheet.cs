@@ -406,7 +406,7 @@ public sealed class StyleSheet
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
                         target.GetNormal().IsImageButton(source.GetNormal().IsImageButton());
-                        target.GetNormal().ImagePath(source.GetNormal().ImagePath());
+                        target.GetNormal().ButtonImageFile(source.GetNormal().ButtonImageFile());
                         target.GetNormal().ButtonImageBrightness(source.GetNormal().ButtonImageBrightness());
                         // Bitmaps are cloned so the target never holds the same image object as
                         // the source, and disposing one cannot break the other. A null source
@@ -417,7 +417,7 @@ public sealed class StyleSheet
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
                         target.GetHover().IsImageButton(source.GetHover().IsImageButton());
-                        target.GetHover().ImagePath(source.GetHover().ImagePath());
+                        target.GetHover().ButtonImageFile(source.GetHover().ButtonImageFile());
                         target.GetHover().ButtonImageBrightness(source.GetHover().ButtonImageBrightness());
                         target.GetHover().ButtonImage((source.GetHover().ButtonImage() == null) ? null : ((Bitmap) source.GetHover().ButtonImage().Clone()));
                         target.GetHover().AdjustedButtonImage((source.GetHover().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedButtonImage().Clone()));
@@ -425,7 +425,7 @@ public sealed class StyleSheet
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
                         target.GetPressed().IsImageButton(source.GetPressed().IsImageButton());
-                        target.GetPressed().ImagePath(source.GetPressed().ImagePath());
+                        target.GetPressed().ButtonImageFile(source.GetPressed().ButtonImageFile());
                         target.GetPressed().ButtonImageBrightness(source.GetPressed().ButtonImageBrightness());
                         target.GetPressed().ButtonImage((source.GetPressed().ButtonImage() == null) ? null : ((Bitmap) source.GetPressed().ButtonImage().Clone()));
                         target.GetPressed().AdjustedButtonImage((source.GetPressed().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedButtonImage().Clone()));
@@ -433,7 +433,7 @@ public sealed class StyleSheet
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
                         target.GetDisabled().IsImageButton(source.GetDisabled().IsImageButton());
-                        target.GetDisabled().ImagePath(source.GetDisabled().ImagePath());
+                        target.GetDisabled().ButtonImageFile(source.GetDisabled().ButtonImageFile());
                         target.GetDisabled().ButtonImageBrightness(source.GetDisabled().ButtonImageBrightness());
                         target.GetDisabled().ButtonImage((source.GetDisabled().ButtonImage() == null) ? null : ((Bitmap) source.GetDisabled().ButtonImage().Clone()));
                         target.GetDisabled().AdjustedButtonImage((source.GetDisabled().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedButtonImage().Clone()));

@@ -287,7 +287,7 @@ public class MainWindowTests
         Assert.Equal(Globals.BackgroundKind.Image, settings.PrimaryMode());
         Assert.Equal(Globals.BackgroundKind.Texture, settings.SecondaryMode());
         Assert.True(settings.IsImageButton());
-        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ImagePath() });
+        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ButtonImageFile() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
         Assert.Equal(new Size(16, 12), settings.SecondaryImage().Size);
         Assert.Equal(new Size(16, 12), settings.IconImage().Size);
