@@ -387,33 +387,29 @@ public sealed class Appearance
     }
 
     /// <summary>
-    /// Serializes this object, then hands the XML text and the target path codestring to a second
+    /// Serializes this object, then hands the XML text and the target path file to a second
     /// store, which writes it. The visible argument is saved in place of IsVisible().
     /// </summary>
-    public bool SaveToFile(string codestring, bool visible)
+    public bool SaveToFile(string file, bool visible)
     {
-        bool returnvalue = false;
-
         // Serialize runs on its own store before this one is built and returns only the body, so the
         // body goes back under the root element DeclareLayout opens, the layout LoadFile reads.
-        XmlSettingsStore fileStore = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
+        XmlSettingsStore fileStore = new XmlSettingsStore(file, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(file, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
         // TryLoad takes in the supplied text before TrySave runs, the same load-before-use order
         // Deserialize follows.
         fileStore.TryLoad();
-        returnvalue = fileStore.TrySave();
-
-        return returnvalue;
+        return fileStore.TrySave();
     }
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// AdjustedBackgroundImage, IconHoverImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
+    /// AdjustedBackgroundImage, ScaledIconImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
     /// AdjustedSecondaryImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
-    public string Serialize(string codestring, bool visible)
+    public string Serialize(string file, bool visible)
     {
-        XmlSettingsStore store = new XmlSettingsStore(codestring);
+        XmlSettingsStore store = new XmlSettingsStore(file);
 
         // Setting properties
         DeclareLayout(store);
