@@ -462,7 +462,6 @@ public sealed class XmlSettingsStore
     /// </summary>
     public static Font ParseFont(string value)
     {
-        Font font = null;
         // Empty fields are dropped, so "Arial,,9,1" still yields three fields.
         string[] arrValue = value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         string name = string.Empty;
@@ -472,8 +471,7 @@ public sealed class XmlSettingsStore
         name = arrValue[0].Trim();
         size = float.Parse(arrValue[1].Trim());
         style = ((FontStyle)int.Parse(arrValue[2].Trim()));
-        font = new Font(name, size, style);
-        return font;
+        return new Font(name, size, style);
     }
     /// <summary>
     /// Retorna el color a partir de la variable del fichero
