@@ -25,7 +25,7 @@ public sealed class Appearance
     private Button_Shop.Globals.ShapeType shapeKind;
     private Button_Shop.Globals.BackgroundKind primaryMode;
     private Button_Shop.Globals.GRADIENT_DIRECTION gradientDirection;
-    private WrapMode gradientWrapMode;
+    private WrapMode primaryWrapMode;
     private Bitmap backgroundImage;
     private Bitmap adjustedBackgroundImage;
     private Bitmap croppedBackgroundImage;
@@ -191,7 +191,7 @@ public sealed class Appearance
         GradientStartColor(Color.Black);
         GradientEndColor(Color.Black);
         GradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
-        GradientWrapMode(WrapMode.Tile);
+        PrimaryWrapMode(WrapMode.Tile);
         ImageFile("");
         // Every Bitmap slot is cleared to null, including those that Serialize never writes.
         BackgroundImage(null);
@@ -451,7 +451,7 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027721093), GradientStartColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721086), GradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721041), (int)GradientDirection(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721039), (int)PrimaryWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
         // Bitmaps go through EncodeBitmap when saved and DecodeBitmap when loaded, and the two calls must stay a
         // matched pair. Only BackgroundImage, CroppedBackgroundImage, IconImage, ButtonImage and
@@ -620,7 +620,7 @@ public sealed class Appearance
         GradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
         GradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
         GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027721041), 0));
-        GradientWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
+        PrimaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
         // Resolved against the FilePath set above. With FilePath "C:\designs\a.xml" and a stored
         // "b.png", the result is "C:\designs", the separator string from ResourceStrings, then
         // "b.png" if that file exists, or empty if it does not. A stored absolute path is kept
@@ -964,13 +964,13 @@ public sealed class Appearance
         gradientDirection = value;
     }
 
-    public WrapMode GradientWrapMode()
+    public WrapMode PrimaryWrapMode()
     {
-        return gradientWrapMode;
+        return primaryWrapMode;
     }
-    public void GradientWrapMode(WrapMode value)
+    public void PrimaryWrapMode(WrapMode value)
     {
-        gradientWrapMode = value;
+        primaryWrapMode = value;
     }
 
     public string ImageFile()

@@ -593,7 +593,7 @@ public sealed class ButtonRenderer
 			}
 			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.GetSettings().AdjustedBackgroundImage() != null)
 			{
-				imageBrush = new TextureBrush(this.GetSettings().AdjustedBackgroundImage(), this.GetSettings().GradientWrapMode());
+				imageBrush = new TextureBrush(this.GetSettings().AdjustedBackgroundImage(), this.GetSettings().PrimaryWrapMode());
 			}
 		}
 		// DirtyBounds restarts at the shape on each call. It then grows to take in every layer

@@ -448,7 +448,7 @@ public sealed class StyleSheet
                         target.GetNormal().GradientEndColor(source.GetNormal().GradientEndColor());
                         target.GetNormal().GradientDirection(source.GetNormal().GradientDirection());
                         target.GetNormal().ImageFile(source.GetNormal().ImageFile());
-                        target.GetNormal().GradientWrapMode(source.GetNormal().GradientWrapMode());
+                        target.GetNormal().PrimaryWrapMode(source.GetNormal().PrimaryWrapMode());
                         target.GetNormal().BackgroundImage((source.GetNormal().BackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().BackgroundImage().Clone()));
                         target.GetNormal().AdjustedBackgroundImage((source.GetNormal().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedBackgroundImage().Clone()));
                         target.GetNormal().CroppedBackgroundImage((source.GetNormal().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().CroppedBackgroundImage().Clone()));
@@ -464,7 +464,7 @@ public sealed class StyleSheet
                         target.GetHover().GradientEndColor(source.GetHover().GradientEndColor());
                         target.GetHover().GradientDirection(source.GetHover().GradientDirection());
                         target.GetHover().ImageFile(source.GetHover().ImageFile());
-                        target.GetHover().GradientWrapMode(source.GetHover().GradientWrapMode());
+                        target.GetHover().PrimaryWrapMode(source.GetHover().PrimaryWrapMode());
                         target.GetHover().BackgroundImage((source.GetHover().BackgroundImage() == null) ? null : ((Bitmap) source.GetHover().BackgroundImage().Clone()));
                         target.GetHover().AdjustedBackgroundImage((source.GetHover().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedBackgroundImage().Clone()));
                         target.GetHover().CroppedBackgroundImage((source.GetHover().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetHover().CroppedBackgroundImage().Clone()));
@@ -480,7 +480,7 @@ public sealed class StyleSheet
                         target.GetPressed().GradientEndColor(source.GetPressed().GradientEndColor());
                         target.GetPressed().GradientDirection(source.GetPressed().GradientDirection());
                         target.GetPressed().ImageFile(source.GetPressed().ImageFile());
-                        target.GetPressed().GradientWrapMode(source.GetPressed().GradientWrapMode());
+                        target.GetPressed().PrimaryWrapMode(source.GetPressed().PrimaryWrapMode());
                         target.GetPressed().BackgroundImage((source.GetPressed().BackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().BackgroundImage().Clone()));
                         target.GetPressed().AdjustedBackgroundImage((source.GetPressed().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedBackgroundImage().Clone()));
                         target.GetPressed().CroppedBackgroundImage((source.GetPressed().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().CroppedBackgroundImage().Clone()));
@@ -496,7 +496,7 @@ public sealed class StyleSheet
                         target.GetDisabled().GradientEndColor(source.GetDisabled().GradientEndColor());
                         target.GetDisabled().GradientDirection(source.GetDisabled().GradientDirection());
                         target.GetDisabled().ImageFile(source.GetDisabled().ImageFile());
-                        target.GetDisabled().GradientWrapMode(source.GetDisabled().GradientWrapMode());
+                        target.GetDisabled().PrimaryWrapMode(source.GetDisabled().PrimaryWrapMode());
                         target.GetDisabled().BackgroundImage((source.GetDisabled().BackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().BackgroundImage().Clone()));
                         target.GetDisabled().AdjustedBackgroundImage((source.GetDisabled().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedBackgroundImage().Clone()));
                         target.GetDisabled().CroppedBackgroundImage((source.GetDisabled().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().CroppedBackgroundImage().Clone()));
