@@ -4,7 +4,7 @@ using System.IO;
 
 /// <summary>
 /// Complete design state for one button. Each property is a getter/setter method pair over a
-/// private field. Only the ImageFile and ImagePath setters change what they are given; every other
+/// private field. Only the ImageFile and ButtonImageFile setters change what they are given; every other
 /// setter stores its value with no range check, so negative sizes or alpha values outside 0 to 255
 /// are kept as they are. DeclareLayout declares the stored layout, Serialize writes it and Deserialize
 /// reads it back.
@@ -25,17 +25,17 @@ public sealed class Appearance
     private Button_Shop.Globals.ShapeType shapeKind;
     private Button_Shop.Globals.BackgroundKind primaryMode;
     private Button_Shop.Globals.GRADIENT_DIRECTION gradientDirection;
-    private WrapMode gradientWrapMode;
+    private WrapMode primaryWrapMode;
     private Bitmap backgroundImage;
-    private Bitmap hoverImage;
-    private Bitmap pressedImage;
-    private bool useCustomImage;
-    private int shadowOffset;
+    private Bitmap adjustedBackgroundImage;
+    private Bitmap croppedBackgroundImage;
+    private bool hasRandomBackgroundOffset;
+    private int backgroundImageBrightness;
     private bool hasGlow;
-    private bool isFocused;
-    private bool isChecked;
+    private bool isPulsing;
+    private bool isGrayscale;
     private Bitmap iconImage;
-    private Bitmap iconHoverImage;
+    private Bitmap scaledIconImage;
     private Button_Shop.Globals.ICON_ALIGN iconAlignment;
     private int iconOffsetX;
     private int iconOffsetY;
@@ -46,20 +46,20 @@ public sealed class Appearance
     private bool hasIconShadow;
     private bool hasBorder;
     private bool isTextRotated;
-    private bool isRounded;
-    private int roundingRadius;
-    private bool showShadow;
-    private bool isToggle;
+    private bool hasReflection;
+    private int reflectionGap;
+    private bool resizeIcon;
+    private bool hasCustomEffectSize;
     private bool isEffectInverted;
-    private bool isSelected;
-    private Bitmap thumbnailImage;
-    private Bitmap shadowImage;
-    private int glowRadius;
+    private bool isImageButton;
+    private Bitmap buttonImage;
+    private Bitmap adjustedButtonImage;
+    private int buttonImageBrightness;
     private Button_Shop.Globals.GRADIENT_DIRECTION secondaryGradientDirection;
     private WrapMode secondaryWrapMode;
-    private Bitmap highlightImage;
-    private Bitmap disabledImage;
-    private int overlayAlpha;
+    private Bitmap secondaryImage;
+    private Bitmap adjustedSecondaryImage;
+    private int secondaryImageBrightness;
 
     /// <summary>
     /// These initializers are overwritten by ResetToDefaults in the constructor. Where the two
@@ -93,8 +93,8 @@ public sealed class Appearance
     private Color gradientStartColor = Color.Black;
     private Color gradientEndColor = Color.Black;
     private string imageFile = "";
-    private int minWidth = 100;
-    private int minHeight = 100;
+    private int backgroundImageScaleX = 100;
+    private int backgroundImageScaleY = 100;
     private Button_Shop.Globals.FillEffect fillEffect = Button_Shop.Globals.FillEffect.SOLID;
     private Color effectColor = Color.White;
     private int effectOpacity = 67;
@@ -123,21 +123,21 @@ public sealed class Appearance
     private int glossCenterX = 50;
     private int glossCenterY = 100;
     private int textAngle = 45;
-    private int gradientEnd = 40;
-    private int imageWidth = 32;
-    private int imageHeight = 32;
+    private int reflectionOpacity = 40;
+    private int iconWidth = 32;
+    private int iconHeight = 32;
     private int effectInset = 2;
     private int effectLevel = 50;
-    private string imagePath = "";
-    private string secondaryText = "";
-    private string tooltipText = "";
-    private string accessibleName = "";
+    private string buttonImageFile = "";
+    private string linkDescription = "";
+    private string linkSource = "";
+    private string linkTarget = "";
     private Button_Shop.Globals.BackgroundKind secondaryMode = Button_Shop.Globals.BackgroundKind.SOLID;
     private Color secondaryGradientStartColor = Color.White;
     private Color secondaryGradientEndColor = Color.White;
     private string secondaryImageFile = "";
-    private int width = 100;
-    private int height = 100;
+    private int secondaryImageScaleX = 100;
+    private int secondaryImageScaleY = 100;
 
     //=======================
     // PUBLIC METHODS
@@ -160,7 +160,7 @@ public sealed class Appearance
         Name(ResourceStrings.pk(-1027693738));
         IsDirty(false);
         IsEnabled(false);
-        // FilePath is cleared here. ImageFile and ImagePath are reset to empty further down, and
+        // FilePath is cleared here. ImageFile and ButtonImageFile are reset to empty further down, and
         // an empty value skips the path lookup, so their order in this method has no effect. Order
         // does matter in Deserialize.
         FilePath("");
@@ -191,16 +191,16 @@ public sealed class Appearance
         GradientStartColor(Color.Black);
         GradientEndColor(Color.Black);
         GradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
-        GradientWrapMode(WrapMode.Tile);
+        PrimaryWrapMode(WrapMode.Tile);
         ImageFile("");
         // Every Bitmap slot is cleared to null, including those that Serialize never writes.
         BackgroundImage(null);
-        HoverImage(null);
-        PressedImage(null);
-        UseCustomImage(false);
-        MinWidth(100);
-        MinHeight(100);
-        ShadowOffset(0);
+        AdjustedBackgroundImage(null);
+        CroppedBackgroundImage(null);
+        HasRandomBackgroundOffset(false);
+        BackgroundImageScaleX(100);
+        BackgroundImageScaleY(100);
+        BackgroundImageBrightness(0);
         FillEffect(Button_Shop.Globals.FillEffect.SOLID);
         EffectColor(Color.White);
         EffectOpacity(67);
@@ -216,11 +216,11 @@ public sealed class Appearance
         // FromArgb with three arguments is fully opaque: alpha 255, red 77, green 79, blue 81.
         OutlineColor(Color.FromArgb(77, 79, 81));
         OutlineWidth(1);
-        IsFocused(false);
-        IsChecked(false);
+        IsPulsing(false);
+        IsGrayscale(false);
         IconFile("");
         IconImage(null);
-        IconHoverImage(null);
+        ScaledIconImage(null);
         IconAlignment(Button_Shop.Globals.ICON_ALIGN.LEFT);
         IconOpacity(100);
         IconOffsetX(0);
@@ -245,35 +245,35 @@ public sealed class Appearance
         GlossCenterY(100);
         IsTextRotated(false);
         TextAngle(45);
-        IsRounded(false);
-        GradientEnd(40);
-        RoundingRadius(0);
-        ShowShadow(false);
-        ImageWidth(32);
-        ImageHeight(32);
-        IsToggle(false);
+        HasReflection(false);
+        ReflectionOpacity(40);
+        ReflectionGap(0);
+        ResizeIcon(false);
+        IconWidth(32);
+        IconHeight(32);
+        HasCustomEffectSize(false);
         EffectInset(2);
         EffectLevel(50);
         IsEffectInverted(false);
-        IsSelected(false);
-        ImagePath("");
-        ThumbnailImage(null);
-        ShadowImage(null);
-        GlowRadius(0);
-        SecondaryText("");
-        TooltipText("");
-        AccessibleName("");
+        IsImageButton(false);
+        ButtonImageFile("");
+        ButtonImage(null);
+        AdjustedButtonImage(null);
+        ButtonImageBrightness(0);
+        LinkDescription("");
+        LinkSource("");
+        LinkTarget("");
         SecondaryMode(Button_Shop.Globals.BackgroundKind.SOLID);
         SecondaryGradientStartColor(Color.White);
         SecondaryGradientEndColor(Color.White);
         SecondaryGradientDirection(Button_Shop.Globals.GRADIENT_DIRECTION.VERTICAL);
         SecondaryWrapMode(WrapMode.Tile);
         SecondaryImageFile("");
-        HighlightImage(null);
-        DisabledImage(null);
-        Width(100);
-        Height(100);
-        OverlayAlpha(0);
+        SecondaryImage(null);
+        AdjustedSecondaryImage(null);
+        SecondaryImageScaleX(100);
+        SecondaryImageScaleY(100);
+        SecondaryImageBrightness(0);
     }
 
     // Declares the layout of the settings store
@@ -387,33 +387,29 @@ public sealed class Appearance
     }
 
     /// <summary>
-    /// Serializes this object, then hands the XML text and the target path codestring to a second
+    /// Serializes this object, then hands the XML text and the target path file to a second
     /// store, which writes it. The visible argument is saved in place of IsVisible().
     /// </summary>
-    public bool SaveToFile(string codestring, bool visible)
+    public bool SaveToFile(string file, bool visible)
     {
-        bool returnvalue = false;
-
         // Serialize runs on its own store before this one is built and returns only the body, so the
         // body goes back under the root element DeclareLayout opens, the layout LoadFile reads.
-        XmlSettingsStore fileStore = new XmlSettingsStore(codestring, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(codestring, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
+        XmlSettingsStore fileStore = new XmlSettingsStore(file, "<" + ResourceStrings.pk(-1027720556).ToLower() + ">" + Serialize(file, visible) + "</" + ResourceStrings.pk(-1027720556).ToLower() + ">");
         // TryLoad takes in the supplied text before TrySave runs, the same load-before-use order
         // Deserialize follows.
         fileStore.TryLoad();
-        returnvalue = fileStore.TrySave();
-
-        return returnvalue;
+        return fileStore.TrySave();
     }
 
     /// <summary>
     /// Produces the settings as XML text. The visible argument stands in for IsVisible(). FilePath,
-    /// HoverImage, IconHoverImage, ImageOverlay, OverlayOpacity, ShadowImage,
-    /// DisabledImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
+    /// AdjustedBackgroundImage, ScaledIconImage, ImageOverlay, OverlayOpacity, AdjustedButtonImage,
+    /// AdjustedSecondaryImage, OverlayAlignment, OverlayOffsetX and OverlayOffsetY are never written, so
     /// after Deserialize they hold their ResetToDefaults values.
     /// </summary>
-    public string Serialize(string codestring, bool visible)
+    public string Serialize(string file, bool visible)
     {
-        XmlSettingsStore store = new XmlSettingsStore(codestring);
+        XmlSettingsStore store = new XmlSettingsStore(file);
 
         // Setting properties
         DeclareLayout(store);
@@ -421,7 +417,7 @@ public sealed class Appearance
         // the values below are added.
         store.LoadFromPendingXml();
         // Every key here must match the key Deserialize reads for the same property. For example,
-        // TextShadowOffsetX uses -1027722867 in both methods. Name, Caption and TooltipText pass
+        // TextShadowOffsetX uses -1027722867 in both methods. Name, Caption and LinkSource pass
         // through EscapeText here and through UnescapeText when read back, so change either side only together
         // with the other.
         store.WriteValue(ResourceStrings.pk(-1027720543), Button_Shop.Globals.EscapeText(Name()), string.Empty);
@@ -455,17 +451,17 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027721093), GradientStartColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721086), GradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027721041), (int)GradientDirection(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027721039), (int)GradientWrapMode(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027721039), (int)PrimaryWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720997), ImageFile(), string.Empty);
         // Bitmaps go through EncodeBitmap when saved and DecodeBitmap when loaded, and the two calls must stay a
-        // matched pair. Only BackgroundImage, PressedImage, IconImage, ThumbnailImage and
-        // HighlightImage are written.
+        // matched pair. Only BackgroundImage, CroppedBackgroundImage, IconImage, ButtonImage and
+        // SecondaryImage are written.
         store.WriteValue(ResourceStrings.pk(-1027720986), Button_Shop.Globals.EncodeBitmap(BackgroundImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(PressedImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719382), UseCustomImage(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719371), MinWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719360), MinHeight(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719316), ShadowOffset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719413), Button_Shop.Globals.EncodeBitmap(CroppedBackgroundImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719382), HasRandomBackgroundOffset(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719371), BackgroundImageScaleX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719360), BackgroundImageScaleY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719316), BackgroundImageBrightness(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719299), (int)FillEffect(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719286), EffectColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719278), EffectOpacity(), string.Empty);
@@ -480,8 +476,8 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719559), HasOutline(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719549), OutlineColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719509), OutlineWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719502), IsFocused(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719485), IsChecked(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719502), IsPulsing(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719485), IsGrayscale(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719442), IconFile(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719427), Button_Shop.Globals.EncodeBitmap(IconImage()), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027719933), (int)IconAlignment(), string.Empty);
@@ -503,33 +499,33 @@ public sealed class Appearance
         store.WriteValue(ResourceStrings.pk(-1027719973), GlossCenterY(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720054), IsTextRotated(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027720044), TextAngle(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027719941), IsRounded(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722491), GradientEnd(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722454), RoundingRadius(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722447), ShowShadow(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722402), ImageWidth(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722392), ImageHeight(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722381), IsToggle(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027719941), HasReflection(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722491), ReflectionOpacity(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722454), ReflectionGap(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722447), ResizeIcon(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722402), IconWidth(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722392), IconHeight(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722381), HasCustomEffectSize(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722367), EffectInset(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722324), EffectLevel(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722310), IsEffectInverted(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722296), IsSelected(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722283), ImagePath(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ThumbnailImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722728), GlowRadius(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722715), SecondaryText(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(TooltipText()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722687), AccessibleName(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722296), IsImageButton(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722283), ButtonImageFile(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722245), Button_Shop.Globals.EncodeBitmap(ButtonImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722728), ButtonImageBrightness(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722715), LinkDescription(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722700), Button_Shop.Globals.EscapeText(LinkSource()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722687), LinkTarget(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722672), (int)SecondaryMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722627), SecondaryGradientStartColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722624), SecondaryGradientEndColor(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722583), (int)SecondaryGradientDirection(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722553), (int)SecondaryWrapMode(), string.Empty);
         store.WriteValue(ResourceStrings.pk(-1027722521), SecondaryImageFile(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.EncodeBitmap(HighlightImage()), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722973), Width(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722940), Height(), string.Empty);
-        store.WriteValue(ResourceStrings.pk(-1027722906), OverlayAlpha(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027723000), Button_Shop.Globals.EncodeBitmap(SecondaryImage()), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722973), SecondaryImageScaleX(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722940), SecondaryImageScaleY(), string.Empty);
+        store.WriteValue(ResourceStrings.pk(-1027722906), SecondaryImageBrightness(), string.Empty);
 
         // Only the body XML is returned. Callers that need a file pass this text to a store, as
         // SaveToFile does.
@@ -574,7 +570,7 @@ public sealed class Appearance
         // Set file location and data
         FilePath(file);
         // ResetToDefaults above clears FilePath, so FilePath(file) must follow it. Both must come
-        // before ImageFile and ImagePath further down, which resolve relative names against
+        // before ImageFile and ButtonImageFile further down, which resolve relative names against
         // FilePath's directory. DeclareLayout must run before TryLoad so the layout exists when the text
         // is parsed.
         DeclareLayout(store);
@@ -624,18 +620,18 @@ public sealed class Appearance
         GradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027721093), Color.Black));
         GradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027721086), Color.Black));
         GradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027721041), 0));
-        GradientWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
+        PrimaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027721039), 0));
         // Resolved against the FilePath set above. With FilePath "C:\designs\a.xml" and a stored
         // "b.png", the result is "C:\designs", the separator string from ResourceStrings, then
         // "b.png" if that file exists, or empty if it does not. A stored absolute path is kept
         // only if the file exists.
         ImageFile((string)store.ReadValue(ResourceStrings.pk(-1027720997), ""));
         BackgroundImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027720986), "")));
-        PressedImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719413), "")));
-        UseCustomImage((bool)store.ReadValue(ResourceStrings.pk(-1027719382), false));
-        MinWidth((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
-        MinHeight((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
-        ShadowOffset((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
+        CroppedBackgroundImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719413), "")));
+        HasRandomBackgroundOffset((bool)store.ReadValue(ResourceStrings.pk(-1027719382), false));
+        BackgroundImageScaleX((int)store.ReadValue(ResourceStrings.pk(-1027719371), 100));
+        BackgroundImageScaleY((int)store.ReadValue(ResourceStrings.pk(-1027719360), 100));
+        BackgroundImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027719316), 0));
         // FillEffect and, further down, SecondaryMode fall back to the int 2 here, while
         // ResetToDefaults assigns SOLID. A file missing either key gets the fallback value.
         FillEffect((Button_Shop.Globals.FillEffect)store.ReadValue(ResourceStrings.pk(-1027719299), 2));
@@ -652,8 +648,8 @@ public sealed class Appearance
         HasOutline((bool)store.ReadValue(ResourceStrings.pk(-1027719559), true));
         OutlineColor((Color)store.ReadValue(ResourceStrings.pk(-1027719549), Color.FromArgb(77, 79, 81)));
         OutlineWidth((int)store.ReadValue(ResourceStrings.pk(-1027719509), 1));
-        IsFocused((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
-        IsChecked((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
+        IsPulsing((bool)store.ReadValue(ResourceStrings.pk(-1027719502), false));
+        IsGrayscale((bool)store.ReadValue(ResourceStrings.pk(-1027719485), false));
         IconFile((string)store.ReadValue(ResourceStrings.pk(-1027719442), ""));
         IconImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027719427), "")));
         IconAlignment((Button_Shop.Globals.ICON_ALIGN)store.ReadValue(ResourceStrings.pk(-1027719933), 0));
@@ -675,34 +671,34 @@ public sealed class Appearance
         GlossCenterY((int)store.ReadValue(ResourceStrings.pk(-1027719973), 100));
         IsTextRotated((bool)store.ReadValue(ResourceStrings.pk(-1027720054), false));
         TextAngle((int)store.ReadValue(ResourceStrings.pk(-1027720044), 45));
-        IsRounded((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
-        GradientEnd((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
-        RoundingRadius((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
-        ShowShadow((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
-        ImageWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
-        ImageHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
-        IsToggle((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
+        HasReflection((bool)store.ReadValue(ResourceStrings.pk(-1027719941), false));
+        ReflectionOpacity((int)store.ReadValue(ResourceStrings.pk(-1027722491), 40));
+        ReflectionGap((int)store.ReadValue(ResourceStrings.pk(-1027722454), 0));
+        ResizeIcon((bool)store.ReadValue(ResourceStrings.pk(-1027722447), false));
+        IconWidth((int)store.ReadValue(ResourceStrings.pk(-1027722402), 32));
+        IconHeight((int)store.ReadValue(ResourceStrings.pk(-1027722392), 32));
+        HasCustomEffectSize((bool)store.ReadValue(ResourceStrings.pk(-1027722381), false));
         EffectInset((int)store.ReadValue(ResourceStrings.pk(-1027722367), 2));
         EffectLevel((int)store.ReadValue(ResourceStrings.pk(-1027722324), 50));
         IsEffectInverted((bool)store.ReadValue(ResourceStrings.pk(-1027722310), false));
-        IsSelected((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
+        IsImageButton((bool)store.ReadValue(ResourceStrings.pk(-1027722296), false));
         // Same resolution rules as ImageFile above, using the same FilePath.
-        ImagePath((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
-        ThumbnailImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
-        GlowRadius((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
-        SecondaryText((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
-        TooltipText(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
-        AccessibleName((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
+        ButtonImageFile((string)store.ReadValue(ResourceStrings.pk(-1027722283), ""));
+        ButtonImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027722245), "")));
+        ButtonImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027722728), 0));
+        LinkDescription((string)store.ReadValue(ResourceStrings.pk(-1027722715), ""));
+        LinkSource(Button_Shop.Globals.UnescapeText((string)store.ReadValue(ResourceStrings.pk(-1027722700), "")));
+        LinkTarget((string)store.ReadValue(ResourceStrings.pk(-1027722687), ""));
         SecondaryMode((Button_Shop.Globals.BackgroundKind)store.ReadValue(ResourceStrings.pk(-1027722672), 2));
         SecondaryGradientStartColor((Color)store.ReadValue(ResourceStrings.pk(-1027722627), Color.White));
         SecondaryGradientEndColor((Color)store.ReadValue(ResourceStrings.pk(-1027722624), Color.White));
         SecondaryGradientDirection((Button_Shop.Globals.GRADIENT_DIRECTION)store.ReadValue(ResourceStrings.pk(-1027722583), 0));
         SecondaryWrapMode((WrapMode)store.ReadValue(ResourceStrings.pk(-1027722553), 0));
         SecondaryImageFile((string)store.ReadValue(ResourceStrings.pk(-1027722521), ""));
-        HighlightImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
-        Width((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
-        Height((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
-        OverlayAlpha((int)store.ReadValue(ResourceStrings.pk(-1027722906), 0));
+        SecondaryImage(Button_Shop.Globals.DecodeBitmap((string)store.ReadValue(ResourceStrings.pk(-1027723000), "")));
+        SecondaryImageScaleX((int)store.ReadValue(ResourceStrings.pk(-1027722973), 100));
+        SecondaryImageScaleY((int)store.ReadValue(ResourceStrings.pk(-1027722940), 100));
+        SecondaryImageBrightness((int)store.ReadValue(ResourceStrings.pk(-1027722906), 0));
         // End Settings
         return returnval;
     }
@@ -968,13 +964,13 @@ public sealed class Appearance
         gradientDirection = value;
     }
 
-    public WrapMode GradientWrapMode()
+    public WrapMode PrimaryWrapMode()
     {
-        return gradientWrapMode;
+        return primaryWrapMode;
     }
-    public void GradientWrapMode(WrapMode value)
+    public void PrimaryWrapMode(WrapMode value)
     {
-        gradientWrapMode = value;
+        primaryWrapMode = value;
     }
 
     public string ImageFile()
@@ -1042,58 +1038,58 @@ public sealed class Appearance
         backgroundImage = value;
     }
 
-    public Bitmap HoverImage()
+    public Bitmap AdjustedBackgroundImage()
     {
-        return hoverImage;
+        return adjustedBackgroundImage;
     }
-    public void HoverImage(Bitmap value)
+    public void AdjustedBackgroundImage(Bitmap value)
     {
-        hoverImage = value;
-    }
-
-    public Bitmap PressedImage()
-    {
-        return pressedImage;
-    }
-    public void PressedImage(Bitmap value)
-    {
-        pressedImage = value;
+        adjustedBackgroundImage = value;
     }
 
-    public bool UseCustomImage()
+    public Bitmap CroppedBackgroundImage()
     {
-        return useCustomImage;
+        return croppedBackgroundImage;
     }
-    public void UseCustomImage(bool value)
+    public void CroppedBackgroundImage(Bitmap value)
     {
-        useCustomImage = value;
-    }
-
-    public int MinWidth()
-    {
-        return minWidth;
-    }
-    public void MinWidth(int value)
-    {
-        minWidth = value;
+        croppedBackgroundImage = value;
     }
 
-    public int MinHeight()
+    public bool HasRandomBackgroundOffset()
     {
-        return minHeight;
+        return hasRandomBackgroundOffset;
     }
-    public void MinHeight(int value)
+    public void HasRandomBackgroundOffset(bool value)
     {
-        minHeight = value;
+        hasRandomBackgroundOffset = value;
     }
 
-    public int ShadowOffset()
+    public int BackgroundImageScaleX()
     {
-        return shadowOffset;
+        return backgroundImageScaleX;
     }
-    public void ShadowOffset(int value)
+    public void BackgroundImageScaleX(int value)
     {
-        shadowOffset = value;
+        backgroundImageScaleX = value;
+    }
+
+    public int BackgroundImageScaleY()
+    {
+        return backgroundImageScaleY;
+    }
+    public void BackgroundImageScaleY(int value)
+    {
+        backgroundImageScaleY = value;
+    }
+
+    public int BackgroundImageBrightness()
+    {
+        return backgroundImageBrightness;
+    }
+    public void BackgroundImageBrightness(int value)
+    {
+        backgroundImageBrightness = value;
     }
 
     public bool HasDropShadow()
@@ -1195,22 +1191,22 @@ public sealed class Appearance
         outlineWidth = value;
     }
 
-    public bool IsFocused()
+    public bool IsPulsing()
     {
-        return isFocused;
+        return isPulsing;
     }
-    public void IsFocused(bool value)
+    public void IsPulsing(bool value)
     {
-        isFocused = value;
+        isPulsing = value;
     }
 
-    public bool IsChecked()
+    public bool IsGrayscale()
     {
-        return isChecked;
+        return isGrayscale;
     }
-    public void IsChecked(bool value)
+    public void IsGrayscale(bool value)
     {
-        isChecked = value;
+        isGrayscale = value;
     }
 
     public int CornerSize()
@@ -1240,13 +1236,13 @@ public sealed class Appearance
         iconImage = value;
     }
 
-    public Bitmap IconHoverImage()
+    public Bitmap ScaledIconImage()
     {
-        return iconHoverImage;
+        return scaledIconImage;
     }
-    public void IconHoverImage(Bitmap value)
+    public void ScaledIconImage(Bitmap value)
     {
-        iconHoverImage = value;
+        scaledIconImage = value;
     }
 
     public Button_Shop.Globals.ICON_ALIGN IconAlignment()
@@ -1492,67 +1488,67 @@ public sealed class Appearance
         textAngle = value;
     }
 
-    public bool IsRounded()
+    public bool HasReflection()
     {
-        return isRounded;
+        return hasReflection;
     }
-    public void IsRounded(bool value)
+    public void HasReflection(bool value)
     {
-        isRounded = value;
-    }
-
-    public int GradientEnd()
-    {
-        return gradientEnd;
-    }
-    public void GradientEnd(int value)
-    {
-        gradientEnd = value;
+        hasReflection = value;
     }
 
-    public int RoundingRadius()
+    public int ReflectionOpacity()
     {
-        return roundingRadius;
+        return reflectionOpacity;
     }
-    public void RoundingRadius(int value)
+    public void ReflectionOpacity(int value)
     {
-        roundingRadius = value;
-    }
-
-    public bool ShowShadow()
-    {
-        return showShadow;
-    }
-    public void ShowShadow(bool value)
-    {
-        showShadow = value;
+        reflectionOpacity = value;
     }
 
-    public int ImageWidth()
+    public int ReflectionGap()
     {
-        return imageWidth;
+        return reflectionGap;
     }
-    public void ImageWidth(int value)
+    public void ReflectionGap(int value)
     {
-        imageWidth = value;
-    }
-
-    public int ImageHeight()
-    {
-        return imageHeight;
-    }
-    public void ImageHeight(int value)
-    {
-        imageHeight = value;
+        reflectionGap = value;
     }
 
-    public bool IsToggle()
+    public bool ResizeIcon()
     {
-        return isToggle;
+        return resizeIcon;
     }
-    public void IsToggle(bool value)
+    public void ResizeIcon(bool value)
     {
-        isToggle = value;
+        resizeIcon = value;
+    }
+
+    public int IconWidth()
+    {
+        return iconWidth;
+    }
+    public void IconWidth(int value)
+    {
+        iconWidth = value;
+    }
+
+    public int IconHeight()
+    {
+        return iconHeight;
+    }
+    public void IconHeight(int value)
+    {
+        iconHeight = value;
+    }
+
+    public bool HasCustomEffectSize()
+    {
+        return hasCustomEffectSize;
+    }
+    public void HasCustomEffectSize(bool value)
+    {
+        hasCustomEffectSize = value;
     }
 
     public int EffectInset()
@@ -1582,117 +1578,117 @@ public sealed class Appearance
         isEffectInverted = value;
     }
 
-    public bool IsSelected()
+    public bool IsImageButton()
     {
-        return isSelected;
+        return isImageButton;
     }
-    public void IsSelected(bool value)
+    public void IsImageButton(bool value)
     {
-        isSelected = value;
+        isImageButton = value;
     }
 
-    public string ImagePath()
+    public string ButtonImageFile()
     {
-        return imagePath;
+        return buttonImageFile;
     }
-    public void ImagePath(string value)
+    public void ButtonImageFile(string value)
     {
         // Same rules as ImageFile: the result is empty, an existing absolute path, or FilePath()'s
         // directory joined to the value. FilePath must already be set for a relative name.
-        imagePath = value;
+        buttonImageFile = value;
 
-        // Sets imagePath to proper full filename.
+        // Sets buttonImageFile to proper full filename.
         // If it's an absolute path and it exists it's untouched.
         // If is a relative path, but file exists it's set to full path.
         // If it doesn't exist at all it's set to empty.
 
-        if (imagePath != string.Empty)
+        if (buttonImageFile != string.Empty)
         {
             // Absolute path.
-            if (Path.IsPathRooted(imagePath) == true)
+            if (Path.IsPathRooted(buttonImageFile) == true)
             {
-                if (File.Exists(imagePath) == false)
+                if (File.Exists(buttonImageFile) == false)
                 {
-                    imagePath = string.Empty;
+                    buttonImageFile = string.Empty;
                 }
             }
             // Relative path.
             else
             {
-                if (imagePath.Length > 0)
+                if (buttonImageFile.Length > 0)
                 {
                     // Checked against the disk at call time. Example: FilePath "D:\work\x.xml" and
                     // value "p.png" look for "D:\work", the separator string, then "p.png".
-                    if (File.Exists(Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imagePath) == false)
+                    if (File.Exists(Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + buttonImageFile) == false)
                     {
-                        imagePath = string.Empty;
+                        buttonImageFile = string.Empty;
                     }
                     else
                     {
                         // The full path replaces the relative name that was passed in.
-                        imagePath = Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + imagePath;
+                        buttonImageFile = Path.GetDirectoryName(FilePath()) + ResourceStrings.pk(-1027701739) + buttonImageFile;
                     }
                 }
                 else
                 {
-                    imagePath = string.Empty;
+                    buttonImageFile = string.Empty;
                 }
             }
         }
     }
 
-    public Bitmap ThumbnailImage()
+    public Bitmap ButtonImage()
     {
-        return thumbnailImage;
+        return buttonImage;
     }
-    public void ThumbnailImage(Bitmap value)
+    public void ButtonImage(Bitmap value)
     {
-        thumbnailImage = value;
-    }
-
-    public Bitmap ShadowImage()
-    {
-        return shadowImage;
-    }
-    public void ShadowImage(Bitmap value)
-    {
-        shadowImage = value;
+        buttonImage = value;
     }
 
-    public int GlowRadius()
+    public Bitmap AdjustedButtonImage()
     {
-        return glowRadius;
+        return adjustedButtonImage;
     }
-    public void GlowRadius(int value)
+    public void AdjustedButtonImage(Bitmap value)
     {
-        glowRadius = value;
-    }
-
-    public string SecondaryText()
-    {
-        return secondaryText;
-    }
-    public void SecondaryText(string value)
-    {
-        secondaryText = value;
+        adjustedButtonImage = value;
     }
 
-    public string TooltipText()
+    public int ButtonImageBrightness()
     {
-        return tooltipText;
+        return buttonImageBrightness;
     }
-    public void TooltipText(string value)
+    public void ButtonImageBrightness(int value)
     {
-        tooltipText = value;
+        buttonImageBrightness = value;
     }
 
-    public string AccessibleName()
+    public string LinkDescription()
     {
-        return accessibleName;
+        return linkDescription;
     }
-    public void AccessibleName(string value)
+    public void LinkDescription(string value)
     {
-        accessibleName = value;
+        linkDescription = value;
+    }
+
+    public string LinkSource()
+    {
+        return linkSource;
+    }
+    public void LinkSource(string value)
+    {
+        linkSource = value;
+    }
+
+    public string LinkTarget()
+    {
+        return linkTarget;
+    }
+    public void LinkTarget(string value)
+    {
+        linkTarget = value;
     }
 
     public Button_Shop.Globals.BackgroundKind SecondaryMode()
@@ -1749,48 +1745,48 @@ public sealed class Appearance
         secondaryWrapMode = value;
     }
 
-    public Bitmap HighlightImage()
+    public Bitmap SecondaryImage()
     {
-        return highlightImage;
+        return secondaryImage;
     }
-    public void HighlightImage(Bitmap value)
+    public void SecondaryImage(Bitmap value)
     {
-        highlightImage = value;
-    }
-
-    public Bitmap DisabledImage()
-    {
-        return disabledImage;
-    }
-    public void DisabledImage(Bitmap value)
-    {
-        disabledImage = value;
+        secondaryImage = value;
     }
 
-    public int Width()
+    public Bitmap AdjustedSecondaryImage()
     {
-        return width;
+        return adjustedSecondaryImage;
     }
-    public void Width(int value)
+    public void AdjustedSecondaryImage(Bitmap value)
     {
-        width = value;
-    }
-
-    public int Height()
-    {
-        return height;
-    }
-    public void Height(int value)
-    {
-        height = value;
+        adjustedSecondaryImage = value;
     }
 
-    public int OverlayAlpha()
+    public int SecondaryImageScaleX()
     {
-        return overlayAlpha;
+        return secondaryImageScaleX;
     }
-    public void OverlayAlpha(int value)
+    public void SecondaryImageScaleX(int value)
     {
-        overlayAlpha = value;
+        secondaryImageScaleX = value;
+    }
+
+    public int SecondaryImageScaleY()
+    {
+        return secondaryImageScaleY;
+    }
+    public void SecondaryImageScaleY(int value)
+    {
+        secondaryImageScaleY = value;
+    }
+
+    public int SecondaryImageBrightness()
+    {
+        return secondaryImageBrightness;
+    }
+    public void SecondaryImageBrightness(int value)
+    {
+        secondaryImageBrightness = value;
     }
 }

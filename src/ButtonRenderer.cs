@@ -228,7 +228,7 @@ public sealed class ButtonRenderer
 		int level;
 		// level is the percent of the area height where the effect's lower edge sits. Toggles take
 		// it from EffectLevel and all others use 50.
-		if (this.GetSettings().IsToggle())
+		if (this.GetSettings().HasCustomEffectSize())
 		{
 			level = this.GetSettings().EffectLevel();
 		}
@@ -497,7 +497,7 @@ public sealed class ButtonRenderer
 		LinearGradientBrush backgroundBrush = null;
 		TextureBrush imageBrush = null;
 		Blend blend = null;
-		if (!this.GetSettings().IsSelected())
+		if (!this.GetSettings().IsImageButton())
 		{
 			if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Color)
 			{
@@ -591,9 +591,9 @@ public sealed class ButtonRenderer
 					break;
 				}
 			}
-			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.GetSettings().HoverImage() != null)
+			else if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Image && this.GetSettings().AdjustedBackgroundImage() != null)
 			{
-				imageBrush = new TextureBrush(this.GetSettings().HoverImage(), this.GetSettings().GradientWrapMode());
+				imageBrush = new TextureBrush(this.GetSettings().AdjustedBackgroundImage(), this.GetSettings().PrimaryWrapMode());
 			}
 		}
 		// DirtyBounds restarts at the shape on each call. It then grows to take in every layer
@@ -602,7 +602,7 @@ public sealed class ButtonRenderer
 		Rectangle shadowBounds = default(Rectangle);
 		GraphicsPath shadowPath = null;
 		PathGradientBrush shadowBrush = null;
-		if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
+		if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsImageButton())
 		{
 			shadowBounds = bounds;
 			// The drop shadow is the shape moved DropShadowOffsetX across and DropShadowOffsetY down.
@@ -617,7 +617,7 @@ public sealed class ButtonRenderer
 			// e.g. (200, 100, 30) becomes 110.
 			int shadowAlpha = this.GetSettings().DropShadowOpacity() * 255 / 100;
 			Color shadowColor;
-			if (!this.GetSettings().IsChecked())
+			if (!this.GetSettings().IsGrayscale())
 			{
 				shadowColor = Color.FromArgb(shadowAlpha, this.GetSettings().DropShadowColor());
 			}
@@ -659,7 +659,7 @@ public sealed class ButtonRenderer
 			glowBounds.Inflate(this.GetSettings().GlowSize(), this.GetSettings().GlowSize());
 			glowPath = this.CreateShapePath(glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
-			if (!this.GetSettings().IsChecked())
+			if (!this.GetSettings().IsGrayscale())
 			{
 				glowBrush.CenterColor = this.GetSettings().GlowColor();
 			}
@@ -705,7 +705,7 @@ public sealed class ButtonRenderer
 		PathGradientBrush radialBrush = null;
 		if (this.GetSettings().FillEffect() != Globals.FillEffect.None)
 		{
-			if (this.GetSettings().IsToggle())
+			if (this.GetSettings().HasCustomEffectSize())
 			{
 				// Toggles shrink the effect inside the shape by EffectInset on each side.
 				effectBounds.Inflate(-this.GetSettings().EffectInset(), -this.GetSettings().EffectInset());
@@ -803,7 +803,7 @@ public sealed class ButtonRenderer
 		ImageAttributes iconAttributes = new ImageAttributes();
 		bool iconScaledX = true;
 		bool iconScaledY = true;
-		if (this.GetSettings().IconHoverImage() != null)
+		if (this.GetSettings().ScaledIconImage() != null)
 		{
 			iconBounds = bounds;
 			iconBounds.Inflate(-Globals.IconPadding, -Globals.IconPadding);
@@ -814,50 +814,50 @@ public sealed class ButtonRenderer
 			switch (this.GetSettings().IconAlignment())
 			{
 			case Globals.ICON_ALIGN.TOP:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().ScaledIconImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.BOTTOM:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().ScaledIconImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.RIGHT:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().ScaledIconImage().Width;
 				break;
 			case Globals.ICON_ALIGN.CENTER:
-				iconBounds.X += (iconBounds.Width - this.GetSettings().IconHoverImage().Width) / 2;
+				iconBounds.X += (iconBounds.Width - this.GetSettings().ScaledIconImage().Width) / 2;
 				break;
 			case Globals.ICON_ALIGN.NORTHEAST:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().ScaledIconImage().Width;
 				break;
 			case Globals.ICON_ALIGN.SOUTHEAST:
-				iconBounds.X = iconBounds.Right - this.GetSettings().IconHoverImage().Width;
+				iconBounds.X = iconBounds.Right - this.GetSettings().ScaledIconImage().Width;
 				break;
 			}
-			iconBounds.Width = this.GetSettings().IconHoverImage().Width;
+			iconBounds.Width = this.GetSettings().ScaledIconImage().Width;
 			iconScaledY = false;
 			// Vertically, BOTTOM, SOUTHWEST and SOUTHEAST bottom-align it, and LEFT, RIGHT and
 			// CENTER center it. Any other value keeps it at the top.
 			switch (this.GetSettings().IconAlignment())
 			{
 			case Globals.ICON_ALIGN.BOTTOM:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().ScaledIconImage().Height;
 				break;
 			case Globals.ICON_ALIGN.LEFT:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().ScaledIconImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.RIGHT:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().ScaledIconImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.CENTER:
-				iconBounds.Y += (iconBounds.Height - this.GetSettings().IconHoverImage().Height) / 2;
+				iconBounds.Y += (iconBounds.Height - this.GetSettings().ScaledIconImage().Height) / 2;
 				break;
 			case Globals.ICON_ALIGN.SOUTHWEST:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().ScaledIconImage().Height;
 				break;
 			case Globals.ICON_ALIGN.SOUTHEAST:
-				iconBounds.Y = iconBounds.Bottom - this.GetSettings().IconHoverImage().Height;
+				iconBounds.Y = iconBounds.Bottom - this.GetSettings().ScaledIconImage().Height;
 				break;
 			}
-			iconBounds.Height = this.GetSettings().IconHoverImage().Height;
+			iconBounds.Height = this.GetSettings().ScaledIconImage().Height;
 			iconRect = iconBounds;
 			// The padding offsets apply after alignment, so they move the icon from its aligned
 			// spot.
@@ -951,7 +951,7 @@ public sealed class ButtonRenderer
 		Region iconRegion = null;
 		Rectangle iconShadowBounds = iconRect;
 		System.Drawing.Bitmap iconBitmap = null;
-		if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null)
+		if (this.GetSettings().HasIconShadow() && this.GetSettings().ScaledIconImage() != null)
 		{
 			// The shadow sits at the placed icon rectangle moved IconShadowOffsetX across and IconShadowOffsetY
 			// down.
@@ -970,12 +970,12 @@ public sealed class ButtonRenderer
 						iconGraphics = System.Drawing.Graphics.FromImage(iconBitmap);
 						iconGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 						iconGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-						iconGraphics.DrawImage(this.GetSettings().IconHoverImage(), new Rectangle(0, 0, iconRect.Width, iconRect.Height), 0, 0, this.GetSettings().IconHoverImage().Width, this.GetSettings().IconHoverImage().Height, GraphicsUnit.Pixel, iconAttributes);
+						iconGraphics.DrawImage(this.GetSettings().ScaledIconImage(), new Rectangle(0, 0, iconRect.Width, iconRect.Height), 0, 0, this.GetSettings().ScaledIconImage().Width, this.GetSettings().ScaledIconImage().Height, GraphicsUnit.Pixel, iconAttributes);
 						iconGraphics.Dispose();
 					}
 					else
 					{
-						iconBitmap = this.GetSettings().IconHoverImage();
+						iconBitmap = this.GetSettings().ScaledIconImage();
 					}
 					iconRegion = Globals.RegionFromBitmap(iconBitmap, Color.Empty, 4, 4);
 					// The eight extra pixels leave a four pixel margin on each side for the radius
@@ -1125,20 +1125,20 @@ public sealed class ButtonRenderer
 			// Layers are painted back to front: shadow, glow, outline fill, background, gloss, fill
 			// effect, border stroke, outline stroke, icon shadow, icon, overlay, text shadow, text
 			// and badge.
-			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsSelected())
+			if (this.GetSettings().HasDropShadow() && !this.GetSettings().HasGlow() && !this.GetSettings().IsImageButton())
 			{
 				graphics.FillPath(shadowBrush, shadowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGlow())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasGlow())
 			{
 				graphics.FillPath(glowBrush, glowPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasOutline())
 			{
 				SolidBrush outlineBrush = new SolidBrush(this.GetSettings().OutlineColor());
 				graphics.FillPath(outlineBrush, outlinePath);
 			}
-			if (!this.GetSettings().IsSelected())
+			if (!this.GetSettings().IsImageButton())
 			{
 				if (this.GetSettings().PrimaryMode() == Globals.BackgroundKind.Color)
 				{
@@ -1149,18 +1149,18 @@ public sealed class ButtonRenderer
 					graphics.FillPath(imageBrush, shapePath);
 				}
 			}
-			else if (this.document.GetSession().GetSettings().ShadowImage() != null)
+			else if (this.document.GetSession().GetSettings().AdjustedButtonImage() != null)
 			{
 				// A selected button replaces the background and every shape layer with the
-				// session's ShadowImage, stretched over bounds. Icons and text are still drawn on
+				// session's AdjustedButtonImage, stretched over bounds. Icons and text are still drawn on
 				// top.
-				graphics.DrawImage(this.document.GetSession().GetSettings().ShadowImage(), bounds);
+				graphics.DrawImage(this.document.GetSession().GetSettings().AdjustedButtonImage(), bounds);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasGloss())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasGloss())
 			{
 				graphics.FillPath(glossBrush, glossPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().FillEffect() != Globals.FillEffect.None)
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().FillEffect() != Globals.FillEffect.None)
 			{
 				if (this.GetSettings().FillEffect() == Globals.FillEffect.Radial)
 				{
@@ -1176,25 +1176,25 @@ public sealed class ButtonRenderer
 					graphics.FillPath(effectBrush, effectPath);
 				}
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasBorder())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasBorder())
 			{
 				Pen borderPen = new Pen(this.GetSettings().BorderColor(), (float)this.GetSettings().BorderWidth());
 				graphics.DrawPath(borderPen, borderPath);
 			}
-			if (!this.GetSettings().IsSelected() && this.GetSettings().HasOutline())
+			if (!this.GetSettings().IsImageButton() && this.GetSettings().HasOutline())
 			{
 				Pen outlinePen = new Pen(this.GetSettings().OutlineColor(), (float)this.GetSettings().OutlineWidth());
 				graphics.DrawPath(outlinePen, outlinePath);
 			}
-			if (this.GetSettings().HasIconShadow() && this.GetSettings().IconHoverImage() != null && this.CachedShadow != null)
+			if (this.GetSettings().HasIconShadow() && this.GetSettings().ScaledIconImage() != null && this.CachedShadow != null)
 			{
 				// The cached shadow is drawn at its own size, from the position worked out when
 				// the shadow was prepared.
 				graphics.DrawImage(this.CachedShadow, new Rectangle(iconShadowBounds.X, iconShadowBounds.Y, this.CachedShadow.Width, this.CachedShadow.Height), 0, 0, this.CachedShadow.Width, this.CachedShadow.Height, GraphicsUnit.Pixel);
 			}
-			if (this.GetSettings().IconHoverImage() != null)
+			if (this.GetSettings().ScaledIconImage() != null)
 			{
-				graphics.DrawImage(this.GetSettings().IconHoverImage(), iconRect, 0, 0, this.GetSettings().IconHoverImage().Width, this.GetSettings().IconHoverImage().Height, GraphicsUnit.Pixel, iconAttributes);
+				graphics.DrawImage(this.GetSettings().ScaledIconImage(), iconRect, 0, 0, this.GetSettings().ScaledIconImage().Width, this.GetSettings().ScaledIconImage().Height, GraphicsUnit.Pixel, iconAttributes);
 			}
 			if (this.GetSettings().ImageOverlay() != null)
 			{

@@ -1128,12 +1128,12 @@ public sealed class DocumentModel
         {
             file = (FormatOptions)exportedFiles[index];
             string entry = ResourceStrings.GetString(-1027698624)
-                + Globals.HtmlEncode(item.GetNormal().AccessibleName())
+                + Globals.HtmlEncode(item.GetNormal().LinkTarget())
                 + ResourceStrings.GetString(-1027698577) + file.Id
                 + ResourceStrings.GetString(-1027698565)
-                + (item.GetNormal().TooltipText().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().TooltipText() + ResourceStrings.GetString(-1027698530) : string.Empty)
+                + (item.GetNormal().LinkSource().Length != 0 ? ResourceStrings.GetString(-1027698545) + item.GetNormal().LinkSource() + ResourceStrings.GetString(-1027698530) : string.Empty)
                 + ResourceStrings.GetString(-1027698537)
-                + (item.GetNormal().SecondaryText().Length != 0 ? item.GetNormal().SecondaryText() : ResourceStrings.GetString(-1027698520))
+                + (item.GetNormal().LinkDescription().Length != 0 ? item.GetNormal().LinkDescription() : ResourceStrings.GetString(-1027698520))
                 + ResourceStrings.GetString(-1027698528) + file.Id
                 + ResourceStrings.GetString(-1027698507)
                 + Globals.HtmlEncode(item.GetNormal().Caption());
@@ -1166,7 +1166,7 @@ public sealed class DocumentModel
     public string BuildSubItemHtml(EntryNode node, string indent, StyleSheet page)
     {
         string html = string.Empty;
-        if (node.IsDefaultFlag())
+        if (node.IsSeparator())
         {
             if (page.GetSeparatorImageFile().ToLower().CompareTo(ResourceStrings.GetString(-1027701309)) == 0 || page.GetSeparatorImageFile().Length == 0)
             {
@@ -1443,9 +1443,9 @@ public sealed class DocumentModel
         {
             if (!File.Exists(settings.IconFile()))
             {
-                if (settings.IconImage() == null && settings.IconHoverImage() != null)
+                if (settings.IconImage() == null && settings.ScaledIconImage() != null)
                 {
-                    settings.IconImage(new Bitmap(settings.IconHoverImage()));
+                    settings.IconImage(new Bitmap(settings.ScaledIconImage()));
                 }
                 if (GetSession().CachedShadow != null)
                 {
@@ -1554,9 +1554,9 @@ public sealed class DocumentModel
         {
             if (!File.Exists(settings.IconFile()))
             {
-                if (settings.IconImage() == null && settings.IconHoverImage() != null)
+                if (settings.IconImage() == null && settings.ScaledIconImage() != null)
                 {
-                    settings.IconImage(new Bitmap(settings.IconHoverImage()));
+                    settings.IconImage(new Bitmap(settings.ScaledIconImage()));
                 }
                 if (GetSession().CachedShadow != null)
                 {
@@ -1977,10 +1977,10 @@ public sealed class DocumentModel
                         GetSession().GetSettings().BackgroundImage(new Bitmap(image));
                     }
                 }
-                if (GetSession().GetSettings().PressedImage() != null)
+                if (GetSession().GetSettings().CroppedBackgroundImage() != null)
                 {
-                    GetSession().GetSettings().PressedImage().Dispose();
-                    GetSession().GetSettings().PressedImage(null);
+                    GetSession().GetSettings().CroppedBackgroundImage().Dispose();
+                    GetSession().GetSettings().CroppedBackgroundImage(null);
                 }
             }
             else
@@ -1999,7 +1999,7 @@ public sealed class DocumentModel
         string extension = string.Empty;
         if (filename.Length == 0)
         {
-            GetSession().GetSettings().HighlightImage(null);
+            GetSession().GetSettings().SecondaryImage(null);
             return;
         }
         try
@@ -2009,24 +2009,24 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().HighlightImage(icon.ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().SecondaryImage(icon.ToBitmap());
                 }
                 else
                 {
                     using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
-                        GetSession().GetSettings().HighlightImage(new Bitmap(image));
+                        GetSession().GetSettings().SecondaryImage(new Bitmap(image));
                     }
                 }
             }
             else
             {
-                GetSession().GetSettings().HighlightImage(null);
+                GetSession().GetSettings().SecondaryImage(null);
             }
         }
         catch (Exception xcp)
         {
-            GetSession().GetSettings().HighlightImage(null);
+            GetSession().GetSettings().SecondaryImage(null);
         }
     }
 
@@ -2081,7 +2081,7 @@ public sealed class DocumentModel
         string extension = string.Empty;
         if (filename.Length == 0)
         {
-            GetSession().GetSettings().ThumbnailImage(null);
+            GetSession().GetSettings().ButtonImage(null);
             return;
         }
         try
@@ -2091,107 +2091,107 @@ public sealed class DocumentModel
                 extension = Path.GetExtension(filename);
                 if (extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695679)) == 0 || extension.ToLower().CompareTo(ResourceStrings.GetString(-1027695660)) == 0)
                 {
-                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().ThumbnailImage(icon.ToBitmap());
+                    using (Icon icon = new Icon(filename)) GetSession().GetSettings().ButtonImage(icon.ToBitmap());
                 }
                 else
                 {
                     using (Bitmap image = (Bitmap)Image.FromFile(filename.Replace('\\', Path.DirectorySeparatorChar)))
                     {
-                        GetSession().GetSettings().ThumbnailImage(new Bitmap(image));
+                        GetSession().GetSettings().ButtonImage(new Bitmap(image));
                     }
                 }
             }
             else
             {
-                GetSession().GetSettings().ThumbnailImage(null);
+                GetSession().GetSettings().ButtonImage(null);
             }
         }
         catch (Exception xcp)
         {
-            GetSession().GetSettings().ThumbnailImage(null);
+            GetSession().GetSettings().ButtonImage(null);
         }
     }
 
     public void ComposeItemImages()
     {
-        if (GetSession().GetSettings().IconHoverImage() != null)
+        if (GetSession().GetSettings().ScaledIconImage() != null)
         {
-            GetSession().GetSettings().IconHoverImage().Dispose();
-            GetSession().GetSettings().IconHoverImage(null);
+            GetSession().GetSettings().ScaledIconImage().Dispose();
+            GetSession().GetSettings().ScaledIconImage(null);
         }
         if (GetSession().GetSettings().IconImage() != null)
         {
-            if (GetSession().GetSettings().ShowShadow())
+            if (GetSession().GetSettings().ResizeIcon())
             {
-                GetSession().GetSettings().IconHoverImage(ResizeBitmap(GetSession().GetSettings().IconImage(),
-                    new Size(GetSession().GetSettings().ImageWidth(), GetSession().GetSettings().ImageHeight())));
+                GetSession().GetSettings().ScaledIconImage(ResizeBitmap(GetSession().GetSettings().IconImage(),
+                    new Size(GetSession().GetSettings().IconWidth(), GetSession().GetSettings().IconHeight())));
             }
             else
             {
-                GetSession().GetSettings().IconHoverImage(new Bitmap(GetSession().GetSettings().IconImage()));
+                GetSession().GetSettings().ScaledIconImage(new Bitmap(GetSession().GetSettings().IconImage()));
             }
         }
 
-        if (GetSession().GetSettings().HoverImage() != null)
+        if (GetSession().GetSettings().AdjustedBackgroundImage() != null)
         {
-            GetSession().GetSettings().HoverImage().Dispose();
-            GetSession().GetSettings().HoverImage(null);
+            GetSession().GetSettings().AdjustedBackgroundImage().Dispose();
+            GetSession().GetSettings().AdjustedBackgroundImage(null);
         }
         if (GetSession().GetSettings().BackgroundImage() != null)
         {
-            if (GetSession().GetSettings().MinWidth() != 100 || GetSession().GetSettings().MinHeight() != 100)
+            if (GetSession().GetSettings().BackgroundImageScaleX() != 100 || GetSession().GetSettings().BackgroundImageScaleY() != 100)
             {
-                GetSession().GetSettings().HoverImage(ResizeBitmap(GetSession().GetSettings().BackgroundImage(),
-                    new Size(Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Width, GetSession().GetSettings().MinWidth()),
-                             Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Height, GetSession().GetSettings().MinHeight()))));
+                GetSession().GetSettings().AdjustedBackgroundImage(ResizeBitmap(GetSession().GetSettings().BackgroundImage(),
+                    new Size(Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Width, GetSession().GetSettings().BackgroundImageScaleX()),
+                             Globals.PercentOf(GetSession().GetSettings().BackgroundImage().Height, GetSession().GetSettings().BackgroundImageScaleY()))));
             }
             else
             {
-                GetSession().GetSettings().HoverImage(new Bitmap(GetSession().GetSettings().BackgroundImage()));
+                GetSession().GetSettings().AdjustedBackgroundImage(new Bitmap(GetSession().GetSettings().BackgroundImage()));
             }
-            if (GetSession().GetSettings().ShadowOffset() != 0)
+            if (GetSession().GetSettings().BackgroundImageBrightness() != 0)
             {
-                GetSession().GetSettings().HoverImage(AdjustBrightness(GetSession().GetSettings().HoverImage(), GetSession().GetSettings().ShadowOffset()));
+                GetSession().GetSettings().AdjustedBackgroundImage(AdjustBrightness(GetSession().GetSettings().AdjustedBackgroundImage(), GetSession().GetSettings().BackgroundImageBrightness()));
             }
         }
 
-        if (GetSession().GetSettings().DisabledImage() != null)
+        if (GetSession().GetSettings().AdjustedSecondaryImage() != null)
         {
-            GetSession().GetSettings().DisabledImage().Dispose();
-            GetSession().GetSettings().DisabledImage(null);
+            GetSession().GetSettings().AdjustedSecondaryImage().Dispose();
+            GetSession().GetSettings().AdjustedSecondaryImage(null);
         }
-        if (GetSession().GetSettings().HighlightImage() != null)
+        if (GetSession().GetSettings().SecondaryImage() != null)
         {
-            if (GetSession().GetSettings().Width() != 100 || GetSession().GetSettings().Height() != 100)
+            if (GetSession().GetSettings().SecondaryImageScaleX() != 100 || GetSession().GetSettings().SecondaryImageScaleY() != 100)
             {
-                GetSession().GetSettings().DisabledImage(ResizeBitmap(GetSession().GetSettings().HighlightImage(),
-                    new Size(Globals.PercentOf(GetSession().GetSettings().HighlightImage().Width, GetSession().GetSettings().Width()),
-                             Globals.PercentOf(GetSession().GetSettings().HighlightImage().Height, GetSession().GetSettings().Height()))));
+                GetSession().GetSettings().AdjustedSecondaryImage(ResizeBitmap(GetSession().GetSettings().SecondaryImage(),
+                    new Size(Globals.PercentOf(GetSession().GetSettings().SecondaryImage().Width, GetSession().GetSettings().SecondaryImageScaleX()),
+                             Globals.PercentOf(GetSession().GetSettings().SecondaryImage().Height, GetSession().GetSettings().SecondaryImageScaleY()))));
             }
             else
             {
-                GetSession().GetSettings().DisabledImage(new Bitmap(GetSession().GetSettings().HighlightImage()));
+                GetSession().GetSettings().AdjustedSecondaryImage(new Bitmap(GetSession().GetSettings().SecondaryImage()));
             }
-            if (GetSession().GetSettings().OverlayAlpha() != 0)
+            if (GetSession().GetSettings().SecondaryImageBrightness() != 0)
             {
-                GetSession().GetSettings().DisabledImage(AdjustBrightness(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().OverlayAlpha()));
+                GetSession().GetSettings().AdjustedSecondaryImage(AdjustBrightness(GetSession().GetSettings().AdjustedSecondaryImage(), GetSession().GetSettings().SecondaryImageBrightness()));
             }
         }
 
-        if (GetSession().GetSettings().ShadowImage() != null)
+        if (GetSession().GetSettings().AdjustedButtonImage() != null)
         {
-            GetSession().GetSettings().ShadowImage().Dispose();
-            GetSession().GetSettings().ShadowImage(null);
+            GetSession().GetSettings().AdjustedButtonImage().Dispose();
+            GetSession().GetSettings().AdjustedButtonImage(null);
         }
-        if (GetSession().GetSettings().ThumbnailImage() != null)
+        if (GetSession().GetSettings().ButtonImage() != null)
         {
-            if (GetSession().GetSettings().GlowRadius() != 0)
+            if (GetSession().GetSettings().ButtonImageBrightness() != 0)
             {
-                GetSession().GetSettings().ShadowImage(AdjustBrightness(GetSession().GetSettings().ThumbnailImage(), GetSession().GetSettings().GlowRadius()));
+                GetSession().GetSettings().AdjustedButtonImage(AdjustBrightness(GetSession().GetSettings().ButtonImage(), GetSession().GetSettings().ButtonImageBrightness()));
             }
             else
             {
-                GetSession().GetSettings().ShadowImage(new Bitmap(GetSession().GetSettings().ThumbnailImage()));
+                GetSession().GetSettings().AdjustedButtonImage(new Bitmap(GetSession().GetSettings().ButtonImage()));
             }
         }
     }
@@ -2226,7 +2226,7 @@ public sealed class DocumentModel
                     {
                         LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                     }
-                    if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                    if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().SecondaryImage() == null)
                     {
                         LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                     }
@@ -2234,9 +2234,9 @@ public sealed class DocumentModel
                     {
                         LoadIconImage(GetSession().GetSettings().IconFile());
                     }
-                    if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
+                    if (GetSession().GetSettings().ButtonImageFile().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                     {
-                        LoadTertiaryImage(GetSession().GetSettings().ImagePath());
+                        LoadTertiaryImage(GetSession().GetSettings().ButtonImageFile());
                     }
                     thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                     thumbnail = PadBitmap(thumbnail, new Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight));
@@ -2299,7 +2299,7 @@ public sealed class DocumentModel
                 {
                     LoadPrimaryImage(GetSession().GetSettings().ImageFile());
                 }
-                if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().HighlightImage() == null)
+                if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().SecondaryImage() == null)
                 {
                     LoadSecondaryImage(GetSession().GetSettings().SecondaryImageFile());
                 }
@@ -2307,9 +2307,9 @@ public sealed class DocumentModel
                 {
                     LoadIconImage(GetSession().GetSettings().IconFile());
                 }
-                if (GetSession().GetSettings().ImagePath().Length != 0 && GetSession().GetSettings().ThumbnailImage() == null)
+                if (GetSession().GetSettings().ButtonImageFile().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                 {
-                    LoadTertiaryImage(GetSession().GetSettings().ImagePath());
+                    LoadTertiaryImage(GetSession().GetSettings().ButtonImageFile());
                 }
                 if (thumbnail.Width > Globals.ItemPreviewMaxWidth || thumbnail.Height > Globals.ItemPreviewMaxHeight)
                 {
@@ -2400,26 +2400,26 @@ public sealed class DocumentModel
         switch (style)
         {
             case Globals.ButtonStyle.Hover:
-                if (settings.IsSelected())
+                if (settings.IsImageButton())
                 {
-                    if (settings.GlowRadius() + Globals.RotationStep > 180)
+                    if (settings.ButtonImageBrightness() + Globals.RotationStep > 180)
                     {
-                        settings.GlowRadius(settings.GlowRadius() - Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep);
                     }
                     else
                     {
-                        settings.GlowRadius(settings.GlowRadius() + Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.RotationStep);
                     }
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
                 {
-                    if (settings.ShadowOffset() + Globals.AngleStep > 180)
+                    if (settings.BackgroundImageBrightness() + Globals.AngleStep > 180)
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() - Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep);
                     }
                     else
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() + Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.AngleStep);
                     }
                 }
                 else
@@ -2439,34 +2439,34 @@ public sealed class DocumentModel
                 }
                 break;
             case Globals.ButtonStyle.Pressed:
-                if (settings.IsSelected())
+                if (settings.IsImageButton())
                 {
-                    if (settings.GlowRadius() - Globals.RotationStep < -180)
+                    if (settings.ButtonImageBrightness() - Globals.RotationStep < -180)
                     {
-                        settings.GlowRadius(settings.GlowRadius() + Globals.RotationStep * 2);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.RotationStep * 2);
                     }
-                    else if (settings.GlowRadius() + Globals.RotationStep > 180)
+                    else if (settings.ButtonImageBrightness() + Globals.RotationStep > 180)
                     {
-                        settings.GlowRadius(settings.GlowRadius() - Globals.RotationStep * 2);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep * 2);
                     }
                     else
                     {
-                        settings.GlowRadius(settings.GlowRadius() - Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep);
                     }
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
                 {
-                    if (settings.ShadowOffset() - Globals.AngleStep < -180)
+                    if (settings.BackgroundImageBrightness() - Globals.AngleStep < -180)
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() + Globals.AngleStep * 2);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.AngleStep * 2);
                     }
-                    else if (settings.ShadowOffset() + Globals.AngleStep > 180)
+                    else if (settings.BackgroundImageBrightness() + Globals.AngleStep > 180)
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() - Globals.AngleStep * 2);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep * 2);
                     }
                     else
                     {
-                        settings.ShadowOffset(settings.ShadowOffset() - Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep);
                     }
                 }
                 else
@@ -2486,7 +2486,7 @@ public sealed class DocumentModel
                 }
                 break;
             case Globals.ButtonStyle.Active:
-                settings.IsChecked(true);
+                settings.IsGrayscale(true);
                 break;
         }
     }
@@ -2676,7 +2676,7 @@ public sealed class DocumentModel
         Bitmap image = null;
         GetSession().SetSettings(settings);
         ComposeItemImages();
-        if (GetSession().GetSettings().IsFocused() && animationTimer != null)
+        if (GetSession().GetSettings().IsPulsing() && animationTimer != null)
         {
             animationTimer.Stop();
             animationTimer.Enabled = false;
@@ -2700,40 +2700,40 @@ public sealed class DocumentModel
         image = new Bitmap(GetSession().DirtyBounds.Width, GetSession().DirtyBounds.Height);
         graphics = Graphics.FromImage(image);
 
-        if (!GetSession().GetSettings().IsSelected() && GetSession().GetSettings().PrimaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().UseCustomImage())
+        if (!GetSession().GetSettings().IsImageButton() && GetSession().GetSettings().PrimaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().HasRandomBackgroundOffset())
         {
-            if (GetSession().GetSettings().PressedImage() != null)
+            if (GetSession().GetSettings().CroppedBackgroundImage() != null)
             {
                 try
                 {
-                    GetSession().GetSettings().HoverImage((Bitmap)GetSession().GetSettings().PressedImage().Clone());
+                    GetSession().GetSettings().AdjustedBackgroundImage((Bitmap)GetSession().GetSettings().CroppedBackgroundImage().Clone());
                 }
                 catch (Exception xcp)
                 {
                 }
             }
-            else if (GetSession().GetSettings().HoverImage() != null)
+            else if (GetSession().GetSettings().AdjustedBackgroundImage() != null)
             {
                 int rangeX = 0;
                 int rangeY = 0;
                 int offsetX = 0;
                 int offsetY = 0;
                 Random random = new Random();
-                if (GetSession().DirtyBounds.Width < GetSession().GetSettings().HoverImage().Width)
+                if (GetSession().DirtyBounds.Width < GetSession().GetSettings().AdjustedBackgroundImage().Width)
                 {
-                    rangeX = GetSession().GetSettings().HoverImage().Width - GetSession().DirtyBounds.Width;
+                    rangeX = GetSession().GetSettings().AdjustedBackgroundImage().Width - GetSession().DirtyBounds.Width;
                 }
-                if (GetSession().DirtyBounds.Height < GetSession().GetSettings().HoverImage().Height)
+                if (GetSession().DirtyBounds.Height < GetSession().GetSettings().AdjustedBackgroundImage().Height)
                 {
-                    rangeY = GetSession().GetSettings().HoverImage().Height - GetSession().DirtyBounds.Height;
+                    rangeY = GetSession().GetSettings().AdjustedBackgroundImage().Height - GetSession().DirtyBounds.Height;
                 }
                 if (rangeX != 0 || rangeY != 0)
                 {
                     offsetX = random.Next(rangeX);
                     offsetY = random.Next(rangeY);
-                    GetSession().GetSettings().PressedImage(CropBitmap(GetSession().GetSettings().HoverImage(),
-                        new Rectangle(offsetX, offsetY, GetSession().GetSettings().HoverImage().Width - offsetX, GetSession().GetSettings().HoverImage().Height - offsetY)));
-                    GetSession().GetSettings().HoverImage((Bitmap)GetSession().GetSettings().PressedImage().Clone());
+                    GetSession().GetSettings().CroppedBackgroundImage(CropBitmap(GetSession().GetSettings().AdjustedBackgroundImage(),
+                        new Rectangle(offsetX, offsetY, GetSession().GetSettings().AdjustedBackgroundImage().Width - offsetX, GetSession().GetSettings().AdjustedBackgroundImage().Height - offsetY)));
+                    GetSession().GetSettings().AdjustedBackgroundImage((Bitmap)GetSession().GetSettings().CroppedBackgroundImage().Clone());
                 }
             }
         }
@@ -2741,7 +2741,7 @@ public sealed class DocumentModel
         GetSession().DrawButton(GetSession().DirtyBounds.Width, GetSession().DirtyBounds.Height, graphics, backgroundColor, true, watermark);
         graphics.Dispose();
 
-        if (GetSession().GetSettings().IsChecked())
+        if (GetSession().GetSettings().IsGrayscale())
         {
             float[][] grayMatrix = new float[][]
             {
@@ -2764,18 +2764,18 @@ public sealed class DocumentModel
             graphics.Dispose();
         }
 
-        if (GetSession().GetSettings().IsRounded())
+        if (GetSession().GetSettings().HasReflection())
         {
             image = TrimTransparentBorder(image, image);
-            int fadeOffset = 255 - GetSession().GetSettings().GradientEnd() * 255 / 100;
+            int fadeOffset = 255 - GetSession().GetSettings().ReflectionOpacity() * 255 / 100;
             Bitmap original = (Bitmap)image.Clone();
             Bitmap reflection = ApplyFadeMask(image, fadeOffset);
             int totalWidth = original.Width;
-            int totalHeight = original.Height + reflection.Height + GetSession().GetSettings().RoundingRadius();
+            int totalHeight = original.Height + reflection.Height + GetSession().GetSettings().ReflectionGap();
             image.Dispose();
             image = new Bitmap(totalWidth, totalHeight);
             graphics = Graphics.FromImage(image);
-            graphics.DrawImage(reflection, new Point(0, original.Height + GetSession().GetSettings().RoundingRadius()));
+            graphics.DrawImage(reflection, new Point(0, original.Height + GetSession().GetSettings().ReflectionGap()));
             graphics.DrawImage(original, new Point(0, 0));
             graphics.Dispose();
             original.Dispose();
@@ -2788,7 +2788,7 @@ public sealed class DocumentModel
             image = ApplyGradientFill(image);
         }
 
-        if (GetSession().GetSettings().IsFocused())
+        if (GetSession().GetSettings().IsPulsing())
         {
             SetCurrentFrame((Bitmap)image.Clone());
             if (animationTimer != null)
@@ -2869,9 +2869,9 @@ public sealed class DocumentModel
                     break;
             }
         }
-        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().DisabledImage() != null)
+        else if (GetSession().GetSettings().SecondaryMode() == Globals.BackgroundKind.Texture && GetSession().GetSettings().AdjustedSecondaryImage() != null)
         {
-            textureBrush = new TextureBrush(GetSession().GetSettings().DisabledImage(), GetSession().GetSettings().SecondaryWrapMode());
+            textureBrush = new TextureBrush(GetSession().GetSettings().AdjustedSecondaryImage(), GetSession().GetSettings().SecondaryWrapMode());
         }
 
         result = new Bitmap(image.Width, image.Height);

@@ -1613,9 +1613,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             // values straight back into the model.
             this.updating = true;
             this.textCaption.Text = String.Empty;
-            this.textDescription.Text = item.GetNormal().SecondaryText();
-            this.textTarget.Text = item.GetNormal().AccessibleName();
-            this.comboSource.SelectedItem = item.GetNormal().TooltipText();
+            this.textDescription.Text = item.GetNormal().LinkDescription();
+            this.textTarget.Text = item.GetNormal().LinkTarget();
+            this.comboSource.SelectedItem = item.GetNormal().LinkSource();
             this.updating = false;
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = true;
@@ -1633,7 +1633,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // Default entries are shown read-only. Every detail box is disabled, matching the rename
         // block in treeView_BeforeLabelEdit.
-        if (entry.IsDefaultFlag() == true)
+        if (entry.IsSeparator() == true)
         {
             this.textCaption.Enabled = false;
             this.textDescription.Enabled = false;
@@ -1670,7 +1670,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         // Renaming is refused only for default entries. Top-level nodes and ordinary entries may
         // enter label edit.
-        if (entry != null && entry.IsDefaultFlag() == true)
+        if (entry != null && entry.IsSeparator() == true)
         {
             e.CancelEdit = true;
         }
@@ -1893,7 +1893,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            item.GetNormal().SecondaryText((String)e.NewValue);
+            item.GetNormal().LinkDescription((String)e.NewValue);
             return;
         }
 
@@ -1922,7 +1922,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // With no entry selected, the value belongs to the top-level item's primary entry.
         if (entry == null)
         {
-            item.GetNormal().AccessibleName((String)e.NewValue);
+            item.GetNormal().LinkTarget((String)e.NewValue);
             return;
         }
 
@@ -1953,7 +1953,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         {
             // The cast needs SelectedItem to be a string or null. Every item added in
             // SettingsForm2_Load is a string.
-            item.GetNormal().TooltipText((String)this.comboSource.SelectedItem);
+            item.GetNormal().LinkSource((String)this.comboSource.SelectedItem);
             return;
         }
 
@@ -2029,7 +2029,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             newEntry.SetDescription(String.Empty);
             newEntry.SetSource(String.Empty);
             newEntry.SetComment(String.Empty);
-            newEntry.SetIsDefault(false);
+            newEntry.SetIsSeparator(false);
 
             // children holds the entries of the selected node, so the new entry becomes its last
             // child. This matches the tree node appended below, which keeps positions aligned for
@@ -2076,7 +2076,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             newEntry.SetSource(String.Empty);
             newEntry.SetComment(String.Empty);
             // Marking the entry as default makes it read-only and blocks renaming in the tree.
-            newEntry.SetIsDefault(true);
+            newEntry.SetIsSeparator(true);
 
             // The entry is appended as the last child, as is its tree node, so model and tree
             // positions stay aligned.

@@ -405,38 +405,38 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsSelected(source.GetNormal().IsSelected());
-                        target.GetNormal().ImagePath(source.GetNormal().ImagePath());
-                        target.GetNormal().GlowRadius(source.GetNormal().GlowRadius());
+                        target.GetNormal().IsImageButton(source.GetNormal().IsImageButton());
+                        target.GetNormal().ButtonImageFile(source.GetNormal().ButtonImageFile());
+                        target.GetNormal().ButtonImageBrightness(source.GetNormal().ButtonImageBrightness());
                         // Bitmaps are cloned so the target never holds the same image object as
                         // the source, and disposing one cannot break the other. A null source
                         // image copies as null.
-                        target.GetNormal().ThumbnailImage((source.GetNormal().ThumbnailImage() == null) ? null : ((Bitmap) source.GetNormal().ThumbnailImage().Clone()));
-                        target.GetNormal().ShadowImage((source.GetNormal().ShadowImage() == null) ? null : ((Bitmap) source.GetNormal().ShadowImage().Clone()));
+                        target.GetNormal().ButtonImage((source.GetNormal().ButtonImage() == null) ? null : ((Bitmap) source.GetNormal().ButtonImage().Clone()));
+                        target.GetNormal().AdjustedButtonImage((source.GetNormal().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedButtonImage().Clone()));
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsSelected(source.GetHover().IsSelected());
-                        target.GetHover().ImagePath(source.GetHover().ImagePath());
-                        target.GetHover().GlowRadius(source.GetHover().GlowRadius());
-                        target.GetHover().ThumbnailImage((source.GetHover().ThumbnailImage() == null) ? null : ((Bitmap) source.GetHover().ThumbnailImage().Clone()));
-                        target.GetHover().ShadowImage((source.GetHover().ShadowImage() == null) ? null : ((Bitmap) source.GetHover().ShadowImage().Clone()));
+                        target.GetHover().IsImageButton(source.GetHover().IsImageButton());
+                        target.GetHover().ButtonImageFile(source.GetHover().ButtonImageFile());
+                        target.GetHover().ButtonImageBrightness(source.GetHover().ButtonImageBrightness());
+                        target.GetHover().ButtonImage((source.GetHover().ButtonImage() == null) ? null : ((Bitmap) source.GetHover().ButtonImage().Clone()));
+                        target.GetHover().AdjustedButtonImage((source.GetHover().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedButtonImage().Clone()));
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsSelected(source.GetPressed().IsSelected());
-                        target.GetPressed().ImagePath(source.GetPressed().ImagePath());
-                        target.GetPressed().GlowRadius(source.GetPressed().GlowRadius());
-                        target.GetPressed().ThumbnailImage((source.GetPressed().ThumbnailImage() == null) ? null : ((Bitmap) source.GetPressed().ThumbnailImage().Clone()));
-                        target.GetPressed().ShadowImage((source.GetPressed().ShadowImage() == null) ? null : ((Bitmap) source.GetPressed().ShadowImage().Clone()));
+                        target.GetPressed().IsImageButton(source.GetPressed().IsImageButton());
+                        target.GetPressed().ButtonImageFile(source.GetPressed().ButtonImageFile());
+                        target.GetPressed().ButtonImageBrightness(source.GetPressed().ButtonImageBrightness());
+                        target.GetPressed().ButtonImage((source.GetPressed().ButtonImage() == null) ? null : ((Bitmap) source.GetPressed().ButtonImage().Clone()));
+                        target.GetPressed().AdjustedButtonImage((source.GetPressed().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedButtonImage().Clone()));
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsSelected(source.GetDisabled().IsSelected());
-                        target.GetDisabled().ImagePath(source.GetDisabled().ImagePath());
-                        target.GetDisabled().GlowRadius(source.GetDisabled().GlowRadius());
-                        target.GetDisabled().ThumbnailImage((source.GetDisabled().ThumbnailImage() == null) ? null : ((Bitmap) source.GetDisabled().ThumbnailImage().Clone()));
-                        target.GetDisabled().ShadowImage((source.GetDisabled().ShadowImage() == null) ? null : ((Bitmap) source.GetDisabled().ShadowImage().Clone()));
+                        target.GetDisabled().IsImageButton(source.GetDisabled().IsImageButton());
+                        target.GetDisabled().ButtonImageFile(source.GetDisabled().ButtonImageFile());
+                        target.GetDisabled().ButtonImageBrightness(source.GetDisabled().ButtonImageBrightness());
+                        target.GetDisabled().ButtonImage((source.GetDisabled().ButtonImage() == null) ? null : ((Bitmap) source.GetDisabled().ButtonImage().Clone()));
+                        target.GetDisabled().AdjustedButtonImage((source.GetDisabled().AdjustedButtonImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedButtonImage().Clone()));
                     }
                 }
                 if (copyFill)
@@ -448,14 +448,14 @@ public sealed class StyleSheet
                         target.GetNormal().GradientEndColor(source.GetNormal().GradientEndColor());
                         target.GetNormal().GradientDirection(source.GetNormal().GradientDirection());
                         target.GetNormal().ImageFile(source.GetNormal().ImageFile());
-                        target.GetNormal().GradientWrapMode(source.GetNormal().GradientWrapMode());
+                        target.GetNormal().PrimaryWrapMode(source.GetNormal().PrimaryWrapMode());
                         target.GetNormal().BackgroundImage((source.GetNormal().BackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().BackgroundImage().Clone()));
-                        target.GetNormal().HoverImage((source.GetNormal().HoverImage() == null) ? null : ((Bitmap) source.GetNormal().HoverImage().Clone()));
-                        target.GetNormal().PressedImage((source.GetNormal().PressedImage() == null) ? null : ((Bitmap) source.GetNormal().PressedImage().Clone()));
-                        target.GetNormal().UseCustomImage(source.GetNormal().UseCustomImage());
-                        target.GetNormal().MinWidth(source.GetNormal().MinWidth());
-                        target.GetNormal().MinHeight(source.GetNormal().MinHeight());
-                        target.GetNormal().ShadowOffset(source.GetNormal().ShadowOffset());
+                        target.GetNormal().AdjustedBackgroundImage((source.GetNormal().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedBackgroundImage().Clone()));
+                        target.GetNormal().CroppedBackgroundImage((source.GetNormal().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetNormal().CroppedBackgroundImage().Clone()));
+                        target.GetNormal().HasRandomBackgroundOffset(source.GetNormal().HasRandomBackgroundOffset());
+                        target.GetNormal().BackgroundImageScaleX(source.GetNormal().BackgroundImageScaleX());
+                        target.GetNormal().BackgroundImageScaleY(source.GetNormal().BackgroundImageScaleY());
+                        target.GetNormal().BackgroundImageBrightness(source.GetNormal().BackgroundImageBrightness());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
@@ -464,14 +464,14 @@ public sealed class StyleSheet
                         target.GetHover().GradientEndColor(source.GetHover().GradientEndColor());
                         target.GetHover().GradientDirection(source.GetHover().GradientDirection());
                         target.GetHover().ImageFile(source.GetHover().ImageFile());
-                        target.GetHover().GradientWrapMode(source.GetHover().GradientWrapMode());
+                        target.GetHover().PrimaryWrapMode(source.GetHover().PrimaryWrapMode());
                         target.GetHover().BackgroundImage((source.GetHover().BackgroundImage() == null) ? null : ((Bitmap) source.GetHover().BackgroundImage().Clone()));
-                        target.GetHover().HoverImage((source.GetHover().HoverImage() == null) ? null : ((Bitmap) source.GetHover().HoverImage().Clone()));
-                        target.GetHover().PressedImage((source.GetHover().PressedImage() == null) ? null : ((Bitmap) source.GetHover().PressedImage().Clone()));
-                        target.GetHover().UseCustomImage(source.GetHover().UseCustomImage());
-                        target.GetHover().MinWidth(source.GetHover().MinWidth());
-                        target.GetHover().MinHeight(source.GetHover().MinHeight());
-                        target.GetHover().ShadowOffset(source.GetHover().ShadowOffset());
+                        target.GetHover().AdjustedBackgroundImage((source.GetHover().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedBackgroundImage().Clone()));
+                        target.GetHover().CroppedBackgroundImage((source.GetHover().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetHover().CroppedBackgroundImage().Clone()));
+                        target.GetHover().HasRandomBackgroundOffset(source.GetHover().HasRandomBackgroundOffset());
+                        target.GetHover().BackgroundImageScaleX(source.GetHover().BackgroundImageScaleX());
+                        target.GetHover().BackgroundImageScaleY(source.GetHover().BackgroundImageScaleY());
+                        target.GetHover().BackgroundImageBrightness(source.GetHover().BackgroundImageBrightness());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
@@ -480,14 +480,14 @@ public sealed class StyleSheet
                         target.GetPressed().GradientEndColor(source.GetPressed().GradientEndColor());
                         target.GetPressed().GradientDirection(source.GetPressed().GradientDirection());
                         target.GetPressed().ImageFile(source.GetPressed().ImageFile());
-                        target.GetPressed().GradientWrapMode(source.GetPressed().GradientWrapMode());
+                        target.GetPressed().PrimaryWrapMode(source.GetPressed().PrimaryWrapMode());
                         target.GetPressed().BackgroundImage((source.GetPressed().BackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().BackgroundImage().Clone()));
-                        target.GetPressed().HoverImage((source.GetPressed().HoverImage() == null) ? null : ((Bitmap) source.GetPressed().HoverImage().Clone()));
-                        target.GetPressed().PressedImage((source.GetPressed().PressedImage() == null) ? null : ((Bitmap) source.GetPressed().PressedImage().Clone()));
-                        target.GetPressed().UseCustomImage(source.GetPressed().UseCustomImage());
-                        target.GetPressed().MinWidth(source.GetPressed().MinWidth());
-                        target.GetPressed().MinHeight(source.GetPressed().MinHeight());
-                        target.GetPressed().ShadowOffset(source.GetPressed().ShadowOffset());
+                        target.GetPressed().AdjustedBackgroundImage((source.GetPressed().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedBackgroundImage().Clone()));
+                        target.GetPressed().CroppedBackgroundImage((source.GetPressed().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetPressed().CroppedBackgroundImage().Clone()));
+                        target.GetPressed().HasRandomBackgroundOffset(source.GetPressed().HasRandomBackgroundOffset());
+                        target.GetPressed().BackgroundImageScaleX(source.GetPressed().BackgroundImageScaleX());
+                        target.GetPressed().BackgroundImageScaleY(source.GetPressed().BackgroundImageScaleY());
+                        target.GetPressed().BackgroundImageBrightness(source.GetPressed().BackgroundImageBrightness());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
@@ -496,14 +496,14 @@ public sealed class StyleSheet
                         target.GetDisabled().GradientEndColor(source.GetDisabled().GradientEndColor());
                         target.GetDisabled().GradientDirection(source.GetDisabled().GradientDirection());
                         target.GetDisabled().ImageFile(source.GetDisabled().ImageFile());
-                        target.GetDisabled().GradientWrapMode(source.GetDisabled().GradientWrapMode());
+                        target.GetDisabled().PrimaryWrapMode(source.GetDisabled().PrimaryWrapMode());
                         target.GetDisabled().BackgroundImage((source.GetDisabled().BackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().BackgroundImage().Clone()));
-                        target.GetDisabled().HoverImage((source.GetDisabled().HoverImage() == null) ? null : ((Bitmap) source.GetDisabled().HoverImage().Clone()));
-                        target.GetDisabled().PressedImage((source.GetDisabled().PressedImage() == null) ? null : ((Bitmap) source.GetDisabled().PressedImage().Clone()));
-                        target.GetDisabled().UseCustomImage(source.GetDisabled().UseCustomImage());
-                        target.GetDisabled().MinWidth(source.GetDisabled().MinWidth());
-                        target.GetDisabled().MinHeight(source.GetDisabled().MinHeight());
-                        target.GetDisabled().ShadowOffset(source.GetDisabled().ShadowOffset());
+                        target.GetDisabled().AdjustedBackgroundImage((source.GetDisabled().AdjustedBackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedBackgroundImage().Clone()));
+                        target.GetDisabled().CroppedBackgroundImage((source.GetDisabled().CroppedBackgroundImage() == null) ? null : ((Bitmap) source.GetDisabled().CroppedBackgroundImage().Clone()));
+                        target.GetDisabled().HasRandomBackgroundOffset(source.GetDisabled().HasRandomBackgroundOffset());
+                        target.GetDisabled().BackgroundImageScaleX(source.GetDisabled().BackgroundImageScaleX());
+                        target.GetDisabled().BackgroundImageScaleY(source.GetDisabled().BackgroundImageScaleY());
+                        target.GetDisabled().BackgroundImageBrightness(source.GetDisabled().BackgroundImageBrightness());
                     }
                 }
                 if (copyIcon)
@@ -512,7 +512,7 @@ public sealed class StyleSheet
                     {
                         target.GetNormal().IconFile(source.GetNormal().IconFile());
                         target.GetNormal().IconImage((source.GetNormal().IconImage() == null) ? null : ((Bitmap) source.GetNormal().IconImage().Clone()));
-                        target.GetNormal().IconHoverImage((source.GetNormal().IconHoverImage() == null) ? null : ((Bitmap) source.GetNormal().IconHoverImage().Clone()));
+                        target.GetNormal().ScaledIconImage((source.GetNormal().ScaledIconImage() == null) ? null : ((Bitmap) source.GetNormal().ScaledIconImage().Clone()));
                         target.GetNormal().IconAlignment(source.GetNormal().IconAlignment());
                         target.GetNormal().IconOpacity(source.GetNormal().IconOpacity());
                         target.GetNormal().IconOffsetX(source.GetNormal().IconOffsetX());
@@ -522,15 +522,15 @@ public sealed class StyleSheet
                         target.GetNormal().IconShadowColor(source.GetNormal().IconShadowColor());
                         target.GetNormal().IconShadowOffsetX(source.GetNormal().IconShadowOffsetX());
                         target.GetNormal().IconShadowOffsetY(source.GetNormal().IconShadowOffsetY());
-                        target.GetNormal().ShowShadow(source.GetNormal().ShowShadow());
-                        target.GetNormal().ImageWidth(source.GetNormal().ImageWidth());
-                        target.GetNormal().ImageHeight(source.GetNormal().ImageHeight());
+                        target.GetNormal().ResizeIcon(source.GetNormal().ResizeIcon());
+                        target.GetNormal().IconWidth(source.GetNormal().IconWidth());
+                        target.GetNormal().IconHeight(source.GetNormal().IconHeight());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
                         target.GetHover().IconFile(source.GetHover().IconFile());
                         target.GetHover().IconImage((source.GetHover().IconImage() == null) ? null : ((Bitmap) source.GetHover().IconImage().Clone()));
-                        target.GetHover().IconHoverImage((source.GetHover().IconHoverImage() == null) ? null : ((Bitmap) source.GetHover().IconHoverImage().Clone()));
+                        target.GetHover().ScaledIconImage((source.GetHover().ScaledIconImage() == null) ? null : ((Bitmap) source.GetHover().ScaledIconImage().Clone()));
                         target.GetHover().IconAlignment(source.GetHover().IconAlignment());
                         target.GetHover().IconOpacity(source.GetHover().IconOpacity());
                         target.GetHover().IconOffsetX(source.GetHover().IconOffsetX());
@@ -540,15 +540,15 @@ public sealed class StyleSheet
                         target.GetHover().IconShadowColor(source.GetHover().IconShadowColor());
                         target.GetHover().IconShadowOffsetX(source.GetHover().IconShadowOffsetX());
                         target.GetHover().IconShadowOffsetY(source.GetHover().IconShadowOffsetY());
-                        target.GetHover().ShowShadow(source.GetHover().ShowShadow());
-                        target.GetHover().ImageWidth(source.GetHover().ImageWidth());
-                        target.GetHover().ImageHeight(source.GetHover().ImageHeight());
+                        target.GetHover().ResizeIcon(source.GetHover().ResizeIcon());
+                        target.GetHover().IconWidth(source.GetHover().IconWidth());
+                        target.GetHover().IconHeight(source.GetHover().IconHeight());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
                         target.GetPressed().IconFile(source.GetPressed().IconFile());
                         target.GetPressed().IconImage((source.GetPressed().IconImage() == null) ? null : ((Bitmap) source.GetPressed().IconImage().Clone()));
-                        target.GetPressed().IconHoverImage((source.GetPressed().IconHoverImage() == null) ? null : ((Bitmap) source.GetPressed().IconHoverImage().Clone()));
+                        target.GetPressed().ScaledIconImage((source.GetPressed().ScaledIconImage() == null) ? null : ((Bitmap) source.GetPressed().ScaledIconImage().Clone()));
                         target.GetPressed().IconAlignment(source.GetPressed().IconAlignment());
                         target.GetPressed().IconOpacity(source.GetPressed().IconOpacity());
                         target.GetPressed().IconOffsetX(source.GetPressed().IconOffsetX());
@@ -558,15 +558,15 @@ public sealed class StyleSheet
                         target.GetPressed().IconShadowColor(source.GetPressed().IconShadowColor());
                         target.GetPressed().IconShadowOffsetX(source.GetPressed().IconShadowOffsetX());
                         target.GetPressed().IconShadowOffsetY(source.GetPressed().IconShadowOffsetY());
-                        target.GetPressed().ShowShadow(source.GetPressed().ShowShadow());
-                        target.GetPressed().ImageWidth(source.GetPressed().ImageWidth());
-                        target.GetPressed().ImageHeight(source.GetPressed().ImageHeight());
+                        target.GetPressed().ResizeIcon(source.GetPressed().ResizeIcon());
+                        target.GetPressed().IconWidth(source.GetPressed().IconWidth());
+                        target.GetPressed().IconHeight(source.GetPressed().IconHeight());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
                         target.GetDisabled().IconFile(source.GetDisabled().IconFile());
                         target.GetDisabled().IconImage((source.GetDisabled().IconImage() == null) ? null : ((Bitmap) source.GetDisabled().IconImage().Clone()));
-                        target.GetDisabled().IconHoverImage((source.GetDisabled().IconHoverImage() == null) ? null : ((Bitmap) source.GetDisabled().IconHoverImage().Clone()));
+                        target.GetDisabled().ScaledIconImage((source.GetDisabled().ScaledIconImage() == null) ? null : ((Bitmap) source.GetDisabled().ScaledIconImage().Clone()));
                         target.GetDisabled().IconAlignment(source.GetDisabled().IconAlignment());
                         target.GetDisabled().IconOpacity(source.GetDisabled().IconOpacity());
                         target.GetDisabled().IconOffsetX(source.GetDisabled().IconOffsetX());
@@ -576,9 +576,9 @@ public sealed class StyleSheet
                         target.GetDisabled().IconShadowColor(source.GetDisabled().IconShadowColor());
                         target.GetDisabled().IconShadowOffsetX(source.GetDisabled().IconShadowOffsetX());
                         target.GetDisabled().IconShadowOffsetY(source.GetDisabled().IconShadowOffsetY());
-                        target.GetDisabled().ShowShadow(source.GetDisabled().ShowShadow());
-                        target.GetDisabled().ImageWidth(source.GetDisabled().ImageWidth());
-                        target.GetDisabled().ImageHeight(source.GetDisabled().ImageHeight());
+                        target.GetDisabled().ResizeIcon(source.GetDisabled().ResizeIcon());
+                        target.GetDisabled().IconWidth(source.GetDisabled().IconWidth());
+                        target.GetDisabled().IconHeight(source.GetDisabled().IconHeight());
                     }
                 }
                 if (copyDropShadow)
@@ -620,19 +620,19 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsChecked(source.GetNormal().IsChecked());
+                        target.GetNormal().IsGrayscale(source.GetNormal().IsGrayscale());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsChecked(source.GetHover().IsChecked());
+                        target.GetHover().IsGrayscale(source.GetHover().IsGrayscale());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsChecked(source.GetPressed().IsChecked());
+                        target.GetPressed().IsGrayscale(source.GetPressed().IsGrayscale());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsChecked(source.GetDisabled().IsChecked());
+                        target.GetDisabled().IsGrayscale(source.GetDisabled().IsGrayscale());
                     }
                 }
                 // The pulsing flag sits beside grayscale, as in ButtonTemplate, and is copied on its own.
@@ -640,19 +640,19 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsFocused(source.GetNormal().IsFocused());
+                        target.GetNormal().IsPulsing(source.GetNormal().IsPulsing());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsFocused(source.GetHover().IsFocused());
+                        target.GetHover().IsPulsing(source.GetHover().IsPulsing());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsFocused(source.GetPressed().IsFocused());
+                        target.GetPressed().IsPulsing(source.GetPressed().IsPulsing());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsFocused(source.GetDisabled().IsFocused());
+                        target.GetDisabled().IsPulsing(source.GetDisabled().IsPulsing());
                     }
                 }
                 if (copyFillEffect)
@@ -662,7 +662,7 @@ public sealed class StyleSheet
                         target.GetNormal().FillEffect(source.GetNormal().FillEffect());
                         target.GetNormal().EffectColor(source.GetNormal().EffectColor());
                         target.GetNormal().EffectOpacity(source.GetNormal().EffectOpacity());
-                        target.GetNormal().IsToggle(source.GetNormal().IsToggle());
+                        target.GetNormal().HasCustomEffectSize(source.GetNormal().HasCustomEffectSize());
                         target.GetNormal().EffectInset(source.GetNormal().EffectInset());
                         target.GetNormal().EffectLevel(source.GetNormal().EffectLevel());
                         target.GetNormal().IsEffectInverted(source.GetNormal().IsEffectInverted());
@@ -672,7 +672,7 @@ public sealed class StyleSheet
                         target.GetHover().FillEffect(source.GetHover().FillEffect());
                         target.GetHover().EffectColor(source.GetHover().EffectColor());
                         target.GetHover().EffectOpacity(source.GetHover().EffectOpacity());
-                        target.GetHover().IsToggle(source.GetHover().IsToggle());
+                        target.GetHover().HasCustomEffectSize(source.GetHover().HasCustomEffectSize());
                         target.GetHover().EffectInset(source.GetHover().EffectInset());
                         target.GetHover().EffectLevel(source.GetHover().EffectLevel());
                         target.GetHover().IsEffectInverted(source.GetHover().IsEffectInverted());
@@ -682,7 +682,7 @@ public sealed class StyleSheet
                         target.GetPressed().FillEffect(source.GetPressed().FillEffect());
                         target.GetPressed().EffectColor(source.GetPressed().EffectColor());
                         target.GetPressed().EffectOpacity(source.GetPressed().EffectOpacity());
-                        target.GetPressed().IsToggle(source.GetPressed().IsToggle());
+                        target.GetPressed().HasCustomEffectSize(source.GetPressed().HasCustomEffectSize());
                         target.GetPressed().EffectInset(source.GetPressed().EffectInset());
                         target.GetPressed().EffectLevel(source.GetPressed().EffectLevel());
                         target.GetPressed().IsEffectInverted(source.GetPressed().IsEffectInverted());
@@ -692,7 +692,7 @@ public sealed class StyleSheet
                         target.GetDisabled().FillEffect(source.GetDisabled().FillEffect());
                         target.GetDisabled().EffectColor(source.GetDisabled().EffectColor());
                         target.GetDisabled().EffectOpacity(source.GetDisabled().EffectOpacity());
-                        target.GetDisabled().IsToggle(source.GetDisabled().IsToggle());
+                        target.GetDisabled().HasCustomEffectSize(source.GetDisabled().HasCustomEffectSize());
                         target.GetDisabled().EffectInset(source.GetDisabled().EffectInset());
                         target.GetDisabled().EffectLevel(source.GetDisabled().EffectLevel());
                         target.GetDisabled().IsEffectInverted(source.GetDisabled().IsEffectInverted());
@@ -791,27 +791,27 @@ public sealed class StyleSheet
                 {
                     if (((source.GetNormal() != null) && (target.GetNormal() != null)))
                     {
-                        target.GetNormal().IsRounded(source.GetNormal().IsRounded());
-                        target.GetNormal().GradientEnd(source.GetNormal().GradientEnd());
-                        target.GetNormal().RoundingRadius(source.GetNormal().RoundingRadius());
+                        target.GetNormal().HasReflection(source.GetNormal().HasReflection());
+                        target.GetNormal().ReflectionOpacity(source.GetNormal().ReflectionOpacity());
+                        target.GetNormal().ReflectionGap(source.GetNormal().ReflectionGap());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
-                        target.GetHover().IsRounded(source.GetHover().IsRounded());
-                        target.GetHover().GradientEnd(source.GetHover().GradientEnd());
-                        target.GetHover().RoundingRadius(source.GetHover().RoundingRadius());
+                        target.GetHover().HasReflection(source.GetHover().HasReflection());
+                        target.GetHover().ReflectionOpacity(source.GetHover().ReflectionOpacity());
+                        target.GetHover().ReflectionGap(source.GetHover().ReflectionGap());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
-                        target.GetPressed().IsRounded(source.GetPressed().IsRounded());
-                        target.GetPressed().GradientEnd(source.GetPressed().GradientEnd());
-                        target.GetPressed().RoundingRadius(source.GetPressed().RoundingRadius());
+                        target.GetPressed().HasReflection(source.GetPressed().HasReflection());
+                        target.GetPressed().ReflectionOpacity(source.GetPressed().ReflectionOpacity());
+                        target.GetPressed().ReflectionGap(source.GetPressed().ReflectionGap());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
-                        target.GetDisabled().IsRounded(source.GetDisabled().IsRounded());
-                        target.GetDisabled().GradientEnd(source.GetDisabled().GradientEnd());
-                        target.GetDisabled().RoundingRadius(source.GetDisabled().RoundingRadius());
+                        target.GetDisabled().HasReflection(source.GetDisabled().HasReflection());
+                        target.GetDisabled().ReflectionOpacity(source.GetDisabled().ReflectionOpacity());
+                        target.GetDisabled().ReflectionGap(source.GetDisabled().ReflectionGap());
                     }
                 }
                 if (copyOutline)
@@ -851,11 +851,11 @@ public sealed class StyleSheet
                         target.GetNormal().SecondaryGradientDirection(source.GetNormal().SecondaryGradientDirection());
                         target.GetNormal().SecondaryImageFile(source.GetNormal().SecondaryImageFile());
                         target.GetNormal().SecondaryWrapMode(source.GetNormal().SecondaryWrapMode());
-                        target.GetNormal().HighlightImage((source.GetNormal().HighlightImage() == null) ? null : ((Bitmap) source.GetNormal().HighlightImage().Clone()));
-                        target.GetNormal().DisabledImage((source.GetNormal().DisabledImage() == null) ? null : ((Bitmap) source.GetNormal().DisabledImage().Clone()));
-                        target.GetNormal().Width(source.GetNormal().Width());
-                        target.GetNormal().Height(source.GetNormal().Height());
-                        target.GetNormal().OverlayAlpha(source.GetNormal().OverlayAlpha());
+                        target.GetNormal().SecondaryImage((source.GetNormal().SecondaryImage() == null) ? null : ((Bitmap) source.GetNormal().SecondaryImage().Clone()));
+                        target.GetNormal().AdjustedSecondaryImage((source.GetNormal().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetNormal().AdjustedSecondaryImage().Clone()));
+                        target.GetNormal().SecondaryImageScaleX(source.GetNormal().SecondaryImageScaleX());
+                        target.GetNormal().SecondaryImageScaleY(source.GetNormal().SecondaryImageScaleY());
+                        target.GetNormal().SecondaryImageBrightness(source.GetNormal().SecondaryImageBrightness());
                     }
                     if (((source.GetHover() != null) && (target.GetHover() != null)))
                     {
@@ -865,11 +865,11 @@ public sealed class StyleSheet
                         target.GetHover().SecondaryGradientDirection(source.GetHover().SecondaryGradientDirection());
                         target.GetHover().SecondaryImageFile(source.GetHover().SecondaryImageFile());
                         target.GetHover().SecondaryWrapMode(source.GetHover().SecondaryWrapMode());
-                        target.GetHover().HighlightImage((source.GetHover().HighlightImage() == null) ? null : ((Bitmap) source.GetHover().HighlightImage().Clone()));
-                        target.GetHover().DisabledImage((source.GetHover().DisabledImage() == null) ? null : ((Bitmap) source.GetHover().DisabledImage().Clone()));
-                        target.GetHover().Width(source.GetHover().Width());
-                        target.GetHover().Height(source.GetHover().Height());
-                        target.GetHover().OverlayAlpha(source.GetHover().OverlayAlpha());
+                        target.GetHover().SecondaryImage((source.GetHover().SecondaryImage() == null) ? null : ((Bitmap) source.GetHover().SecondaryImage().Clone()));
+                        target.GetHover().AdjustedSecondaryImage((source.GetHover().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetHover().AdjustedSecondaryImage().Clone()));
+                        target.GetHover().SecondaryImageScaleX(source.GetHover().SecondaryImageScaleX());
+                        target.GetHover().SecondaryImageScaleY(source.GetHover().SecondaryImageScaleY());
+                        target.GetHover().SecondaryImageBrightness(source.GetHover().SecondaryImageBrightness());
                     }
                     if (((source.GetPressed() != null) && (target.GetPressed() != null)))
                     {
@@ -879,11 +879,11 @@ public sealed class StyleSheet
                         target.GetPressed().SecondaryGradientDirection(source.GetPressed().SecondaryGradientDirection());
                         target.GetPressed().SecondaryImageFile(source.GetPressed().SecondaryImageFile());
                         target.GetPressed().SecondaryWrapMode(source.GetPressed().SecondaryWrapMode());
-                        target.GetPressed().HighlightImage((source.GetPressed().HighlightImage() == null) ? null : ((Bitmap) source.GetPressed().HighlightImage().Clone()));
-                        target.GetPressed().DisabledImage((source.GetPressed().DisabledImage() == null) ? null : ((Bitmap) source.GetPressed().DisabledImage().Clone()));
-                        target.GetPressed().Width(source.GetPressed().Width());
-                        target.GetPressed().Height(source.GetPressed().Height());
-                        target.GetPressed().OverlayAlpha(source.GetPressed().OverlayAlpha());
+                        target.GetPressed().SecondaryImage((source.GetPressed().SecondaryImage() == null) ? null : ((Bitmap) source.GetPressed().SecondaryImage().Clone()));
+                        target.GetPressed().AdjustedSecondaryImage((source.GetPressed().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetPressed().AdjustedSecondaryImage().Clone()));
+                        target.GetPressed().SecondaryImageScaleX(source.GetPressed().SecondaryImageScaleX());
+                        target.GetPressed().SecondaryImageScaleY(source.GetPressed().SecondaryImageScaleY());
+                        target.GetPressed().SecondaryImageBrightness(source.GetPressed().SecondaryImageBrightness());
                     }
                     if (((source.GetDisabled() != null) && (target.GetDisabled() != null)))
                     {
@@ -893,11 +893,11 @@ public sealed class StyleSheet
                         target.GetDisabled().SecondaryGradientDirection(source.GetDisabled().SecondaryGradientDirection());
                         target.GetDisabled().SecondaryImageFile(source.GetDisabled().SecondaryImageFile());
                         target.GetDisabled().SecondaryWrapMode(source.GetDisabled().SecondaryWrapMode());
-                        target.GetDisabled().HighlightImage((source.GetDisabled().HighlightImage() == null) ? null : ((Bitmap) source.GetDisabled().HighlightImage().Clone()));
-                        target.GetDisabled().DisabledImage((source.GetDisabled().DisabledImage() == null) ? null : ((Bitmap) source.GetDisabled().DisabledImage().Clone()));
-                        target.GetDisabled().Width(source.GetDisabled().Width());
-                        target.GetDisabled().Height(source.GetDisabled().Height());
-                        target.GetDisabled().OverlayAlpha(source.GetDisabled().OverlayAlpha());
+                        target.GetDisabled().SecondaryImage((source.GetDisabled().SecondaryImage() == null) ? null : ((Bitmap) source.GetDisabled().SecondaryImage().Clone()));
+                        target.GetDisabled().AdjustedSecondaryImage((source.GetDisabled().AdjustedSecondaryImage() == null) ? null : ((Bitmap) source.GetDisabled().AdjustedSecondaryImage().Clone()));
+                        target.GetDisabled().SecondaryImageScaleX(source.GetDisabled().SecondaryImageScaleX());
+                        target.GetDisabled().SecondaryImageScaleY(source.GetDisabled().SecondaryImageScaleY());
+                        target.GetDisabled().SecondaryImageBrightness(source.GetDisabled().SecondaryImageBrightness());
                     }
                 }
             }

@@ -120,7 +120,7 @@ public class MainWindowTests
     {
         DocumentModel model = TestSupport.NewModel();
         StyledItem pulsing = new StyledItem();
-        pulsing.GetNormal().IsFocused(true);
+        pulsing.GetNormal().IsPulsing(true);
         Items(model).Add(pulsing);
         ImageEditorForm form = Open(model);
         ImageListBoxControl list = Get<ImageListBoxControl>(form, "imageListBoxControl3");
@@ -262,7 +262,7 @@ public class MainWindowTests
         Assert.Equal(current.GetHover().GradientEndColor(), Editor(form, "Colour 2").EditValue);
 
         Editor(form, "Pulsing").EditValue = true;
-        Assert.True(current.GetHover().IsFocused());
+        Assert.True(current.GetHover().IsPulsing());
         Assert.True(Get<Timer>(form, "timer1").Enabled);
         form.Close();
     }
@@ -286,12 +286,12 @@ public class MainWindowTests
         }
         Assert.Equal(Globals.BackgroundKind.Image, settings.PrimaryMode());
         Assert.Equal(Globals.BackgroundKind.Texture, settings.SecondaryMode());
-        Assert.True(settings.IsSelected());
-        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ImagePath() });
+        Assert.True(settings.IsImageButton());
+        Assert.Equal(new[] { file, file, file, file }, new[] { settings.ImageFile(), settings.SecondaryImageFile(), settings.IconFile(), settings.ButtonImageFile() });
         Assert.Equal(new Size(16, 12), settings.BackgroundImage().Size);
-        Assert.Equal(new Size(16, 12), settings.HighlightImage().Size);
+        Assert.Equal(new Size(16, 12), settings.SecondaryImage().Size);
         Assert.Equal(new Size(16, 12), settings.IconImage().Size);
-        Assert.Equal(new Size(16, 12), settings.ThumbnailImage().Size);
+        Assert.Equal(new Size(16, 12), settings.ButtonImage().Size);
         form.Close();
     }
 
@@ -312,7 +312,7 @@ public class MainWindowTests
         Assert.NotEqual(once, button.GetHover().GradientEndColor());
 
         Click(form, "barButtonItem10");
-        Assert.True(button.GetDisabled().IsChecked());
+        Assert.True(button.GetDisabled().IsGrayscale());
         Assert.EndsWith(model.GetConfig().GetFilenameSuffixDisabled(), button.GetDisabled().Name());
 
         Click(form, "barButtonItem3");
