@@ -1953,7 +1953,7 @@ public sealed class DocumentModel
         }
     }
 
-    public void LoadPrimaryImage(string filename)
+    public void LoadBackgroundImage(string filename)
     {
         string extension = string.Empty;
         if (filename.Length == 0)
@@ -2076,7 +2076,7 @@ public sealed class DocumentModel
         GetSession().CachedShadow = null;
     }
 
-    public void LoadTertiaryImage(string filename)
+    public void LoadButtonImage(string filename)
     {
         string extension = string.Empty;
         if (filename.Length == 0)
@@ -2224,7 +2224,7 @@ public sealed class DocumentModel
                     GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 18f, GetSession().GetSettings().Font().Style));
                     if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                     {
-                        LoadPrimaryImage(GetSession().GetSettings().ImageFile());
+                        LoadBackgroundImage(GetSession().GetSettings().ImageFile());
                     }
                     if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().SecondaryImage() == null)
                     {
@@ -2236,7 +2236,7 @@ public sealed class DocumentModel
                     }
                     if (GetSession().GetSettings().ButtonImageFile().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                     {
-                        LoadTertiaryImage(GetSession().GetSettings().ButtonImageFile());
+                        LoadButtonImage(GetSession().GetSettings().ButtonImageFile());
                     }
                     thumbnail = RenderItem(GetSession().GetSettings(), null, Color.Transparent, false);
                     thumbnail = PadBitmap(thumbnail, new Size(Globals.PageThumbnailWidth, Globals.PageThumbnailHeight));
@@ -2297,7 +2297,7 @@ public sealed class DocumentModel
                 GetSession().GetSettings().Font(new Font(GetSession().GetSettings().Font().Name, 16f, GetSession().GetSettings().Font().Style));
                 if (GetSession().GetSettings().ImageFile().Length != 0 && GetSession().GetSettings().BackgroundImage() == null)
                 {
-                    LoadPrimaryImage(GetSession().GetSettings().ImageFile());
+                    LoadBackgroundImage(GetSession().GetSettings().ImageFile());
                 }
                 if (GetSession().GetSettings().SecondaryImageFile().Length != 0 && GetSession().GetSettings().SecondaryImage() == null)
                 {
@@ -2309,7 +2309,7 @@ public sealed class DocumentModel
                 }
                 if (GetSession().GetSettings().ButtonImageFile().Length != 0 && GetSession().GetSettings().ButtonImage() == null)
                 {
-                    LoadTertiaryImage(GetSession().GetSettings().ButtonImageFile());
+                    LoadButtonImage(GetSession().GetSettings().ButtonImageFile());
                 }
                 if (thumbnail.Width > Globals.ItemPreviewMaxWidth || thumbnail.Height > Globals.ItemPreviewMaxHeight)
                 {
@@ -2402,24 +2402,24 @@ public sealed class DocumentModel
             case Globals.ButtonStyle.Hover:
                 if (settings.IsImageButton())
                 {
-                    if (settings.ButtonImageBrightness() + Globals.RotationStep > 180)
+                    if (settings.ButtonImageBrightness() + Globals.ButtonImageBrightnessStep > 180)
                     {
-                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.ButtonImageBrightnessStep);
                     }
                     else
                     {
-                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.ButtonImageBrightnessStep);
                     }
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
                 {
-                    if (settings.BackgroundImageBrightness() + Globals.AngleStep > 180)
+                    if (settings.BackgroundImageBrightness() + Globals.BackgroundImageBrightnessStep > 180)
                     {
-                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.BackgroundImageBrightnessStep);
                     }
                     else
                     {
-                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.BackgroundImageBrightnessStep);
                     }
                 }
                 else
@@ -2441,32 +2441,32 @@ public sealed class DocumentModel
             case Globals.ButtonStyle.Pressed:
                 if (settings.IsImageButton())
                 {
-                    if (settings.ButtonImageBrightness() - Globals.RotationStep < -180)
+                    if (settings.ButtonImageBrightness() - Globals.ButtonImageBrightnessStep < -180)
                     {
-                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.RotationStep * 2);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() + Globals.ButtonImageBrightnessStep * 2);
                     }
-                    else if (settings.ButtonImageBrightness() + Globals.RotationStep > 180)
+                    else if (settings.ButtonImageBrightness() + Globals.ButtonImageBrightnessStep > 180)
                     {
-                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep * 2);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.ButtonImageBrightnessStep * 2);
                     }
                     else
                     {
-                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.RotationStep);
+                        settings.ButtonImageBrightness(settings.ButtonImageBrightness() - Globals.ButtonImageBrightnessStep);
                     }
                 }
                 else if (settings.PrimaryMode() == Globals.BackgroundKind.Texture)
                 {
-                    if (settings.BackgroundImageBrightness() - Globals.AngleStep < -180)
+                    if (settings.BackgroundImageBrightness() - Globals.BackgroundImageBrightnessStep < -180)
                     {
-                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.AngleStep * 2);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() + Globals.BackgroundImageBrightnessStep * 2);
                     }
-                    else if (settings.BackgroundImageBrightness() + Globals.AngleStep > 180)
+                    else if (settings.BackgroundImageBrightness() + Globals.BackgroundImageBrightnessStep > 180)
                     {
-                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep * 2);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.BackgroundImageBrightnessStep * 2);
                     }
                     else
                     {
-                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.AngleStep);
+                        settings.BackgroundImageBrightness(settings.BackgroundImageBrightness() - Globals.BackgroundImageBrightnessStep);
                     }
                 }
                 else

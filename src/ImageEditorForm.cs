@@ -888,7 +888,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         if (item == barButtonItem4) {
             settings.PrimaryMode(Globals.BackgroundKind.Image);
             settings.ImageFile(filename);
-            document.LoadPrimaryImage(filename);
+            document.LoadBackgroundImage(filename);
         } else if (item == barButtonItem5) {
             settings.SecondaryMode(Globals.BackgroundKind.Texture);
             settings.SecondaryImageFile(filename);
@@ -899,7 +899,7 @@ public sealed partial class ImageEditorForm : RibbonForm {
         } else {
             settings.IsImageButton(true);
             settings.ButtonImageFile(filename);
-            document.LoadTertiaryImage(filename);
+            document.LoadButtonImage(filename);
         }
         RefreshView();
     }

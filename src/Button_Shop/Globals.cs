@@ -31,8 +31,8 @@ namespace Button_Shop
 		public const int ItemPreviewMaxWidth = 88;
 		public const int ItemPreviewMaxHeight = 40;
 
-		public const int RotationStep = 15;
-		public const int AngleStep = 10;
+		public const int ButtonImageBrightnessStep = 15;
+		public const int BackgroundImageBrightnessStep = 10;
 		public const double ColorStepFactor = 0.1d;
 		public const float TextSizeFactor = 0.05f;
 		public const int IconPadding = 4;
