@@ -143,7 +143,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private System.Windows.Forms.OpenFileDialog selectFileDialog;
     private DevExpress.XtraEditors.SimpleButton btnMoveDown;
     private DevExpress.XtraEditors.SimpleButton btnMoveUp;
-    private DevExpress.XtraEditors.SimpleButton btnAddDefault;
+    private DevExpress.XtraEditors.SimpleButton btnAddSeparator;
     private DevExpress.XtraEditors.SimpleButton btnTestCode;
     private DevExpress.XtraEditors.CheckEdit checkWriteLogFile;
 
@@ -172,9 +172,9 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         DevExpress.Utils.SuperToolTip superToolTipMoveUp = new DevExpress.Utils.SuperToolTip();
         DevExpress.Utils.ToolTipTitleItem toolTipTitleMoveUp = new DevExpress.Utils.ToolTipTitleItem();
         DevExpress.Utils.ToolTipItem toolTipItemMoveUp = new DevExpress.Utils.ToolTipItem();
-        DevExpress.Utils.SuperToolTip superToolTipAddDefault = new DevExpress.Utils.SuperToolTip();
-        DevExpress.Utils.ToolTipTitleItem toolTipTitleAddDefault = new DevExpress.Utils.ToolTipTitleItem();
-        DevExpress.Utils.ToolTipItem toolTipItemAddDefault = new DevExpress.Utils.ToolTipItem();
+        DevExpress.Utils.SuperToolTip superToolTipAddSeparator = new DevExpress.Utils.SuperToolTip();
+        DevExpress.Utils.ToolTipTitleItem toolTipTitleAddSeparator = new DevExpress.Utils.ToolTipTitleItem();
+        DevExpress.Utils.ToolTipItem toolTipItemAddSeparator = new DevExpress.Utils.ToolTipItem();
         DevExpress.Utils.SuperToolTip superToolTipDelete = new DevExpress.Utils.SuperToolTip();
         DevExpress.Utils.ToolTipTitleItem toolTipTitleDelete = new DevExpress.Utils.ToolTipTitleItem();
         DevExpress.Utils.ToolTipItem toolTipItemDelete = new DevExpress.Utils.ToolTipItem();
@@ -191,7 +191,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupItems = new DevExpress.XtraEditors.GroupControl();
         this.btnMoveDown = new DevExpress.XtraEditors.SimpleButton();
         this.btnMoveUp = new DevExpress.XtraEditors.SimpleButton();
-        this.btnAddDefault = new DevExpress.XtraEditors.SimpleButton();
+        this.btnAddSeparator = new DevExpress.XtraEditors.SimpleButton();
         this.btnDelete = new DevExpress.XtraEditors.SimpleButton();
         this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
         this.comboSource = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -399,7 +399,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupItems.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
         this.groupItems.Controls.Add(this.btnMoveDown);
         this.groupItems.Controls.Add(this.btnMoveUp);
-        this.groupItems.Controls.Add(this.btnAddDefault);
+        this.groupItems.Controls.Add(this.btnAddSeparator);
         this.groupItems.Controls.Add(this.btnDelete);
         this.groupItems.Controls.Add(this.btnAdd);
         this.groupItems.Controls.Add(this.comboSource);
@@ -451,22 +451,22 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.btnMoveUp.TabIndex = 81;
         this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
         // 
-        // btnAddDefault
+        // btnAddSeparator
         // 
-        this.btnAddDefault.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnAddDefault.Image = ImageResources.GetClearfilter_16x16();
-        this.btnAddDefault.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-        this.btnAddDefault.Location = new System.Drawing.Point(397, 85);
-        this.btnAddDefault.Name = ResourceStrings.Get(-1027700460);
-        this.btnAddDefault.Size = new System.Drawing.Size(25, 25);
-        toolTipTitleAddDefault.Text = ResourceStrings.Get(-1027700418);
-        toolTipItemAddDefault.LeftIndent = 6;
-        toolTipItemAddDefault.Text = ResourceStrings.Get(-1027700406);
-        superToolTipAddDefault.Items.Add(toolTipTitleAddDefault);
-        superToolTipAddDefault.Items.Add(toolTipItemAddDefault);
-        this.btnAddDefault.SuperTip = superToolTipAddDefault;
-        this.btnAddDefault.TabIndex = 80;
-        this.btnAddDefault.Click += new System.EventHandler(this.btnAddDefault_Click);
+        this.btnAddSeparator.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.btnAddSeparator.Image = ImageResources.GetClearfilter_16x16();
+        this.btnAddSeparator.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.btnAddSeparator.Location = new System.Drawing.Point(397, 85);
+        this.btnAddSeparator.Name = ResourceStrings.Get(-1027700460);
+        this.btnAddSeparator.Size = new System.Drawing.Size(25, 25);
+        toolTipTitleAddSeparator.Text = ResourceStrings.Get(-1027700418);
+        toolTipItemAddSeparator.LeftIndent = 6;
+        toolTipItemAddSeparator.Text = ResourceStrings.Get(-1027700406);
+        superToolTipAddSeparator.Items.Add(toolTipTitleAddSeparator);
+        superToolTipAddSeparator.Items.Add(toolTipItemAddSeparator);
+        this.btnAddSeparator.SuperTip = superToolTipAddSeparator;
+        this.btnAddSeparator.TabIndex = 80;
+        this.btnAddSeparator.Click += new System.EventHandler(this.btnAddSeparator_Click);
         // 
         // btnDelete
         // 
@@ -1631,7 +1631,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.comboSource.SelectedItem = entry.GetSource();
         this.updating = false;
 
-        // Default entries are shown read-only. Every detail box is disabled, matching the rename
+        // Separator entries are shown read-only. Every detail box is disabled, matching the rename
         // block in treeView_BeforeLabelEdit.
         if (entry.IsSeparator() == true)
         {
@@ -1649,7 +1649,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     }
     //-------------------------------------------------------------------
     /// <summary>
-    /// Prevents default entries from being renamed.
+    /// Prevents separator entries from being renamed.
     /// treeView_BeforeLabelEdit event handler.
     /// </summary>
     /// <returns>N/A</returns>
@@ -1668,7 +1668,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
 
         this.FindNode( e.Node, ref item, ref children, ref entry, ref container );
 
-        // Renaming is refused only for default entries. Top-level nodes and ordinary entries may
+        // Renaming is refused only for separator entries. Top-level nodes and ordinary entries may
         // enter label edit.
         if (entry != null && entry.IsSeparator() == true)
         {
@@ -2048,11 +2048,11 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     }
     //-------------------------------------------------------------------
     /// <summary>
-    ///  Adds a default entry to the selected node.
+    ///  Adds a separator entry to the selected node.
     /// </summary>
     /// <returns></returns>
     //-------------------------------------------------------------------
-    private void btnAddDefault_Click( object sender, System.EventArgs e )
+    private void btnAddSeparator_Click( object sender, System.EventArgs e )
     {
         TreeNode selectedNode = this.treeViewItems.SelectedNode;
         TreeNode newNode = new TreeNode();
@@ -2075,7 +2075,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
             newEntry.SetDescription(String.Empty);
             newEntry.SetSource(String.Empty);
             newEntry.SetComment(String.Empty);
-            // Marking the entry as default makes it read-only and blocks renaming in the tree.
+            // Marking the entry as a separator makes it read-only and blocks renaming in the tree.
             newEntry.SetIsSeparator(true);
 
             // The entry is appended as the last child, as is its tree node, so model and tree
