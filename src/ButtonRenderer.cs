@@ -226,8 +226,8 @@ public sealed class ButtonRenderer
 		gradientBounds.X = 0;
 		gradientBounds.Y = 0;
 		int level;
-		// level is the percent of the area height where the effect's lower edge sits. Toggles take
-		// it from EffectLevel and all others use 50.
+		// level is the percent of the area height where the effect's lower edge sits. With
+		// HasCustomEffectSize it comes from EffectLevel, else it is 50.
 		if (this.GetSettings().HasCustomEffectSize())
 		{
 			level = this.GetSettings().EffectLevel();
@@ -606,14 +606,14 @@ public sealed class ButtonRenderer
 		{
 			shadowBounds = bounds;
 			// The drop shadow is the shape moved DropShadowOffsetX across and DropShadowOffsetY down.
-			// It is built only when there is no glow and no selection, the same test used when
+			// It is built only when there is no glow and no button image, the same test used when
 			// painting.
 			shadowBounds.Offset(this.GetSettings().DropShadowOffsetX(), this.GetSettings().DropShadowOffsetY());
 			shadowPath = this.CreateShapePath(shadowBounds);
 			shadowBrush = new PathGradientBrush(shadowPath);
 			shadowBrush.WrapMode = WrapMode.Clamp;
 			ColorBlend colorBlend = new ColorBlend(3);
-			// DropShadowOpacity 60 gives alpha 153. Checked buttons use the gray average of the color,
+			// DropShadowOpacity 60 gives alpha 153. Grayscale buttons use the gray average of the color,
 			// e.g. (200, 100, 30) becomes 110.
 			int shadowAlpha = this.GetSettings().DropShadowOpacity() * 255 / 100;
 			Color shadowColor;
@@ -655,7 +655,7 @@ public sealed class ButtonRenderer
 		{
 			glowBounds = bounds;
 			// The glow is the shape inflated by GlowSize, colored at the center and transparent
-			// at the outline. Checked buttons use the gray average of GlowColor.
+			// at the outline. Grayscale buttons use the gray average of GlowColor.
 			glowBounds.Inflate(this.GetSettings().GlowSize(), this.GetSettings().GlowSize());
 			glowPath = this.CreateShapePath(glowBounds);
 			glowBrush = new PathGradientBrush(glowPath);
@@ -707,7 +707,7 @@ public sealed class ButtonRenderer
 		{
 			if (this.GetSettings().HasCustomEffectSize())
 			{
-				// Toggles shrink the effect inside the shape by EffectInset on each side.
+				// HasCustomEffectSize shrinks the effect inside the shape by EffectInset on each side.
 				effectBounds.Inflate(-this.GetSettings().EffectInset(), -this.GetSettings().EffectInset());
 			}
 			effectPath = this.CreateShapePath(effectBounds);
@@ -1151,7 +1151,7 @@ public sealed class ButtonRenderer
 			}
 			else if (this.document.GetSession().GetSettings().AdjustedButtonImage() != null)
 			{
-				// A selected button replaces the background and every shape layer with the
+				// An image button replaces the background and every shape layer with the
 				// session's AdjustedButtonImage, stretched over bounds. Icons and text are still drawn on
 				// top.
 				graphics.DrawImage(this.document.GetSession().GetSettings().AdjustedButtonImage(), bounds);
