@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
 
-// Issues 3 and 8: the small dialogs opened on the real document, driven through their own buttons.
+// The small dialogs opened on the real document, driven through their own buttons.
 public class DialogTests
 {
     static T Get<T>(object owner, string name)

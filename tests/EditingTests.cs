@@ -7,7 +7,7 @@ using Button_Shop;
 using DevExpress.XtraEditors;
 using Xunit;
 
-// Issue 4: each editing job, run as the program runs it, shows its value arriving where it is read.
+// Each editing job, run as the program runs it, shows its value arriving where it is read.
 public class EditingTests
 {
     static T Get<T>(object form, string name)

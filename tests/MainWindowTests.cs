@@ -14,7 +14,7 @@ using DevExpress.XtraEditors;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
-// Issue 7: the main window on the real document, each command run from its menu entry.
+// The main window on the real document, each command run from its menu entry.
 public class MainWindowTests
 {
     static T Get<T>(object owner, string name)

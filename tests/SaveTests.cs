@@ -7,7 +7,7 @@ using Button_Shop;
 using DevExpress.XtraEditors;
 using Xunit;
 
-// Issue 9: each save the hidden strings leave possible, written and read back by the program's own classes.
+// Each save the hidden strings leave possible, written and read back by the program's own classes.
 public class SaveTests
 {
     // Serialize leaves these out (see its summary; OverlayOpacity sits among them in ResetToDefaults
