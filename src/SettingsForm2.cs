@@ -145,7 +145,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
     private DevExpress.XtraEditors.SimpleButton btnMoveUp;
     private DevExpress.XtraEditors.SimpleButton btnAddSeparator;
     private DevExpress.XtraEditors.SimpleButton btnTestCode;
-    private DevExpress.XtraEditors.CheckEdit checkWriteLogFile;
+    private DevExpress.XtraEditors.CheckEdit checkOverwrite;
 
     // A reference to the document model object.
     private DocumentModel model;
@@ -216,7 +216,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.checkArrows = new DevExpress.XtraEditors.CheckEdit();
         this.labelPlacement = new DevExpress.XtraEditors.LabelControl();
         this.groupOutput = new DevExpress.XtraEditors.GroupControl();
-        this.checkWriteLogFile = new DevExpress.XtraEditors.CheckEdit();
+        this.checkOverwrite = new DevExpress.XtraEditors.CheckEdit();
         this.comboImageType = new DevExpress.XtraEditors.ComboBoxEdit();
         this.textDestinationFolder = new DevExpress.XtraEditors.ButtonEdit();
         this.labelImageType = new DevExpress.XtraEditors.LabelControl();
@@ -290,7 +290,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         ((System.ComponentModel.ISupportInitialize)(this.checkArrows.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupOutput)).BeginInit();
         this.groupOutput.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.checkOverwrite.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboImageType.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.textDestinationFolder.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupAppearance)).BeginInit();
@@ -726,7 +726,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // groupOutput
         // 
         this.groupOutput.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-        this.groupOutput.Controls.Add(this.checkWriteLogFile);
+        this.groupOutput.Controls.Add(this.checkOverwrite);
         this.groupOutput.Controls.Add(this.comboImageType);
         this.groupOutput.Controls.Add(this.textDestinationFolder);
         this.groupOutput.Controls.Add(this.labelImageType);
@@ -737,15 +737,15 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.groupOutput.TabIndex = 70;
         this.groupOutput.Text = ResourceStrings.Get(-1027699065);
         // 
-        // checkWriteLogFile
+        // checkOverwrite
         // 
-        this.checkWriteLogFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.checkWriteLogFile.Location = new System.Drawing.Point(653, 23);
-        this.checkWriteLogFile.Name = ResourceStrings.Get(-1027699048);
-        this.checkWriteLogFile.Properties.Caption = ResourceStrings.Get(-1027699039);
-        this.checkWriteLogFile.Properties.GlyphAlignment = DevExpress.Utils.HorzAlignment.Far;
-        this.checkWriteLogFile.Size = new System.Drawing.Size(152, 19);
-        this.checkWriteLogFile.TabIndex = 8;
+        this.checkOverwrite.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.checkOverwrite.Location = new System.Drawing.Point(653, 23);
+        this.checkOverwrite.Name = ResourceStrings.Get(-1027699048);
+        this.checkOverwrite.Properties.Caption = ResourceStrings.Get(-1027699039);
+        this.checkOverwrite.Properties.GlyphAlignment = DevExpress.Utils.HorzAlignment.Far;
+        this.checkOverwrite.Size = new System.Drawing.Size(152, 19);
+        this.checkOverwrite.TabIndex = 8;
         // 
         // comboImageType
         // 
@@ -1353,7 +1353,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         ((System.ComponentModel.ISupportInitialize)(this.groupOutput)).EndInit();
         this.groupOutput.ResumeLayout(false);
         this.groupOutput.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.checkWriteLogFile.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.checkOverwrite.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.comboImageType.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.textDestinationFolder.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.groupAppearance)).EndInit();
@@ -1484,7 +1484,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         this.colorTextBackground.EditValue = this.model.GetSession().GetStyleSheet().GetTextBackColor();
         this.colorTextShadow.EditValue = this.model.GetSession().GetStyleSheet().GetTextShadowColor();
         // The log option always starts checked and is not read back from the page.
-        this.checkWriteLogFile.Checked = true;
+        this.checkOverwrite.Checked = true;
     }
 
     //-------------------------------------------------------------------
@@ -1779,7 +1779,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         // The image kind is taken from the box position, not stored text. See toImageEnum for the
         // index order.
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        this.model.ExportPage(this.model.GetSession().GetStyleSheet(), this.textDestinationFolder.Text, imageKind, this.checkWriteLogFile.Checked);
+        this.model.ExportPage(this.model.GetSession().GetStyleSheet(), this.textDestinationFolder.Text, imageKind, this.checkOverwrite.Checked);
 
         XtraMessageBox.Show(ResourceStrings.Get(-1027701127), Button_Shop.Globals.FormText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
@@ -1829,7 +1829,7 @@ public sealed class SettingsForm2 : System.Windows.Forms.Form
         catch (Exception) { }
 
         imageKind = this.toImageEnum(this.comboImageType.SelectedIndex);
-        // The preview export always passes false for the log flag, whatever the checkbox says.
+        // The preview export always passes false for the overwrite flag, whatever the check box says.
         this.model.ExportPage(this.model.GetSession().GetStyleSheet(), tempPath, imageKind, false);
 
         // Shows the exported page file from the temp folder in the embedded browser.
