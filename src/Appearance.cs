@@ -387,7 +387,7 @@ public sealed class Appearance
     }
 
     /// <summary>
-    /// Serializes this object, then hands the XML text and the target path file to a second
+    /// Serializes this object, then hands the XML text and the target path, file, to a second
     /// store, which writes it. The visible argument is saved in place of IsVisible().
     /// </summary>
     public bool SaveToFile(string file, bool visible)
